@@ -1,0 +1,186 @@
+namespace AppResources
+{
+    public class AuxPower_LSN_4_7 : System.Windows.Forms.Form
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.Container components = null;
+        private System.Windows.Forms.GroupBox m_ogrp_rr20003;
+        private System.Windows.Forms.GroupBox m_ogrp_rr20005;
+        private System.Windows.Forms.TextBox m_otxt_rr20003;
+        private System.Windows.Forms.TextBox m_otxti_rr20005;
+        private System.Windows.Forms.Button m_obtn_security;
+        private System.Windows.Forms.Button m_obtn_cancel;
+        private System.Windows.Forms.Button m_obtn_ok;
+        private System.Windows.Forms.Button m_obtn_help;
+        private System.Windows.Forms.Button m_obtn_LineSupervision;
+        private System.Windows.Forms.GroupBox m_ogrp_MaxCurrent;
+        private System.Windows.Forms.Label m_olbl_consumptionLegend;
+        private System.Windows.Forms.Label m_olbl_consumption;
+        private System.Windows.Forms.TextBox m_otxti_rr20082;
+        private System.Windows.Forms.TextBox m_otxti_rr90917;
+        private System.Windows.Forms.Label m_olbl_rr63482;
+        private System.Windows.Forms.Label m_olbl_Amps2;
+
+        public AuxPower_LSN_4_7()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AuxPower_LSN_4_7));
+            this.m_ogrp_rr20003 = new System.Windows.Forms.GroupBox();
+            this.m_otxt_rr20003 = new System.Windows.Forms.TextBox();
+            this.m_ogrp_rr20005 = new System.Windows.Forms.GroupBox();
+            this.m_otxti_rr20005 = new System.Windows.Forms.TextBox();
+            this.m_obtn_security = new System.Windows.Forms.Button();
+            this.m_obtn_cancel = new System.Windows.Forms.Button();
+            this.m_obtn_ok = new System.Windows.Forms.Button();
+            this.m_obtn_help = new System.Windows.Forms.Button();
+            this.m_obtn_LineSupervision = new System.Windows.Forms.Button();
+            this.m_ogrp_MaxCurrent = new System.Windows.Forms.GroupBox();
+            this.m_olbl_consumptionLegend = new System.Windows.Forms.Label();
+            this.m_olbl_consumption = new System.Windows.Forms.Label();
+            this.m_otxti_rr20082 = new System.Windows.Forms.TextBox();
+            this.m_otxti_rr90917 = new System.Windows.Forms.TextBox();
+            this.m_olbl_rr63482 = new System.Windows.Forms.Label();
+            this.m_olbl_Amps2 = new System.Windows.Forms.Label();
+            this.m_ogrp_rr20003.SuspendLayout();
+            this.m_ogrp_rr20005.SuspendLayout();
+            this.m_ogrp_MaxCurrent.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // m_ogrp_rr20003
+            // 
+            resources.ApplyResources(this.m_ogrp_rr20003, "m_ogrp_rr20003");
+            this.m_ogrp_rr20003.Controls.Add(this.m_otxt_rr20003);
+            this.m_ogrp_rr20003.Name = "m_ogrp_rr20003";
+            this.m_ogrp_rr20003.TabStop = false;
+            // 
+            // m_otxt_rr20003
+            // 
+            resources.ApplyResources(this.m_otxt_rr20003, "m_otxt_rr20003");
+            this.m_otxt_rr20003.Name = "m_otxt_rr20003";
+            // 
+            // m_ogrp_rr20005
+            // 
+            this.m_ogrp_rr20005.Controls.Add(this.m_otxti_rr20005);
+            resources.ApplyResources(this.m_ogrp_rr20005, "m_ogrp_rr20005");
+            this.m_ogrp_rr20005.Name = "m_ogrp_rr20005";
+            this.m_ogrp_rr20005.TabStop = false;
+            // 
+            // m_otxti_rr20005
+            // 
+            resources.ApplyResources(this.m_otxti_rr20005, "m_otxti_rr20005");
+            this.m_otxti_rr20005.Name = "m_otxti_rr20005";
+            // 
+            // m_obtn_security
+            // 
+            resources.ApplyResources(this.m_obtn_security, "m_obtn_security");
+            this.m_obtn_security.Name = "m_obtn_security";
+            // 
+            // m_obtn_cancel
+            // 
+            resources.ApplyResources(this.m_obtn_cancel, "m_obtn_cancel");
+            this.m_obtn_cancel.Name = "m_obtn_cancel";
+            // 
+            // m_obtn_ok
+            // 
+            resources.ApplyResources(this.m_obtn_ok, "m_obtn_ok");
+            this.m_obtn_ok.Name = "m_obtn_ok";
+            // 
+            // m_obtn_help
+            // 
+            resources.ApplyResources(this.m_obtn_help, "m_obtn_help");
+            this.m_obtn_help.Name = "m_obtn_help";
+            // 
+            // m_obtn_LineSupervision
+            // 
+            resources.ApplyResources(this.m_obtn_LineSupervision, "m_obtn_LineSupervision");
+            this.m_obtn_LineSupervision.Name = "m_obtn_LineSupervision";
+            // 
+            // m_ogrp_MaxCurrent
+            // 
+            resources.ApplyResources(this.m_ogrp_MaxCurrent, "m_ogrp_MaxCurrent");
+            this.m_ogrp_MaxCurrent.Controls.Add(this.m_olbl_consumptionLegend);
+            this.m_ogrp_MaxCurrent.Controls.Add(this.m_olbl_consumption);
+            this.m_ogrp_MaxCurrent.Controls.Add(this.m_otxti_rr20082);
+            this.m_ogrp_MaxCurrent.Controls.Add(this.m_otxti_rr90917);
+            this.m_ogrp_MaxCurrent.Controls.Add(this.m_olbl_rr63482);
+            this.m_ogrp_MaxCurrent.Controls.Add(this.m_olbl_Amps2);
+            this.m_ogrp_MaxCurrent.Name = "m_ogrp_MaxCurrent";
+            this.m_ogrp_MaxCurrent.TabStop = false;
+            // 
+            // m_olbl_consumptionLegend
+            // 
+            resources.ApplyResources(this.m_olbl_consumptionLegend, "m_olbl_consumptionLegend");
+            this.m_olbl_consumptionLegend.Name = "m_olbl_consumptionLegend";
+            // 
+            // m_olbl_consumption
+            // 
+            resources.ApplyResources(this.m_olbl_consumption, "m_olbl_consumption");
+            this.m_olbl_consumption.Name = "m_olbl_consumption";
+            // 
+            // m_otxti_rr20082
+            // 
+            resources.ApplyResources(this.m_otxti_rr20082, "m_otxti_rr20082");
+            this.m_otxti_rr20082.Name = "m_otxti_rr20082";
+            // 
+            // m_otxti_rr90917
+            // 
+            resources.ApplyResources(this.m_otxti_rr90917, "m_otxti_rr90917");
+            this.m_otxti_rr90917.Name = "m_otxti_rr90917";
+            // 
+            // m_olbl_rr63482
+            // 
+            resources.ApplyResources(this.m_olbl_rr63482, "m_olbl_rr63482");
+            this.m_olbl_rr63482.Name = "m_olbl_rr63482";
+            // 
+            // m_olbl_Amps2
+            // 
+            resources.ApplyResources(this.m_olbl_Amps2, "m_olbl_Amps2");
+            this.m_olbl_Amps2.Name = "m_olbl_Amps2";
+            // 
+            // AuxPower_LSN_4_7
+            // 
+            resources.ApplyResources(this, "$this");
+            this.Controls.Add(this.m_ogrp_MaxCurrent);
+            this.Controls.Add(this.m_obtn_LineSupervision);
+            this.Controls.Add(this.m_ogrp_rr20003);
+            this.Controls.Add(this.m_ogrp_rr20005);
+            this.Controls.Add(this.m_obtn_security);
+            this.Controls.Add(this.m_obtn_cancel);
+            this.Controls.Add(this.m_obtn_ok);
+            this.Controls.Add(this.m_obtn_help);
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "AuxPower_LSN_4_7";
+            this.m_ogrp_rr20003.ResumeLayout(false);
+            this.m_ogrp_rr20003.PerformLayout();
+            this.m_ogrp_rr20005.ResumeLayout(false);
+            this.m_ogrp_rr20005.PerformLayout();
+            this.m_ogrp_MaxCurrent.ResumeLayout(false);
+            this.m_ogrp_MaxCurrent.PerformLayout();
+            this.ResumeLayout(false);
+
+        }
+    }
+}

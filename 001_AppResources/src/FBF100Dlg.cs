@@ -1,0 +1,217 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace AppResources
+{
+	/// <summary>
+	/// TopMost keeps this dialog above other windows. Its texts and layout come from resources by
+	/// key, and this class wires no click handlers.
+	/// </summary>
+	public class FBF100Dlg : System.Windows.Forms.Form
+	{
+		private System.Windows.Forms.GroupBox m_ogrp_rr20011;
+		/// <summary>
+		/// Read-only and skipped by Tab, so this value can only be viewed here.
+		/// </summary>
+		private System.Windows.Forms.TextBox m_otxti_rr20011;
+		private System.Windows.Forms.Button m_obtn_security;
+		private System.Windows.Forms.Button m_obtn_cancel;
+		private System.Windows.Forms.Button m_obtn_ok;
+		private System.Windows.Forms.Button m_obtn_help;
+		private System.Windows.Forms.GroupBox m_ogrp_rr20003;
+		private System.Windows.Forms.TextBox m_otxt_rr20003;
+		private System.Windows.Forms.GroupBox m_ogrp_rr20009;
+		private System.Windows.Forms.TextBox m_otxti_rr20009;
+		private System.Windows.Forms.GroupBox m_ogrp_rr20005;
+		private System.Windows.Forms.TextBox m_otxti_rr20005;
+		private System.Windows.Forms.GroupBox m_ogrp_AssignedCityTies;
+		private System.Windows.Forms.ComboBox m_ocmb_AssignedCityTies;
+		/// <summary>
+		/// Both serial labels sit directly on the form, outside every group box.
+		/// </summary>
+		private System.Windows.Forms.Label	m_olbl_Serial;
+		private System.Windows.Forms.Label m_olbl_SerialNumber;
+		/// <summary>
+		/// Required designer variable.
+		/// </summary>
+		private System.ComponentModel.Container components = null;
+
+		public FBF100Dlg()
+		{
+			//
+			// Required for Windows Form Designer support
+			//
+			InitializeComponent();			
+		}
+
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose( bool disposing )
+		{
+			if( disposing )
+			{
+				// Stays null because InitializeComponent never assigns it.
+				if (components != null) 
+				{
+					components.Dispose();
+				}
+			}
+			base.Dispose( disposing );
+		}
+
+		#region Windows Form Designer generated code
+		/// <summary>
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AppResources.FBF100Dlg));
+			this.m_ogrp_rr20011 = new System.Windows.Forms.GroupBox();
+			this.m_otxti_rr20011 = new System.Windows.Forms.TextBox();
+			this.m_obtn_security = new System.Windows.Forms.Button();
+			this.m_obtn_cancel = new System.Windows.Forms.Button();
+			this.m_obtn_ok = new System.Windows.Forms.Button();
+			this.m_obtn_help = new System.Windows.Forms.Button();
+			this.m_ogrp_rr20003 = new System.Windows.Forms.GroupBox();
+			this.m_otxt_rr20003 = new System.Windows.Forms.TextBox();
+			this.m_ogrp_rr20009 = new System.Windows.Forms.GroupBox();
+			this.m_otxti_rr20009 = new System.Windows.Forms.TextBox();
+			this.m_ogrp_rr20005 = new System.Windows.Forms.GroupBox();
+			this.m_otxti_rr20005 = new System.Windows.Forms.TextBox();
+			this.m_ogrp_AssignedCityTies = new System.Windows.Forms.GroupBox();
+			this.m_ocmb_AssignedCityTies = new System.Windows.Forms.ComboBox();
+			this.m_olbl_Serial	= new System.Windows.Forms.Label();
+			this.m_olbl_SerialNumber = new System.Windows.Forms.Label();
+			this.m_ogrp_rr20011.SuspendLayout();
+			this.m_ogrp_rr20003.SuspendLayout();
+			this.m_ogrp_rr20009.SuspendLayout();
+			this.m_ogrp_rr20005.SuspendLayout();
+			this.m_ogrp_AssignedCityTies.SuspendLayout();
+			this.SuspendLayout();
+			// 
+			// m_ogrp_rr20011
+			// 
+			resources.ApplyResources(this.m_ogrp_rr20011, "m_ogrp_rr20011");
+			this.m_ogrp_rr20011.Controls.Add(this.m_otxti_rr20011);
+			this.m_ogrp_rr20011.Name = "m_ogrp_rr20011";
+			this.m_ogrp_rr20011.TabStop = false;
+			// 
+			// m_otxti_rr20011
+			// 
+			resources.ApplyResources(this.m_otxti_rr20011, "m_otxti_rr20011");
+			this.m_otxti_rr20011.Name = "m_otxti_rr20011";
+			this.m_otxti_rr20011.ReadOnly = true;
+			this.m_otxti_rr20011.TabStop = false;
+			// 
+			// m_obtn_security
+			// 
+			resources.ApplyResources(this.m_obtn_security, "m_obtn_security");
+			this.m_obtn_security.Name = "m_obtn_security";
+			// 
+			// m_obtn_cancel
+			// 
+			resources.ApplyResources(this.m_obtn_cancel, "m_obtn_cancel");
+			this.m_obtn_cancel.Name = "m_obtn_cancel";
+			// 
+			// m_obtn_ok
+			// 
+			resources.ApplyResources(this.m_obtn_ok, "m_obtn_ok");
+			this.m_obtn_ok.Name = "m_obtn_ok";
+			// 
+			// m_obtn_help
+			// 
+			resources.ApplyResources(this.m_obtn_help, "m_obtn_help");
+			this.m_obtn_help.Name = "m_obtn_help";
+			// 
+			// m_ogrp_rr20003
+			// 
+			resources.ApplyResources(this.m_ogrp_rr20003, "m_ogrp_rr20003");
+			this.m_ogrp_rr20003.Controls.Add(this.m_otxt_rr20003);
+			this.m_ogrp_rr20003.Name = "m_ogrp_rr20003";
+			this.m_ogrp_rr20003.TabStop = false;
+			// 
+			// m_otxt_rr20003
+			// 
+			resources.ApplyResources(this.m_otxt_rr20003, "m_otxt_rr20003");
+			this.m_otxt_rr20003.Name = "m_otxt_rr20003";
+			// 
+			// m_ogrp_rr20009
+			// 
+			resources.ApplyResources(this.m_ogrp_rr20009, "m_ogrp_rr20009");
+			this.m_ogrp_rr20009.Controls.Add(this.m_otxti_rr20009);
+			this.m_ogrp_rr20009.Name = "m_ogrp_rr20009";
+			this.m_ogrp_rr20009.TabStop = false;
+			// 
+			// m_otxti_rr20009
+			// 
+			resources.ApplyResources(this.m_otxti_rr20009, "m_otxti_rr20009");
+			this.m_otxti_rr20009.Name = "m_otxti_rr20009";
+			// 
+			// m_ogrp_rr20005
+			// 
+			this.m_ogrp_rr20005.Controls.Add(this.m_otxti_rr20005);
+			resources.ApplyResources(this.m_ogrp_rr20005, "m_ogrp_rr20005");
+			this.m_ogrp_rr20005.Name = "m_ogrp_rr20005";
+			this.m_ogrp_rr20005.TabStop = false;
+			// 
+			// m_otxti_rr20005
+			// 
+			resources.ApplyResources(this.m_otxti_rr20005, "m_otxti_rr20005");
+			this.m_otxti_rr20005.Name = "m_otxti_rr20005";
+			// 
+			// m_ogrp_AssignedCityTies
+			// 
+			resources.ApplyResources(this.m_ogrp_AssignedCityTies, "m_ogrp_AssignedCityTies");
+			this.m_ogrp_AssignedCityTies.Controls.Add(this.m_ocmb_AssignedCityTies);
+			this.m_ogrp_AssignedCityTies.Name = "m_ogrp_AssignedCityTies";
+			this.m_ogrp_AssignedCityTies.TabStop = false;
+			// 
+			// m_ocmb_AssignedCityTies
+			// 
+			resources.ApplyResources(this.m_ocmb_AssignedCityTies, "m_ocmb_AssignedCityTies");
+			this.m_ocmb_AssignedCityTies.Name = "m_ocmb_AssignedCityTies";
+
+			//			
+			// m_olbl_Serial
+			//	
+			resources.ApplyResources(this.m_olbl_Serial, "m_olbl_Serial");
+            this.m_olbl_Serial.Name = "m_olbl_Serial";
+
+			//m_olbl_SerialNumber
+			resources.ApplyResources(this.m_olbl_SerialNumber, "m_olbl_SerialNumber");
+			this.m_olbl_SerialNumber.Name = "m_olbl_SerialNumber";
+
+
+			// FBF100Dlg
+			// 
+			resources.ApplyResources(this, "$this");
+			this.Controls.Add(this.m_olbl_SerialNumber);
+			this.Controls.Add(this.m_ogrp_rr20009);
+			this.Controls.Add(this.m_olbl_Serial);
+			this.Controls.Add(this.m_ogrp_AssignedCityTies);
+			this.Controls.Add(this.m_ogrp_rr20011);
+			this.Controls.Add(this.m_obtn_security);
+			this.Controls.Add(this.m_obtn_cancel);
+			this.Controls.Add(this.m_obtn_ok);
+			this.Controls.Add(this.m_obtn_help);
+			this.Controls.Add(this.m_ogrp_rr20003);
+			this.Controls.Add(this.m_ogrp_rr20005);
+			this.Name = "FBF100Dlg";
+			this.TopMost = true;
+			this.m_ogrp_rr20011.ResumeLayout(false);
+			this.m_ogrp_rr20011.PerformLayout();
+			this.m_ogrp_rr20003.ResumeLayout(false);
+			this.m_ogrp_rr20003.PerformLayout();
+			this.m_ogrp_rr20009.ResumeLayout(false);
+			this.m_ogrp_rr20009.PerformLayout();
+			this.m_ogrp_rr20005.ResumeLayout(false);
+			this.m_ogrp_rr20005.PerformLayout();
+			this.m_ogrp_AssignedCityTies.ResumeLayout(false);
+			this.ResumeLayout(false);
+
+		}
+		#endregion
+	}
+}

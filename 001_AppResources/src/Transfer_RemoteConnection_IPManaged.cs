@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace AppResources
+{
+    public partial class Transfer_RemoteConnection_IPManaged : Form
+    {
+    }
+}

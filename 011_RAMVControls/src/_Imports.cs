@@ -1,0 +1,2 @@
+global using global::System;
+global using global::System.Data;

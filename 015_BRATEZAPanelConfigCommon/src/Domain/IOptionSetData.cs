@@ -1,0 +1,15 @@
+namespace BRATEZA.PanelConfig.Common.Domain
+{
+    /// <summary>
+    /// OptionSetDfaultData error
+    /// </summary>
+   public interface IOptionSetData
+    {
+
+        /// <summary>
+        ///Option set definitions
+        /// </summary>
+       OptionSet[] Items { get; }
+
+    }
+}

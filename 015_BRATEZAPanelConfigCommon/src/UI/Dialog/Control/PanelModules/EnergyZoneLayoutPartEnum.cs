@@ -1,0 +1,23 @@
+namespace BRATEZA.PanelConfig.Common.UI.Dialog.Control.PanelModules;
+
+
+using Ixdalin.BT.RPS.Domain;
+using Ixdalin.BT.RPS.Domain.DynamicConfig.Interface;
+using Ixdalin.BT.RPS.Domain.Interface.Device;
+
+using BRATEZA.PanelConfig.Common.UI.Domain.Helper;
+
+/// <summary>
+/// Position of a module within an energy zone on the rail.
+/// </summary>
+public enum EnergyZoneLayoutPartEnum
+{
+    None = 0,
+    StartZone = 1,
+    MiddleZone = 2,
+    EndZone = 3,
+    /// <summary>
+    /// The module spans the whole zone on its own.
+    /// </summary>
+    CompleteZone = 4
+}

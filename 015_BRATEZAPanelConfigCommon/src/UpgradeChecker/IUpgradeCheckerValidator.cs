@@ -1,0 +1,11 @@
+namespace BRATEZA.PanelConfig.Common.UpgradeChecker;
+
+using BRATEZA.PanelConfig.Common.UI.Domain.UpgradeChecker;
+
+public interface IUpgradeCheckerValidator
+{
+    /// <summary>
+    /// Reports whether the requested upgrade is possible, with any blocking reasons.
+    /// </summary>
+    CanUpgradeResponse CanUpgradeTo(CanUpgradeRequest request);
+}

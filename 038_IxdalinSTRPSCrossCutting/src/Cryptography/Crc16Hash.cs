@@ -1,0 +1,25 @@
+using System;
+using System.Linq;
+
+namespace Ixdalin.ST.RPS.CrossCutting.Cryptography
+{
+    public class Crc16Hash : Hash
+    {
+        public Crc16Hash(byte[] binaryData) : base(binaryData)
+        {
+        }
+
+        public Crc16Hash(string hashData) : base(hashData)
+        {
+        }
+
+        public override byte[] AsBinaryRepresentation()
+        {
+            // CRC bytes are stored in the opposite order from how they are shown, so the displayed
+            // form reverses them.
+            return BinaryData.Reverse().ToArray();
+        }
+
+        public override Algorithm Algorithm => Algorithm.Crc16;
+    }
+}

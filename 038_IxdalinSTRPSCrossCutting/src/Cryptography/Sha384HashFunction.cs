@@ -1,0 +1,17 @@
+using System.IO;
+using System.Security.Cryptography;
+
+namespace Ixdalin.ST.RPS.CrossCutting.Cryptography
+{
+    public class Sha384HashFunction : IHashFunction
+    {
+        public Algorithm Algorithm => Algorithm.Sha384;
+
+        /// <summary>
+        /// A new hasher is created on every call and is not disposed here.
+        /// </summary>
+        public ComputedHash Compute(byte[] buffer) => new ComputedHash(this, new SHA384Managed().ComputeHash(buffer));
+
+        public ComputedHash Compute(Stream stream) => new ComputedHash(this, new SHA384Managed().ComputeHash(stream));
+    }
+}

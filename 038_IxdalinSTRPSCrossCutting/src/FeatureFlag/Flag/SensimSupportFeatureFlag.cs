@@ -1,0 +1,17 @@
+using Ixdalin.ST.RPS.CrossCutting.Cryptography;
+using FeatureToggle;
+
+namespace Ixdalin.ST.RPS.CrossCutting.FeatureFlag.Flag
+{
+    internal class SensimSupportFeatureFlag : KeyFileFeatureToggle, ISensimSupportFeatureFlag
+    {
+        /// <summary>
+        /// The hash computer is handed to the key-file toggle base that decides the flag state.
+        /// </summary>
+        public SensimSupportFeatureFlag(IHashCompute hashCompute) : base(hashCompute)
+        {
+        }
+
+        public bool IsFeatureEnabled => FeatureEnabled;
+    }
+}

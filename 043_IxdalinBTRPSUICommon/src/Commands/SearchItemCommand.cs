@@ -1,0 +1,3 @@
+namespace Ixdalin.BT.RPS.UI.Common.Commands
+{
+}

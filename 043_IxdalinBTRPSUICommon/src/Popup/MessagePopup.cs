@@ -1,0 +1,79 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Ixdalin.BT.RPS.UI.Common.Commands;
+using static Ixdalin.BT.RPS.UI.Common.Popup.PopupDialog;
+
+namespace Ixdalin.BT.RPS.UI.Common.Popup
+{
+    public class MessagePopup : IPopupModel
+    {
+        /// <summary>
+        /// Uses the same flags for the buttons and the primary button, so the first shown button in
+        /// the fixed order below becomes primary.
+        /// </summary>
+        public MessagePopup(string title, string message,MessageType popupMessageType, Result possibleResults)
+            : this(title, message, popupMessageType, possibleResults, possibleResults)
+        {
+        }
+
+        /// <summary>
+        /// Fixes the order in which buttons appear, whatever order the flags were combined in.
+        /// </summary>
+        private readonly List<Result> _allPossibleButtons = new List<Result>()
+        {Result.Yes, Result.No, Result.Save, Result.Cancel, Result.Ok, Result.Close};
+
+        public MessagePopup(string title, string message, MessageType popupMessageType, Result possibleResults, Result primaryButton)
+        {
+            Title = title;
+            Message = message;
+            PopupMessageType = popupMessageType;
+            MinimumWidth = 350;
+            CloseCommand = new DelegateCommand<Result>((Action<Result>) OnClose);
+            // Select is deferred, so IsPrimary is read only when Buttons is enumerated, after
+            // PrimaryButton has been set below.
+            Buttons = _allPossibleButtons.Where(buttonResult => possibleResults.HasFlag(buttonResult)).Select(e =>
+                new PopupButton
+                {
+                    Result = e, IsPrimary = PrimaryButton == e
+                });
+            // First of the fixed order that is contained in primaryButton; throws if no flag in it
+            // is one of the six results.
+            PrimaryButton = _allPossibleButtons.First(e => primaryButton.HasFlag(e));
+
+        }
+
+
+        public int MinimumWidth { get; set; }
+
+        public string Message { get; set; }
+
+        public string Title { get; set; }
+
+        public IEnumerable<PopupButton> Buttons { get; set; }
+        public MessageType PopupMessageType { get; set; }
+        public DelegateCommand<Result> CloseCommand { get; private set; }
+
+        /// <summary>
+        /// The empty default handler lets Close invoke the event without a null check.
+        /// </summary>
+        public event EventHandler<PopupClosedEventArgs> Closed = (e, s) =>
+        {
+        };
+
+        public Result PrimaryButton { get; }
+
+        /// <summary>
+        /// With no argument, the close is reported as Result.Close.
+        /// </summary>
+        public void Close(Result results = Result.Close)
+        {
+            Closed.Invoke(this, new PopupClosedEventArgs(results));
+        }
+
+        private void OnClose(Result results)
+        {
+            Close(results);
+        }
+    }
+}
