@@ -512,7 +512,7 @@ namespace Alrovik.BinaryCoder
             IEnumeration enumeration = element.Type as IEnumeration;
             if (enumeration != null)
             {
-                newDataElement = GetDataElement(BaseTypeE.BTInt, element.Size, 
+                newDataElement = GetDataElement(BaseTypeE.SignedType, element.Size, 
                     numSeqElements, element.Name, enumeration, 0);
             }
             else
@@ -521,7 +521,7 @@ namespace Alrovik.BinaryCoder
                 if (baseType != null) // is basetype
                 {
                     ushort codePage = 0;
-                    if (baseType.Type == BaseTypeE.BTString)
+                    if (baseType.Type == BaseTypeE.String)
                     {
                         codePage = GetCodePage(element);
                     }
@@ -582,7 +582,7 @@ namespace Alrovik.BinaryCoder
                 {
                     if (sizeInBytes == 1)
                     {
-                        if (baseTypeE == BaseTypeE.BTString)
+                        if (baseTypeE == BaseTypeE.String)
                         {
                             string data = "";
                             this.stream.ReadString(ref data, numberOfElements, codePage);
@@ -595,7 +595,7 @@ namespace Alrovik.BinaryCoder
                             dataElement = new DataElement<byte>(name, data, alrovikElement);
                         }
                     }
-                    else if (baseTypeE == BaseTypeE.BTInt)
+                    else if (baseTypeE == BaseTypeE.SignedType)
                     {
                         if (2 == sizeInBytes)
                         {
@@ -610,7 +610,7 @@ namespace Alrovik.BinaryCoder
                             dataElement = new DataElement<int>(name, data, alrovikElement);
                         }
                     }
-                    else if (baseTypeE == BaseTypeE.BTUint)
+                    else if (baseTypeE == BaseTypeE.UnsignedType)
                     {
                         if (2 == sizeInBytes)
                         {
@@ -630,7 +630,7 @@ namespace Alrovik.BinaryCoder
                 {
                     if (sizeInBytes == 1)
                     {
-                        if (baseTypeE == BaseTypeE.BTString)
+                        if (baseTypeE == BaseTypeE.String)
                         {
                             string data = "";
                             this.stream.ReadString(ref data, numberOfElements, codePage);
@@ -643,7 +643,7 @@ namespace Alrovik.BinaryCoder
                             dataElement = new DataElement<byte[]>(name, data, alrovikElement);
                         }
                     }
-                    else if (baseTypeE == BaseTypeE.BTInt)
+                    else if (baseTypeE == BaseTypeE.SignedType)
                     {
                         if (2 == sizeInBytes)
                         {
