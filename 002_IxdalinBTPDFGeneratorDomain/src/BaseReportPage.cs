@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using PageElements = Ixdalin.BT.PDFGenerator.Domain.PageElements;
 
 
 namespace Ixdalin.BT.PDFGenerator.Domain;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Structures = Ixdalin.BT.PDFGenerator.Domain.Structures;
 
 namespace Ixdalin.BT.PDFGenerator.Domain;
 

@@ -1,4 +1,3 @@
-using ElementStructures = Ixdalin.BT.PDFGenerator.Domain.Structures;
 
 namespace Ixdalin.BT.PDFGenerator.Domain.PageElements;
 

@@ -17,7 +17,7 @@ namespace Ixdalin.ST.RPS.CrossCutting.Cryptography
         {
             // CRC bytes are stored in the opposite order from how they are shown, so the displayed
             // form reverses them.
-            return BinaryData.Reverse().ToArray();
+            return Enumerable.Reverse(BinaryData).ToArray();
         }
 
         public override Algorithm Algorithm => Algorithm.Crc16;

@@ -16,7 +16,7 @@ namespace Ixdalin.ST.RPS.CrossCutting.Cryptography
         public override byte[] AsBinaryRepresentation()
         {
             // Bytes are reversed for display in the same way as the 16-bit CRC.
-            return BinaryData.Reverse().ToArray();
+            return Enumerable.Reverse(BinaryData).ToArray();
         }
 
         public override Algorithm Algorithm => Algorithm.Crc32;

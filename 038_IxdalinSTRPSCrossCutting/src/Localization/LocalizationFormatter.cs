@@ -8,6 +8,10 @@ namespace Ixdalin.ST.RPS.CrossCutting.Localization
     {
         public string[] Names { get; set; } = new string[] { "L" };
 
+        public string Name { get; set; } = "L";
+
+        public bool CanAutoDetect { get; set; }
+
         public bool TryEvaluateFormat(IFormattingInfo formattingInfo)
         {
             string localizationKey = default;

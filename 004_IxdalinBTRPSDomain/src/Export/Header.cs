@@ -1,0 +1,7 @@
+namespace Ixdalin.BT.RPS.Domain.Export
+{
+    public class Header
+    {
+        public string SystemName { get; set; }
+    }
+}

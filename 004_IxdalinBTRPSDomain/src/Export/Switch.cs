@@ -1,0 +1,11 @@
+namespace Ixdalin.BT.RPS.Domain.Export
+{
+    public class Switch
+    {
+        public string Description { get; set; }
+
+        public int Number { get; set; }
+
+        public Port[] Ports { get; set; }
+    }
+}

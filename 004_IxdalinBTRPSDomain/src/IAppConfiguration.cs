@@ -1,0 +1,12 @@
+namespace Ixdalin.BT.RPS.Domain
+{
+    /// <summary>
+    /// Folders of the installed application.
+    /// </summary>
+    public interface IAppConfiguration
+    {
+        string InstallationDirectory { get; }
+
+        string ToolsDirectory { get; }
+    }
+}

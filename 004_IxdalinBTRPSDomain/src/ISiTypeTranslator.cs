@@ -1,0 +1,10 @@
+namespace Ixdalin.BT.RPS.Domain
+{
+    /// <summary>
+    /// Turns a stored enumeration value (e.g. an MP_SI_* security item type) into its display text.
+    /// </summary>
+    public interface ISiTypeTranslator
+    {
+        string GetDisplayValue(string value);
+    }
+}

@@ -1,0 +1,6 @@
+namespace Ixdalin.ST.RPS.CrossCutting.FeatureFlag.Flag
+{
+    public interface ILegacyUIFeatureFlag : IFeatureFlag
+    {
+    }
+}
