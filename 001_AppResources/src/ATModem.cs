@@ -2,11 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using Ixdalin.RPS.Common;
-using Ixdalin.RPS.UTIL;
-using Ixdalin.RPS.LogFileMethods;
-using Ixdalin.RPS.ComponentLibrary;
-using Common;
 
 namespace AppResources
 {

@@ -5,11 +5,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Ixdalin.RPS.Util;
-using Ixdalin.RPS.Common;
-using Ixdalin.RPS.Common.Text;
-using Ixdalin.RPS.Common.DiagResults;
-using RPS.DBAccess;
 
 namespace AppResources
 {

@@ -1,7 +1,5 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using Ixdalin.RPS.Common;
-using Ixdalin.RPS.UTIL;
 
 namespace AppResources
 {

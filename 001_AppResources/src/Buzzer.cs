@@ -1,8 +1,6 @@
 using System.Resources;
 using System.Windows.Forms;
 using System.Drawing.Printing;
-using Ixdalin.RPS.Common;
-using Ixdalin.RPS.UTIL;
 namespace AppResources
 {
 	/// <summary>

@@ -6,8 +6,6 @@ using System.Net.NetworkInformation;
 using System.Net;
 using System.Windows.Forms.Design;
 using System.Drawing.Design;
-using IPAddressEditor;
-using Ixdalin.RPS.UTIL;
 
 namespace AppResources
 {

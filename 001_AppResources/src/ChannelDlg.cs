@@ -2,8 +2,6 @@ using System;
 using System.Resources;
 using System.Windows.Forms;
 using System.Drawing.Printing;
-using Ixdalin.RPS.Common;
-using Ixdalin.RPS.UTIL;
 
 namespace AppResources
 {

@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
+using BRATEZA.UTIL;
 
 namespace AppResources
 {
@@ -67,7 +68,7 @@ namespace AppResources
 			this.m_obtn_cancel = new System.Windows.Forms.Button();
 			this.m_obtn_ok = new System.Windows.Forms.Button();
 			this.m_obtn_help = new System.Windows.Forms.Button();
-			this.m_oIPtxt_rr70065 = new AppResources.CIPAddressTextBox();
+			this.m_oIPtxt_rr70065 = new CIPAddressTextBox();
 			this.m_ogrp_rr94584.SuspendLayout();
 			this.m_ogrp_rr94585.SuspendLayout();
 			this.SuspendLayout();

@@ -1,8 +1,5 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using Ixdalin.RPS.UTIL.Graphics;
-using Ixdalin.RPS.UTIL;
-using Ixdalin.RPS.Common;
 
 namespace AppResources
 {

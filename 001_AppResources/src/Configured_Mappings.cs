@@ -4,8 +4,6 @@ namespace AppResources
     using System.Drawing;
     using System.ComponentModel;
     using System.Windows.Forms;
-    using Ixdalin.RPS.Common;
-    using Ixdalin.RPS.Util;
     
     /// <summary>
     /// Dialog for mapping field types. Captions, positions and sizes come from the localized

@@ -1,13 +1,7 @@
 namespace AppResources
 {
 	using System;
-	using Ixdalin.RPS.Common.Properties;
-	using Ixdalin.RPS.Common.Export;
 	using System.Windows.Forms;
-	using Ixdalin.RPS.Common;
-	using Ixdalin.RPS.Common.Utility;
-	using Ixdalin.RPS.Common.IO;
-	using Properties = Ixdalin.RPS.Common.Properties.Resources;
 
 	/// <summary>
 	/// Fixed-size dialog. All its texts and layout come from resources. Each ApplyResources key

@@ -1,12 +1,6 @@
 namespace AppResources
 {
-	using Ixdalin.RPS.Common.Properties;
-	using Ixdalin.RPS.Common.Export;
 	using System.Windows.Forms;
-	using Ixdalin.RPS.Common;
-	using Ixdalin.RPS.Common.Utility;
-	using Ixdalin.RPS.Common.IO;
-	using Properties = Ixdalin.RPS.Common.Properties.Resources;
 
 	/// <summary>
 	/// Fixed-size dialog kept out of the taskbar, with no minimize or maximize box. Each text box

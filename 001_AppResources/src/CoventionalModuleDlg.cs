@@ -1,12 +1,6 @@
 namespace AppResources
 {
-	using Ixdalin.RPS.Common.Properties;
-	using Ixdalin.RPS.Common.Export;
 	using System.Windows.Forms;
-	using Ixdalin.RPS.Common;
-	using Ixdalin.RPS.Common.Utility;
-	using Ixdalin.RPS.Common.IO;
-	using Properties = Ixdalin.RPS.Common.Properties.Resources;
 
 	/// <summary>
 	/// Unlike the other two dialogs, this one uses FixedSingle instead of FixedDialog and does not

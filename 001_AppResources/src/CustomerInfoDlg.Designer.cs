@@ -1,8 +1,3 @@
-using Ixdalin.RPS;
-using Ixdalin.RPS.Util;
-using Ixdalin.RPS.Util.UI;
-using Ixdalin.RPS.Service;
-using Ixdalin.RPS.Service.State;
 
 namespace AppResources
 {

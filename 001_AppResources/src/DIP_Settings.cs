@@ -1,4 +1,3 @@
-using Ixdalin.RPS.UTIL;
 using System.ComponentModel;
 using System.Windows.Forms;
 

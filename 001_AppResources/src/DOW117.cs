@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Resources;
 
-using Ixdalin.RPS.Util;
-using Ixdalin.RPS.Common;
 
 namespace AppResources
 {

@@ -1,7 +1,3 @@
-using Ixdalin.RPS;
-using Ixdalin.RPS.Util;
-using Ixdalin.RPS.Util.UI;
-using Ixdalin.RPS.Service;
 
 namespace AppResources
 {

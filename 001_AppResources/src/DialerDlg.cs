@@ -1,4 +1,3 @@
-using Ixdalin.RPS.Common;
 
 using System;
 using System.ComponentModel;

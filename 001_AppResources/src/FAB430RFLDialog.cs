@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using Ixdalin.RPS.UTIL;
-using Ixdalin.RPS.Common;
 
 namespace AppResources
 {

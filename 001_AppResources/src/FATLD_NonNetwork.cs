@@ -2,8 +2,6 @@
 using System;
 using System.Windows.Forms;
 using System.ComponentModel;
-using Ixdalin.RPS.Common;
-using Ixdalin.RPS;
 using System.Drawing;
 #endregion Using_Directives
 

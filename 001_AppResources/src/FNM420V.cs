@@ -1,8 +1,6 @@
 using System.ComponentModel;
 using System.Data.Odbc;
 using System.Windows.Forms;
-using Ixdalin.RPS.Common;
-using Ixdalin.RPS.UTIL;
 
 namespace AppResources
 {

@@ -1,5 +1,4 @@
 using System;
-using Ixdalin.RPS.UTIL;
 using System.ComponentModel;
 using System.Windows.Forms;
 

@@ -2,7 +2,6 @@ namespace AppResources
 {
     using System.ComponentModel;
     using System.Windows.Forms;
-    using Ixdalin.RPS.UTIL;
 
     public class ImportCounterManually : Form
     {

@@ -3,11 +3,6 @@
 using System.Windows.Forms;
 using System.Resources;
 
-using IxdalinLang;
-using Ixdalin;
-using Ixdalin.RPS.UTIL;
-using Ixdalin.RPS.Common;
-using Ixdalin.RPS.Common.Global;
 
 #endregion
 

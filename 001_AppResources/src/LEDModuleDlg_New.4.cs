@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 using System.Drawing;
 
-using Ixdalin.RPS.UTIL;
-using Ixdalin.RPS.Common;
 using System.Resources;
 using System.IO.Ports;
 

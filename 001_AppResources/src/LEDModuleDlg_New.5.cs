@@ -2,7 +2,6 @@ namespace AppResources {
     using System;
     using System.Windows.Forms;
     using System.Drawing;
-    using Ixdalin.RPS.UTIL;
 
     public partial class LEDModuleDlg_New : Form {
                 /// <summary>

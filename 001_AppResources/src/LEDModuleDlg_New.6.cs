@@ -1,14 +1,7 @@
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Ixdalin.RPS.Common.Log;
-using Ixdalin.RPS.UTIL;
-using Ixdalin.RPS.Common.FileUtil;
-using Ixdalin.RPS.Common;
-using Ixdalin.RPS.Common.Definitions;
 using System.Runtime.Serialization.Formatters.Binary;
-using AppResources.Mapping;
-using AppResources.Data;
 
 namespace AppResources
 {

@@ -3,7 +3,6 @@ namespace AppResources
 	#region Namespaces
 	using System;
 	using System.Windows.Forms;
-    using Ixdalin.RPS.Common;
     #endregion Namespaces
 
     /// <summary>

@@ -2,10 +2,6 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using Ixdalin.RPS;
-using Ixdalin;
-using Ixdalin.RPS.Common.CamObjects;
-using Ixdalin.RPS.Common;
 using System.Resources;
 
 namespace AppResources

@@ -1,11 +1,6 @@
 using System;
 using System.Drawing;
 
-using Ixdalin.RPS.APIServices;
-using Ixdalin.RPS.UTIL;
-using Ixdalin.RPS.COMMON.Util;
-using Ixdalin.RPS.Common;
-using Ixdalin.RPS.Common.Util;
 
 namespace AppResources
 {
@@ -389,6 +384,12 @@ namespace AppResources
 
 		}
 		#endregion
+
+		// Load handler wired in InitializeComponent; the layout form does nothing on load.
+		private void LED_ATG420_Load(object sender, System.EventArgs e)
+		{
+
+		}
     }
 
 	#endregion

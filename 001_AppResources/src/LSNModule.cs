@@ -1,8 +1,5 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using Common.Base;
-using Common.Security;
-using Helpersystem;
 using AppResources;
 namespace AppResources
 {

@@ -1,9 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Common.Base;
-using Common.Security;
-using Helpersystem;
 using AppResources;
 namespace AppResources
 {

@@ -1,6 +1,4 @@
 using System;
-using Ixdalin.RPS.UTIL;
-using com.ixdalin.cst.SDatView;
 namespace AppResources
 {
 	/// <summary>

@@ -3,7 +3,6 @@ namespace AppResources {
     using System.Drawing;
     using System.Windows.Forms;
     using System.Resources;
-    using Ixdalin.RPS.Common;
 
 
 

@@ -1,5 +1,3 @@
-using Ixdalin.RPS.COMMON;
-using Ixdalin.RPS.UTIL;
 using System.Windows.Forms;
 using System.ComponentModel;
 

@@ -3,7 +3,6 @@ namespace AppResources
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;
-    using Ixdalin.RPS.UTIL;
 
     public class NacModuleDlg : Form
     {

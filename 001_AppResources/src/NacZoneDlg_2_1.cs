@@ -1,5 +1,3 @@
-using Ixdalin.RPS.Common;
-using Ixdalin.RPS.UTIL;
 using System.ComponentModel;
 using System.Windows.Forms;
 namespace AppResources

@@ -1,5 +1,3 @@
-using Ixdalin.RPS.Util;
-using Ixdalin.RPS.Common;
 using System.Windows.Forms;
 
 namespace AppResources

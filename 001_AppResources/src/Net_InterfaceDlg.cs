@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Resources;
-using Ixdalin.RPS.Common;
-using Ixdalin.RPS.UTIL;
 
 namespace AppResources
 {

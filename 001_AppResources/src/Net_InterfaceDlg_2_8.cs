@@ -1,12 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Ixdalin.RPS.Common;
-using Ixdalin.RPS.Common.Diagnostics;
-using Ixdalin.RPS.Common.Interface;
-using Ixdalin.RPS.Common.ObjectModel;
-using Ixdalin.RPS.Common.Settings;
-using Ixdalin.RPS.Common.Indexed;
-using Ixdalin.RPS.UTIL;
 
 
 namespace AppResources

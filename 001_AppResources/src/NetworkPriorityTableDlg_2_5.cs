@@ -1,7 +1,5 @@
 #region using directives
 using System.Windows.Forms;
-using Ixdalin.RPS.UTIL;
-using Ixdalin.RPS.Common;
 #endregion
 
 namespace AppResources

@@ -1,6 +1,7 @@
 namespace AppResources
 {
     using System.Windows.Forms;
+    using BRATEZA.UTIL;
     
     
     /// <summary>

@@ -1,8 +1,6 @@
 #region Usings
 using System;
 using System.Windows.Forms;
-using Ixdalin.RPS.Common;
-using Ixdalin.RPS.UTIL;
 using System.ComponentModel;
 #endregion
 

@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Ixdalin.RPS.UTIL;
-using Ixdalin.RPS.Common;
 
 namespace AppResources
 {

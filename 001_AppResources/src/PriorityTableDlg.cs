@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Ixdalin.RPS.Util;
-using Ixdalin.RPS.Common;
 
 
 namespace AppResources

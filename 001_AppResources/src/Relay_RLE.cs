@@ -3,7 +3,6 @@ namespace AppResources
     using System.ComponentModel;
     using System.Resources;
     using System.Windows.Forms;
-    using Ixdalin.RPS.Common;
 
     /// <summary>
     /// Dialog for one relay module. All texts, sizes and positions come from the localized

@@ -5,8 +5,12 @@ namespace Ixdalin.BT.RPS.Domain
     /// </summary>
     public interface IAppConfiguration
     {
-        string InstallationDirectory { get; }
+        string InstallationDirectory();
 
-        string ToolsDirectory { get; }
+        string ToolsDirectory();
+
+        string CertificateDirectory();
+
+        string DataBaseDirectory();
     }
 }

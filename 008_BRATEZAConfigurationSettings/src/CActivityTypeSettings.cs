@@ -65,7 +65,7 @@ namespace BRATEZA.ConfigurationSettings
 
 
 			// Get a collection with all the activity types
-			oDataTable = CDatabaseManager.GetInstance().GetDataTable(TableType.ActivityTypeSetting);
+			oDataTable = CDatabaseManager.GetInstance().GetDataTable(TableType.ActivityTypeSettings);
 
 			foreach (DataRow oRow in oDataTable.Rows)
 			{
@@ -114,7 +114,7 @@ namespace BRATEZA.ConfigurationSettings
 			{
 				if(this.Items(key).Dirty)
 				{
-					CDatabaseManager.GetInstance().SetRecord(DataType.ActivityTypeSetting, this.Items(key));
+					CDatabaseManager.GetInstance().SetRecord(DataType.ActivityType, this.Items(key));
 				}
 			}
 			this.RemoveOldEntries(); // Remove old entries if ActivityLogSize changed
@@ -304,7 +304,7 @@ namespace BRATEZA.ConfigurationSettings
 		{
             string sData = "";
 
-            sData = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Ixdalin\FSP_5000_RPS\Setup\").GetValue("ActivityLogSize").ToString(); // Retrieve the ActivityLogSize value from the registry
+            sData = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Ixdalin\FSP_5000_RPS\Setup\")?.GetValue("ActivityLogSize")?.ToString() ?? ""; // Retrieve the ActivityLogSize value from the registry
             if (sData == "")
             {
                 sData = "5000";

@@ -31,7 +31,7 @@ namespace BRATEZA.ConfigurationSettings
 			string sData ="";
 
 
-            sData = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Ixdalin\FSP_5000_RPS\Communications\", false).GetValue("InactivityTimeoutDefault").ToString();
+            sData = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Ixdalin\FSP_5000_RPS\Communications\", false)?.GetValue("InactivityTimeoutDefault")?.ToString() ?? "";
             if (sData == "")
             {
                 sData = "15";
@@ -54,7 +54,7 @@ namespace BRATEZA.ConfigurationSettings
 			sData ="";
 
 
-            sData = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Ixdalin\FSP_5000_RPS\Communications\", false).GetValue("InactivityTimeout").ToString();
+            sData = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Ixdalin\FSP_5000_RPS\Communications\", false)?.GetValue("InactivityTimeout")?.ToString() ?? "";
             if (sData == "")
             {
                 sData = m_iInactivityTimeoutDefault.ToString();
@@ -74,7 +74,7 @@ namespace BRATEZA.ConfigurationSettings
 
 			// Get the InactivityDisconnectTimeout( the same value is retrieved when application starts)
 			sData ="";
-            sData = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Ixdalin\FSP_5000_RPS\Communications\", false).GetValue("InactivityDisconnectTimeout").ToString();
+            sData = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Ixdalin\FSP_5000_RPS\Communications\", false)?.GetValue("InactivityDisconnectTimeout")?.ToString() ?? "";
             if (sData == "")
             {
                 sData = m_iInactivityTimeoutDefault.ToString();
@@ -94,7 +94,7 @@ namespace BRATEZA.ConfigurationSettings
 
 			// Get the EventWarningTimeout
 			sData ="";
-            sData = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Ixdalin\FSP_5000_RPS\Communications\", false).GetValue("EventWarningTimeout").ToString();
+            sData = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Ixdalin\FSP_5000_RPS\Communications\", false)?.GetValue("EventWarningTimeout")?.ToString() ?? "";
             if (sData == "")
             {
                 sData = m_iInactivityTimeoutDefault.ToString();
@@ -115,7 +115,7 @@ namespace BRATEZA.ConfigurationSettings
 
 			// Get the ActionLocks
 			sData ="";
-            sData = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Ixdalin\FSP_5000_RPS\Setup\", false).GetValue("ActionLocks").ToString();
+            sData = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Ixdalin\FSP_5000_RPS\Setup\", false)?.GetValue("ActionLocks")?.ToString() ?? "";
             if (sData == "")
             {
                 sData = m_iActionLocks.ToString();
@@ -137,7 +137,7 @@ namespace BRATEZA.ConfigurationSettings
 
 			// Get the Automatic Incremental Save
 			sData ="";
-            sData = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Ixdalin\FSP_5000_RPS\Communications\", false).GetValue("AutoIncrementalSave").ToString();
+            sData = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Ixdalin\FSP_5000_RPS\Communications\", false)?.GetValue("AutoIncrementalSave")?.ToString() ?? "";
             if (sData == "")
             {
                 sData = m_iAutoIncrementalSave.ToString();

@@ -3,7 +3,6 @@ using System.Data;
 using System.Collections;
 using BRATEZA.DataStorage;
 using BRATEZA.DataBaseManager;
-using RAMV.ResourceHandler;
 
 namespace BRATEZA.ConfigurationSettings
 {
@@ -79,7 +78,7 @@ namespace BRATEZA.ConfigurationSettings
 			m_oResourceManger = CResourceManger.GetInstance();
 
             // Get a collection with all the Datalock
-			oDataTable = CDatabaseManager.GetInstance().GetDataTable(TableType.Datalock);
+			oDataTable = CDatabaseManager.GetInstance().GetDataTable(TableType.DatalockSettings);
 			foreach (DataRow oRow in oDataTable.Rows)
 			{
 				oDatalockSetting = CDatalock.Create();

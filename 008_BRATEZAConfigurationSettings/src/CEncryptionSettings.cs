@@ -1,7 +1,6 @@
 using System;
 using BRATEZA.DataStorage;
 using BRATEZA.DataBaseManager;
-using RAMV.ResourceHandler;
 using System.Data;
 using System.Collections;
 
@@ -71,7 +70,7 @@ namespace BRATEZA.ConfigurationSettings
 			m_oResourceManger = CResourceManger.GetInstance();
 
 			// Get a collection with all the keys
-			oDataTable = CDatabaseManager.GetInstance().GetDataTable(TableType.Encryption);
+			oDataTable = CDatabaseManager.GetInstance().GetDataTable(TableType.EncryptionSettings);
 
 			foreach (DataRow oRow in oDataTable.Rows)
 			{

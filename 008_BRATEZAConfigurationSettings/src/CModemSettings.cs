@@ -3,7 +3,6 @@ using System.Data;
 using System.Collections;
 using BRATEZA.DataStorage;
 using BRATEZA.DataBaseManager;
-using RAMV.ResourceHandler;
 using Microsoft.Win32;
 
 namespace BRATEZA.ConfigurationSettings
@@ -71,7 +70,7 @@ namespace BRATEZA.ConfigurationSettings
             m_oResourceManger = CResourceManger.GetInstance();
 
             // Get a collection with all the panel modem settings
-			oDataTable = CDatabaseManager.GetInstance().GetDataTable(TableType.PanelModem);
+			oDataTable = CDatabaseManager.GetInstance().GetDataTable(TableType.PanelModemStrings);
 			foreach (DataRow oRow in oDataTable.Rows)
 			{
 				oPanelSetting = CPanelModemData.Create();
@@ -98,7 +97,7 @@ namespace BRATEZA.ConfigurationSettings
 			{
 				if(this.Items(keyValue).Dirty == true)
 				{
-					CDatabaseManager.GetInstance().SetRecord(DataType.PanelModem, this.Items(keyValue));
+					CDatabaseManager.GetInstance().SetRecord(DataType.PanelModemData, this.Items(keyValue));
 					// reset dirty flag
 					this.Items(keyValue).Dirty = false;
 					CActivityTypeSettings.GetInstance().WriteToActivity(eActivityTypesID.Modem_Changed, this.LoggedUser, m_oResourceManger.GetResourceString("R5M_MODEM_SETTING_1", "Modem changed.") +  " [Panel Type = " + this.Items(keyValue).PanelTypeName + "]"); 

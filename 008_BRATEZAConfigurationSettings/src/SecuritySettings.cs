@@ -3,7 +3,6 @@ using System.Data;
 using System.Collections;
 using BRATEZA.DataStorage;
 using BRATEZA.DataBaseManager;
-using RAMV.ResourceHandler;
 using RAMV.GlobalSettings;
 
 namespace BRATEZA.ConfigurationSettings
@@ -145,7 +144,7 @@ namespace BRATEZA.ConfigurationSettings
 			m_oResourceManger = CResourceManger.GetInstance();
 
 			// Get a collection with all the security settings
-			oDataTable = CDatabaseManager.GetInstance().GetDataTable(TableType.Security);
+			oDataTable = CDatabaseManager.GetInstance().GetDataTable(TableType.SecuritySettings);
 			foreach (DataRow oRow in oDataTable.Rows)
 			{
 				oSecuritySetting = CSecurity.Create();

@@ -1,9 +1,11 @@
 using System;
 using System.Collections;
 using System.Data;
-using System.Data.OleDb;
+using System.Data.Common;
+using System.IO;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using RAMV.Encryption;
+using BRATEZA.Encryption;
 using BRATEZA.RAMVTypeLib;
 using BRATEZA.DataStorage;
 using BRATEZA.ExceptionHandler;
@@ -17,13 +19,16 @@ namespace BRATEZA.DataBaseManager
 		internal static string m_sServerConnectString;
 		private static DataRow[] sm_oDataRowCollection;
 		private static DataRow[] sm_oSupportedAccounts ;
-		private OleDbConnection m_oOleDbServerConnection;
-		private OleDbCommand m_oOleDbServerCommand;
-		private OleDbDataAdapter m_oOleDbServerDataAdapter;
+		// The connections are opened through the ADO.NET provider that CGlobalSettings names
+		// (OleDb for an Access file, SQLite otherwise).
+		private DbProviderFactory m_oFactory;
+		private DbConnection m_oOleDbServerConnection;
+		private DbCommand m_oOleDbServerCommand;
+		private DbDataAdapter m_oOleDbServerDataAdapter;
 		private string m_sLocalConnectString;
-		private OleDbConnection m_oOleDbLocalConnection;
-		private OleDbCommand m_oOleDbLocalCommand;
-		private OleDbDataAdapter m_oOleDbLocalDataAdapter;
+		private DbConnection m_oOleDbLocalConnection;
+		private DbCommand m_oOleDbLocalCommand;
+		private DbDataAdapter m_oOleDbLocalDataAdapter;
 		private CResourceManger m_oResourceManger = null;
 		private CCrypt m_oEncryption = null;
 		
@@ -49,18 +54,79 @@ namespace BRATEZA.DataBaseManager
 			}
 
 			//Initialize the Connection for LocalDatabase
-			m_sLocalConnectString = CGlobalSettings.GetLocalDBConnectString() + "; MS Access;Pwd='<local-db-password>'";
+			m_sLocalConnectString = CGlobalSettings.GetLocalDBConnectString();
+			if (CGlobalSettings.GetFolderValue(FolderType.DatabaseType) == "Access")
+			{
+				m_sLocalConnectString += "; MS Access;Pwd='<local-db-password>'";
+			}
+			m_oFactory = DbProviderFactories.GetFactory(CGlobalSettings.GetDBProviderName());
+		}
+
+		/// <summary>
+		/// The name of the SQL script that creates a new database (schema and seed rows),
+		/// embedded in this assembly.
+		/// </summary>
+		public const string CreateScriptName = "RAMV.sql";
+
+		/// <summary>
+		/// Creates the tables and seed rows of a new database from the embedded script.
+		/// </summary>
+		private void CreateDatabase()
+		{
+			using (Stream oStream = typeof(CDatabaseManager).Assembly.GetManifestResourceStream(CreateScriptName))
+			using (StreamReader oReader = new StreamReader(oStream))
+			{
+				m_oOleDbServerCommand.CommandText = oReader.ReadToEnd();
+				m_oOleDbServerCommand.CommandType = CommandType.Text;
+				m_oOleDbServerCommand.ExecuteNonQuery();
+			}
+		}
+
+		/// <summary>
+		/// Jet accepts "UPDATE T SET T.Column = ..."; other databases take the column without the
+		/// table name. For a database that is not Access the target table's prefix is dropped
+		/// outside quoted values.
+		/// </summary>
+		private static string AdaptSql(string sQuery)
+		{
+			if (CGlobalSettings.GetFolderValue(FolderType.DatabaseType) == "Access")
+			{
+				return sQuery;
+			}
+			Match oMatch = Regex.Match(sQuery, @"^\s*UPDATE\s+(\w+)\s+SET\s", RegexOptions.IgnoreCase);
+			if (!oMatch.Success)
+			{
+				return sQuery;
+			}
+			Regex oPrefix = new Regex(@"\b" + oMatch.Groups[1].Value + @"\.(?=\[?\w)", RegexOptions.IgnoreCase);
+			string[] aParts = sQuery.Split('\'');
+			for (int i = 0; i < aParts.Length; i += 2)
+			{
+				aParts[i] = oPrefix.Replace(aParts[i], "");
+			}
+			return string.Join("'", aParts);
 		}
 
 		private void OpenServerConnection()
 		{
 			try
 			{				
-				//Open the Server Connection
-				m_oOleDbServerConnection = new OleDbConnection(m_sServerConnectString);
-				m_oOleDbServerDataAdapter = new OleDbDataAdapter();
-				m_oOleDbServerCommand = new OleDbCommand();
+				//Open the Server Connection; a database that is not Access is created from the
+				//script when its file does not exist yet
+				bool bCreate = CGlobalSettings.DBTypeSQL && !File.Exists(CGlobalSettings.GetServerDBFile());
+				if (bCreate)
+				{
+					Directory.CreateDirectory(CGlobalSettings.GetDataBaseFolder());
+				}
+				m_oOleDbServerConnection = m_oFactory.CreateConnection();
+				m_oOleDbServerConnection.ConnectionString = m_sServerConnectString;
+				m_oOleDbServerDataAdapter = m_oFactory.CreateDataAdapter();
+				m_oOleDbServerCommand = m_oOleDbServerConnection.CreateCommand();
 				m_oOleDbServerConnection.Open();
+				if (bCreate)
+				{
+					CreateDatabase();
+				}
 
 				SETDateFormatter();
 				CGlobalSettings.ReadXMLForAliasName();
@@ -80,7 +146,7 @@ namespace BRATEZA.DataBaseManager
 				//Errors would occur if Database is open by another user.				
 				throw new DataBaseConnectionFailed(m_oResourceManger.GetResourceString("R5M_EXCEPTION_13","Database connection failed."), ex);
 			}
-			catch(OleDbException oex)
+			catch(DbException oex)
 			{
 				//Errors would occur if Database is open by another user.	
 				throw new DataBaseConnectionFailed(m_oResourceManger.GetResourceString("R5M_EXCEPTION_13","Database connection failed."), oex);
@@ -90,9 +156,10 @@ namespace BRATEZA.DataBaseManager
 		private void OpenLocalConnection()
 		{
 			//Open the Local Connection		
-			m_oOleDbLocalConnection = new OleDbConnection(m_sLocalConnectString);
-			m_oOleDbLocalDataAdapter = new OleDbDataAdapter();
-			m_oOleDbLocalCommand = new OleDbCommand();
+			m_oOleDbLocalConnection = m_oFactory.CreateConnection();
+			m_oOleDbLocalConnection.ConnectionString = m_sLocalConnectString;
+			m_oOleDbLocalDataAdapter = m_oFactory.CreateDataAdapter();
+			m_oOleDbLocalCommand = m_oOleDbLocalConnection.CreateCommand();
 			m_oOleDbLocalConnection.Open();
 
 			//If local connection is open
@@ -110,7 +177,7 @@ namespace BRATEZA.DataBaseManager
 		{
 			try
 			{
-				m_oOleDbServerCommand.CommandText = query;
+				m_oOleDbServerCommand.CommandText = AdaptSql(query);
 				m_oOleDbServerCommand.CommandType = CommandType.Text;
 				return m_oOleDbServerCommand.ExecuteNonQuery();
 			}
@@ -121,12 +188,13 @@ namespace BRATEZA.DataBaseManager
 			}
 		}
 
-        public int ExecuteNonQuery( string query, params OleDbParameter[] arguments ) 
+        public int ExecuteNonQuery( string query, params DbParameter[] arguments ) 
         {
             try 
             {
-                using (OleDbCommand command = new OleDbCommand( query, m_oOleDbServerConnection ))
+                using (DbCommand command = m_oOleDbServerConnection.CreateCommand())
                 {
+                    command.CommandText = AdaptSql(query);
                     command.CommandType = CommandType.Text;
                     command.Parameters.AddRange(arguments);
                     return command.ExecuteNonQuery();
@@ -143,7 +211,7 @@ namespace BRATEZA.DataBaseManager
 		{
 			try
 			{
-				m_oOleDbServerCommand.CommandText = sQuery;
+				m_oOleDbServerCommand.CommandText = AdaptSql(sQuery);
 				m_oOleDbServerCommand.CommandType = CommandType.Text;
 				return m_oOleDbServerCommand.ExecuteNonQuery();
 			}
@@ -164,7 +232,7 @@ namespace BRATEZA.DataBaseManager
 		{
 			try
 			{
-				m_oOleDbLocalCommand.CommandText = sQuery;
+				m_oOleDbLocalCommand.CommandText = AdaptSql(sQuery);
 				m_oOleDbLocalCommand.CommandType = CommandType.Text;
 				return m_oOleDbLocalCommand.ExecuteNonQuery();
 			}

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using RAMV.ResourceHandler;
+
 using RAMV.GlobalSettings;
 using BRATEZA.DataStorage;
 

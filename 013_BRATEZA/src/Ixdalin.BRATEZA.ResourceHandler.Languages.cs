@@ -1,9 +1,5 @@
 using Ixdalin.ST.RPS.CrossCutting;
-using System.CodeDom.Compiler;
 using System.ComponentModel;
-using System.Diagnostics.CodeAnalysis;
-using System.Runtime.CompilerServices;
-using System.Windows.Forms;
 
 namespace BRATEZA
 {
@@ -23,6 +19,12 @@ namespace BRATEZA
 		/// English (USA)
 		/// </summary>
 		English_USA = 1033,
+
+		/// <summary>
+		/// Other spellings of English_USA used by the WPF parts (006, 043).
+		/// </summary>
+		English_US = English_USA,
+		English_UnitedStates = English_USA,
 
 		/// <summary>
 		/// Spanish - Language id=1034

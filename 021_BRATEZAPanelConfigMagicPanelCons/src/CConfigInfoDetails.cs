@@ -1,4 +1,3 @@
-using System;
 
 namespace BRATEZA.PanelConfig.MagicPanelConstants
 {

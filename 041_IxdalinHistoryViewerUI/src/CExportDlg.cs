@@ -9,6 +9,7 @@ using Ixdalin.HistoryViewer.ControlLibrary ;
 using System.Collections.Generic ;
 using System.ComponentModel ;
 using System.Drawing;
+using BRATEZA.UTIL;
 using System.Linq;
 using System.Text.RegularExpressions;
 

@@ -6,6 +6,7 @@ using Ixdalin.HistoryViewer.Data;
 using Ixdalin.HistoryViewer.ControlLibrary;
 using Ixdalin.HistoryViewer.Operations;
 using System.Drawing;
+using BRATEZA.UTIL;
 
 namespace Ixdalin.HistoryViewer.UI
 {

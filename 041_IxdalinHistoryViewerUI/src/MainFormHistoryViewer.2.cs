@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Ixdalin.HistoryViewer.Data;
 using Ixdalin.HistoryViewer.Operations;
 using Ixdalin.HistoryViewer.ControlLibrary;
-using Ixdalin.HistoryViewer.ControlLibrary.Common;
 using Ixdalin.HistoryViewer.ControlLibrary.Docking;
 using System.Security.AccessControl;
 

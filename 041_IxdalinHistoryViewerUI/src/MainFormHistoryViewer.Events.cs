@@ -337,14 +337,14 @@ namespace Ixdalin.HistoryViewer.UI
                             {
                                 // Column 1 of the matching TypeTable row holds the category name.
                                 // Only the first match is checked.
-                                if (dataRowArray[0].ItemArray[1].ToString() == DataType.Admin.ToString())
+                                if (dataRowArray[0].ItemArray[1].ToString() == DataType.Administration.ToString())
                                 {
                                     e.PaintBackground(e.CellBounds, true);
                                     e.PaintContent(e.CellBounds);
                                     e.Graphics.DrawImage(imgAdmin, new Rectangle(e.CellBounds.X + (e.CellBounds.Width / 2), e.CellBounds.Y, e.CellBounds.Width / 2, e.CellBounds.Height));
                                     e.Handled = true;
                                 }
-                                if (dataRowArray[0].ItemArray[1].ToString() == DataType.ReportAdmin.ToString())
+                                if (dataRowArray[0].ItemArray[1].ToString() == DataType.ReportAdministration.ToString())
                                 {
                                     e.PaintBackground(e.CellBounds, true);
                                     e.PaintContent(e.CellBounds);

@@ -13,9 +13,6 @@ using System.Windows.Forms;
 using Ixdalin.HistoryViewer.ControlLibrary.Docking;
 using Ixdalin.HistoryViewer.Data;
 using Ixdalin.HistoryViewer.Operations;
-using Ixdalin.HistoryViewer.ControlLibrary.Docking.Serialization;
-using Ixdalin.HistoryViewer.ControlLibrary.UserMessageBox;
-using Ixdalin.HistoryViewer.ControlLibrary.SpringLabell;
 
 namespace Ixdalin.HistoryViewer.UI
 {

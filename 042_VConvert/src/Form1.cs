@@ -2,7 +2,6 @@ namespace VConvert
 {
     using System;
     using System.Collections.Specialized;
-    using System.Drawing;
     using System.Windows.Forms;
     using System.Xml;
     using System.Xml.Serialization;
@@ -635,9 +634,9 @@ namespace VConvert
 
 			// Derives the subdirectory target from the selected path. For example,
 			// C:\cfg\plant.xml gives filepath plant.xml, basename plant and extension .xml, so
-			// outfile is C:\cfg\plant\plant.xml. Without a backslash in the path or a dot in the
+			// outfile is C:\cfg\plant\plant.xml. Without a directory separator in the path or a dot in the
 			// file name, the method returns without converting or logging.
-			index = selXMLPath.LastIndexOf( "\\" );
+			index = selXMLPath.LastIndexOf( System.IO.Path.DirectorySeparatorChar );
 			if( index > -1 )
 			{
 				filepath = selXMLPath.Substring( index + 1 );
@@ -654,7 +653,7 @@ namespace VConvert
 				outfile = selXMLPath.Substring(  0, index + 1 );
 
 				outfile = outfile + basename;
-				outfile = outfile + "\\";
+				outfile = outfile + System.IO.Path.DirectorySeparatorChar;
 				outfile = outfile + basename;
 				outfile = outfile + extension;
 			}

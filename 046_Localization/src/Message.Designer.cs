@@ -2808,5 +2808,887 @@ namespace Localization {
                 return ResourceManager.GetString("ZoneXOutputLowOutputHigh", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to All assigned bacnet server nodes.
+        /// </summary>
+        public static string AllAssignedBacnetServerNodes {
+            get {
+                return ResourceManager.GetString("AllAssignedBacnetServerNodes", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to All assigned {X} are valid.
+        /// </summary>
+        public static string AllAssignedXAreValid {
+            get {
+                return ResourceManager.GetString("AllAssignedXAreValid", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to An invalid {X} has been detected.
+        /// </summary>
+        public static string AnInvalidXHasBeenDetected {
+            get {
+                return ResourceManager.GetString("AnInvalidXHasBeenDetected", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Bacnet server.
+        /// </summary>
+        public static string BacnetServer {
+            get {
+                return ResourceManager.GetString("BacnetServer", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Block.
+        /// </summary>
+        public static string Block {
+            get {
+                return ResourceManager.GetString("Block", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Bypass.
+        /// </summary>
+        public static string Bypass {
+            get {
+                return ResourceManager.GetString("Bypass", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Caution.
+        /// </summary>
+        public static string Caution {
+            get {
+                return ResourceManager.GetString("Caution", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Clicking yes will update the activation pattern to a valid one.
+        /// </summary>
+        public static string ClickingYesWillUpdateTheActivationPatternToAValidOne {
+            get {
+                return ResourceManager.GetString("ClickingYesWillUpdateTheActivationPatternToAValidOne", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Configuration.
+        /// </summary>
+        public static string Configuration {
+            get {
+                return ResourceManager.GetString("Configuration", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Configurations.
+        /// </summary>
+        public static string Configurations {
+            get {
+                return ResourceManager.GetString("Configurations", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Connecting EN54 conventional signaling devices on the output of {X} are not allowed.
+        /// </summary>
+        public static string ConnectingEn54ConventionalSignalingDevicesOnTheOutputOfXAreNotAllowed {
+            get {
+                return ResourceManager.GetString("ConnectingEn54ConventionalSignalingDevicesOnTheOutputOfXAreNotAllowed", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Different feedback times for relays {X} detected.
+        /// </summary>
+        public static string DifferentFeedbackTimesForRelaysXDetected {
+            get {
+                return ResourceManager.GetString("DifferentFeedbackTimesForRelaysXDetected", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Do you want to proceed.
+        /// </summary>
+        public static string DoYouWantToProceed {
+            get {
+                return ResourceManager.GetString("DoYouWantToProceed", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Drill and E matrix.
+        /// </summary>
+        public static string DrillAndEMatrix {
+            get {
+                return ResourceManager.GetString("DrillAndEMatrix", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to EN54-2 section 7-8 states fire alarm devices shall not be silenced automatically.
+        /// </summary>
+        public static string EN54_2Section7_8cStatesFireAlarmDevicesShallNotBeSilencedAutomatically {
+            get {
+                return ResourceManager.GetString("EN54_2Section7_8cStatesFireAlarmDevicesShallNotBeSilencedAutomatically", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Element does not have a valid address.
+        /// </summary>
+        public static string ElementDoesNotHaveAValidAddress {
+            get {
+                return ResourceManager.GetString("ElementDoesNotHaveAValidAddress", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to End of service FPA panels and FMR keypads.
+        /// </summary>
+        public static string EndOfServiceFPAPanelsAndFMRKeypads {
+            get {
+                return ResourceManager.GetString("EndOfServiceFPAPanelsAndFMRKeypads", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Extended line monitoring can not be selected while having 2 wire detector type connected.
+        /// </summary>
+        public static string ExtendedLineMonitoringCanNotBeSelectedWhileHaving2WireDetectorTypeConnected {
+            get {
+                return ResourceManager.GetString("ExtendedLineMonitoringCanNotBeSelectedWhileHaving2WireDetectorTypeConnected", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Extinguishing activation.
+        /// </summary>
+        public static string ExtinguishingActivation {
+            get {
+                return ResourceManager.GetString("ExtinguishingActivation", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Extinguishing fault.
+        /// </summary>
+        public static string ExtinguishingFault {
+            get {
+                return ResourceManager.GetString("ExtinguishingFault", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Feedback time.
+        /// </summary>
+        public static string FeedbackTime {
+            get {
+                return ResourceManager.GetString("FeedbackTime", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Feedback time for both relays.
+        /// </summary>
+        public static string FeedbackTimeForBothRelays {
+            get {
+                return ResourceManager.GetString("FeedbackTimeForBothRelays", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Feedback time for both relays on {X} will be updated to {Y}.
+        /// </summary>
+        public static string FeedbackTimeForBothRelaysOnXWillBeUpdatedToY {
+            get {
+                return ResourceManager.GetString("FeedbackTimeForBothRelaysOnXWillBeUpdatedToY", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Feedback time for relay {X}.
+        /// </summary>
+        public static string FeedbackTimeForRelayX {
+            get {
+                return ResourceManager.GetString("FeedbackTimeForRelayX", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Firmware update required.
+        /// </summary>
+        public static string FirmwareUpdateRequired {
+            get {
+                return ResourceManager.GetString("FirmwareUpdateRequired", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to For this use case please use {X}.
+        /// </summary>
+        public static string ForThisUseCasePleaseUseX {
+            get {
+                return ResourceManager.GetString("ForThisUseCasePleaseUseX", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Ground fault detection of connected external power supply is disabled.
+        /// </summary>
+        public static string GroundFaultDetectionOfConnectedExternalPowerSupplyIsDisabled {
+            get {
+                return ResourceManager.GetString("GroundFaultDetectionOfConnectedExternalPowerSupplyIsDisabled", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Import canceled.
+        /// </summary>
+        public static string ImportCanceled {
+            get {
+                return ResourceManager.GetString("ImportCanceled", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Import failed.
+        /// </summary>
+        public static string ImportFailed {
+            get {
+                return ResourceManager.GetString("ImportFailed", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to In case extended line monitoring is needed change the detector type for 4 wire detector.
+        /// </summary>
+        public static string InCaseExtendedLineMonitoringIsNeededChangeTheDetectorTypeFor4WireDetector {
+            get {
+                return ResourceManager.GetString("InCaseExtendedLineMonitoringIsNeededChangeTheDetectorTypeFor4WireDetector", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to In case you want to comply please change the input to {X}.
+        /// </summary>
+        public static string InCaseYouWantToComplyPleaseChangeTheInputToX {
+            get {
+                return ResourceManager.GetString("InCaseYouWantToComplyPleaseChangeTheInputToX", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Invalid characters detected in {X}.
+        /// </summary>
+        public static string InvalidCharactersDetectedInX {
+            get {
+                return ResourceManager.GetString("InvalidCharactersDetectedInX", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Invalid configuration file.
+        /// </summary>
+        public static string InvalidConfigurationFile {
+            get {
+                return ResourceManager.GetString("InvalidConfigurationFile", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Item {X} is opened for edit.
+        /// </summary>
+        public static string ItemXIsOpenedForEdit {
+            get {
+                return ResourceManager.GetString("ItemXIsOpenedForEdit", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to LEDs are not in right order.
+        /// </summary>
+        public static string LedsAreNotInRightOrder {
+            get {
+                return ResourceManager.GetString("LedsAreNotInRightOrder", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Logical address.
+        /// </summary>
+        public static string LogicalAddress {
+            get {
+                return ResourceManager.GetString("LogicalAddress", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to LSN bus contains non EN54-13 compliant devices.
+        /// </summary>
+        public static string LsnBusContainsNonEn54_13CompliatDevices {
+            get {
+                return ResourceManager.GetString("LsnBusContainsNonEn54_13CompliatDevices", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Module does not respect panel modules order on {X}.
+        /// </summary>
+        public static string ModuleDoesNotRespectPanelModulesOrderOnX {
+            get {
+                return ResourceManager.GetString("ModuleDoesNotRespectPanelModulesOrderOnX", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Module needs {X} continuous free slots.
+        /// </summary>
+        public static string ModuleNeedsXContinuousFreeSlots {
+            get {
+                return ResourceManager.GetString("ModuleNeedsXContinuousFreeSlots", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Module {X} has reached max capacity.
+        /// </summary>
+        public static string ModuleXHasReachedMaxCapacity {
+            get {
+                return ResourceManager.GetString("ModuleXHasReachedMaxCapacity", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Modules in {X} must be within the same housing.
+        /// </summary>
+        public static string ModulesInXMustBeWithinTheSameHousing {
+            get {
+                return ResourceManager.GetString("ModulesInXMustBeWithinTheSameHousing", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Name.
+        /// </summary>
+        public static string Name {
+            get {
+                return ResourceManager.GetString("Name", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to New template.
+        /// </summary>
+        public static string NewTemplate {
+            get {
+                return ResourceManager.GetString("NewTemplate", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Only one {X} is allowed per {Y}.
+        /// </summary>
+        public static string OnlyOneXIsAllowedPerY {
+            get {
+                return ResourceManager.GetString("OnlyOneXIsAllowedPerY", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Only {X} {Y} until {Z} are allowed.
+        /// </summary>
+        public static string OnlyXYUntilZAreAllowed {
+            get {
+                return ResourceManager.GetString("OnlyXYUntilZAreAllowed", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Operator.
+        /// </summary>
+        public static string Operator {
+            get {
+                return ResourceManager.GetString("Operator", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Operator id.
+        /// </summary>
+        public static string OperatorId {
+            get {
+                return ResourceManager.GetString("OperatorId", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Overcurrent.
+        /// </summary>
+        public static string Overcurrent {
+            get {
+                return ResourceManager.GetString("Overcurrent", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Panel modules.
+        /// </summary>
+        public static string PanelModules {
+            get {
+                return ResourceManager.GetString("PanelModules", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Please manually update configuration before upgrading.
+        /// </summary>
+        public static string PleaseManuallyUpdateConfigurationBeforeUpgrading {
+            get {
+                return ResourceManager.GetString("PleaseManuallyUpdateConfigurationBeforeUpgrading", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Please set input 1 and 2 to unused.
+        /// </summary>
+        public static string PleaseSetInput1And2ToUnused {
+            get {
+                return ResourceManager.GetString("PleaseSetInput1And2ToUnused", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Redundant module has to be placed after the master module.
+        /// </summary>
+        public static string RedundantModuleHasToBePlacedAfterTheMasterModule {
+            get {
+                return ResourceManager.GetString("RedundantModuleHasToBePlacedAfterTheMasterModule", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Replace is not allowed for module {X}.
+        /// </summary>
+        public static string ReplaceIsNotAllowedForModuleX {
+            get {
+                return ResourceManager.GetString("ReplaceIsNotAllowedForModuleX", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Reset action for.
+        /// </summary>
+        public static string ResetActionFor {
+            get {
+                return ResourceManager.GetString("ResetActionFor", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Short rail.
+        /// </summary>
+        public static string ShortRail {
+            get {
+                return ResourceManager.GetString("ShortRail", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Signaling device.
+        /// </summary>
+        public static string SignalingDevice {
+            get {
+                return ResourceManager.GetString("SignalingDevice", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Signals on off.
+        /// </summary>
+        public static string SignalsOnOff {
+            get {
+                return ResourceManager.GetString("SignalsOnOff", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Slot already occupied.
+        /// </summary>
+        public static string SlotAlreadyOccupied {
+            get {
+                return ResourceManager.GetString("SlotAlreadyOccupied", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Some rules will change after upgrade.
+        /// </summary>
+        public static string SomeRulesWillChangeAfterUpgrade {
+            get {
+                return ResourceManager.GetString("SomeRulesWillChangeAfterUpgrade", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Template.
+        /// </summary>
+        public static string Template {
+            get {
+                return ResourceManager.GetString("Template", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Temporal code 3.
+        /// </summary>
+        public static string TemporalCode3 {
+            get {
+                return ResourceManager.GetString("TemporalCode3", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The connected signaling devices can only be used as additional local alarm notification.
+        /// </summary>
+        public static string TheConnectedSignalingDevicesCanOnlyBeUsedAsAdditionalLocalAlarmNotification {
+            get {
+                return ResourceManager.GetString("TheConnectedSignalingDevicesCanOnlyBeUsedAsAdditionalLocalAlarmNotification", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The following characters are not supported {X}.
+        /// </summary>
+        public static string TheFollowingCharactersAreNotSupportedX {
+            get {
+                return ResourceManager.GetString("TheFollowingCharactersAreNotSupportedX", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The following items will be deleted.
+        /// </summary>
+        public static string TheFollowingItemsWillBeDeleted {
+            get {
+                return ResourceManager.GetString("TheFollowingItemsWillBeDeleted", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The panel is running an outdated firmware please upgrade to latest.
+        /// </summary>
+        public static string ThePanelIsRunningAnOutdatedFirmwarePleaseUpgradeToLatest {
+            get {
+                return ResourceManager.GetString("ThePanelIsRunningAnOutdatedFirmwarePleaseUpgradeToLatest", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The values RVP are incorrect and must be recalculated.
+        /// </summary>
+        public static string TheValuesRVPAreIncorrectAndMustBeRecalculated {
+            get {
+                return ResourceManager.GetString("TheValuesRVPAreIncorrectAndMustBeRecalculated", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The {X} is already being used as {Y}.
+        /// </summary>
+        public static string TheXIsAlreadyBeingUsedAsY {
+            get {
+                return ResourceManager.GetString("TheXIsAlreadyBeingUsedAsY", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The {X} is being used as {Y}.
+        /// </summary>
+        public static string TheXIsBeingUsedAsY {
+            get {
+                return ResourceManager.GetString("TheXIsBeingUsedAsY", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to There is an activation with and incompatible pattern.
+        /// </summary>
+        public static string ThereIsAnActivationWithAndIncompatiblePattern {
+            get {
+                return ResourceManager.GetString("ThereIsAnActivationWithAndIncompatiblePattern", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to This also applies for {X} outputs which are used as reset action.
+        /// </summary>
+        public static string ThisAlsoAppliesForXOutputsWhichAreUsedAsResetAction {
+            get {
+                return ResourceManager.GetString("ThisAlsoAppliesForXOutputsWhichAreUsedAsResetAction", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to This is not compliant according to VdS 2496.
+        /// </summary>
+        public static string ThisIsNotCompliantAccordingToVds2496 {
+            get {
+                return ResourceManager.GetString("ThisIsNotCompliantAccordingToVds2496", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to To use the {X} as {Y} please change the usage type to {Z}.
+        /// </summary>
+        public static string ToUseTheXasYPleaseChangeTheUsageTypeToZ {
+            get {
+                return ResourceManager.GetString("ToUseTheXasYPleaseChangeTheUsageTypeToZ", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Unable to load {X}.
+        /// </summary>
+        public static string UnableToLoadX {
+            get {
+                return ResourceManager.GetString("UnableToLoadX", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Unknown validation error.
+        /// </summary>
+        public static string UnknownValidationError {
+            get {
+                return ResourceManager.GetString("UnknownValidationError", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Validate assigned bacnet servers.
+        /// </summary>
+        public static string ValidateAssignedBacnetServers {
+            get {
+                return ResourceManager.GetString("ValidateAssignedBacnetServers", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Value must be at least {X}.
+        /// </summary>
+        public static string ValueMustBeAtLeastX {
+            get {
+                return ResourceManager.GetString("ValueMustBeAtLeastX", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Value must be at least {X} and at most {Y}.
+        /// </summary>
+        public static string ValueMustBeAtLeastXAndAtMostY {
+            get {
+                return ResourceManager.GetString("ValueMustBeAtLeastXAndAtMostY", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Value must be at most {X}.
+        /// </summary>
+        public static string ValueMustBeAtMostX {
+            get {
+                return ResourceManager.GetString("ValueMustBeAtMostX", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to When address stays zero no faults and alarms will be shown on the panel MMI.
+        /// </summary>
+        public static string WhenAddressStaysZeroNoFaultsAndAlarmsWillBeShownOnThePanelMmi {
+            get {
+                return ResourceManager.GetString("WhenAddressStaysZeroNoFaultsAndAlarmsWillBeShownOnThePanelMmi", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {X} can not be placed in the {Y}.
+        /// </summary>
+        public static string XCanNotBePlacedInTheY {
+            get {
+                return ResourceManager.GetString("XCanNotBePlacedInTheY", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {X} can not be set while input 1 or 2 is in use.
+        /// </summary>
+        public static string XCanNotBeSetWhileInput1Or2IsInUse {
+            get {
+                return ResourceManager.GetString("XCanNotBeSetWhileInput1Or2IsInUse", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {X} can not be used as last device on ttap.
+        /// </summary>
+        public static string XCanNotBeUsedAsLastDeviceOnTtap {
+            get {
+                return ResourceManager.GetString("XCanNotBeUsedAsLastDeviceOnTtap", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {X} can only be placed on the first slot of a rail.
+        /// </summary>
+        public static string XCanOnlyBePlacedOnFheFirstSlotOfARail {
+            get {
+                return ResourceManager.GetString("XCanOnlyBePlacedOnFheFirstSlotOfARail", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {X} can only be powered via rail power.
+        /// </summary>
+        public static string XCanOnlyBePoweredViaRailPower {
+            get {
+                return ResourceManager.GetString("XCanOnlyBePoweredViaRailPower", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {X} configured as {Y} is no longer supported.
+        /// </summary>
+        public static string XConfiguredAsYIsNoLongerSupported {
+            get {
+                return ResourceManager.GetString("XConfiguredAsYIsNoLongerSupported", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {X} is about to close.
+        /// </summary>
+        public static string XIsAboutToClose {
+            get {
+                return ResourceManager.GetString("XIsAboutToClose", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {X} is configured on slot {Y} and it collides with {Z}.
+        /// </summary>
+        public static string XIsConfiguredOnSlotYAndItCollidesWithZ {
+            get {
+                return ResourceManager.GetString("XIsConfiguredOnSlotYAndItCollidesWithZ", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {X} is missing.
+        /// </summary>
+        public static string XIsMissing {
+            get {
+                return ResourceManager.GetString("XIsMissing", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {X} is not allowed to be placed on slot {Y}.
+        /// </summary>
+        public static string XIsNotAllowedToBePlacedOnSlotY {
+            get {
+                return ResourceManager.GetString("XIsNotAllowedToBePlacedOnSlotY", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {X} must be placed in the next slot after a {Y}.
+        /// </summary>
+        public static string XMustBePlacedInTheNextSlotAfterAY {
+            get {
+                return ResourceManager.GetString("XMustBePlacedInTheNextSlotAfterAY", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {X} name.
+        /// </summary>
+        public static string XName {
+            get {
+                return ResourceManager.GetString("XName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {X} only supports one feedback time for both relays.
+        /// </summary>
+        public static string XOnlySupportsOneFeedbackTimeForBothRelays {
+            get {
+                return ResourceManager.GetString("XOnlySupportsOneFeedbackTimeForBothRelays", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {X} or {Y} already exist.
+        /// </summary>
+        public static string XOrYAlreadyExist {
+            get {
+                return ResourceManager.GetString("XOrYAlreadyExist", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {X} power consumption exceeds the maximum limit.
+        /// </summary>
+        public static string XPowerConsumptionExceedsTheMaximumLimit {
+            get {
+                return ResourceManager.GetString("XPowerConsumptionExceedsTheMaximumLimit", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {X} with usage type {Y} is not complaint to {Z}.
+        /// </summary>
+        public static string XWithUsageTypeYIsNotComplaintToZ {
+            get {
+                return ResourceManager.GetString("XWithUsageTypeYIsNotComplaintToZ", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {X} is no longer supported from account version {Y} and above.
+        /// </summary>
+        public static string XisNoLongerSupportedFromAccountVersionYAndAbove {
+            get {
+                return ResourceManager.GetString("XisNoLongerSupportedFromAccountVersionYAndAbove", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to You cannot select panel from different net group MPP export.
+        /// </summary>
+        public static string YouCannotSelectPanelFromDifferentNetGroupMPPExport {
+            get {
+                return ResourceManager.GetString("YouCannotSelectPanelFromDifferentNetGroupMPPExport", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to You cannot select panel without MTS node MPP export.
+        /// </summary>
+        public static string YouCannotSelectPanelWithoutMTSNodeMPPExport {
+            get {
+                return ResourceManager.GetString("YouCannotSelectPanelWithoutMTSNodeMPPExport", resourceCulture);
+            }
+        }
     }
 }

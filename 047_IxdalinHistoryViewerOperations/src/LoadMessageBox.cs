@@ -49,7 +49,7 @@ namespace Ixdalin.HistoryViewer.Operations
             {
                 // Error types other than these three leave the preferences untouched even when the
                 // checkbox is ticked.
-                if (ValidationErrors.MissingAttributes == m_oErrorType)
+                if (ValidationErrors.MissingAttribute == m_oErrorType)
                 {
                     // Any result other than Yes, including Cancel or closing the window, is stored
                     // as "do not auto-load", and the Ask flag is cleared so the dialog is not
@@ -57,7 +57,7 @@ namespace Ixdalin.HistoryViewer.Operations
                     oPreferencesWindowSettings.AutoLoadMissingAttrib = (DialogResult.Yes == m_oResult);
                     oPreferencesWindowSettings.AskMissingAttrib      = false;
                 }
-                else if (ValidationErrors.UnknownAttributes == m_oErrorType)
+                else if (ValidationErrors.UnknownAttribute == m_oErrorType)
                 {
                     oPreferencesWindowSettings.AutoLoadUnknownAttrib = (DialogResult.Yes == m_oResult);
                     oPreferencesWindowSettings.AskUnknownAttrib = false;

@@ -373,7 +373,7 @@ namespace Ixdalin.HistoryViewer.Operations
                         aryFiles.Add(item);
                     }
 
-                    ValidationErrors oErrorType = ValidationErrors.NoError;
+                    ValidationErrors oErrorType = ValidationErrors.None;
                     // A file that is already loaded is skipped entirely; no prompt, merge or
                     // filter question happens for it.
                     if (!m_oPanelSettings.FileLoadMapping[sFileName])
@@ -458,12 +458,12 @@ namespace Ixdalin.HistoryViewer.Operations
                                         // version, so for "panel-x.xml" the version is "x.xml".
                                         sVersion = aryFiles[aryFiles.Count - 1];
                                     }
-                                    if (nErrorType == (int)ValidationErrors.Missing)
+                                    if (nErrorType == (int)ValidationErrors.MissingAttribute)
                                     {
 
                                         if (m_oPrefSettings.AskMissingAttrib)
                                         {
-                                            LoadMessageBox oMissingAttribWindow = new LoadMessageBox(ValidationErrors.Missing, m_oObs);
+                                            LoadMessageBox oMissingAttribWindow = new LoadMessageBox(ValidationErrors.MissingAttribute, m_oObs);
                                             // The wait cursor is turned off while the question is
                                             // on screen and back on after it, because the load
                                             // continues after the answer.
@@ -487,11 +487,11 @@ namespace Ixdalin.HistoryViewer.Operations
                                             bIsLoad = m_oPrefSettings.AutoLoadMissingAttrib;
                                         }
                                     }
-                                    else if (nErrorType == (int)ValidationErrors.Unknown)
+                                    else if (nErrorType == (int)ValidationErrors.UnknownAttribute)
                                     {
                                         if (m_oPrefSettings.AskUnknownAttrib)
                                         {
-                                            LoadMessageBox oUnknownAttribWindow = new LoadMessageBox(ValidationErrors.Unknown, m_oObs);
+                                            LoadMessageBox oUnknownAttribWindow = new LoadMessageBox(ValidationErrors.UnknownAttribute, m_oObs);
                                             Application.UseWaitCursor = false;
                                             if (!string.IsNullOrEmpty(sVersion))
                                             {
@@ -605,7 +605,7 @@ namespace Ixdalin.HistoryViewer.Operations
                                         Application.UseWaitCursor = false;
                                         if (!m_oObs.IsFromPanelOviewLoad)
                                         {
-                                            LoadMessageBox oApplyFilterWindow = new LoadMessageBox(ValidationErrors.Apply, m_oObs);
+                                            LoadMessageBox oApplyFilterWindow = new LoadMessageBox(ValidationErrors.ApplyFilter, m_oObs);
                                             // The question is only asked for loads that do not
                                             // come from the panel overview; those always reapply
                                             // the active filter.
@@ -715,7 +715,7 @@ namespace Ixdalin.HistoryViewer.Operations
                                             Application.UseWaitCursor = false;
                                             if (!m_oObs.IsFromPanelOviewLoad)
                                             {
-                                                LoadMessageBox oApplyFilterWindow = new LoadMessageBox(ValidationErrors.Apply, m_oObs);
+                                                LoadMessageBox oApplyFilterWindow = new LoadMessageBox(ValidationErrors.ApplyFilter, m_oObs);
                                                 m_bApplyFilter = (oApplyFilterWindow.ShowMessageBox(m_oObs.GetResource(10094), m_oObs.GetResource(10116), m_oObs.GetResource(10105), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes);
                                             }
                                             else

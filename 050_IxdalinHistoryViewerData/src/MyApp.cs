@@ -329,7 +329,34 @@ namespace Ixdalin.HistoryViewer.Data {
         /// <summary>Paging Filter Operation</summary>
         PageFilterNavigation,
         /// <summary>Neither operation</summary>
-        None
+        None,
+        // Operations named by the viewer's UI and operations code.
+        OpenOperation,
+        OpenHistory,
+        Load,
+        Reload,
+        LoadFilterSettings,
+        Find,
+        FindDown,
+        FindPrevious,
+        FindNavigator,
+        FindClear,
+        Highlight,
+        ClearHighlight,
+        Matching,
+        MatchingOff,
+        Filter,
+        Reset,
+        Exporting,
+        StatisticalOperations,
+        UNDO_SEARCH,
+        IDLE_FIND,
+        IDLE_NEXT,
+        IDLE_HLGT,
+        IDLE_MATCH,
+        IDLE_REMLT,
+        IDLE_CNCL,
+        Nothing
     }
 
     /// <summary>Delegate referencing a function which loads datatable from the database</summary>
@@ -402,7 +429,9 @@ namespace Ixdalin.HistoryViewer.Data {
         /// <summary>Unknown Attribute</summary>
         UnknownAttribute,
         /// <summary>All the other Errors</summary>
-        Others
+        Others,
+        /// <summary>Asking whether to apply the active filter to a loaded file</summary>
+        ApplyFilter
     }
 
 }

@@ -1,6 +1,9 @@
+using System.Collections.Generic;
+using System.Linq;
+
 namespace Ixdalin.BT.RPS.Domain.Export
 {
-    public class ConfigurationNetwork
+    public class ConfigurationNetwork : IRecordable
     {
         public string Label { get; set; }
 
@@ -13,5 +16,14 @@ namespace Ixdalin.BT.RPS.Domain.Export
         public Node[] Nodes { get; set; }
 
         public Switch[] Switches { get; set; }
+
+        /// <summary>
+        /// The network is exported as one record: it holds no separately checked elements.
+        /// </summary>
+        public IEnumerable<IRecordable> Elements => Enumerable.Empty<IRecordable>();
+
+        public void Validate()
+        {
+        }
     }
 }

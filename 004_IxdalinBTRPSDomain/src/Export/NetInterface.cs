@@ -15,7 +15,7 @@ namespace Ixdalin.BT.RPS.Domain.Export
     {
         public NetInterfaceType Type { get; set; }
 
-        public int ConnectedToNetLineNumber { get; set; }
+        public int? ConnectedToNetLineNumber { get; set; }
 
         public int InterfaceNumber { get; set; }
 

@@ -1,11 +1,13 @@
 namespace Ixdalin.BT.RPS.Domain.Export
 {
-    public class Switch
+    public class Switch : System.ICloneable
     {
         public string Description { get; set; }
 
         public int Number { get; set; }
 
         public Port[] Ports { get; set; }
+
+        public object Clone() => MemberwiseClone();
     }
 }

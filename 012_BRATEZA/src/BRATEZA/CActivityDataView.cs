@@ -76,11 +76,11 @@ namespace BRATEZA
 			// Captions are reloaded from resources each time the dialog is shown, replacing the
 			// designer's English texts.
 			this.InitalizeScreenText();
-            BRATEZA.GlobalSettings.CGlobalSettings.RAMVHelp.SetHelpKeyword(this, "");
-            BRATEZA.GlobalSettings.CGlobalSettings.RAMVHelp.SetHelpNavigator(this, HelpNavigator.Topic);
+            RAMV.GlobalSettings.CGlobalSettings.RAMVHelp.SetHelpKeyword(this, "");
+            RAMV.GlobalSettings.CGlobalSettings.RAMVHelp.SetHelpNavigator(this, HelpNavigator.Topic);
             // The help keyword is set after the navigator, so F1 opens the topic named by the
             // R5M_HELP_3 resource.
-            BRATEZA.GlobalSettings.CGlobalSettings.RAMVHelp.SetHelpKeyword(this, m_oResourceManger.GetResourceString("R5M_HELP_3", "Unknown"));
+            RAMV.GlobalSettings.CGlobalSettings.RAMVHelp.SetHelpKeyword(this, m_oResourceManger.GetResourceString("R5M_HELP_3", "Unknown"));
 			// This blocks until the dialog closes. cmdClose is both AcceptButton and CancelButton,
 			// so Enter and Esc also close it, returning DialogResult.OK.
 			this.ShowDialog();

@@ -2,22 +2,11 @@ using System;
 using System.Drawing;
 using System.ServiceProcess;
 using System.Windows.Forms; 
-using Pelneza.RAMV.ResourceAccessManager;
 using RAMV.GlobalSettings;
-using RAMV.DataTypeStorage;
 using BRATEZA.UTIL; 
-using Pelneza.ResourceHandler;
 using BRATEZA.DataBaseManager;
-using Pelneza.GlobalSettings;
 using BRATEZA.ExceptionHandler;
-using RAMV.WebTool;
-using Pelneza.WebTool;
-using Pelneza.ExceptionHandler;
-using Pelneza.ConfigurationSettings;
 using BRATEZA.ConfigurationSettings; 
-using RAMV.Encryption;
-using RPS.CrossCutting.MagicPanelChecker;
-using RAMV.BusinessRulesChecker;
 
 
 namespace BRATEZA

@@ -1,7 +1,4 @@
-using Ixdalin.RAMV.Archive;
-using Ixdalin.RAMV.RAMVControls;
 using BRATEZA.DataBaseManager;
-using RAMV.Encryption;
 using RAMV.GlobalSettings;
 using BRATEZA.UTIL;
 using System;
@@ -48,7 +45,7 @@ namespace BRATEZA
         private Lists m_eListType;
         private CFilterData m_oFilterData;
 
-        private DataBaseManager.TableType eEventGroupsTableName = DataBaseManager.TableType.RASE_TBL_EVENTGROUP;
+        private DataBaseManager.TableType eEventGroupsTableName = DataBaseManager.TableType.HistoryGroupsEvent;
         private CResourceManger m_oResourceManger = CResourceManger.GetInstance();
         private System.Windows.Forms.Label lblGroups;
         private System.Windows.Forms.Label lblAcctNo;
@@ -447,7 +444,7 @@ namespace BRATEZA
             if (this.m_eListType == Lists.ActivityList)
             {
                 this.Text = "R5M_FILTER_15";
-                this.eEventGroupsTableName = DataBaseManager.TableType.RASE_TBL_ACTIVITYEVENTGROUP;
+                this.eEventGroupsTableName = DataBaseManager.TableType.ActivityTypes;
                 lblAreaNo.Text = "R5M_FILTER_16";
                 lblGroups.Text = "R5M_FILTER_17";
                 fraCaption.Text = "R5M_FILTER_18";
@@ -631,7 +628,7 @@ namespace BRATEZA
                     // These IDs never appear as choices, whichever table is read.
                     if ((int)DR["ID"] != 2 && (int)DR["ID"] != 5 && (int)DR["ID"] != 6 && (int)DR["ID"] != 84)
                     {
-                        if (this.eEventGroupsTableName == DataBaseManager.TableType.RASE_TBL_ACTIVITYEVENTGROUP)
+                        if (this.eEventGroupsTableName == DataBaseManager.TableType.ActivityTypes)
                         {
                             this.lstEventGroups.Items.Add(m_oResourceManger.GetResourceString(DR["DisplayText"].ToString(), DR["DisplayText"].ToString()));
                             eventGroupId = (int)DR["ID"];
@@ -697,10 +694,10 @@ namespace BRATEZA
             switch (this.m_eListType)
             {
                 case Lists.HistoryList:
-                    oTableDataPanelName = oDatabaseManager.GetDataTable(DataBaseManager.TableType.PANEL_FILTER_HISTORY);
+                    oTableDataPanelName = oDatabaseManager.GetDataTable(DataBaseManager.TableType.HistoryFilter_PanelName);
                     break;
                 case Lists.ActivityList:
-                    oTableDataPanelName = oDatabaseManager.GetDataTable(DataBaseManager.TableType.PANEL_FILTER_OPENINGS);
+                    oTableDataPanelName = oDatabaseManager.GetDataTable(DataBaseManager.TableType.ActivityFilter_PanelName);
                     break;
             }
 
@@ -728,10 +725,10 @@ namespace BRATEZA
             switch (this.m_eListType)
             {
                 case Lists.HistoryList:
-                    oTableDataPanelName = oDatabaseManager.GetDataTable(DataBaseManager.TableType.ACCOUNT_NUM_HISTORY);
+                    oTableDataPanelName = oDatabaseManager.GetDataTable(DataBaseManager.TableType.HistoryFilter_AcctNo);
                     break;
                 case Lists.ActivityList:
-                    oTableDataPanelName = oDatabaseManager.GetDataTable(DataBaseManager.TableType.ACCOUNT_NUM_OPENINGS);
+                    oTableDataPanelName = oDatabaseManager.GetDataTable(DataBaseManager.TableType.ActivityFilter_AcctNo);
                     break;
             }
 

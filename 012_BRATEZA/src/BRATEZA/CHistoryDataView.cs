@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using BRATEZA.DataStorage;
-using RAMV.Exception;
 using RAMV.GlobalSettings;
 namespace BRATEZA
 {

@@ -6,6 +6,8 @@ using System.Windows.Forms;
 
 using AppDatabaseManager = BRATEZA.DataBaseManager.CDatabaseManager;
 
+using GlobalSettings = RAMV.GlobalSettings;
+
 namespace BRATEZA
 {
 	/// <summary>
@@ -700,7 +702,7 @@ namespace BRATEZA
 					throw new ExceptionHandler.RAMVGeneralException(m_oResourceManger.GetResourceString("R5M_EXCEPTION_5","All the required fields are not entered."));
 				}
 				//Check for Duplicate child data
-				if((txtUserName.Text.Trim() != m_oOperatorData.UserName) && (AppDatabaseManager.GetInstance().CheckDuplicateRecord(DataBaseManager.TableType.OperatorType,txtUserName.Text.Trim())== false))
+				if((txtUserName.Text.Trim() != m_oOperatorData.UserName) && (AppDatabaseManager.GetInstance().CheckDuplicateRecord(DataBaseManager.TableType.Operator,txtUserName.Text.Trim())== false))
 				{
 					throw new ExceptionHandler.RAMVGeneralException(m_oResourceManger.GetResourceString("R5M_EXCEPTION_6","Duplicate entry. The record you are trying to add is already existing."));
 				}

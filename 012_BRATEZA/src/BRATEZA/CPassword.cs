@@ -71,11 +71,11 @@ namespace BRATEZA
 		}
 		public DialogResult DisplayDialog()
 		{
-			this.Icon =BRATEZA.GlobalSettings.CGlobalSettings.GetProjectIcon();
+			this.Icon =RAMV.GlobalSettings.CGlobalSettings.GetProjectIcon();
 			InitalizeScreenText();
-			BRATEZA.GlobalSettings.CGlobalSettings.RAMVHelp.SetHelpKeyword(this,"");
-			BRATEZA.GlobalSettings.CGlobalSettings.RAMVHelp.SetHelpNavigator(this,System.Windows.Forms.HelpNavigator.Topic);
-			BRATEZA.GlobalSettings.CGlobalSettings.RAMVHelp.SetHelpKeyword(this, m_oResourceManger.GetResourceString("R5M_HELP_25","Changing the Password"));
+			RAMV.GlobalSettings.CGlobalSettings.RAMVHelp.SetHelpKeyword(this,"");
+			RAMV.GlobalSettings.CGlobalSettings.RAMVHelp.SetHelpNavigator(this,System.Windows.Forms.HelpNavigator.Topic);
+			RAMV.GlobalSettings.CGlobalSettings.RAMVHelp.SetHelpKeyword(this, m_oResourceManger.GetResourceString("R5M_HELP_25","Changing the Password"));
 			return this.ShowDialog(this.Parent);
 		}
 
@@ -272,7 +272,7 @@ namespace BRATEZA
 				m_oOperatorData.Password=txtNewPassword.Text;
 				m_oOperatorData.CheckSum = m_oEncryption.EncryptString(
 					m_oOperatorData.UserName + m_oOperatorData.Password + m_oOperatorData.AuthorityLevel.ToString() );
-				BRATEZA.DataBaseManager.CDatabaseManager.GetInstance().SetRecord( BRATEZA.DataBaseManager.DataType.E_OPERATOR_TABLE, m_oOperatorData );
+				BRATEZA.DataBaseManager.CDatabaseManager.GetInstance().SetRecord( BRATEZA.DataBaseManager.DataType.Operator, m_oOperatorData );
 				return 0;
 			}
 		}
@@ -282,7 +282,7 @@ namespace BRATEZA
 			try
 			{
 
-				m_oImageBox.Image=System.Drawing.Image.FromFile(BRATEZA.GlobalSettings.CGlobalSettings.GetResourcesFolder()+"LoginPassword.bmp");
+				m_oImageBox.Image=System.Drawing.Image.FromFile(RAMV.GlobalSettings.CGlobalSettings.GetResourcesFolder()+"LoginPassword.bmp");
 				m_oImageBox.Invalidate();
 			}
 			catch (Exception) 

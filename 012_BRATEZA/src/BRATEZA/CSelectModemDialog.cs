@@ -125,7 +125,7 @@ namespace BRATEZA
 		{
 			CDatabaseManager oDatabase = CDatabaseManager.GetInstance();
 
-			DataTable oPanelTable = oDatabase.GetDataTable( TableType.MODEMTABLE, ConditionType.PANELTYPE,  m_iPanelTypeID );
+			DataTable oPanelTable = oDatabase.GetDataTable( TableType.PanelModemStrings, ConditionType.Key,  m_iPanelTypeID );
 
 			if ( oPanelTable.Rows.Count > 0 )
 			{

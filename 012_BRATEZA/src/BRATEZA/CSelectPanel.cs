@@ -302,7 +302,7 @@ namespace BRATEZA
 			{
 				CDatabaseManager oDatabase = CDatabaseManager.GetInstance();
 				DataTable oTable = CreateDataTable();
-				DataTable oPanelTable = oDatabase.GetDataTable( TableType.PANELDEVICELIBRARY, ConditionType.PANELTYPE, m_iPanelType.ToString()  );
+				DataTable oPanelTable = oDatabase.GetDataTable( TableType.Account, ConditionType.Key, m_iPanelType.ToString()  );
 				oPanelTable.TableName = sTableName;
 
 				oTable.Rows.Clear();

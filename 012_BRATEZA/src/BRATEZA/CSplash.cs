@@ -5,6 +5,8 @@ using Microsoft.Win32;
 using System.Resources;
 using RAMV.GlobalSettings ;
 
+using GlobalSettings = RAMV.GlobalSettings;
+
 namespace BRATEZA
 {
 	/// <summary>
@@ -27,7 +29,7 @@ namespace BRATEZA
 			// Required for Windows Form Designer support
 			//
 			InitializeComponent();
-			string sSplashPath = GlobalSettings.CGlobalSettings.GetResourcesFolder() + "\\RAMVSplash_new.png";
+			string sSplashPath = System.IO.Path.Combine(GlobalSettings.CGlobalSettings.GetResourcesFolder(), "RAMVSplash_new.png");
 			// Image.FromFile throws if the file is missing, so a missing splash image fails
 			// construction of the form.
 			this.BackgroundImage = System.Drawing.Image.FromFile(sSplashPath);

@@ -7,6 +7,8 @@ using BRATEZA.DataStorage;
 using System.Collections;
 using RAMV.GlobalSettings;
 
+using GlobalSettings = RAMV.GlobalSettings;
+
 namespace BRATEZA
 {
 	/// <summary>

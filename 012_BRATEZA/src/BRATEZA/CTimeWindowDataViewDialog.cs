@@ -8,6 +8,8 @@ using BRATEZA.UTIL;
 using BRATEZA.DataBaseManager;
 
 
+using GlobalSettings = RAMV.GlobalSettings;
+
 namespace BRATEZA
 {
 	public class CTimeWindowDataViewDialog : CBaseDataViewDialog
@@ -742,7 +744,7 @@ namespace BRATEZA
 				txtName.Text = GlobalSettings.CUtility.ConvertSpecialChars(txtName.Text);
 				if ((txtName.Text.Trim()== "") )
 				{throw new RAMVGeneralException(m_oResourceManger.GetResourceString("R5M_EXCEPTION_5","All the required fields are not entered."));}
-				if (((txtName.Text.Trim()) != (m_oTimeWindowData.WindowName)) && CDatabaseManager.GetInstance().CheckDuplicateRecord(TableType.TIMEWINDOW, txtName.Text.Trim())== false)
+				if (((txtName.Text.Trim()) != (m_oTimeWindowData.WindowName)) && CDatabaseManager.GetInstance().CheckDuplicateRecord(TableType.TimeWindow, txtName.Text.Trim())== false)
 				{throw new RAMVGeneralException(m_oResourceManger.GetResourceString("R5M_EXCEPTION_6","Duplicate entry. The record you are trying to add is already existing."));}
 				return true;
 			}		

@@ -150,17 +150,17 @@ namespace BRATEZA
 			m_oListOperationSecurity[ToolBarItems.AccountNoteReport] = false;
 			// Delete and View need both exactly one selected item and the matching operator right;
 			// New and Edit depend on the right alone.
-			m_oListOperationSecurity[ToolBarItems.Delete] = (oItemsSelected==ItemsSelected.OneItemSelected) && (oSetting.OperationAllowed(SecuredOperations.SYSTEM_ADMINISTRATION_TIME_WINDOW_DELETE));
+			m_oListOperationSecurity[ToolBarItems.Delete] = (oItemsSelected==ItemsSelected.OneItemSelected) && (oSetting.OperationAllowed(SecuredOperations.Lists_Windows_Delete));
 			m_oListOperationSecurity[ToolBarItems.DeleteView] = false;
 			m_oListOperationSecurity[ToolBarItems.Filter] = false;
 			// Locate needs one selected item and no operator right.
 			m_oListOperationSecurity[ToolBarItems.Locate] = (oItemsSelected==ItemsSelected.OneItemSelected);
-			m_oListOperationSecurity[ToolBarItems.New] = oSetting.OperationAllowed(SecuredOperations.SYSTEM_ADMINISTRATION_TIME_WINDOW_NEW);
+			m_oListOperationSecurity[ToolBarItems.New] = oSetting.OperationAllowed(SecuredOperations.Lists_Windows_New);
 			m_oListOperationSecurity[ToolBarItems.Open] = false;
 			m_oListOperationSecurity[ToolBarItems.PanelNoteReport] = false;
 			m_oListOperationSecurity[ToolBarItems.HistoryExport] = false;
-			m_oListOperationSecurity[ToolBarItems.View] = (oItemsSelected==ItemsSelected.OneItemSelected) && (oSetting.OperationAllowed(SecuredOperations.SYSTEM_ADMINISTRATION_TIME_WINDOW_VIEW));
-			m_oListOperationSecurity[ToolBarItems.Edit] = oSetting.OperationAllowed(SecuredOperations.SYSTEM_ADMINISTRATION_TIME_WINDOW_EDIT);
+			m_oListOperationSecurity[ToolBarItems.View] = (oItemsSelected==ItemsSelected.OneItemSelected) && (oSetting.OperationAllowed(SecuredOperations.Lists_Windows_ViewOrEdit));
+			m_oListOperationSecurity[ToolBarItems.Edit] = oSetting.OperationAllowed(SecuredOperations.Lists_Windows_ViewOrEdit);
 			return m_oListOperationSecurity;
 		}
 		
@@ -175,12 +175,12 @@ namespace BRATEZA
 			((CTimeWindowData)oObjectData).GUID = CUtility.GetGUID();			
 			// The GUID is assigned just before, so the inserted record and the returned key are
 			// the same value.
-			CDatabaseManager.GetInstance().InsertRecord(DataType.TimeWindowInfo, oObjectData);
+			CDatabaseManager.GetInstance().InsertRecord(DataType.TimeWindow, oObjectData);
 			string strMessage = m_oResourceManger.GetResourceString("R5M_WINDOW_LIST_6", "Time Window created. (Name = ")+ 
 				((CTimeWindowData)oObjectData).WindowName +")";
 			// Logged only after the insert returns; if the insert throws, no activity entry is
 			// written.
-			CActivityTypeSettings.GetInstance().WriteToActivity(eActivityTypesID.aeTIMEWINDOW_CREATE, m_oLoggedInOperatorData.UserName, strMessage);
+			CActivityTypeSettings.GetInstance().WriteToActivity(eActivityTypesID.Window_New, m_oLoggedInOperatorData.UserName, strMessage);
 			return ((CTimeWindowData)oObjectData).GUID;
 		}
 		
@@ -193,7 +193,7 @@ namespace BRATEZA
 		{
 			try
 			{
-				return CDatabaseManager.GetInstance().GetRecord(DataType.TimeWindowInfo, (string)oKey);
+				return CDatabaseManager.GetInstance().GetRecord(DataType.TimeWindow, (string)oKey);
 			}
 			catch(NoRecordException oException)
 			{					
@@ -209,14 +209,14 @@ namespace BRATEZA
 		/// <param name="oObjectData">object data that needs to be updated</param>
 		public override void Update(object oObjectData)
 		{
-			CDatabaseManager.GetInstance().SetRecord(DataType.TimeWindowInfo, oObjectData);
+			CDatabaseManager.GetInstance().SetRecord(DataType.TimeWindow, oObjectData);
 			// Update the panel data to unattended only if the
 			// time window is modified. Since the panel table is
 			// changed the purge sending window will be updated
-			CDatabaseManager.GetInstance().SetRecord(DataType.UnattendedPanelInfo, oObjectData);
+			CDatabaseManager.GetInstance().SetRecord(DataType.WorkListEdit, oObjectData);
 			string strMessage = m_oResourceManger.GetResourceString("R5M_WINDOW_LIST_7", "Time Window changed. (Name = ")+ 
 				((CTimeWindowData)oObjectData).WindowName +")";
-			CActivityTypeSettings.GetInstance().WriteToActivity(eActivityTypesID.aeTIMEWINDOW_CHANGE,m_oLoggedInOperatorData.UserName, strMessage);
+			CActivityTypeSettings.GetInstance().WriteToActivity(eActivityTypesID.Window_Change,m_oLoggedInOperatorData.UserName, strMessage);
 		}
 
 		/// <summary>
@@ -242,8 +242,8 @@ namespace BRATEZA
 					oCurrentTimeWindowData = (CTimeWindowData) Select(oKeys[0].ToString());
 
 					DataTable oPanelTimeWindowTable = new DataTable();					
-					oPanelTimeWindowTable = CDatabaseManager.GetInstance().GetDataTable(TableType.UnattendedPanelInfo,
-						ConditionType.TimeWindowKey, oCurrentTimeWindowData.GUID);
+					oPanelTimeWindowTable = CDatabaseManager.GetInstance().GetDataTable(TableType.WorkList,
+						ConditionType.Key, oCurrentTimeWindowData.GUID);
 					// When no panel uses this window the second prompt is skipped and deletion
 					// goes ahead after the first confirmation alone.
 					if ( oPanelTimeWindowTable.Rows.Count > 0 )
@@ -264,17 +264,17 @@ namespace BRATEZA
 					if ( bDelete )
 					{
 						//delete schedule for the timewindow
-						CDatabaseManager.GetInstance().SetRecord(DataType.ScheduledProgram,oCurrentTimeWindowData.GUID);
+						CDatabaseManager.GetInstance().SetRecord(DataType.UnAttendedStatus,oCurrentTimeWindowData.GUID);
 						//clear the time window keys in the panel information table for panels using it
-						CDatabaseManager.GetInstance().SetRecord(DataType.UnattendedTransmissionKey, oCurrentTimeWindowData.GUID);
+						CDatabaseManager.GetInstance().SetRecord(DataType.WorkList, oCurrentTimeWindowData.GUID);
 						//delete the time window from database
-						CDatabaseManager.GetInstance().DeleteRecord(DataType.TimeWindowInfo,oKeys);
+						CDatabaseManager.GetInstance().DeleteRecord(DataType.TimeWindow,oKeys);
 						
 						
 						string sActivityMsg = m_oResourceManger.GetResourceString("R5M_WINDOW_LIST_8","Time Window deleted.")+"(Name = "+
 							oCurrentTimeWindowData.WindowName + ")";								
 						//write into activity
-						CActivityTypeSettings.GetInstance().WriteToActivity(eActivityTypesID.aeTIMEWINDOW_DELETE, m_oLoggedInOperatorData.UserName, sActivityMsg);
+						CActivityTypeSettings.GetInstance().WriteToActivity(eActivityTypesID.Window_Delete, m_oLoggedInOperatorData.UserName, sActivityMsg);
 					}
 				}
 				catch(Exception oException)
@@ -411,7 +411,7 @@ namespace BRATEZA
 				DataTable oTable = new DataTable();
 				// The table is freshly created, so it starts out empty.
 				oTimeWindowListTable.Rows.Clear();
-				oTable = oReadTable.GetDataTable(TableType.TimeWindowInfo);
+				oTable = oReadTable.GetDataTable(TableType.TimeWindow);
 				oTable.TableName="TimeWindowTable";
 			
 				foreach (DataRow row in oTable.Rows)

@@ -319,11 +319,11 @@ namespace BRATEZA
 
 		public DialogResult DisplayDialog()
 		{
-			Icon = BRATEZA.GlobalSettings.CGlobalSettings.GetProjectIcon();
+			Icon = RAMV.GlobalSettings.CGlobalSettings.GetProjectIcon();
 			InitialiseScreenText();
-			BRATEZA.GlobalSettings.CGlobalSettings.RAMVHelp.SetHelpKeyword(this, "");
-			BRATEZA.GlobalSettings.CGlobalSettings.RAMVHelp.SetHelpNavigator(this, HelpNavigator.Topic);
-			BRATEZA.GlobalSettings.CGlobalSettings.RAMVHelp.SetHelpKeyword(this, m_oResourceManger.GetResourceString("R5M_HELP_61","Unattended"));
+			RAMV.GlobalSettings.CGlobalSettings.RAMVHelp.SetHelpKeyword(this, "");
+			RAMV.GlobalSettings.CGlobalSettings.RAMVHelp.SetHelpNavigator(this, HelpNavigator.Topic);
+			RAMV.GlobalSettings.CGlobalSettings.RAMVHelp.SetHelpKeyword(this, m_oResourceManger.GetResourceString("R5M_HELP_61","Unattended"));
 			SetStartUpParameters();
 			return ShowDialog(Parent);
 		}

@@ -32,13 +32,13 @@ namespace BRATEZA
 
 		public void DisplayDialog()
 		{
-			Icon = BRATEZA.GlobalSettings.CGlobalSettings.GetProjectIcon();
+			Icon = RAMV.GlobalSettings.CGlobalSettings.GetProjectIcon();
 			InitalizeScreenText();
 			InitalizeDialog();
 			StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-			BRATEZA.GlobalSettings.CGlobalSettings.RAMVHelp.SetHelpKeyword(this, "");
-			BRATEZA.GlobalSettings.CGlobalSettings.RAMVHelp.SetHelpNavigator(this, HelpNavigator.Topic);
-			BRATEZA.GlobalSettings.CGlobalSettings.RAMVHelp.SetHelpKeyword(this, m_oResourceManger.GetResourceString("R5M_HELP_33","Viewing Panel History"));
+			RAMV.GlobalSettings.CGlobalSettings.RAMVHelp.SetHelpKeyword(this, "");
+			RAMV.GlobalSettings.CGlobalSettings.RAMVHelp.SetHelpNavigator(this, HelpNavigator.Topic);
+			RAMV.GlobalSettings.CGlobalSettings.RAMVHelp.SetHelpKeyword(this, m_oResourceManger.GetResourceString("R5M_HELP_33","Viewing Panel History"));
 			this.ShowInTaskbar = true;
 			// Column widths are saved after the dialog closes, whatever way it was closed, so
 			// resizing a column is remembered even on Cancel.
@@ -178,7 +178,7 @@ namespace BRATEZA
                 // means nothing has been saved yet. A non-numeric stored value makes int.Parse
                 // throw. Reordering columns in the table style applies saved widths to the wrong
                 // columns.
-                int sWidth = int.Parse(BRATEZA.GlobalSettings.CGlobalSettings.ReadUserConfigRegKey(sSubBranch, "Column" + i.ToString(), "-1"));
+                int sWidth = int.Parse(RAMV.GlobalSettings.CGlobalSettings.ReadUserConfigRegKey(sSubBranch, "Column" + i.ToString(), "-1"));
                 if (sWidth != -1)
                 {
                     // A column with width 0 stays hidden even if a width was saved for it.
@@ -198,7 +198,7 @@ namespace BRATEZA
             // an entry for each index.
             for (int i = 0; i < this.dgList.TableStyles[0].GridColumnStyles.Count; i++)
             {
-                BRATEZA.GlobalSettings.CGlobalSettings.WriteUserConfigRegKey(sSubBranch, "Column" + i.ToString(), this.dgList.TableStyles[0].GridColumnStyles[i].Width.ToString());
+                RAMV.GlobalSettings.CGlobalSettings.WriteUserConfigRegKey(sSubBranch, "Column" + i.ToString(), this.dgList.TableStyles[0].GridColumnStyles[i].Width.ToString());
             }
             
         }

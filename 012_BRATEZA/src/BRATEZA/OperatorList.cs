@@ -178,19 +178,19 @@ namespace BRATEZA
             m_oListOperationSecurity[ ToolBarItems.Compare] = false;                            //Disable Compare Menu
             m_oListOperationSecurity[ ToolBarItems.AccountNoteReport] = false;                  //Disable Account Notes
             // Delete needs exactly one selected row as well as the delete permission.
-            m_oListOperationSecurity[ ToolBarItems.Delete] = oItemsSelected == ItemsSelected.OneItemSelected && oSecuritySettings.OperationAllowed( SecuredOperations.OperatorList_DELETE );
+            m_oListOperationSecurity[ ToolBarItems.Delete] = oItemsSelected == ItemsSelected.OneItemSelected && oSecuritySettings.OperationAllowed( SecuredOperations.Lists_Operators_Delete );
             m_oListOperationSecurity[ ToolBarItems.DeleteView] = false;                         //Disable DeleteView Menu
             m_oListOperationSecurity[ ToolBarItems.Filter] = false;                             //Disable Filter Menu
             // Locate depends only on the selection and needs no permission.
             m_oListOperationSecurity[ ToolBarItems.Locate] = oItemsSelected == ItemsSelected.OneItemSelected;  //Enable Locate Menu
             // New and Edit depend only on permissions, not on how many rows are selected.
-            m_oListOperationSecurity[ ToolBarItems.New] = oSecuritySettings.OperationAllowed( SecuredOperations.OperatorList_NEW );
+            m_oListOperationSecurity[ ToolBarItems.New] = oSecuritySettings.OperationAllowed( SecuredOperations.Lists_Operators_New );
             m_oListOperationSecurity[ ToolBarItems.Open] = false;                               //Disable Open Menu
             m_oListOperationSecurity[ ToolBarItems.PanelNoteReport] = false;                    //Disable Panel Notes
             m_oListOperationSecurity[ ToolBarItems.HistoryExport] = false;                      //Disable EventHistory Export
             // View needs exactly one selected row as well as the view permission.
-            m_oListOperationSecurity[ ToolBarItems.View] = oItemsSelected == ItemsSelected.OneItemSelected && oSecuritySettings.OperationAllowed( SecuredOperations.OperatorList_VIEW ); 
-            m_oListOperationSecurity[ ToolBarItems.Edit] = oSecuritySettings.OperationAllowed( SecuredOperations.OperatorList_EDIT );
+            m_oListOperationSecurity[ ToolBarItems.View] = oItemsSelected == ItemsSelected.OneItemSelected && oSecuritySettings.OperationAllowed( SecuredOperations.Lists_Operators_ViewOrEdit ); 
+            m_oListOperationSecurity[ ToolBarItems.Edit] = oSecuritySettings.OperationAllowed( SecuredOperations.Lists_Operators_ViewOrEdit );
 
 
 
@@ -208,7 +208,7 @@ namespace BRATEZA
             {
                 // The key must be a string. Any other type fails the cast with
                 // InvalidCastException before the database is queried.
-                return CDatabaseManager.GetInstance().GetRecord(DataType.OperatorTable, (string)oKey);
+                return CDatabaseManager.GetInstance().GetRecord(DataType.Operator, (string)oKey);
             }
             catch(NoRecordException ex)
             {
@@ -228,7 +228,7 @@ namespace BRATEZA
             ((COperatorData)oObjectData).GUID = CUtility.GetGUID();
             // The GUID is assigned on the line above, before the insert, so the stored record and
             // the returned key are the same.
-            CDatabaseManager.GetInstance().InsertRecord(DataType.OperatorTable, oObjectData);
+            CDatabaseManager.GetInstance().InsertRecord(DataType.Operator, oObjectData);
 
             // The log text pairs the localized message with the user name, for example "Operator
             // added.( Name = jsmith ) ".
@@ -236,7 +236,7 @@ namespace BRATEZA
 
             // The activity entry names the logged-in operator who made the change, not the
             // operator who was added.
-            CActivityTypeSettings.GetInstance().WriteToActivity(eActivityTypesID.ActiTypeNewOperators,m_oLoggedInOperatorData.UserName,sMessage);
+            CActivityTypeSettings.GetInstance().WriteToActivity(eActivityTypesID.Operator_New,m_oLoggedInOperatorData.UserName,sMessage);
             return ((COperatorData)oObjectData).GUID.ToString();
         }
         
@@ -250,11 +250,11 @@ namespace BRATEZA
         {
             // The activity entry is written only after SetRecord returns. If the update throws,
             // nothing is logged.
-            CDatabaseManager.GetInstance().SetRecord(DataType.OperatorTable, oObjectData);
+            CDatabaseManager.GetInstance().SetRecord(DataType.Operator, oObjectData);
 
             string sMessage =  m_oResourceManger.GetResourceString("R5M_OPERATOR_6","Operator modified.") + "( Name = " + ((COperatorData)oObjectData).UserName + " ) " ;
 
-            CActivityTypeSettings.GetInstance().WriteToActivity(eActivityTypesID.ActiTypeEditOperators,m_oLoggedInOperatorData.UserName,sMessage);
+            CActivityTypeSettings.GetInstance().WriteToActivity(eActivityTypesID.Operator_Changed,m_oLoggedInOperatorData.UserName,sMessage);
         }
 
         /// <SUMMARY>
@@ -296,11 +296,11 @@ namespace BRATEZA
                     else
                     {
                         // The activity entry is written only after the delete call returns.
-                        CDatabaseManager.GetInstance().DeleteRecord(DataType.OperatorTable, oKeys);
+                        CDatabaseManager.GetInstance().DeleteRecord(DataType.Operator, oKeys);
 
                         string sMessage =  m_oResourceManger.GetResourceString("R5M_OPERATOR_7","Operator deleted.") + "( Name = " + oData.UserName + " ) " ;
 
-                        CActivityTypeSettings.GetInstance().WriteToActivity(eActivityTypesID.ActiTypeDeleteOperators,m_oLoggedInOperatorData.UserName,sMessage);
+                        CActivityTypeSettings.GetInstance().WriteToActivity(eActivityTypesID.Operator_Delete,m_oLoggedInOperatorData.UserName,sMessage);
                     }
                 }
                 catch(Exception ex)
@@ -427,7 +427,7 @@ namespace BRATEZA
 
                 // The table from the database is renamed to match sTableName and the grid's
                 // MappingName.
-                DataTable oOrginalDataTable = oDatabaseManager.GetDataTable(TableType.OperatorTable);
+                DataTable oOrginalDataTable = oDatabaseManager.GetDataTable(TableType.Operator);
                 oOrginalDataTable.TableName = "OperatorTable";
 
                 oDisplayDataTable.Rows.Clear();

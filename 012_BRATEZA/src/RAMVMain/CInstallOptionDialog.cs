@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using BRATEZA;
 using BRATEZA.UTIL;
-using RAMV.ExceptionProvider;
 using System.IO;
 using Ixdalin.ST.RPS.CrossCutting.DI;
 using System.Diagnostics;

@@ -1,6 +1,6 @@
-using Ixdalin.RAMV.DataBaseManager;
-using Ixdalin.RAMV.DataStorage;
-using Ixdalin.RAMV.GlobalSettings;
+using BRATEZA.DataBaseManager;
+using BRATEZA.DataStorage;
+using BRATEZA.GlobalSettings;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -10,6 +10,7 @@ using Ixdalin.BT.PDFGenerator.Domain.Structures;
 using Ixdalin.BT.PDFGenerator.QuestPDF;
 using Ixdalin.BT.RPS.Domain;
 using Ixdalin.BT.RPS.Domain.Export;
+using Switch = Ixdalin.BT.RPS.Domain.Export.Switch;
 using Ixdalin.BT.RPS.Domain.Panel;
 using Ixdalin.BT.RPS.Service.Export;
 using Ixdalin.BT.RPS.Service.SafetySystemOverview.CoverPage;

@@ -20,6 +20,12 @@ internal class ApplicationSettingsGetHandler : HandlerPriority<SettingGetRequest
 
     public override void Handle(SettingGetRequest request)
     {
+        if (!request.Level.HasFlag(SettingLevel.Application))
+        {
+            base.Handle(request);
+            return;
+        }
+
         var setting = _applicationSettingsContext.Get(request.Name);
         if (setting.HasValue)
         {

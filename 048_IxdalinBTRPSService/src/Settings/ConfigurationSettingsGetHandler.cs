@@ -20,6 +20,12 @@ internal class ConfigurationSettingsGetHandler : HandlerPriority<SettingGetReque
 
     public override void Handle(SettingGetRequest request)
     {
+        if (!request.Level.HasFlag(SettingLevel.Configuration))
+        {
+            base.Handle(request);
+            return;
+        }
+
         var setting = _settingsContext.Get(request.Name);
         if (setting.HasValue)
         {

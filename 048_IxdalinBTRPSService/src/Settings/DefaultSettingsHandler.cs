@@ -36,6 +36,12 @@ internal sealed class DefaultSettingsHandler : HandlerPriority<SettingGetRequest
 
     public override void Handle(SettingGetRequest request)
     {
+        if (!request.Level.HasFlag(SettingLevel.System) || !_defaultSettings.ContainsKey(request.Name))
+        {
+            base.Handle(request);
+            return;
+        }
+
         request.RequestedValue = Get(request.Name);
     }
 

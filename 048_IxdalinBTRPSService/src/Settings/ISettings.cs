@@ -5,6 +5,11 @@ namespace Ixdalin.BT.RPS.Service.Settings {
     /// </summary>
     public interface ISettings {
         Setting Get(SettingName name);
+
+        /// <summary>
+        /// Reads the value only from the given levels.
+        /// </summary>
+        Setting Get(SettingName name, SettingLevel level);
         Setting GetDefault(SettingName name);
 
         /// <summary>

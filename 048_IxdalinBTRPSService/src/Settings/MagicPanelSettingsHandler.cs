@@ -51,6 +51,12 @@ internal class MagicPanelSettingsHandler : HandlerPriority<SettingGetRequest>, I
 
     public override void Handle(SettingGetRequest request)
     {
+        if (!request.Level.HasFlag(SettingLevel.System))
+        {
+            base.Handle(request);
+            return;
+        }
+
         // The file is read once; a failed read leaves an empty or partly filled cache for good.
         if (_settings == null)
         {

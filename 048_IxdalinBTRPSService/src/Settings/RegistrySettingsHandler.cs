@@ -17,6 +17,12 @@ internal class RegistrySettingsHandler : HandlerPriority<SettingGetRequest>, ISe
 
     public override void Handle(SettingGetRequest request)
     {
+        if (!request.Level.HasFlag(SettingLevel.System))
+        {
+            base.Handle(request);
+            return;
+        }
+
         var key = Registry.LocalMachine.OpenSubKey(RegistryKey);
         // A missing key yields no subkeys, so the request passes straight on.
         foreach (var subKeyName in key?.GetSubKeyNames() ?? Array.Empty<string>())

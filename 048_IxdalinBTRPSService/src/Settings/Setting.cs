@@ -9,9 +9,19 @@ public struct Setting
     {
         Name = name;
         Value = null;
+        Level = SettingLevel.User;
+    }
+
+    public Setting(SettingName name, object? value, SettingLevel level = SettingLevel.User)
+    {
+        Name = name;
+        Value = value;
+        Level = level;
     }
 
     public SettingName Name { get; }
+
+    public SettingLevel Level { get; }
 
     public object? Value { get; set; }
 

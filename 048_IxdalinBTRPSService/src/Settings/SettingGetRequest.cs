@@ -7,5 +7,10 @@ public class SettingGetRequest
 {
     public SettingName Name { get; set; }
 
-    public Setting RequestedValue { get; set; }
+    /// <summary>
+    /// The levels that may answer; each handler answers only for its own level.
+    /// </summary>
+    public SettingLevel Level { get; set; }
+
+    public Setting? RequestedValue { get; set; }
 }

@@ -61,6 +61,35 @@ public struct SettingName : IEquatable<SettingName>, IEquatable<string>
 
     public static SettingName ShowHintsInConsistencyCheck { get; } = new("ShowHintsInConsistencyCheck");
 
+    // Names the settings dialog, the remote service context and the defaults of 015 read.
+    public static SettingName UseProxySettings { get; } = new("UseProxySettings");
+
+    public static SettingName ProxyAddress { get; } = new("ProxyAddress");
+
+    public static SettingName ProxyPort { get; } = new("ProxyPort");
+
+    public static SettingName ProxyRequiresAuthentication { get; } = new("ProxyRequiresAuthentication");
+
+    public static SettingName ProxyUserName { get; } = new("ProxyUserName");
+
+    public static SettingName ProxyPassword { get; } = new("ProxyPassword");
+
+    public static SettingName EffiLinkPassword { get; } = new("EffiLinkPassword");
+
+    public static SettingName RemotePortalEmail { get; } = new("RemotePortalEmail");
+
+    public static SettingName RemotePortalPassword { get; } = new("RemotePortalPassword");
+
+    public static SettingName FseToken { get; } = new("FseToken");
+
+    public static SettingName CbsCertificatePath { get; } = new("CbsCertificatePath");
+
+    public static SettingName IeCertificatePath { get; } = new("IeCertificatePath");
+
+    public static SettingName Fse_ConnectUri { get; } = new("Fse_ConnectUri");
+
+    public static SettingName RemoteServices_ConnectUri { get; } = new("RemoteServices_ConnectUri");
+
     public static bool operator ==(SettingName right, SettingName left)
     {
         return right.Equals(left);

@@ -42,7 +42,13 @@ namespace Ixdalin.BT.RPS.Service.Settings
         /// <returns>The setting value</returns>
         public Setting Get(SettingName name)
         {
-            return this.Get(new SettingGetRequest { Name = name });
+            return this.Get(name, SettingLevel.Application | SettingLevel.Configuration | SettingLevel.User | SettingLevel.System);
+        }
+
+        /// <inheritdoc />
+        public Setting Get(SettingName name, SettingLevel level)
+        {
+            return this.Get(new SettingGetRequest { Name = name, Level = level });
         }
 
         /// <inheritdoc />
@@ -56,7 +62,7 @@ namespace Ixdalin.BT.RPS.Service.Settings
         {
             (this._settingGetHandler ?? throw new NoHandlerFoundException()).Handle(request);
             // Stays at its initial value if no handler in the chain supplied a value.
-            return request.RequestedValue;
+            return request.RequestedValue ?? new Setting(request.Name);
         }
 
         /// <summary>

@@ -26,6 +26,12 @@ namespace Ixdalin.BT.RPS.Service.Settings
         /// <inheritdoc />
         public override void Handle(SettingGetRequest request)
         {
+            if (!request.Level.HasFlag(SettingLevel.User))
+            {
+                base.Handle(request);
+                return;
+            }
+
             // A value without HasValue means the user level holds nothing for this name, not that
             // the value is empty.
             var value = this._settings.Get(request.Name);

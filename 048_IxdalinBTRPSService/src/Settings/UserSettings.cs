@@ -17,7 +17,7 @@ internal sealed class UserSettings : IUserSettings
         _jsonSettings = jsonSettings;
     }
 
-    private static string FilePath => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), @"Ixdalin\FSP-5000-RPS", "user.settings");
+    private static string FilePath => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Ixdalin", "FSP-5000-RPS", "user.settings");
 
     public Setting? Get(SettingName name) => _jsonSettings.Get(name, FilePath);
 

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using RAMV.GlobalSettings;
 using BRATEZA.DataStorage;
-using RAMV.ResourceHandler;
 
 
 namespace BRATEZA.Archive

@@ -57,7 +57,7 @@ namespace BRATEZA.Archive
 
             try
             {
-                DataTable dtHistory = CDatabaseManager.GetInstance().GetDataTable(TableType.HISTORY);
+                DataTable dtHistory = CDatabaseManager.GetInstance().GetDataTable(TableType.Historys);
                 // An empty filter string selects every row; a non-empty one must be a valid
                 // DataTable.Select expression or the export fails into the catch below.
                 DataRow[] drHistory = dtHistory.Select(m_sFilterString);
@@ -159,7 +159,7 @@ namespace BRATEZA.Archive
             BRATEZA.RAMVControls.CProgress progressBar = new BRATEZA.RAMVControls.CProgress();
             try
             {
-                DataTable dtHistory = CDatabaseManager.GetInstance().GetDataTable(TableType.HISTORY);
+                DataTable dtHistory = CDatabaseManager.GetInstance().GetDataTable(TableType.Historys);
                 DataRow[] drHistory = dtHistory.Select(m_sFilterString);
                 if (drHistory.Length == 0)
                 {

@@ -1,4 +1,3 @@
-using RAMV.ResourceHandler;
 using BRATEZA.DataBaseManager;
 using System.IO;
 using System.Windows.Forms;

@@ -22,6 +22,19 @@ namespace Ixdalin.BT.RPS.Service.Configuration.Upgrade
       /// <summary>
       /// Returned when the configuration's panel type was not converted.
       /// </summary>
-      PanelTypeNotUpgraded
+      PanelTypeNotUpgraded,
+
+      // Results the upgrade handlers of 015 and 012 report.
+      Ok,
+
+      Failed,
+
+      WrongFile,
+
+      InvalidPackage,
+
+      LsnBusNotEn,
+
+      ConvertedFileDifference
    }
 }

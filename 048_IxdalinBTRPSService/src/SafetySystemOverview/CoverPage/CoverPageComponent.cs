@@ -3,7 +3,6 @@ using Ixdalin.BT.PDFGenerator.Domain.CustomExceptions;
 using Ixdalin.BT.PDFGenerator.Domain.PageElements;
 using Ixdalin.BT.PDFGenerator.QuestPDF.Configurations;
 using Ixdalin.BT.PDFGenerator.QuestPDF.Elements;
-using Ixdalin.BT.RPS.Service.SafetySystemOverview.Configurations;
 using QuestPDF.Fluent;
 using QuestPDF.Infrastructure;
 using TextStyle = QuestPDF.Infrastructure.TextStyle;

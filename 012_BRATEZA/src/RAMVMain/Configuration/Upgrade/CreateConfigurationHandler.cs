@@ -41,7 +41,7 @@ namespace RAMVMain.Configuration.Upgrade
              CPanelList cPanelList = CPanelList.GetInstance(new Hashtable());
 
             //FPA-5000 Creating Configuration upgrade Panel type and name
-            CAccountData cAccountData = (CAccountData)DataBaseManager.CDatabaseManager.GetInstance().GetRecord(DataBaseManager.DataType.TypePanel, request.ConfigurationGuid);
+            CAccountData cAccountData = (CAccountData)DataBaseManager.CDatabaseManager.GetInstance().GetRecord(DataBaseManager.DataType.Account, request.ConfigurationGuid);
 
             // The configuration label comes from the family relation for the new panel type.
             var deviceRelationMap = _familyAccountRelationApi.FindRelation((int)request.PanelTypeId);

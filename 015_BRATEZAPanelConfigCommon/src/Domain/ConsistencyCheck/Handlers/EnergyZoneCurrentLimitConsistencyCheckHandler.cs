@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Ixdalin.BT.RPS.Domain.Data;
 using BRATEZA.PanelConfig.Common.Controls.Panel;
-using BRATEZA.PanelConfig.Common.Domain.Dependency.Traits;
 using BRATEZA.PanelConfig.Common.Extension;
 using Ixdalin.ST.RPS.CrossCutting;
 

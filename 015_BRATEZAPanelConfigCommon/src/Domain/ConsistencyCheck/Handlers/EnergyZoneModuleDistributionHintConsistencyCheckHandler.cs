@@ -4,7 +4,6 @@ using System.Linq;
 using Ixdalin.BT.RPS.Domain.Data;
 using BRATEZA.PanelConfig.Common.Controls.Panel;
 using BRATEZA.PanelConfig.Common.Domain.Data;
-using BRATEZA.PanelConfig.Common.Domain.Dependency.Traits;
 using BRATEZA.PanelConfig.Common.Extension;
 using Ixdalin.ST.RPS.CrossCutting;
 

@@ -1,7 +1,6 @@
 using BRATEZA.PanelConfig.Common.Domain.Dependency;
 using BRATEZA.PanelConfig.Common.Domain.Serialization;
 using BRATEZA.PanelConfig.Common.Extension;
-using BRATEZA.PanelConfig.Common.Model;
 
 namespace BRATEZA.PanelConfig.Common.Domain.ConsistencyCheck.Listener
 {

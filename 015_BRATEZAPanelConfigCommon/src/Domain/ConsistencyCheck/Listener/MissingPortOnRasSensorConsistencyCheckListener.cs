@@ -1,6 +1,5 @@
 using BRATEZA.PanelConfig.Common.Domain.Dependency;
 using BRATEZA.PanelConfig.Common.Extension;
-using BRATEZA.PanelConfig.Common.Model;
 
 namespace BRATEZA.PanelConfig.Common.Domain.ConsistencyCheck.Listener
 {

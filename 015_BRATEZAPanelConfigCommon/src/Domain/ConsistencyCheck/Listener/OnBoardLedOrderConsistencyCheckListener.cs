@@ -1,5 +1,4 @@
 using BRATEZA.PanelConfig.Common.Extension;
-using BRATEZA.PanelConfig.Common.Model;
 
 namespace BRATEZA.PanelConfig.Common.Domain.ConsistencyCheck.Listener
 {

@@ -4,7 +4,6 @@ using Ixdalin.ST.RPS.CrossCutting;
 using Ixdalin.ST.RPS.CrossCutting.l10n;
 using BRATEZA.PanelConfig.Common.Domain.ConsistencyCheck;
 using BRATEZA.PanelConfig.Common.Domain.Dependency;
-using BRATEZA.PanelConfig.Common.Domain.Dependency.Traits;
 
 namespace BRATEZA.PanelConfig.Common.Domain.ConsistencyCheck.Listener
 {

@@ -2,7 +2,6 @@ using Ixdalin.BT.RPS.Domain.Panel;
 using Ixdalin.ST.RPS.CrossCutting.l10n;
 using Ixdalin.ST.RPS.CrossCutting;
 using BRATEZA.PanelConfig.Common.Domain.Dependency;
-using BRATEZA.PanelConfig.Common.Domain.Dependency.Traits;
 
 namespace BRATEZA.PanelConfig.Common.Domain.ConsistencyCheck.Listener
 {

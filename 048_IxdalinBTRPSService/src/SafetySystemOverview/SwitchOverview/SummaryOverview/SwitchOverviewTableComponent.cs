@@ -1,11 +1,8 @@
 using Ixdalin.BT.PDFGenerator.Domain.CustomExceptions;
 using Ixdalin.BT.PDFGenerator.Domain.PageElements;
-using Ixdalin.BT.PDFGenerator.Domain.Styling;
 using Ixdalin.BT.PDFGenerator.QuestPDF.Elements;
 using System.Collections.Generic;
 using System.Linq;
-using Ixdalin.BT.RPS.Service.SafetySystemOverview.Configurations;
-using Ixdalin.BT.RPS.Service.Utils;
 using QuestPDF.Fluent;
 using QuestPDF.Infrastructure;
 using RPSSwitch = Ixdalin.BT.RPS.Domain.Export.Switch;

@@ -1,0 +1,42 @@
+namespace BRATEZA.PanelConfig.Common
+{
+	/// <summary>
+	/// The modifiers a node definition gives one property (the attributes of the property in the
+	/// definition: default value, enumeration, read-only, ...; see CXMLReadWriteKeys).
+	/// </summary>
+	public class CPropertyModifiers
+	{
+		public string PropertyName { get; set; }
+
+		/// <summary>
+		/// Default value as it is shown.
+		/// </summary>
+		public string DefaultValue { get; set; }
+
+		/// <summary>
+		/// Default value as it is stored ("null" stands for an empty value).
+		/// </summary>
+		public string DefaultRawValue { get; set; }
+
+		/// <summary>
+		/// The enumeration of allowed values, separated by ';'.
+		/// </summary>
+		public string Enum { get; set; }
+
+		public bool EnumSpecified => !string.IsNullOrEmpty(Enum);
+
+		public int EnumResourceNumber { get; set; }
+
+		public int PropertyResourceNumber { get; set; }
+
+		public bool ReadOnly { get; set; }
+
+		public bool Disabled { get; set; }
+
+		public bool AlwaysEnabled { get; set; }
+
+		public bool SortedComboBox { get; set; }
+
+		public bool ResetToDefault { get; set; }
+	}
+}

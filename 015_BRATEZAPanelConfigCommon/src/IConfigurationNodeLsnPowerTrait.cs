@@ -1,0 +1,8 @@
+namespace BRATEZA.PanelConfig.Common {
+	/// <summary>
+	/// Power trait of a node that draws current from the Lsn supply; the currents come from
+	/// <see cref="IConfigurationNodePowerTrait"/>.
+	/// </summary>
+	public interface IConfigurationNodeLsnPowerTrait : IConfigurationNodePowerTrait {
+	}
+}
