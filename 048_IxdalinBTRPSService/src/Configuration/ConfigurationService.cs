@@ -1,6 +1,6 @@
 using BRATEZA.DataBaseManager;
 using BRATEZA.DataStorage;
-using BRATEZA.GlobalSettings;
+using RAMV.GlobalSettings;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -32,16 +32,16 @@ namespace Ixdalin.BT.RPS.Service.Configuration
         public IEnumerable<Domain.Configuration> GetConfigurations()
         {
             var dataTable = CDatabaseManager.GetInstance()
-                            .GetDataTable(TableType.ACCOUNT);
+                            .GetDataTable(TableType.PanelAccount);
 
 
             var dataRows = dataTable.Select();
 
             // Favorites are stored as LINKS rows owned by the operator; their Caption holds the
             // configuration name.
-            var currentOperator = (COperatorData)CDatabaseManager.GetInstance().GetRecord(DataType.OPERATOR, DefaultUserName);
+            var currentOperator = (COperatorData)CDatabaseManager.GetInstance().GetRecord(DataType.Operator, DefaultUserName);
             DataTable linksTable = CDatabaseManager.GetInstance().GetDataTable(
-                TableType.LINKS, ConditionType.OPERATOR, currentOperator.GUID
+                TableType.Links, ConditionType.Key, currentOperator.GUID
             );
 
             // Favorites are matched by configuration name, not by GUID, so two configurations
@@ -80,12 +80,12 @@ namespace Ixdalin.BT.RPS.Service.Configuration
         public Domain.Configuration GetConfigurationById(Guid configurationId)
         {
             var config = (CAccountData)CDatabaseManager.GetInstance().GetRecord(
-                DataType.ACCOUNT, configurationId
+                DataType.Account, configurationId
             );
 
-            var currentOperator = (COperatorData)CDatabaseManager.GetInstance().GetRecord(DataType.OPERATOR, DefaultUserName);
+            var currentOperator = (COperatorData)CDatabaseManager.GetInstance().GetRecord(DataType.Operator, DefaultUserName);
             DataTable linksTable = CDatabaseManager.GetInstance().GetDataTable(
-                TableType.LINKS, ConditionType.OPERATOR, currentOperator.GUID
+                TableType.Links, ConditionType.Key, currentOperator.GUID
             );
 
             var favoriteConfigurations = new List<string>(
@@ -126,7 +126,7 @@ namespace Ixdalin.BT.RPS.Service.Configuration
         /// </summary>
         public void ToggleBetweenNormalAndFavorite(string configurationName, bool isFavorite)
         {
-            var currentOperator = (COperatorData)CDatabaseManager.GetInstance().GetRecord(DataType.OPERATOR, DefaultUserName);
+            var currentOperator = (COperatorData)CDatabaseManager.GetInstance().GetRecord(DataType.Operator, DefaultUserName);
 
             if (isFavorite)
             {
@@ -150,7 +150,7 @@ namespace Ixdalin.BT.RPS.Service.Configuration
             data.Key = $"*{configurationName}*";
             data.Caption = configurationName;
 
-            CDatabaseManager.GetInstance().InsertRecord(DataType.LINKS, data);
+            CDatabaseManager.GetInstance().InsertRecord(DataType.Links, data);
         }
 
         private static void RemoveConfigurationFromFavorites(string operatorGUI, string configurationName)
@@ -161,7 +161,7 @@ namespace Ixdalin.BT.RPS.Service.Configuration
                 configurationName, operatorGUI
             };
 
-            CDatabaseManager.GetInstance().DeleteRecord(DataType.LINKS, conditions);
+            CDatabaseManager.GetInstance().DeleteRecord(DataType.Links, conditions);
         }
     }
 }
