@@ -3,9 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Threading;
-using Ixdalin.BT.RPS.UI.Application.ViewModels;
 using Ixdalin.BT.RPS.UI.Application.Views;
-using Ixdalin.BT.RPS.UI.Theme.Popup;
+using Ixdalin.BT.RPS.UI.Common.Popup;
 using Ixdalin.ST.RPS.CrossCutting.Log;
 using Localization;
 
@@ -78,7 +77,7 @@ public class Application : IApplication
         // already have treated the exception as unhandled.
         exceptionEventArgs.Handled = true; // do not exit application immediately
         this._logger.Error(exceptionEventArgs.Exception.ToString());
-        var fatalMessage = new MessagePopup(Message.FatalError, exceptionEventArgs.Exception.Message, PopupDialog.MessageType.Error, PopupDialog.Result.OK)
+        var fatalMessage = new MessagePopup(Message.FatalError, exceptionEventArgs.Exception.Message, PopupDialog.MessageType.Error, PopupDialog.Result.Ok)
                            {
                                MinimumWidth      = 250,
                                MessageIdentifier = "application-exception",

@@ -1,10 +1,5 @@
-using Ixdalin.BT.RPS.Service.Configuration;
-using Ixdalin.BT.RPS.UI.Application.Services;
-using Ixdalin.BT.RPS.UI.Application.Services.Configurations;
-using Ixdalin.BT.RPS.UI.Application.Services.Configurations.ConfigurationNewRequestValidatorHandler;
-using Ixdalin.BT.RPS.UI.Application.States;
-using Ixdalin.BT.RPS.UI.Application.ViewModels;
 using Ixdalin.BT.RPS.UI.Application.Views;
+using Ixdalin.BT.RPS.UI.HomePage.Views;
 using Ixdalin.ST.RPS.CrossCutting.DI;
 
 namespace Ixdalin.BT.RPS.UI.Application;
@@ -17,34 +12,19 @@ public class Bootstrap : IContainerRegister
     public void RegisterServices(IContainer container)
     {
         container.RegisterType<Ixdalin.BT.RPS.UI.Application.Application, IApplication>()
-                 .RegisterType<ConfigurationTemplateQuery, IConfigurationTemplateQuery>()
-                 .RegisterType<ConfigurationNewRequestValidator, IConfigurationNewRequestValidator>()
                  .RegisterType<ApplicationWindow>()
                  .RegisterType<ApplicationViewModel>()
-                 .RegisterType<NavigationViewModel>()
-                 .RegisterType<HeaderViewModel>()
-                 .RegisterType<LayoutViewModel>()
                  .RegisterType<AboutViewModel>()
-                 .RegisterType<EulaViewModel>()
-                 .RegisterType<OssViewModel>()
-                 .RegisterType<CreateConfigurationViewModel>()
-                 .RegisterType<CreateConfigurationTemplateViewModel>()
-                 .RegisterType<ConfigurationsViewModel>()
-                 .RegisterType<ConfigurationTemplatesViewModel>()
                  .RegisterType<ApplicationWindowState>()
-                 .RegisterInstance(new ApplicationState().Boot())
-                 .RegisterType<NavigationState>()
-                 .RegisterType<LayoutNavigationService<ConfigurationsViewModel>>()
-                 .RegisterType<LayoutNavigationService<ConfigurationTemplatesViewModel>>()
-                 .RegisterType<LayoutNavigationService<AboutViewModel>>()
-                 .RegisterType<LayoutNavigationService<EulaViewModel>>()
-                 .RegisterType<LayoutNavigationService<OssViewModel>>()
-                 .RegisterType<NavigationService<CreateConfigurationViewModel>>()
-                 .RegisterType<NavigationService<CreateConfigurationTemplateViewModel>>()
-                 .RegisterType<ConfigurationDuplicatedValidatorHandler, IConfigurationNewRequestValidatorHandler>()
-                 .RegisterType<TemplateDuplicatedValidatorHandler, IConfigurationNewRequestValidatorHandler>()
-                 .RegisterType<ConfigurationNameValidatorHandler, IConfigurationNewRequestValidatorHandler>()
-                 .RegisterType<ConfigurationNewRequestValidator, IConfigurationNewRequestValidator>()
+                 // Left out with the second interface generation (see the project file), until its files build:
+                 // ConfigurationTemplateQuery -> IConfigurationTemplateQuery, ConfigurationNewRequestValidator ->
+                 // IConfigurationNewRequestValidator, NavigationViewModel, HeaderViewModel, LayoutViewModel,
+                 // EulaViewModel, OssViewModel, CreateConfigurationViewModel, CreateConfigurationTemplateViewModel,
+                 // ConfigurationsViewModel, ConfigurationTemplatesViewModel, RegisterInstance(new ApplicationState().Boot()),
+                 // NavigationState, LayoutNavigationService<ConfigurationsViewModel | ConfigurationTemplatesViewModel |
+                 // AboutViewModel | EulaViewModel | OssViewModel>, NavigationService<CreateConfigurationViewModel |
+                 // CreateConfigurationTemplateViewModel>, ConfigurationDuplicatedValidatorHandler,
+                 // TemplateDuplicatedValidatorHandler, ConfigurationNameValidatorHandler -> IConfigurationNewRequestValidatorHandler.
                  .RegisterXaml("Ixdalin.BT.RPS.UI.Application", "Views/ApplicationView.xaml");
     }
 

@@ -5,7 +5,7 @@
 -- turn the 'MM/dd/yyyy HH:mm:ss' text that the SQL of CDatabaseManager writes into that form.
 
 CREATE TABLE PanelTypes (PanelTypeID INT PRIMARY KEY, Name TEXT, PIFDataFile TEXT, PanelSource SMALLINT, ProductID INT, NoOfAreas INT);
-CREATE TABLE Panel ([GUID] TEXT PRIMARY KEY, Name TEXT, PIFDataFile TEXT, Description TEXT, CreateDate DATETIME, LastModified DATETIME, LastSend DATETIME, LastReceive DATETIME, LastCommunication DATETIME, Category TEXT, Address TEXT, City TEXT, State TEXT, ZipCode TEXT, PanelType SMALLINT, Contact TEXT, Dataphone TEXT, AccountID TEXT, VoicePhone TEXT, TempPassCode TEXT, ROMRevision TEXT, UnattendedStatus SMALLINT DEFAULT 0, EncryptionType INT DEFAULT 1, ZoneOffset SMALLINT DEFAULT 0, EncryptionKeyID INT DEFAULT 0, DatalockID INT DEFAULT 0, EntId INT DEFAULT 0, ConnectionType INT DEFAULT 0, Template TEXT, Active BIT DEFAULT 1, Locked SMALLINT DEFAULT 0, ModemID INT DEFAULT 0);
+CREATE TABLE Panel ([GUID] TEXT PRIMARY KEY, Name TEXT, PIFDataFile TEXT, Description TEXT, CreateDate DATETIME, LastModified DATETIME, LastSend DATETIME, LastReceive DATETIME, LastCommunication DATETIME, Category TEXT, Address TEXT, City TEXT, State TEXT, ZipCode TEXT, PanelType SMALLINT, Contact TEXT, Dataphone TEXT, AccountID TEXT, VoicePhone TEXT, TempPassCode TEXT, ROMRevision TEXT, UnattendedStatus SMALLINT DEFAULT 0, EncryptionType INT DEFAULT 1, ZoneOffset SMALLINT DEFAULT 0, EncryptionKeyID INT DEFAULT 0, DatalockID INT DEFAULT 0, EntId INT DEFAULT 0, ConnectionType INT DEFAULT 0, Template TEXT, Active BIT DEFAULT 1, Locked SMALLINT DEFAULT 0, ModemID INT DEFAULT 0, TwoFishKey TEXT);
 CREATE TABLE PanelNotes (PanelGUID TEXT, NoteTypeID INT, NoteHeader TEXT, Memo TEXT);
 CREATE TABLE tPnlActs (PanelGUID TEXT, AccountID TEXT, AreaNumber INT);
 CREATE TABLE WorkList ([GUID] TEXT PRIMARY KEY, PanelGUID TEXT, TimeWindowGUID TEXT, ProcessDate DATETIME, Priority INT, ActionMask INT, Status INT);
@@ -15,7 +15,7 @@ CREATE TABLE TimeWindows ([GUID] TEXT PRIMARY KEY, Name TEXT, Description TEXT, 
 CREATE TABLE Operator ([GUID] TEXT PRIMARY KEY, Name TEXT, Description TEXT, Address TEXT, City TEXT, State TEXT, ZipCode TEXT, UserName TEXT UNIQUE, [Password] TEXT, CreateDate DATETIME, LastModified DATETIME, Notes TEXT, Phone TEXT, AuthorityLevel SMALLINT, LangID SMALLINT DEFAULT 0, CheckSum TEXT, BuiltIn BIT DEFAULT 0);
 CREATE TABLE OperatorLinks ([GUID] TEXT PRIMARY KEY, OperatorGUID TEXT, [Key] TEXT, Caption TEXT);
 CREATE TABLE HistoryEventGroups (GroupID INT PRIMARY KEY, Name TEXT);
-CREATE TABLE tblHistoryGroupEvents (EventID INT PRIMARY KEY, GroupID INT, EventName TEXT);
+CREATE TABLE tblHistoryGroupEvents (EventID INT PRIMARY KEY, GroupID INT);
 CREATE TABLE History ([GUID] TEXT PRIMARY KEY, EventID INT, EventDate DATETIME, PanelGUID TEXT, AccountNum TEXT, AreaNum TEXT, Details TEXT, CreateDate DATETIME, EventName TEXT, PanelName TEXT);
 CREATE TABLE ActivityTypes (ID SMALLINT PRIMARY KEY, Identifier TEXT, DisplayText TEXT, Status SMALLINT DEFAULT 1, CategoryID SMALLINT);
 CREATE TABLE Activity ([GUID] TEXT PRIMARY KEY, CreateDate DATETIME, ID SMALLINT, Category TEXT, [Group] TEXT, Details TEXT, PanelName TEXT, AccountNum TEXT, PanelType TEXT);

@@ -69,7 +69,14 @@ namespace BRATEZA.DataBaseManager
 		public const string CreateScriptName = "RAMV.sql";
 
 		/// <summary>
-		/// Creates the tables and seed rows of a new database from the embedded script.
+		/// The record layout of the history export, embedded in this assembly and written into
+		/// the database folder with a new database.
+		/// </summary>
+		public const string HistoryDefinitionName = "History.def";
+
+		/// <summary>
+		/// Creates the tables and seed rows of a new database from the embedded script, and the
+		/// database folder's History.def when it is missing.
 		/// </summary>
 		private void CreateDatabase()
 		{
@@ -79,6 +86,15 @@ namespace BRATEZA.DataBaseManager
 				m_oOleDbServerCommand.CommandText = oReader.ReadToEnd();
 				m_oOleDbServerCommand.CommandType = CommandType.Text;
 				m_oOleDbServerCommand.ExecuteNonQuery();
+			}
+			string sHistoryDefinition = CGlobalSettings.GetDataBaseFolder() + HistoryDefinitionName;
+			if (!File.Exists(sHistoryDefinition))
+			{
+				using (Stream oStream = typeof(CDatabaseManager).Assembly.GetManifestResourceStream(HistoryDefinitionName))
+				using (FileStream oFile = File.Create(sHistoryDefinition))
+				{
+					oStream.CopyTo(oFile);
+				}
 			}
 		}
 

@@ -216,7 +216,7 @@ namespace Ixdalin.HistoryViewer.UI
 
                 if (m_oObsr.RPSMode == true)
                 {
-                    m_oObsr.Operation = CurrentOperations.OpenHistory;
+                    m_oObsr.Operation = CurrentOperations.Load;
 
                     if (backgroundWorker1.IsBusy != true)
                     {

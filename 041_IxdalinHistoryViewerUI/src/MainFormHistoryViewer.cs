@@ -80,7 +80,7 @@ namespace Ixdalin.HistoryViewer.UI
                 bool bFileLoaded = m_oPanelOvwSettings.FileLoadMapping.Values.ToList().Find(p => p == true);
                 m_oObsr.OnPanelChanged(m_sCurrentFile, !bFileLoaded, true);
 
-                m_oObsr.Operation = CurrentOperations.OpenOperation;
+                m_oObsr.Operation = CurrentOperations.Load;
 
                 if (!backgroundWorker1.IsBusy)
                 {
@@ -209,7 +209,7 @@ namespace Ixdalin.HistoryViewer.UI
                         // registered as not loaded.
                         if (!string.IsNullOrEmpty(sFileName) && bFileLoaded)
                         {
-                            m_oObsr.Operation = CurrentOperations.OpenOperation;
+                            m_oObsr.Operation = CurrentOperations.Load;
 
                             // RunWorkerAsync throws InvalidOperationException while the worker is
                             // running, so an open already in progress is not restarted.

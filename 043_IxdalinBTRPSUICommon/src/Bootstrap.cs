@@ -1,7 +1,5 @@
-using Ixdalin.BT.RPS.UI.Common.BaseScreens;
 using Ixdalin.BT.RPS.UI.Common.CustomControls;
 using Ixdalin.BT.RPS.UI.Common.Popup;
-using Ixdalin.BT.RPS.UI.Common.PromptMessages;
 using Ixdalin.BT.RPS.UI.Common.WindowsForms;
 using Ixdalin.ST.RPS.CrossCutting.DI;
 using BRATEZA.PanelConfig.Common;
@@ -15,7 +13,9 @@ namespace Ixdalin.BT.RPS.UI.Common
             // Registers this assembly's popup manager, application service, generic panel view and
             // accordion control, then the two XAML resources, keyed by this assembly's simple name
             // plus the path inside it.
-            container.RegisterType<PopupManager, IPopupManager>()
+            // One popup manager for the whole interface: the window, the shell and the pages show
+            // their popups in the collection the shell's view displays.
+            container.RegisterInstance<IPopupManager>(new PopupManager())
                 .RegisterType<WindowsApplicationService, IWindowsApplicationService>()
                 .RegisterType<CGenericFrmPanelView, IBaseFrmPanelView>()
                 .RegisterType<AccordionControl>()

@@ -1,6 +1,9 @@
 using Ixdalin.BT.PDFGenerator;
+using Ixdalin.BT.RPS.Domain;
+using Ixdalin.BT.RPS.Service.Configuration;
 using Ixdalin.BT.RPS.Service.Export;
 using Ixdalin.BT.RPS.Service.SafetySystemOverview;
+using Ixdalin.BT.RPS.Service.Settings;
 using Ixdalin.ST.RPS.CrossCutting.DI;
 
 namespace Ixdalin.BT.RPS.Service
@@ -13,7 +16,9 @@ namespace Ixdalin.BT.RPS.Service
     {
         public void RegisterServices(IContainer container)
         {
-            container.RegisterType<PdfExportHandler, IExportHandler>()
+            container.RegisterInstance<IAppConfiguration>(AppConfiguration.Instance)
+                .RegisterType<ConfigurationService, IConfigurationService>()
+                .RegisterType<PdfExportHandler, IExportHandler>()
                 .RegisterType<SafetySystemOverviewPdfGenerator, IPdfComponentsGenerator>()
                 .RegisterType<SafetySystemOverview.IconProvider.IconProvider, IIconProvider>();
         }

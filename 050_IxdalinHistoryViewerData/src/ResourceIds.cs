@@ -39,7 +39,7 @@ namespace Ixdalin.HistoryViewer.Data
         IDS_TXT_DND_Filter = 10200,
         IDS_STR_Ready = 10051,
         IDS_ERR_ERROR = 10052,
-        IDS_CANCELED = 10246,
+        IDS_CANCELED = 10182,
         IDS_Help_StrSearchResult = 10216,
         IDS_STR_Pattern = 10217,
         IDS_STR_Results = 10218,
@@ -111,7 +111,7 @@ namespace Ixdalin.HistoryViewer.UI_Localization
         public enum Button
         {
             READY = 10051,
-            CANCELED = 10246,
+            CANCELED = 10182,
             APPLY_FILTER = 10232
         }
 
@@ -145,5 +145,17 @@ namespace Ixdalin.HistoryViewer.UI_Localization
             APPLY_FILTER_MATHCHES = 10329,
             CLEAR_FILTER = 10330
         }
+    }
+}
+
+namespace Ixdalin.HistoryViewer.Data
+{
+    /// <summary>Indexes of the main window's status bar items.</summary>
+    public enum MainStatusStrip
+    {
+        PannelStatus = 0,
+        PannelText = 1,
+        PannelSeparator = 2,
+        PannelBackBar = 3
     }
 }

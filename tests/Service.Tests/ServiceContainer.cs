@@ -1,14 +1,13 @@
 using System;
 using System.IO;
-using Ixdalin.BT.RPS.Domain;
 using Ixdalin.BT.RPS.Service.Settings;
 using Ixdalin.ST.RPS.CrossCutting.DI;
 
 namespace Service.Tests
 {
     /// <summary>
-    /// The container as the launcher builds it for 048, with the two things the host hands in
-    /// (installation folders, the open configuration's settings) pointing at a temporary folder.
+    /// The container as the launcher builds it for 048, with the open configuration's settings
+    /// (handed in by the host) left empty and the user folder in a temporary folder.
     /// </summary>
     public static class ServiceContainer
     {
@@ -27,19 +26,12 @@ namespace Service.Tests
         {
             public void RegisterServices(IContainer container)
             {
-                container.RegisterInstance<IAppConfiguration>(new Folders())
-                    .RegisterInstance<IConfigurationSettingsContext>(new NoConfiguration());
+                container.RegisterInstance<IConfigurationSettingsContext>(new NoConfiguration());
             }
 
             public void AfterBuild(IContainer container)
             {
             }
-        }
-
-        private sealed class Folders : IAppConfiguration
-        {
-            public string InstallationDirectory() => Root;
-            public string ToolsDirectory() => Root;
         }
 
         private sealed class NoConfiguration : IConfigurationSettingsContext

@@ -1,6 +1,8 @@
 using System.IO;
+using System.Xml.Linq;
 using Ixdalin.BT.RPS.Service.ConfigurationPacker;
 using Ixdalin.BT.RPS.Service.Settings;
+using Ixdalin.BT.RPS.Service.Xml;
 using Xunit;
 
 namespace Service.Tests
@@ -32,6 +34,18 @@ namespace Service.Tests
 
             File.WriteAllText(file, File.ReadAllText(file).Replace("Panel-1", "Panel-2"));
             Assert.Throws<ValidationException>(() => packer.ValidateChecksum(file));
+        }
+
+        [Fact]
+        public void Saving_a_configuration_drops_volatile_elements_and_keeps_the_rest()
+        {
+            var file = Path.Combine(ServiceContainer.Root, "save.xml");
+            var kept = new XElement("panel", new XAttribute("name", "Panel-1"), new XElement("module", new XAttribute("slot", "3")));
+            new XElement("configuration", kept, new XElement("state", new XAttribute("volatile", "true"))).Save(file);
+
+            ServiceContainer.Resolve<ISanitizeXml>().Sanitize(r => { r.FilePath = file; r.IsConfigurationFile = true; });
+
+            Assert.True(XNode.DeepEquals(new XElement("configuration", kept), XElement.Load(file)));
         }
     }
 }

@@ -1,6 +1,6 @@
 using System.ComponentModel;
 using System.Windows;
-using Ixdalin.BT.RPS.UI.Theme.Popup;
+using Ixdalin.BT.RPS.UI.Common.Popup;
 using Localization;
 
 namespace Ixdalin.BT.RPS.UI.Application.Views
@@ -21,7 +21,7 @@ namespace Ixdalin.BT.RPS.UI.Application.Views
             // Closing is cancelled first because the handler awaits; WPF reads Cancel when the
             // handler yields, before the popup answers.
             e.Cancel = true;
-            var             aboutToCloseMessage = new MessagePopup(Message.Close, Message.AreYouSureYouWantToProceed_, PopupDialog.MessageType.YesNoCancel, PopupDialog.Result.NO)
+            var             aboutToCloseMessage = new MessagePopup(Message.Close, Message.AreYouSureYouWantToProceed_, PopupDialog.MessageType.YesNoCancel, PopupDialog.Result.No)
                                                   {
                                                       Headline          = string.Format(Message.XIsAboutToClose, Message.Fsp5000Rps),
                                                       MessageIdentifier = "application-about-to-close"
@@ -29,7 +29,7 @@ namespace Ixdalin.BT.RPS.UI.Application.Views
             PopupDialog.Result result = await _popupManager.ShowDialog(aboutToCloseMessage);
             // Only an explicit Yes closes; No, Cancel or dismissing the popup keeps the window
             // open.
-            e.Cancel = result != PopupDialog.Result.YES;
+            e.Cancel = result != PopupDialog.Result.Yes;
             // Shutdown is called rather than Close, since calling Close would raise Closing again
             // and show the prompt once more.
             if (!e.Cancel) System.Windows.Application.Current.Shutdown();

@@ -55,5 +55,14 @@ namespace BRATEZA
         protected virtual void UpdateScreenAccess()
         {
         }
+
+        /// <summary>
+        /// The display name of a panel type. No alias table is kept (CGlobalSettings reads
+        /// Alias.xml only to check it), so the type name itself is shown.
+        /// </summary>
+        protected static string GetAliasNameForPanel(string sPanelType)
+        {
+            return sPanelType;
+        }
     }
 }

@@ -36,7 +36,7 @@ namespace BRATEZA
         private MenuItem oMIHelp, oMIAboutRemoteProgrammer;
         private Panel pnlLinks;
         private ToolBar tbLists;
-        private ToolBarButton m_oTBBClassicUI;
+        private CheckBox m_oTBBClassicUI;
         private HScrollBar sbLinks;
         private RAMVDataGrid dgList;
         private ContextMenu m_oContextRemoveLinkMenu;
@@ -148,9 +148,13 @@ namespace BRATEZA
             pnlLinks = new Panel();
             tbLists = new ToolBar();
             sbLinks = new HScrollBar();
-            m_oTBBClassicUI = new ToolBarButton("Classic");
-            m_oTBBClassicUI.Style = ToolBarButtonStyle.ToggleButton;
-            m_oTBBClassicUI.Tag = "ClassicUI";
+            m_oTBBClassicUI = new CheckBox();
+            m_oTBBClassicUI.Text = "Classic";
+            m_oTBBClassicUI.Appearance = Appearance.Button;
+            m_oTBBClassicUI.AutoCheck = false;
+            m_oTBBClassicUI.Dock = DockStyle.Right;
+            m_oTBBClassicUI.Width = 80;
+            m_oTBBClassicUI.Click += oMIClassicViewConfig_Click;
             dgList = new RAMVDataGrid();
             sbStatus = new StatusBar();
 
@@ -170,6 +174,7 @@ namespace BRATEZA
             pnlLinks.Height = 30;
             pnlLinks.Controls.Add(tbLists);
             pnlLinks.Controls.Add(sbLinks);
+            pnlLinks.Controls.Add(m_oTBBClassicUI);
 
             dgList.Dock = DockStyle.Fill;
             dgList.CaptionVisible = false;
@@ -342,11 +347,6 @@ namespace BRATEZA
         /// </summary>
         private void Open_Link(string sTag)
         {
-            if (sTag == (string)m_oTBBClassicUI.Tag)
-            {
-                oMIClassicViewConfig_Click(this, EventArgs.Empty);
-                return;
-            }
             Lists eList;
             if (Enum.TryParse(sTag, out eList))
             {
@@ -391,7 +391,6 @@ namespace BRATEZA
                     tbLists.Buttons.Add(oButton);
                 }
             }
-            tbLists.Buttons.Add(m_oTBBClassicUI);
         }
 
         /// <summary>
@@ -414,7 +413,7 @@ namespace BRATEZA
             {
                 return;
             }
-            CLinksData oLink = new CLinksData();
+            CLinksData oLink = CLinksData.Create();
             oLink.GUID = CUtility.GetGUID();
             oLink.OperatorGUID = sm_oLoggedOperator.GUID;
             oLink.Key = sKey;

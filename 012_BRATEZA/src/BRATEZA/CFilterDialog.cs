@@ -1,4 +1,5 @@
 using BRATEZA.DataBaseManager;
+using BRATEZA.DataStorage;
 using RAMV.GlobalSettings;
 using BRATEZA.UTIL;
 using System;

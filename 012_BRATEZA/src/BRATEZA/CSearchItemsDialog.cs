@@ -245,7 +245,7 @@ namespace BRATEZA
 
             // The list bound through the form's binding context is the DataView itself, so new
             // rows are switched off on the view that the grid edits.
-            oDataView = (DataView)this.BindingContext[dgSearchItems.DataSource, dgSearchItems.DataMember].List;
+            oDataView = (DataView)((CurrencyManager)this.BindingContext[dgSearchItems.DataSource, dgSearchItems.DataMember]).List;
             oDataView.AllowNew = bAllowed;
         }
 

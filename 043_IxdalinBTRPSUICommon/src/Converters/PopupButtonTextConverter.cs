@@ -3,7 +3,7 @@ namespace Ixdalin.BT.RPS.UI.Common.Converters
     using System;
     using System.Globalization;
     using System.Windows.Data;
-    using Localization;
+    using global::Localization;
     using Popup;
 
     public class PopupButtonTextConverter : IValueConverter

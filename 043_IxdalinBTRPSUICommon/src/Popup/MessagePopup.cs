@@ -1,7 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Text;
 using Ixdalin.BT.RPS.UI.Common.Commands;
+using Ixdalin.ST.RPS.CrossCutting;
+using Microsoft.Win32;
 using static Ixdalin.BT.RPS.UI.Common.Popup.PopupDialog;
 
 namespace Ixdalin.BT.RPS.UI.Common.Popup
@@ -30,6 +34,7 @@ namespace Ixdalin.BT.RPS.UI.Common.Popup
             PopupMessageType = popupMessageType;
             MinimumWidth = 350;
             CloseCommand = new DelegateCommand<Result>((Action<Result>) OnClose);
+            SaveMessageCommand = new DelegateCommand<string>(OnSaveMessage);
             // Select is deferred, so IsPrimary is read only when Buttons is enumerated, after
             // PrimaryButton has been set below.
             Buttons = _allPossibleButtons.Where(buttonResult => possibleResults.HasFlag(buttonResult)).Select(e =>
@@ -49,6 +54,23 @@ namespace Ixdalin.BT.RPS.UI.Common.Popup
         public string Message { get; set; }
 
         public string Title { get; set; }
+
+        /// <summary>
+        /// Line shown above the message (the application shell's popups set it).
+        /// </summary>
+        public string Headline { get; set; }
+
+        /// <summary>
+        /// Names the popup for automation (e.g. "application-exception").
+        /// </summary>
+        public string MessageIdentifier { get; set; }
+
+        /// <summary>
+        /// Offers SaveMessageCommand, which writes title, headline and message to a text file.
+        /// </summary>
+        public bool ShowSave { get; set; }
+
+        public DelegateCommand<string> SaveMessageCommand { get; private set; }
 
         public IEnumerable<PopupButton> Buttons { get; set; }
         public MessageType PopupMessageType { get; set; }
@@ -74,6 +96,36 @@ namespace Ixdalin.BT.RPS.UI.Common.Popup
         private void OnClose(Result results)
         {
             Close(results);
+        }
+
+        private void OnSaveMessage(string message)
+        {
+            // '|' separates description and pattern in a filter, so it is taken out of the text.
+            var dialog = new SaveFileDialog
+            {
+                FileName = Title.ToSnakeCase('_') + ".txt",
+                DefaultExt = ".txt",
+                Filter = global::Localization.Message.LogFile.Replace('|', ' ') + "|*.txt"
+            };
+
+            if (dialog.ShowDialog() != true)
+            {
+                return;
+            }
+
+            try
+            {
+                using (var fileWriter = new StreamWriter(File.Create(dialog.FileName), Encoding.UTF8))
+                {
+                    fileWriter.WriteLine(Title);
+                    fileWriter.WriteLine(Headline);
+                    fileWriter.WriteLine(Message);
+                }
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex);
+            }
         }
     }
 }

@@ -8,7 +8,10 @@ namespace Ixdalin.BT.RPS.UI.Common.Popup
         {
             Success,
             Warning,
-            Error
+            Error,
+            Information,
+            Question,
+            YesNoCancel
         }
 
         public enum MinimumWith

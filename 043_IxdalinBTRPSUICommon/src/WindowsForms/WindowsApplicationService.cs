@@ -28,8 +28,8 @@ namespace Ixdalin.BT.RPS.UI.Common.WindowsForms
     using RAMV.GlobalSettings;
     using BRATEZA.PanelConfig.Common;
     using BRATEZA.PanelConfig.Common.Domain.Data;
-    using BRATEZA.PanelConfig.Common.Domain.Data.Api;
-    using BRATEZA.PanelConfig.Common.Domain.Data.Extension;
+    using Ixdalin.BT.RPS.Domain.Data;
+    using Ixdalin.BT.RPS.Domain.Extension;
     using BRATEZA.PanelConfig.Common.l10n;
     using BRATEZA.PanelConfig.MagicPanelDependency;
     using BRATEZA.PanelConfig.PanelView;
@@ -82,7 +82,7 @@ namespace Ixdalin.BT.RPS.UI.Common.WindowsForms
             var oDataBaseManagerInstance = CDatabaseManager.GetInstance();
             var arguments = new SortedList(1);
             var callBackData = new CCallBackHandler(null);
-            var accountData = (CAccountData)oDataBaseManagerInstance.GetRecord(DataType.eDT_Account, configurationId);
+            var accountData = (CAccountData)oDataBaseManagerInstance.GetRecord(DataType.Account, configurationId);
             arguments.Add(InterfaceModifiers.AccountInformation, accountData);
             arguments.Add(InterfaceModifiers.CallbackRamVMain, callBackData);
             var aboutBox = new System.Windows.Forms.MenuItem() { Index = 1, Text = _translation.GetString("R5M_MENU_HELP_3") };
@@ -189,10 +189,10 @@ namespace Ixdalin.BT.RPS.UI.Common.WindowsForms
             try
             {
                 CDatabaseManager oDataBaseManagerInstance = CDatabaseManager.GetInstance();
-                CAccountData accountData = (CAccountData)oDataBaseManagerInstance.GetRecord(DataType.eDT_Account, configurationId);
+                CAccountData accountData = (CAccountData)oDataBaseManagerInstance.GetRecord(DataType.Account, configurationId);
                 // The operator record drives which edits the view offers, and the update below is
                 // made as that operator.
-                COperatorData operatorData = (COperatorData)oDataBaseManagerInstance.GetRecord(DataType.eDT_Operator, "ADMIN");
+                COperatorData operatorData = (COperatorData)oDataBaseManagerInstance.GetRecord(DataType.Operator, "ADMIN");
 
                 using (CPanelDataView oPanelDataView = new CPanelDataView())
                 {
@@ -229,7 +229,7 @@ namespace Ixdalin.BT.RPS.UI.Common.WindowsForms
         {
             var result = new ConfigurationConvertResult();
             var oDataBaseManagerInstance = CDatabaseManager.GetInstance();
-            var accountData = (CAccountData)oDataBaseManagerInstance.GetRecord(DataType.eDT_Account, configurationId);
+            var accountData = (CAccountData)oDataBaseManagerInstance.GetRecord(DataType.Account, configurationId);
             var sourceFileNameAndPath = GetConfigurationFilePath(Path.GetFileNameWithoutExtension(accountData.Name));
 
             // A file that cannot be parsed as XML is rejected before any dialog is shown.
@@ -342,7 +342,7 @@ namespace Ixdalin.BT.RPS.UI.Common.WindowsForms
 
             try
             {
-                var operatorData = (COperatorData)oDataBaseManagerInstance.GetRecord(DataType.eDT_Operator, "ADMIN");
+                var operatorData = (COperatorData)oDataBaseManagerInstance.GetRecord(DataType.Operator, "ADMIN");
                 var oPanelList = CPanelList.GetInstance(new Hashtable());
                 string destFileNameAndPath = null;
                 // Overwrite keeps the same GUID and folder and only changes the panel type. The
@@ -442,7 +442,7 @@ namespace Ixdalin.BT.RPS.UI.Common.WindowsForms
         public ConfigurationConvertResult ConvertConfigurationTo(Guid configurationId, int panelTypeId)
         {
             var oDataBaseManagerInstance = CDatabaseManager.GetInstance();
-            var accountData = (CAccountData)oDataBaseManagerInstance.GetRecord(DataType.eDT_Account, configurationId);
+            var accountData = (CAccountData)oDataBaseManagerInstance.GetRecord(DataType.Account, configurationId);
             var sourceFileNameAndPath = GetConfigurationFilePath(Path.GetFileNameWithoutExtension(accountData.Name));
             var familyInformation = this._familyAccountRelationApi.FindRelation(panelTypeId);
 
@@ -458,7 +458,7 @@ namespace Ixdalin.BT.RPS.UI.Common.WindowsForms
                 }
             }
 
-            var operatorData = (COperatorData)oDataBaseManagerInstance.GetRecord(DataType.eDT_Operator, "ADMIN");
+            var operatorData = (COperatorData)oDataBaseManagerInstance.GetRecord(DataType.Operator, "ADMIN");
             var oPanelList = CPanelList.GetInstance(new Hashtable());
             var openAfterUpgrade = upgradeAccountDlg.OpenAfterUpgrade;
             if (!upgradeAccountDlg.OverwriteAccount)
@@ -660,7 +660,7 @@ namespace Ixdalin.BT.RPS.UI.Common.WindowsForms
                 objImporter.Restore = isRestoreMode;
                 objImporter.SkipAll = false;
 
-                if (objImporter.ImportData(fileName) == System.Windows.Forms.DialogResult.Cancel)
+                if (objImporter.ImportData(fileName).ConfigurationResult == global::Archive.ImportConfigurationResponse.ImportConfigurationResult.CanceledByUser)
                 {
                     cancelled = true;
                 }
@@ -730,7 +730,7 @@ namespace Ixdalin.BT.RPS.UI.Common.WindowsForms
         {
             // Reads the stored language of the ADMIN operator. SaveLanguage writes to the same
             // place, while ChangeLanguage writes to the ini file instead.
-            var languageId = ((COperatorData)CDatabaseManager.GetInstance().GetRecord(DataType.eDT_Operator, "ADMIN")).Language;
+            var languageId = ((COperatorData)CDatabaseManager.GetInstance().GetRecord(DataType.Operator, "ADMIN")).Language;
             return CultureInfo.GetCultureInfo((int)((OperatorLanguage)languageId).ToLanguages());
         }
 
@@ -788,7 +788,7 @@ namespace Ixdalin.BT.RPS.UI.Common.WindowsForms
             }
 
             var oDataBaseManagerInstance = CDatabaseManager.GetInstance();
-            var operatorData = (COperatorData)oDataBaseManagerInstance.GetRecord(DataType.eDT_Operator, "ADMIN");
+            var operatorData = (COperatorData)oDataBaseManagerInstance.GetRecord(DataType.Operator, "ADMIN");
             oDataBaseManagerInstance.UpdateLanguage(operatorData, languages.ToOperatorLanguage());
         }
     }

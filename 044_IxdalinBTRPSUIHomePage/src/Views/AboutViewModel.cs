@@ -7,7 +7,7 @@ using System.Text;
 using System;
 using RAMV.GlobalSettings;
 using BRATEZA.PanelConfig.Common.Domain.Data;
-using BRATEZA.PanelConfig.Common.Domain.Data.Api;
+using Ixdalin.BT.RPS.Domain.Data;
 using BRATEZA.PanelConfig.Common.EULA;
 using BRATEZA.PanelConfig.Common.OSS;
 

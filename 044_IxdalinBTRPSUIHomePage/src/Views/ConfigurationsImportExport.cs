@@ -40,7 +40,7 @@ namespace Ixdalin.BT.RPS.UI.HomePage.Views
             // result.Success.
             if (!string.IsNullOrWhiteSpace(result.Message))
             {
-                IPopupModel confirmMessage = new MessagePopup(isRestoreMode ? Localization.Message.RestoreComplete : Localization.Message.ImportComplete, result.Message, result.Success ? PopupDialog.MessageType.Information : PopupDialog.MessageType.Error, PopupDialog.Result.OK);
+                IPopupModel confirmMessage = new MessagePopup(isRestoreMode ? Localization.Message.RestoreComplete : Localization.Message.ImportComplete, result.Message, result.Success ? PopupDialog.MessageType.Information : PopupDialog.MessageType.Error, PopupDialog.Result.Ok);
 
                 await _popupManager.ShowDialog(confirmMessage);
             }

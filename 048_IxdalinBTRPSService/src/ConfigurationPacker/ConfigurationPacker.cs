@@ -53,9 +53,11 @@ namespace Ixdalin.BT.RPS.Service.ConfigurationPacker
                 request = Read(text.ToCharArray());
             }
 
-            var checksum = _hashCompute.ComputeHash(Algorithm.Sha256, Content(request));
+            // The element goes in empty first, so the checksum covers the text exactly as a reader sees it.
             var insertAt = request.BufferContentSize < 0 ? text.Length : request.BufferContentSize + Environment.NewLine.Length;
-            text = text.Insert(insertAt, OpenXmlValidationTag + checksum + CloseXmlValidationTag + Environment.NewLine);
+            text = text.Insert(insertAt, OpenXmlValidationTag + CloseXmlValidationTag + Environment.NewLine);
+            var checksum = _hashCompute.ComputeHash(Algorithm.Sha256, Content(Read(text.ToCharArray())));
+            text = text.Insert(insertAt + OpenXmlValidationTag.Length, checksum.ToString());
             File.WriteAllText(configurationFilePath, text, encoding);
         }
 

@@ -6,6 +6,7 @@ using BRATEZA;
 using System.Collections;
 using BRATEZA.DataStorage;
 using Ixdalin.BT.RPS.Domain.Data;
+using DataBaseManager = BRATEZA.DataBaseManager;
 
 namespace RAMVMain.Configuration.Upgrade
 {

@@ -1,0 +1,148 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using BRATEZA;
+using BRATEZA.Archive;
+using BRATEZA.DataBaseManager;
+using BRATEZA.DataStorage;
+using Xunit;
+using static Launcher.Tests.ClassicStart;
+
+namespace Launcher.Tests
+{
+    /// <summary>
+    /// The jobs of the classic interface, each from the launcher's start, through the main
+    /// window's menus and the dialogs they open.
+    /// </summary>
+    public class LauncherTests
+    {
+        private static bool GridHas(CCruxDialog oMain, string sColumn, string sValue)
+        {
+            return ((DataView)Grid(oMain).DataSource).Cast<DataRowView>().Any(r => r[sColumn].ToString() == sValue);
+        }
+
+        private static void Select(CCruxDialog oMain, string sColumn, string sValue)
+        {
+            DataView oView = (DataView)Grid(oMain).DataSource;
+            int i = oView.Cast<DataRowView>().ToList().FindIndex(r => r[sColumn].ToString() == sValue);
+            Assert.True(i >= 0, sValue + " not in the list");
+            Grid(oMain).CurrentRowIndex = i;
+        }
+
+        private static void Press(Form oForm, string sButton)
+        {
+            Find<Button>(oForm, sButton).PerformClick();
+        }
+
+        [Fact]
+        public void MainWindow_OpensAsAdmin()
+        {
+            Run(oMain =>
+            {
+                Assert.Equal("ADMIN", oMain.GetLoggedOperator.UserName);
+                Assert.Contains("&Lists", oMain.Menu.MenuItems.Cast<MenuItem>().Select(m => m.Text));
+            });
+        }
+
+        [Theory]
+        [InlineData("&Panels", "Name", "PANEL-LIST")]
+        [InlineData("&Templates", "Name", "TEMPLATE-LIST")]
+        [InlineData("&Operators", "UserName", "ADMIN")]
+        [InlineData("Time &Windows", "Name", "NIGHT-LIST")]
+        [InlineData("&History", "Details", "HISTORY-LIST")]
+        [InlineData("&Activities", "Group", "ADMIN")]
+        public void EachList_ShowsItsRows(string sMenu, string sColumn, string sValue)
+        {
+            Run(oMain =>
+            {
+                Seed.Row(sMenu, sValue);
+                Click(oMain, "&Lists", sMenu);
+                Assert.True(GridHas(oMain, sColumn, sValue), sValue + " missing in " + sMenu);
+            });
+        }
+
+        [Fact]
+        public void Operator_CreateViewDelete()
+        {
+            Run(oMain =>
+            {
+                Click(oMain, "&Lists", "&Operators");
+                OnDialog<COperatorDataView>(d =>
+                {
+                    Find<TextBox>(d, "txtUserName").Text = "joe";
+                    Find<TextBox>(d, "txtFullName").Text = "Joe";
+                    Find<TextBox>(d, "txtPassword").Text = "PW1";
+                    Find<TextBox>(d, "txtConfirmPassword").Text = "PW1";
+                    Press(d, "btnOk");
+                });
+                Click(oMain, "&File", "&New");
+                Assert.True(GridHas(oMain, "UserName", "JOE"));
+
+                string sSeen = null;
+                Select(oMain, "UserName", "JOE");
+                OnDialog<COperatorDataView>(d => { sSeen = Find<TextBox>(d, "txtFullName").Text; Press(d, "btnCancel"); });
+                Click(oMain, "&File", "&View");
+                Assert.Equal("Joe", sSeen);
+
+                Select(oMain, "UserName", "JOE");
+                OnMessageBox(DialogResult.Yes);
+                Click(oMain, "&File", "&Delete");
+                Assert.False(GridHas(oMain, "UserName", "JOE"));
+            });
+        }
+
+        [Fact]
+        public void TimeWindow_CreateViewDelete()
+        {
+            Run(oMain =>
+            {
+                Click(oMain, "&Lists", "Time &Windows");
+                OnDialog<CTimeWindowDataViewDialog>(d =>
+                {
+                    Find<TextBox>(d, "txtName").Text = "NIGHT";
+                    Press(d, "cmdOk");
+                });
+                Click(oMain, "&File", "&New");
+                Assert.True(GridHas(oMain, "Name", "NIGHT"));
+
+                string sSeen = null;
+                Select(oMain, "Name", "NIGHT");
+                OnDialog<CTimeWindowDataViewDialog>(d => { sSeen = Find<TextBox>(d, "txtName").Text; Press(d, "cmdCancel"); });
+                Click(oMain, "&File", "&View");
+                Assert.Equal("NIGHT", sSeen);
+
+                Select(oMain, "Name", "NIGHT");
+                OnMessageBox(DialogResult.Yes);
+                Click(oMain, "&File", "&Delete");
+                Assert.False(GridHas(oMain, "Name", "NIGHT"));
+            });
+        }
+
+        [Theory]
+        [InlineData("", "NEWPW", true)]
+        [InlineData("WRONG", "OTHER", false)]
+        public void ChangePassword_RefusesAWrongOldPassword(string sOld, string sNew, bool bChanged)
+        {
+            Run(oMain =>
+            {
+                string sBefore = oMain.GetLoggedOperator.Password;
+                string sMessage = null;
+                OnDialog<CPassword>(d =>
+                {
+                    Find<TextBox>(d, "txtOldPassword").Text = sBefore == "" ? sOld : sBefore;
+                    Find<TextBox>(d, "txtNewPassword").Text = sNew;
+                    Find<TextBox>(d, "txtConfirmPassword").Text = sNew;
+                    OnMessageBox(DialogResult.OK, s => { sMessage = s; if (!d.IsDisposed && d.Visible && !bChanged) d.DialogResult = DialogResult.Cancel; });
+                    Press(d, "btnOK");
+                });
+                Click(oMain, "&File", "Change &Password");
+                string sAfter = ((COperatorData)CDatabaseManager.GetInstance().GetRecord(DataType.OperatorName, "ADMIN")).Password;
+                Assert.Equal(bChanged ? sNew : sBefore, sAfter);
+                Assert.NotNull(sMessage);
+            });
+        }
+    }
+}
