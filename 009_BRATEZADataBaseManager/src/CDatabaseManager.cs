@@ -763,6 +763,9 @@ namespace BRATEZA.DataBaseManager
 			IData oReturnData = null;
 			DataSet oDataSet = new DataSet("oDataSet");
 
+			// Keys are stored as CUtility.GetGUID writes them; a Guid handed in is written the same way.
+			if (oKey is Guid) oKey = ((Guid)oKey).ToString("B").ToUpper();
+
 			switch( eDataType )
 			{
 				case DataType.Operator		:
@@ -1104,6 +1107,9 @@ namespace BRATEZA.DataBaseManager
 		{
 			string sCommand = "";
 			string sSQL = "";
+
+			for (int i = 0; i < oCondition.Count; i++)
+				if (oCondition[i] is Guid) oCondition[i] = ((Guid)oCondition[i]).ToString("B").ToUpper();
 
 			switch( eDataType )
 			{

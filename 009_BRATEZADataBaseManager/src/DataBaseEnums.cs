@@ -70,7 +70,13 @@ namespace BRATEZA.DataBaseManager
         RestoreTimeWindowData,
         WorkListAlert,
         RestoreWorkList,
-        PrivateSecureNetwork
+        PrivateSecureNetwork,
+        // A configuration's hardware data and user settings (ConfigurationDeleteHandler of 015): this
+        // database holds no tables for them, so deleting them removes nothing.
+        HardwareConfigurationStructure,
+        HardwareConfiguration,
+        HardwareStructure,
+        UserSetting
     }
 
     /// <summary>

@@ -1,6 +1,10 @@
+using Ixdalin.BT.RPS.Service.Configuration;
+using Ixdalin.BT.RPS.Service.Loader;
 using Ixdalin.ST.RPS.CrossCutting.DI;
+using BRATEZA.PanelConfig.Common.Configuration;
 using BRATEZA.PanelConfig.Common.Domain.ConsistencyCheck;
 using BRATEZA.PanelConfig.Common.Domain.ConsistencyCheck.Listener;
+using BRATEZA.PanelConfig.Common.Domain.Data;
 
 namespace BRATEZA.PanelConfig.Common
 {
@@ -12,6 +16,15 @@ namespace BRATEZA.PanelConfig.Common
     {
         public void RegisterServices(IContainer container)
         {
+            // The domain catalogues, one store for the whole program.
+            var domainData = new DomainData();
+            domainData.Add(FamilyGenerationCatalogue.All);
+            container.RegisterInstance<IDomainData>(domainData);
+
+            // Stored configurations: upgrade/convert candidates and deleting (used by 048's ConfigurationService).
+            container.RegisterType<ConfigurationConvertHandler, IConfigurationConvertHandler>()
+                .RegisterType<ConfigurationDeleteHandler, IConfigurationDeleteHandler>();
+
             // Consistency check: the runner and the rules without an attribute.
             container.RegisterType<ConsistencyCheckRunner>()
                 .RegisterType<UnsupportedFsiServerExistingConsistencyCheckListener, IConsistencyCheckListener>()

@@ -185,12 +185,12 @@ namespace BRATEZA.PanelConfig.Common
 				{
 					this.m_oConnectedNumLocation.Location = new Point(this.MiddleLocation.X - 16, this.MiddleLocation.Y - 10);
 				}
-				// Lines of type NONE or ONLINE have no label box, so it stays where it was.
-				if (this.m_oConnectionType == MagicPanelConstants.ConnectionType.BOTH)
+				// Lines of type None or Server have no label box, so it stays where it was.
+				if (this.m_oConnectionType == MagicPanelConstants.ConnectionType.Ethernet)
 				{
 					this.m_oLineTypeLocation.Location = new Point(this.m_oConnectedNumLocation.Location.X - 20, this.m_oConnectedNumLocation.Location.Y + 20);
 				}
-				else if (this.m_oConnectionType == MagicPanelConstants.ConnectionType.ETHERNET)
+				else if (this.m_oConnectionType == MagicPanelConstants.ConnectionType.CAN)
 				{
 					this.m_oLineTypeLocation.Location = new Point(this.m_oConnectedNumLocation.Location.X - 25, this.m_oConnectedNumLocation.Location.Y + 20);
 				}
@@ -211,7 +211,7 @@ namespace BRATEZA.PanelConfig.Common
 			this.m_oConnectedToPort1 = oPort1;
 			this.m_oConnectedToPort2 = oPort2;
 			this.m_oMiddleLocation = default(Point);
-			this.m_oConnectionType = MagicPanelConstants.ConnectionType.NONE;
+			this.m_oConnectionType = MagicPanelConstants.ConnectionType.None;
 			this.m_oHelperClass = CBasicHelperClass.Instance;
 			this.m_oDisplayFont = new Font("Verdana", 8f, FontStyle.Regular);
 			this.m_bIsDeletable = false;
@@ -222,7 +222,7 @@ namespace BRATEZA.PanelConfig.Common
 				// number -1, no midpoint and no text or boxes.
 				if (oPort2.ConnectedLineNum == "ServerLine")
 				{
-					this.m_oConnectionType = MagicPanelConstants.ConnectionType.ONLINE;
+					this.m_oConnectionType = MagicPanelConstants.ConnectionType.Server;
 					this.m_oDisplayColour = Color.Brown;
 					this.m_iConnectedLineNumber = -1;
 				}
@@ -230,21 +230,21 @@ namespace BRATEZA.PanelConfig.Common
 				{
 					this.m_oMiddleLocation.X = (this.m_oConnectedToPort1.ConnectedLineLocation.X + this.m_oConnectedToPort2.ConnectedLineLocation.X) / 2;
 					this.m_oMiddleLocation.Y = (this.m_oConnectedToPort1.ConnectedLineLocation.Y + this.m_oConnectedToPort2.ConnectedLineLocation.Y) / 2;
-					// Without a net interface on port 1, the type stays NONE and the colour, text,
+					// Without a net interface on port 1, the type stays None and the colour, text,
 					// number and boxes keep their defaults.
 					if (this.m_oConnectedToPort1.NetInterface != null)
 					{
-						// A CAN interface is mapped to the ETHERNET type here, with green colour
+						// A CAN interface gives the CAN type, with green colour
 						// and its own label.
 						if (this.m_oHelperClass.GetSaveValue(this.m_oEnv.GetResource(70056), this.m_oConnectedToPort1.NetInterface) == "CAN")
 						{
-							this.m_oConnectionType = MagicPanelConstants.ConnectionType.ETHERNET;
+							this.m_oConnectionType = MagicPanelConstants.ConnectionType.CAN;
 							this.m_oDisplayColour = Color.MediumSeaGreen;
 							this.m_sDisplayText = this.m_oEnv.GetResource(94500);
 						}
 						else
 						{
-							this.m_oConnectionType = MagicPanelConstants.ConnectionType.BOTH;
+							this.m_oConnectionType = MagicPanelConstants.ConnectionType.Ethernet;
 							this.m_oDisplayColour = Color.Blue;
 							// The link setting is read from the ETHERNET_PARAM node when it
 							// exists, otherwise from the net interface itself.
@@ -283,13 +283,13 @@ namespace BRATEZA.PanelConfig.Common
 						{
 							this.m_oConnectedNumLocation = new Rectangle(this.MiddleLocation.X - 16, this.MiddleLocation.Y - 10, 32, 14);
 						}
-						if (this.m_oConnectionType == MagicPanelConstants.ConnectionType.BOTH)
+						if (this.m_oConnectionType == MagicPanelConstants.ConnectionType.Ethernet)
 						{
 							// The label box is 80×16, 20 px below the number box. It is shifted 20
-							// px left for BOTH and 25 px left for ETHERNET.
+							// px left for Ethernet and 25 px left for CAN.
 							this.m_oLineTypeLocation = new Rectangle(this.m_oConnectedNumLocation.Location.X - 20, this.m_oConnectedNumLocation.Location.Y + 20, 80, 16);
 						}
-						else if (this.m_oConnectionType == MagicPanelConstants.ConnectionType.ETHERNET)
+						else if (this.m_oConnectionType == MagicPanelConstants.ConnectionType.CAN)
 						{
 							this.m_oLineTypeLocation = new Rectangle(this.m_oConnectedNumLocation.Location.X - 25, this.m_oConnectedNumLocation.Location.Y + 20, 80, 16);
 						}

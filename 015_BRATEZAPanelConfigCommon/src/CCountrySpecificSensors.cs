@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using BRATEZA.UTIL;
+using Ixdalin.HistoryViewer.Data;
 
 namespace BRATEZA.PanelConfig.Common
 {

@@ -1,8 +1,14 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+
 namespace BRATEZA.PanelConfig.Common
 {
 	/// <summary>
-	/// Translates stored enumeration values of node properties to their display texts (and back)
-	/// through the resources of the environment.
+	/// Translates stored enumeration values of node properties to their display texts (and back).
+	/// An enumeration definition lists its entries separated by ';'; an entry is "value=text", or
+	/// just "value" when the value is shown as it is.
 	/// </summary>
 	public class CEnumsTranslater
 	{
@@ -11,6 +17,71 @@ namespace BRATEZA.PanelConfig.Common
 		public CEnumsTranslater(IEnvironment oEnv)
 		{
 			m_oEnv = oEnv;
+		}
+
+		/// <summary>
+		/// The entries of the definition as (stored value, display text).
+		/// </summary>
+		public static Tuple<string, string>[] EnumerateEnumDefinition(string sEnumDefinition)
+		{
+			if (string.IsNullOrEmpty(sEnumDefinition))
+			{
+				return new Tuple<string, string>[0];
+			}
+			return sEnumDefinition.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries)
+				.Select(sEntry =>
+				{
+					var iSeparator = sEntry.IndexOf('=');
+					return iSeparator < 0
+						? Tuple.Create(sEntry.Trim(), sEntry.Trim())
+						: Tuple.Create(sEntry.Substring(0, iSeparator).Trim(), sEntry.Substring(iSeparator + 1).Trim());
+				})
+				.ToArray();
+		}
+
+		/// <summary>
+		/// The display text of a stored value, or with bTextToValue the stored value of a display
+		/// text. A value the definition does not hold is given back as it is.
+		/// </summary>
+		public static string TranslateEnumeration(string sValue, string sEnumDefinition, bool bTextToValue)
+		{
+			foreach (var oEntry in EnumerateEnumDefinition(sEnumDefinition))
+			{
+				if (bTextToValue ? oEntry.Item2 == sValue : oEntry.Item1 == sValue)
+				{
+					return bTextToValue ? oEntry.Item1 : oEntry.Item2;
+				}
+			}
+			return sValue;
+		}
+
+		public string TranslateEnums(string sValue, string sEnumDefinition, bool bTextToValue)
+		{
+			return TranslateEnumeration(sValue, sEnumDefinition, bTextToValue);
+		}
+
+		/// <summary>
+		/// Fills the combo box with the display texts of the definition, keeping the selected
+		/// text where the new list still holds it.
+		/// </summary>
+		public void ReplaceComboBoxItems(ComboBox oComboBox, string sEnumDefinition, bool bSorted)
+		{
+			if (oComboBox == null)
+			{
+				return;
+			}
+			var sSelected = oComboBox.Text;
+			IEnumerable<string> oTexts = EnumerateEnumDefinition(sEnumDefinition).Select(oEntry => oEntry.Item2);
+			if (bSorted)
+			{
+				oTexts = oTexts.OrderBy(sText => sText, StringComparer.CurrentCulture);
+			}
+			oComboBox.BeginUpdate();
+			oComboBox.Items.Clear();
+			oComboBox.Items.AddRange(oTexts.Cast<object>().ToArray());
+			oComboBox.EndUpdate();
+			var iIndex = oComboBox.Items.IndexOf(sSelected);
+			oComboBox.SelectedIndex = iIndex >= 0 ? iIndex : (oComboBox.Items.Count > 0 ? 0 : -1);
 		}
 	}
 }

@@ -38,5 +38,27 @@ namespace BRATEZA.PanelConfig.Common
 		public bool SortedComboBox { get; set; }
 
 		public bool ResetToDefault { get; set; }
+
+		/// <summary>
+		/// The property holds several values (attribute multiple).
+		/// </summary>
+		public bool Multiple { get; set; }
+
+		/// <summary>
+		/// The property is written even when it is disabled (attribute alwaysSave).
+		/// </summary>
+		public bool AlwaysSave { get; set; }
+
+		/// <summary>
+		/// The property is never written to the configuration file (attribute neverSave).
+		/// </summary>
+		public bool NeverSave { get; set; }
+
+		/// <summary>
+		/// The resource number of the display name of the property (attribute displayName), 0 when it has none.
+		/// </summary>
+		public int DisplayNameResource { get; set; }
+
+		public bool HasDisplayName => DisplayNameResource != 0;
 	}
 }

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Ixdalin.RPS.UTIL;
 
 namespace BRATEZA.PanelConfig.Common
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Ixdalin.RPS.UTIL;
 using System.Collections;
 
 namespace BRATEZA.PanelConfig.Common

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Ixdalin.RPS.UTIL;
 using System.Collections;
 
 namespace BRATEZA.PanelConfig.Common

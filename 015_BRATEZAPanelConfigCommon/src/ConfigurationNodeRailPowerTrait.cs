@@ -230,7 +230,7 @@ namespace BRATEZA.PanelConfig.Common
             {
                 // LSN loop draw from the calculator and the LSN devices below are weighted by 1.7,
                 // and aux loads by 1.2. For example, 10 mA of loop draw counts as 17 mA.
-                i += 1.7 * ElectricCurrent.FromMilliamp(_currentCalculator.CalculateForLsn(_source, null, null, null).CurrentDraw);
+                i += 1.7 * ElectricCurrent.FromMilliamp((double)_currentCalculator.CalculateForLsn(_source, null, null, null).CurrentDraw);
                 i += 1.7 * ElectricCurrentLinqExtensions.Sum(_source.Descendants(delegate (IConfigurationNode child)
                 {
                     return child.Traits.LsnPower.IsSupported;

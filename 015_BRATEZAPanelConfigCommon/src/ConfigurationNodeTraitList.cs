@@ -1,6 +1,7 @@
 using Ixdalin.ST.RPS.CrossCutting.DI;
 using BRATEZA.PanelConfig.Common.Calculator;
 using BRATEZA.PanelConfig.Common.Domain;
+using BRATEZA.PanelConfig.Common.Extension;
 
 namespace BRATEZA.PanelConfig.Common
 {

@@ -134,7 +134,7 @@ namespace Ixdalin.HistoryViewer.UI
                 m_ocgbExportCols.Collapse() ;
 
                 // default path and file
-                string sDefaultPath = System.Environment.GetFolderPath( System.Environment.SpecialFolder.Personal ) + @"\History Export" ;
+                string sDefaultPath = Path.Combine( System.Environment.GetFolderPath( System.Environment.SpecialFolder.Personal ), "History Export" ) ;
                 // CSV settings come from their own store, while PDF settings are shared through
                 // the observer and created on first use.
                 m_oExpCSVSettings = CExportCSVWindowSettings.GetData( ) ;
@@ -215,7 +215,7 @@ namespace Ixdalin.HistoryViewer.UI
 
                     if (this.sFormatType == CPreference.CSVFORMAT)
                     {
-                        this.sExportPath = sDefaultPath + @"\" + sxmlFileName + "." + m_oObserver.GetResource(10159);
+                        this.sExportPath = Path.Combine(sDefaultPath, sxmlFileName + "." + m_oObserver.GetResource(10159));
                         this.m_otxtFileName.Text = sExportPath;
 
                         this.m_ocmbTemplate.Visible = false;
@@ -228,7 +228,7 @@ namespace Ixdalin.HistoryViewer.UI
                         // Needs at least one template in the folder, otherwise setting index 0
                         // throws into the load catch.
                         this.m_ocmbTemplate.SelectedIndex = 0;
-                        this.sExportPath = sDefaultPath + @"\" + sxmlFileName + "." + m_oObserver.GetResource(10160);
+                        this.sExportPath = Path.Combine(sDefaultPath, sxmlFileName + "." + m_oObserver.GetResource(10160));
                         this.m_otxtFileName.Text = sExportPath;
 
                         this.m_ocmbTemplate.Visible = true;
@@ -781,7 +781,8 @@ namespace Ixdalin.HistoryViewer.UI
             // "C:\Exports\a.csv" matches, while the relative "a.csv" does not.
             Regex r = new Regex(@"^(([a-zA-Z]\:)|(\\))(\\{1}|((\\{1})[^\\]([^/:*?<>""|]*))+)$",
                    RegexOptions.Compiled | RegexOptions.IgnoreCase);
-            return r.IsMatch(path);
+            // A rooted path of this platform (e.g. /home/user/x.csv) is valid too.
+            return r.IsMatch(path) || (Path.DirectorySeparatorChar == '/' && Path.IsPathRooted(path) && path.IndexOfAny(Path.GetInvalidPathChars()) < 0);
 
         }//ValidFilePath()
 

@@ -86,6 +86,15 @@ namespace Ixdalin.HistoryViewer.UI
             m_obtnUnload.Text = m_oObs.GetResource(10354);
         }
 
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (Visible)
+            {
+                UpdatePanelStatus();
+            }
+        }
+
         private void OnPanelChanged(string sFileName, bool bLoaded, bool bAdd)
         {
             ListViewItem oItem = m_olvPanels.Items.Cast<ListViewItem>().FirstOrDefault(i => i.Tag.ToString() == sFileName);

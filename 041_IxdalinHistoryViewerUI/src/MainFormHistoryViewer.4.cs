@@ -692,7 +692,7 @@ namespace Ixdalin.HistoryViewer.UI
                         {
                             oPanelDlg.Enabled = false;
                         }
-                        m_oPanelOperations.LoadFile(m_sCurrentFile, false);
+                        m_oPanelOperations.LoadFile(m_sCurrentFile, true);
                         // When both the row count and the column count are zero, nothing was
                         // loaded, and the panel is told that loading did not succeed.
                         if (m_oDataGridView.Rows.Count <= 0 && m_oDataGridView.ColumnCount <= 0)

@@ -35,9 +35,9 @@ namespace Ixdalin.HistoryViewer.UI
                 else if (sTag == ControlItem.Close)
                     CloseAllFiles(true);
                 else if (sTag == ControlItem.ExportToPDF)
-                    new CExportDlg(m_oDataGridView, CPreference.PDFFORMAT, m_sCurrentFile, m_oObsr).ShowDialog(this);
+                    new CExportDlg(m_oDataGridView, CPreference.PDFFORMAT, Path.GetFileNameWithoutExtension(m_sCurrentFile), m_oObsr).ShowDialog(this);
                 else if (sTag == ControlItem.ExportToCSV)
-                    new CExportDlg(m_oDataGridView, CPreference.CSVFORMAT, m_sCurrentFile, m_oObsr).ShowDialog(this);
+                    new CExportDlg(m_oDataGridView, CPreference.CSVFORMAT, Path.GetFileNameWithoutExtension(m_sCurrentFile), m_oObsr).ShowDialog(this);
                 else if (sTag == ControlItem.Exit)
                     Close();
                 else if (sTag == ControlItem.Find)

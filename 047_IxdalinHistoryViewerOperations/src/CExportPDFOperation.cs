@@ -81,11 +81,11 @@ namespace Ixdalin.HistoryViewer.Operations
                 //Load report template depending on selected orientation
                 if (exportData.Template.Orientation == Orientation.Horizontal)
                 {
-                    oRpt.Load(m_oObs.RPSInstallationPath + "\\ReportTemplates\\Landscape.rpt");
+                    oRpt.Load(Path.Combine(m_oObs.RPSInstallationPath, "ReportTemplates", "Landscape.rpt"));
                 }
                 else if (exportData.Template.Orientation == Orientation.Vertical)
                 {
-                    oRpt.Load(m_oObs.RPSInstallationPath + "\\ReportTemplates\\portrait.rpt");
+                    oRpt.Load(Path.Combine(m_oObs.RPSInstallationPath, "ReportTemplates", "portrait.rpt"));
                 }
 
                 //Report Progress

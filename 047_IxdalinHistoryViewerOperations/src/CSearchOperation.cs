@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -98,7 +99,86 @@ namespace Ixdalin.HistoryViewer.Operations
                 oResult = oShown;
             }
             m_oObs.SearchResultKeyList = oResult;
+            DataGridView oGrid = m_oObs.MainDatagrid;
+            if (oGrid != null && oResult.Count > 0)
+            {
+                if (oSettings.IsHighlightActive)
+                {
+                    OnGrid(oGrid, () => HighlightAll(oGrid, oResult));
+                }
+                else if (!oSettings.IsMatchingActive && (m_oObs.Operation == CurrentOperations.IDLE_NEXT || m_oObs.Operation == CurrentOperations.FindDown))
+                {
+                    OnGrid(oGrid, () => MoveToNextHit(oGrid, oResult, oSettings));
+                }
+            }
             return oResult;
+        }
+
+        private static void OnGrid(Control oGrid, MethodInvoker oAction)
+        {
+            if (oGrid.InvokeRequired)
+                oGrid.Invoke(oAction);
+            else
+                oAction();
+        }
+
+        private bool UseSystemColors()
+        {
+            CPreferencesWindowSettings oPrefs = m_oObs.GetData(CPreference.PreferencesWindowSettingsName) as CPreferencesWindowSettings;
+            return oPrefs != null && oPrefs.UseSystemColors;
+        }
+
+        /// <summary>Marks every matching cell.</summary>
+        private void HighlightAll(DataGridView oGrid, Dictionary<int, List<int>> oHits)
+        {
+            Font oFont = new Font(oGrid.DefaultCellStyle.Font.FontFamily, oGrid.DefaultCellStyle.Font.Size, FontStyle.Bold);
+            foreach (KeyValuePair<int, List<int>> oHit in oHits)
+            {
+                foreach (int iColumn in oHit.Value)
+                {
+                    if (UseSystemColors())
+                        m_oObs.HighlightingFindGridRowSystemColor(oHit.Key, iColumn, SystemColors.Highlight, SystemColors.HighlightText, oFont);
+                    else
+                        m_oObs.HighlightingFindGridRow(oHit.Key, iColumn, Color.Aqua, Color.Aquamarine, oFont);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Steps to the next (or, searching up, the previous) matching cell after the last hit or
+        /// the clicked cell, wrapping around; marks it and makes it the grid's current cell.
+        /// FindResultCell and FindPreResultCell hold (row, column) of the current and last hit.
+        /// </summary>
+        private void MoveToNextHit(DataGridView oGrid, Dictionary<int, List<int>> oHits, CFindWindowSettings oSettings)
+        {
+            List<Point> oCells = oHits.SelectMany(h => h.Value.Select(c => new Point(h.Key, c)))
+                .OrderBy(p => p.X).ThenBy(p => p.Y).ToList();
+            Point oStart = m_oObs.FindResultCell.X >= 0 ? m_oObs.FindResultCell : oSettings.PositionSearch;
+            Func<Point, int> oOrder = p => p.X < 0 ? -1 : p.X * 1000 + p.Y;
+            int iNext = oSettings.SearchUp
+                ? oCells.FindLastIndex(p => oStart.X < 0 || oOrder(p) < oOrder(oStart))
+                : oCells.FindIndex(p => oOrder(p) > oOrder(oStart));
+            if (iNext < 0)
+            {
+                iNext = oSettings.SearchUp ? oCells.Count - 1 : 0;
+            }
+            Point oNext = oCells[iNext];
+            Font oRegular = new Font(oGrid.DefaultCellStyle.Font.FontFamily, oGrid.DefaultCellStyle.Font.Size, FontStyle.Regular);
+            if (m_oObs.FindResultCell.X >= 0)
+            {
+                m_oObs.ClearFindHighlighting(m_oObs.FindResultCell.X, m_oObs.FindResultCell.Y, oRegular);
+            }
+            m_oObs.FindPreResultCell = m_oObs.FindResultCell;
+            m_oObs.FindResultCell = oNext;
+            Font oBold = new Font(oRegular, FontStyle.Bold);
+            if (UseSystemColors())
+                m_oObs.HighlightingFindGridRowSystemColor(oNext.X, oNext.Y, SystemColors.Highlight, SystemColors.HighlightText, oBold);
+            else
+                m_oObs.HighlightingFindGridRow(oNext.X, oNext.Y, Color.Aqua, Color.Aquamarine, oBold);
+            if (oNext.X < oGrid.RowCount && oNext.Y < oGrid.ColumnCount && oGrid.Columns[oNext.Y].Visible)
+            {
+                oGrid.CurrentCell = oGrid[oNext.Y, oNext.X];
+            }
         }
 
         private static string CellText(object oValue)

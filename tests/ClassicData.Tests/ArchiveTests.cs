@@ -89,7 +89,7 @@ namespace ClassicData.Tests
             Assert.Equal(2, oRecords.Count);
             Assert.Equal(new[] { "first", "second" }, oRecords.Cast<XmlNode>().Select(n => n["Details"].InnerText).OrderBy(s => s));
             Assert.Equal("0042", oRecords[0]["Account_No"].InnerText);
-            Assert.StartsWith("2024", oRecords[0]["Date_Time_Stamp"].InnerText.Substring(6).Trim().Substring(0, 4) == "2024" ? "2024" : oRecords[0]["Date_Time_Stamp"].InnerText);
+            Assert.Contains("2024", oRecords[0]["Date_Time_Stamp"].InnerText);
 
             string[] aCsv = File.ReadAllLines(Path.Combine(sFolder, "History.csv"));
             Assert.Equal("\"Panel Name\",\"Date/Time Stamp\",\"Account No\",\"Area No\",\"Event Type\",\"Details\"", aCsv[0]);

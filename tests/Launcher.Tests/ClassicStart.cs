@@ -67,6 +67,20 @@ namespace Launcher.Tests
                         }
                     };
                     Application.Idle += oIdle;
+                    // A dialog left open by a failing job is reported and closed, so the run ends.
+                    System.Windows.Forms.Timer oWatchdog = new System.Windows.Forms.Timer { Interval = 20000 };
+                    oWatchdog.Tick += (s, e) =>
+                    {
+                        oWatchdog.Stop();
+                        Form[] aOpen = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray();
+                        oFailure = oFailure ?? new TimeoutException("Left open: " + string.Join("; ", aOpen.Select(f => f.GetType().Name + " '" + f.Text + "' " + GetMessage(f))));
+                        foreach (Form oForm in aOpen.Reverse())
+                        {
+                            oForm.DialogResult = DialogResult.Cancel;
+                            oForm.Close();
+                        }
+                    };
+                    oWatchdog.Start();
                     CMain.Load(sm_oContainer.Resolve<ILogger>(), new string[0]);
                 }
                 catch (Exception oException)

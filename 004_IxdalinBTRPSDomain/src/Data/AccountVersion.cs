@@ -39,6 +39,13 @@ namespace Ixdalin.BT.RPS.Domain.Data
 
         public Version VersionNumber { get; }
 
+        public int Major => VersionNumber.Major;
+
+        /// <summary>
+        /// The iteration: 13 for Version2Iteration13.
+        /// </summary>
+        public int Minor => VersionNumber.Minor;
+
         public int CompareTo(AccountVersion other) => other is null ? 1 : VersionNumber.CompareTo(other.VersionNumber);
 
         public bool Equals(AccountVersion other) => !(other is null) && VersionNumber.Equals(other.VersionNumber);

@@ -432,6 +432,13 @@ namespace Ixdalin.BT.RPS.Domain.Data
             return ByTag.Value.TryGetValue(tag, out var nodeName) ? nodeName : new DeviceNodeName(tag);
         }
 
+        /// <summary>
+        /// The XML tag (the same as Name).
+        /// </summary>
+        public string Value => Name;
+
+        public bool Equals(DeviceNodeName other) => base.Equals((EnumerationString)other);
+
         public static implicit operator string(DeviceNodeName nodeName) => nodeName?.Name;
     }
 }

@@ -15,6 +15,11 @@ namespace Ixdalin.BT.RPS.Domain.Data
 
         public string Value { get; }
 
+        /// <summary>
+        /// The stored value as the code compares it (for a list property its key, e.g. ST_YES).
+        /// </summary>
+        public string Key => Value;
+
         public override string ToString() => $"{Name}={Value}";
     }
 }

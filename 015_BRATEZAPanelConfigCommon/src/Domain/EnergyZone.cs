@@ -4,6 +4,7 @@ using Ixdalin.BT.RPS.Domain.Data;
 using System.Linq;
 using System;
 using System.Collections.Generic;
+using BRATEZA.PanelConfig.Common.Domain.Data;
 using BRATEZA.PanelConfig.Common.Extension;
 
 namespace BRATEZA.PanelConfig.Common.Domain

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Ixdalin.BT.RPS.Domain.Data;
+using Ixdalin.ST.RPS.CrossCutting;
 
 namespace BRATEZA.PanelConfig.Common.Domain
 {
@@ -10,19 +11,30 @@ namespace BRATEZA.PanelConfig.Common.Domain
     /// </summary>
     public static class NodeDomainExtension
     {
-        public static bool IsDevice(this IConfigurationNode node, DeviceNodeName nodeName)
+        /// <summary>
+        /// The answer can be narrowed with AndCondition and is used as a bool.
+        /// </summary>
+        public static QueryExpressionBoolean<IConfigurationNode> IsDevice(this IConfigurationNode node, DeviceNodeName nodeName)
         {
-            return node != null && nodeName != null && nodeName.Equals(node.m_sSaveName);
+            return new QueryExpressionBoolean<IConfigurationNode>(node, source => source != null && nodeName != null && nodeName.Equals(source.m_sSaveName));
         }
 
-        public static bool IsAnyDevice(this IConfigurationNode node, params DeviceNodeName[] nodeNames)
+        public static QueryExpressionBoolean<IConfigurationNode> IsAnyDevice(this IConfigurationNode node, params DeviceNodeName[] nodeNames)
         {
             return IsAnyDevice(node, (IEnumerable<DeviceNodeName>)nodeNames);
         }
 
-        public static bool IsAnyDevice(this IConfigurationNode node, IEnumerable<DeviceNodeName> nodeNames)
+        public static QueryExpressionBoolean<IConfigurationNode> IsAnyDevice(this IConfigurationNode node, IEnumerable<DeviceNodeName> nodeNames)
         {
-            return node != null && nodeNames != null && nodeNames.Any(nodeName => node.IsDevice(nodeName));
+            return new QueryExpressionBoolean<IConfigurationNode>(node, source => source != null && nodeNames != null && nodeNames.Any(nodeName => nodeName != null && nodeName.Equals(source.m_sSaveName)));
+        }
+
+        /// <summary>
+        /// The device the node stands for, by its save name.
+        /// </summary>
+        public static DeviceNodeName GetDeviceName(this IConfigurationNode node)
+        {
+            return DeviceNodeName.FromString(node.m_sSaveName);
         }
 
         /// <summary>

@@ -1,7 +1,5 @@
 namespace BRATEZA.PanelConfig.Common.UpgradeChecker;
 
-using BRATEZA.PanelConfig.Common.UI.Domain.UpgradeChecker;
-
 public interface IUpgradeCheckerValidator
 {
     /// <summary>

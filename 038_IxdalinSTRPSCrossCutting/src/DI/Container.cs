@@ -27,9 +27,11 @@ namespace Ixdalin.ST.RPS.CrossCutting.DI
 
         public IContainer Build()
         {
+            // The WPF application takes the registered XAML dictionaries as their pack URIs.
+            _builder.RegisterInstance<IEnumerable<string>>(_xamlResources
+                .Select(resource => $"pack://application:,,,/{resource.Key};component/{resource.Value}").ToList());
             _container = _builder.Build();
             Booted = true;
-            MergeXamlResources();
 
             return this;
         }
@@ -224,36 +226,6 @@ namespace Ixdalin.ST.RPS.CrossCutting.DI
             catch (ReflectionTypeLoadException exception)
             {
                 return exception.Types.Where(type => type != null);
-            }
-        }
-
-        /// <summary>
-        /// Merges the registered XAML resource dictionaries into the running WPF application, when
-        /// there is one; WPF is reached by name so this library does not depend on it.
-        /// </summary>
-        private void MergeXamlResources()
-        {
-            const string Wpf = ", PresentationFramework, Version=4.0.0.0, Culture=neutral, PublicKeyToken=31bf3856ad364e35";
-
-            if (_xamlResources.Count == 0)
-            {
-                return;
-            }
-
-            object application = Type.GetType("System.Windows.Application" + Wpf, false)
-                ?.GetProperty("Current")?.GetValue(null);
-            Type dictionaryType = Type.GetType("System.Windows.ResourceDictionary" + Wpf, false);
-
-            if (application == null || dictionaryType == null)
-            {
-                return;
-            }
-
-            foreach (var resource in _xamlResources)
-            {
-                dynamic dictionary = Activator.CreateInstance(dictionaryType);
-                dictionary.Source = new Uri($"pack://application:,,,/{resource.Key};component/{resource.Value}", UriKind.Absolute);
-                ((dynamic) application).Resources.MergedDictionaries.Add(dictionary);
             }
         }
     }

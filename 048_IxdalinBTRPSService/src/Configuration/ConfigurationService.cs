@@ -107,6 +107,16 @@ namespace Ixdalin.BT.RPS.Service.Configuration
             };
         }
 
+        public ConfigurationFile GetConfigurationFile(Guid configurationId)
+        {
+            var config = (CAccountData)CDatabaseManager.GetInstance().GetRecord(DataType.Account, configurationId);
+            var folder = System.IO.Path.Combine(CGlobalSettings.GetDataBaseFolder(), config.Name);
+
+            // A configuration just created (the copy an upgrade writes) has no folder yet.
+            System.IO.Directory.CreateDirectory(folder);
+            return new ConfigurationFile(System.IO.Path.Combine(folder, config.Name + ".xml"));
+        }
+
         /// <summary>
         /// With no delete handler injected this throws InvalidOperationException instead of a
         /// NullReferenceException.

@@ -10,6 +10,11 @@ namespace Ixdalin.BT.RPS.Service.Configuration
 
         Domain.Configuration GetConfigurationById(Guid configurationId);
 
+        /// <summary>
+        /// The XML file of the configuration: &lt;database folder&gt;/&lt;name&gt;/&lt;name&gt;.xml.
+        /// </summary>
+        ConfigurationFile GetConfigurationFile(Guid configurationId);
+
         void DeleteConfigurationById(Guid configurationId);
 
         /// <summary>

@@ -24,10 +24,11 @@ namespace Ixdalin.BT.RPS.Service.Configuration.Upgrade
       /// </summary>
       PanelTypeNotUpgraded,
 
-      // Results the upgrade handlers of 015 and 012 report.
-      Ok,
+      // Results the upgrade handlers of 015 and 012 report. Ok is the result the chain leaves
+      // when no handler changes it, the same as SuccessfullyUpgraded.
+      Ok = SuccessfullyUpgraded,
 
-      Failed,
+      Failed = PanelTypeNotUpgraded + 1,
 
       WrongFile,
 

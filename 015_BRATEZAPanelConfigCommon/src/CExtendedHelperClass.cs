@@ -1,0 +1,95 @@
+using System.Windows.Forms;
+
+namespace BRATEZA.PanelConfig.Common
+{
+	/// <summary>
+	/// Tree helpers on top of CBasicHelperClass: finding the node of a kind above or below a
+	/// node, and placing nodes in the configuration tree and its tree view.
+	/// </summary>
+	public class CExtendedHelperClass : CBasicHelperClass
+	{
+		/// <summary>
+		/// The node with the node name: with bSearchUpwards the node itself or its nearest
+		/// parent, else the node itself or the first one in its branch. Null when there is none.
+		/// </summary>
+		public static IConfigurationNode SetSelectedTreeNode(IConfigurationNode oNode, string sNodeName, bool bSearchUpwards)
+		{
+			return Find(oNode, oCandidate => oCandidate.GetNodeName() == sNodeName, bSearchUpwards);
+		}
+
+		/// <summary>
+		/// As SetSelectedTreeNode, for the node of the type.
+		/// </summary>
+		public IConfigurationNode SetSelectedPPTypeNode(IConfigurationNode oNode, string sType, bool bSearchUpwards)
+		{
+			return Find(oNode, oCandidate => oCandidate.IsType(sType), bSearchUpwards);
+		}
+
+		/// <summary>
+		/// The LSN element (a node of type LSNMODULES) the node is part of.
+		/// </summary>
+		public static IConfigurationNode GetParentLSNElement(IConfigurationNode oNode)
+		{
+			return Find(oNode, oCandidate => oCandidate.IsType(Domain.Data.DeviceType.LsnModules), true);
+		}
+
+		/// <summary>
+		/// Places the node below the parent at the position, and its tree-view node below the
+		/// parent's tree-view node when the parent is shown.
+		/// </summary>
+		public static bool AddNode(IConfigurationNode oParent, IConfigurationNode oNode, int iPosition)
+		{
+			if (oParent == null || oNode == null || !oParent.AddNode(oNode, iPosition))
+			{
+				return false;
+			}
+			if (oParent.LinkedTreeNode != null && oNode.Visible)
+			{
+				AddToTree(oParent.LinkedTreeNode, oNode, oParent.m_oSubNodes.IndexOf(oNode));
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// Shows the node (and its visible branch) below the tree-view node at the position.
+		/// </summary>
+		public static TreeNode AddToTree(TreeNode oBelow, IConfigurationNode oNode, int iPosition)
+		{
+			var oTreeNode = new TreeNode(oNode.UpdateDisplayName()) { Tag = oNode };
+			if (iPosition < 0 || iPosition > oBelow.Nodes.Count)
+			{
+				iPosition = oBelow.Nodes.Count;
+			}
+			oBelow.Nodes.Insert(iPosition, oTreeNode);
+			oNode.LinkedTreeNode = oTreeNode;
+			oNode.UpdateDisplayIcon();
+			oNode.LoadTreeBranch();
+			return oTreeNode;
+		}
+
+		private static IConfigurationNode Find(IConfigurationNode oNode, System.Func<IConfigurationNode, bool> oMatch, bool bSearchUpwards)
+		{
+			if (oNode == null)
+			{
+				return null;
+			}
+			if (oMatch(oNode))
+			{
+				return oNode;
+			}
+			if (bSearchUpwards)
+			{
+				return Find(oNode.m_oParent, oMatch, true);
+			}
+			foreach (var oChild in oNode.m_oSubNodes)
+			{
+				var oFound = Find(oChild, oMatch, false);
+				if (oFound != null)
+				{
+					return oFound;
+				}
+			}
+			return null;
+		}
+	}
+}
