@@ -6,7 +6,7 @@ namespace Ixdalin.BT.RPS.Domain
     /// A panel type a configuration can be upgraded or converted to. Whether it can, and why not,
     /// may be computed on demand by <see cref="ComputeAction"/>.
     /// </summary>
-    public class AccountVersionMigration
+    public class AccountVersionMigration : IDeferLoading<AccountVersionMigration>
     {
         public string TargetAccountLabel { get; set; }
 
@@ -19,6 +19,8 @@ namespace Ixdalin.BT.RPS.Domain
         public string Reason { get; set; }
 
         public string Warning { get; set; }
+
+        public bool IsLoaded { get; set; }
 
         public Action<AccountVersionMigration> ComputeAction { get; set; }
     }

@@ -265,8 +265,8 @@ namespace BRATEZA.PanelConfig.CMSIntegration
 						{
 							// read op code
 							sOpCode			= sInputLine.Substring(0,iTemp);
-							// The value keeps its quotes, and those quotes are passed on to
-							// SetOption.
+							// The value keeps its quotes until it is complete; SetOption gets it
+							// without the enclosing quotes.
 							sInputLine		= sInputLine.Remove(0,iTemp);
 							sInputLine		= sInputLine.Trim();
 							sOpCode			= sOpCode.Trim();
@@ -284,7 +284,7 @@ namespace BRATEZA.PanelConfig.CMSIntegration
 							{
 								bInputDone = true;
 
-								SetOption(sOpCode, sInputLine);
+								SetOption(sOpCode, sInputLine.Trim('\"'));
 							}
 							else
 							{
@@ -312,7 +312,7 @@ namespace BRATEZA.PanelConfig.CMSIntegration
 							// the op code was already read with the first line of the option
 							sInputLine.Trim();
 
-							SetOption(sOpCode, sInputLine);
+							SetOption(sOpCode, sInputLine.Trim('\"'));
 						}
 						else
 						{	// error

@@ -5,6 +5,8 @@ using BRATEZA.PanelConfig.Common.Configuration;
 using BRATEZA.PanelConfig.Common.Domain.ConsistencyCheck;
 using BRATEZA.PanelConfig.Common.Domain.ConsistencyCheck.Listener;
 using BRATEZA.PanelConfig.Common.Domain.Data;
+using BRATEZA.PanelConfig.Common.EULA;
+using BRATEZA.PanelConfig.Common.Domain.Dependency;
 
 namespace BRATEZA.PanelConfig.Common
 {
@@ -20,6 +22,14 @@ namespace BRATEZA.PanelConfig.Common
             var domainData = new DomainData();
             domainData.Add(FamilyGenerationCatalogue.All);
             container.RegisterInstance<IDomainData>(domainData);
+
+            // The environment of the open configuration (the editor hands it in), one for the whole program.
+            var environmentProvider = new EnvironmentProvider();
+            container.RegisterInstance<IEnvironmentProvider>(environmentProvider)
+                .RegisterInstance<IDomainContextProvider>(new DomainContextProvider(environmentProvider));
+
+            // The end user licence shown on the About page.
+            container.RegisterType<EulaLicenceApi, IEulaLicenceApi>();
 
             // Stored configurations: upgrade/convert candidates and deleting (used by 048's ConfigurationService).
             container.RegisterType<ConfigurationConvertHandler, IConfigurationConvertHandler>()

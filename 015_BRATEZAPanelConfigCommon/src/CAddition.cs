@@ -91,6 +91,28 @@ namespace BRATEZA.PanelConfig.Common
 			}
 		}
 
+		/// <summary>
+		/// Adds those sub-nodes the definition of the node always has (see AddSubNodes) that the
+		/// node lacks; onAdded is told of each node added.
+		/// </summary>
+		public void AddDefaultSubNodesIfRequired(IConfigurationNode oNode, TreeNode oTreeNode, bool createSubNodes, System.Action<IConfigurationNode> onAdded = null)
+		{
+			var sSubNodes = oNode.m_oDefaultNode?.GetProperty(DefaultProperties.ppAddSubNodes) ?? string.Empty;
+			foreach (var sName in sSubNodes.Split(new[] { ';' }, System.StringSplitOptions.RemoveEmptyEntries))
+			{
+				if (m_oEnv.m_oDefaultNodesTable.TryGetValue(sName.Trim(), out var oDefaultNode)
+					&& !oNode.m_oSubNodes.Any(oChild => oChild.m_oDefaultNode == oDefaultNode))
+				{
+					var oAdded = new ArrayList();
+					AddNodes(oNode, oTreeNode, oDefaultNode, 1, createSubNodes, -1, false, oAdded);
+					foreach (IConfigurationNode oChild in oAdded)
+					{
+						onAdded?.Invoke(oChild);
+					}
+				}
+			}
+		}
+
 		private bool AddNode(IConfigurationNode oParent, TreeNode oParentTreeNode, IConfigurationNode oNode, int iIndex, DragDropEffects oDragDropEffects, bool ignoreCondition)
 		{
 			var oDependencyManager = DependencyManager;

@@ -6,7 +6,7 @@ namespace BRATEZA.PanelConfig.Common
 	/// Base of the dialogs of the configuration parts: a form that knows the environment of the
 	/// configuration that is open.
 	/// </summary>
-	public class CGeneralForm : Form
+	public partial class CGeneralForm : Form
 	{
 		protected IEnvironment m_oEnv;
 

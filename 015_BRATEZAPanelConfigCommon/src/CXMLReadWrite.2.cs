@@ -231,7 +231,9 @@ namespace BRATEZA.PanelConfig.Common
 				m_oWriter.WriteLine("<?xml version=\"1.0\" encoding=\"" + oEncoding.WebName + "\"?>");
 				WriteRootNode();
 				WriteNode(CurrentNode, 1);
-				m_oWriter.WriteLine("</CONFIGURATION>");
+				// The closing tag is the last line, without a line break: the checksum (written before
+				// the last line) then stays inside the root element.
+				m_oWriter.Write("</CONFIGURATION>");
 			}
 			m_oWriter = null;
 			return true;

@@ -7,7 +7,8 @@ namespace BRATEZA.PanelConfig.Common {
 	/// </summary>
 	public enum DateTimeFormatsToBeUsed {
 		General = 0,
-		ForConfiguration = 1
+		ForConfiguration = 1,
+		HourColonMinute_AMPM_DateSlashMonthSlashYear = 2
 	}
 
 	/// <summary>

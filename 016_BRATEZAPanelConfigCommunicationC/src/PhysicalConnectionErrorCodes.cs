@@ -23,6 +23,13 @@ namespace BRATEZA.PanelConfig.CommunicationCommon
         /// it.
         /// </summary>
         MaximumForConnectionProgressBar = SocketPhysicalConnEstablished + 1  ,
-        SocketLoggedIn = MaximumForConnectionProgressBar 
+        SocketLoggedIn = MaximumForConnectionProgressBar ,
+        /// <summary>
+        /// Names the tool links use for the same stages: the socket is up, the init message was
+        /// answered, the init reply was refused.
+        /// </summary>
+        PHYSICALCONNECTIONDONE = SocketPhysicalConnEstablished ,
+        CONNECTIONOK = SocketMessageInitDone ,
+        CONNECTION_NOT_ESTABLISHED = InitMessageWrong
     }
 }

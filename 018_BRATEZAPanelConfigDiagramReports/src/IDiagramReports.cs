@@ -2,7 +2,6 @@ using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 using BRATEZA.PanelConfig.Common;
-using BRATEZA.PanelConfig.GUI;
 
 namespace BRATEZA.PanelConfig.DiagramReports
 {

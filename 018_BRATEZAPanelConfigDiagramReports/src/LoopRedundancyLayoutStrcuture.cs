@@ -1,6 +1,5 @@
 using System.Drawing;
 using BRATEZA.PanelConfig.Common;
-using BRATEZA.PanelConfig.GUI;
 
 namespace BRATEZA.PanelConfig.DiagramReports
 {

@@ -30,6 +30,7 @@ namespace BRATEZA.PanelConfig.DiagramReports
         BusWithoutRedundancyInf1,
         BusWithoutRedundancyInf2,
         LoopWithoutRedundancy,
-        LoopWithoutRedundancyZigZag
+        LoopWithoutRedundancyZigZag,
+        NoRedundancy
     }
 }

@@ -1,16 +1,11 @@
-using Ixdalin.BT.RPS.CMSIntegration;
-using Ixdalin.BT.RPS.CMSIntegration.DataStructures;
-using Ixdalin.BT.RPS.CMSIntegration.Events;
 using Ixdalin.BT.RPS.Domain.Data;
 using Ixdalin.BT.RPS.Domain.Extension;
 using Ixdalin.BT.RPS.Domain.Schema;
-using Ixdalin.RPS.Common.LogicalValues;
 using Ixdalin.ST.RPS.CrossCutting.DI;
 using Localization;
 using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.Common.Domain.Data;
 using BRATEZA.PanelConfig.Common.Domain.Dependency;
-using BRATEZA.PanelConfig.Common.Domain.Extension;
 using BRATEZA.PanelConfig.Common.Extension;
 using System;
 using System.Collections.Generic;

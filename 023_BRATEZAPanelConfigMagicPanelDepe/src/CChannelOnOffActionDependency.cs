@@ -1,5 +1,4 @@
 using BRATEZA.PanelConfig.Common;
-using BRATEZA.PanelConfig.Common.DefaultControls;
 using Localization;
 using System;
 using System.Collections.Generic;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using BRATEZA.PanelConfig.Common;
-using BRATEZA.PanelConfig.Common.DefaultControls;
 using Localization;
 using BRATEZA.PanelConfig.Common.Domain;
 

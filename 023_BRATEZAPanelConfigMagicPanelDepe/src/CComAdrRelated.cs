@@ -4,7 +4,6 @@ using System.Collections;
 using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.Common.Domain.Data;
 using System.Windows.Forms;
-using Ixdalin.RPS.GeneralEnums;
 
 namespace BRATEZA.PanelConfig.MagicPanelDependency
 {

@@ -11,7 +11,6 @@ using BRATEZA.PanelConfig.Common.CultureRelated;
 using BRATEZA.PanelConfig.Common.Domain.Data;
 using BRATEZA.PanelConfig.Common.Domain.Dependency;
 using BRATEZA.PanelConfig.Common.Extension;
-using BRATEZA.PanelConfig.Common.PanelConfiguration.FunctionKey;
 using BRATEZA.PanelConfig.Common.UI.Dialog.Control;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;
 

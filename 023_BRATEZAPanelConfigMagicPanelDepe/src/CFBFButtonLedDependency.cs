@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;
 using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.MagicPanelConstants;
-using Ixdalin.BT.RPS.ConfigurationService;
 using BRATEZA.PanelConfig.MagicPanelDependency;
 
 

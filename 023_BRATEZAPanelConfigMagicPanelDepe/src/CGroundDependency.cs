@@ -1,5 +1,4 @@
 using Ixdalin.BT.RPS.Domain.Data;
-using Ixdalin.RPS.GneralImages;
 using Ixdalin.ST.RPS.CrossCutting.l10n;
 using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.Common.Domain;

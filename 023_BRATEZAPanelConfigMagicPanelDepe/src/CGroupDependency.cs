@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.Common.ConsistencyCheck;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;
-using BRATEZA.PanelConfig.ResourceHandler;
 namespace BRATEZA.PanelConfig.MagicPanelDependency
 {
     /// <summary>

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;
-using BRATEZA.PanelConfig.ResourceHandler;
 namespace BRATEZA.PanelConfig.MagicPanelDependency
 {
    public class CImportAdminDependency:CNodeDependency

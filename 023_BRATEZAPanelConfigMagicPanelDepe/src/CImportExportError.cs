@@ -1,6 +1,5 @@
 using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;
-using BRATEZA.PanelConfig.ResourceHandler;
 
 namespace BRATEZA.PanelConfig.MagicPanelDependency
 {

@@ -7,7 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 using Ixdalin.BT.RPS.Domain.Data;
 using Ixdalin.BT.RPS.Service.Settings;
-using Ixdalin.BT.RPS.Service.Settings.Extension;
 using Ixdalin.ST.RPS.CrossCutting;
 using Ixdalin.ST.RPS.CrossCutting.DI;
 using BRATEZA.PanelConfig.Common;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.Common.Domain.Device;
 using BRATEZA.PanelConfig.Common.Domain.Data;
-using BRATEZA.PanelConfig.Common.Domain.Tree;
 using BRATEZA.PanelConfig.Common.Extension;
 using System.Diagnostics.CodeAnalysis;
 using Localization;

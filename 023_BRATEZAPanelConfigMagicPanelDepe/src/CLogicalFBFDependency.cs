@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using Ixdalin.RPS.UTIL;
 using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.MagicPanelConstants;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;

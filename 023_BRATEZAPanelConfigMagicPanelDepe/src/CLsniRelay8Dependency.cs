@@ -1,8 +1,5 @@
-using System.Windows;
 using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;
-using BRATEZA.PanelConfig.MagicPanelDependency.DragDropEffect;
-using BRATEZA.PanelConfig.MagicPanelDependency.DragDropEffect.Sensors;
 
 namespace BRATEZA.PanelConfig.MagicPanelDependency
 {

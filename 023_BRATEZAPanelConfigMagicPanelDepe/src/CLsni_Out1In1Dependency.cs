@@ -1,4 +1,3 @@
-using System.Windows;
 using System.Windows.Forms;
 using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;

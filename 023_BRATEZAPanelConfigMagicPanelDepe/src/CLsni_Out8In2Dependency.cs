@@ -1,4 +1,3 @@
-using System.Windows;
 using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;
 

@@ -1,7 +1,5 @@
 using Ixdalin.BT.RPS.Domain.Data;
 using Ixdalin.BT.RPS.Domain.Extension;
-using Ixdalin.RAMV.LanguageResource;
-using Ixdalin.RPS.MagicPanel.Constants;
 using Ixdalin.ST.RPS.CrossCutting.DI;
 using Ixdalin.ST.RPS.CrossCutting.l10n;
 using BRATEZA.PanelConfig.Common;

@@ -5,9 +5,6 @@ using System.Text.RegularExpressions;
 using BRATEZA.PanelConfig.Common;
 using Ixdalin.BT.RPS.Domain;
 using Ixdalin.ST.RPS.CrossCutting;
-using Ixdalin.RAMV.ResourceHandler;
-using BRATEZA.PanelConfig.IPHelper;
-using System.Data.Odbc;
 
 namespace BRATEZA.PanelConfig.MagicPanelDependency { 
     #region CSensitivity

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using BRATEZA.PanelConfig.MagicPanelDataObjects;
 using BRATEZA.PanelConfig.MagicPanelConstants;
-using BRATEZA.PanelConfig.MagicPanelDependency.BasicDependencies;
 using BRATEZA.PanelConfig.Common;
 using Localization;
 

@@ -1,4 +1,3 @@
-using Ixdalin.RPS.Util.Localization;
 using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.Common.ConsistencyCheck;
 using System;

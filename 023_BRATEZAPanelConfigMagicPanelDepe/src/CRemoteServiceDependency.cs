@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using Ixdalin.RPS.Util.Localization;
 using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.Common.ConsistencyCheck;
 

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Windows.Forms;
 using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;
-using BRATEZA.PanelConfig.MagicPanelDataObjects.Enums;
 using Ixdalin.BT.RPS.Domain;
 
 namespace BRATEZA.PanelConfig.MagicPanelDependency

@@ -3,14 +3,10 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.Common.Extension;
-using BRATEZA.PanelConfig.MagicPanelDependency.Extension;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;
 using Ixdalin.BT.RPS.Domain.Data;
 using BRATEZA.PanelConfig.Common.Domain;
 using BRATEZA.PanelConfig.MagicPanelDependency.StatusMgmtRelated;
-using BRATEZA.PanelConfig.MagicPanelDependency.CMSIntegration;
-using Ixdalin.RPS.MagicPanelConstants;
-using Ixdalin.BT.RPS.Domain.Linq;
 
 namespace BRATEZA.PanelConfig.MagicPanelDependency
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using BRATEZA.PanelConfig.Common;
 using System.Collections.Generic;
-using System.Windows.Controls;
 
 namespace BRATEZA.PanelConfig.MagicPanelDependency
 {

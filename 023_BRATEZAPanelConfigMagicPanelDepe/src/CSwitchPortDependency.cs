@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;
-using RPS.CMS.ResourceMapping;
 
 namespace BRATEZA.PanelConfig.MagicPanelDependency
 {

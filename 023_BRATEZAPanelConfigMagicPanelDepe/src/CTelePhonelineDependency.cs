@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Ixdalin.RPS.Util.Localization;
 using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.Common.Extension;
 

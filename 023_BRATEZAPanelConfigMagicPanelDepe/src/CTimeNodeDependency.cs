@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using BRATEZA.PanelConfig.Common;
-using RPS.CMS.ResourceMapping;
 
 namespace BRATEZA.PanelConfig.MagicPanelDependency
 {

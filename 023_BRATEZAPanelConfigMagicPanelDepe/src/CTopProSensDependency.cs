@@ -1,5 +1,4 @@
 using BRATEZA.PanelConfig.Common;
-using RPS.CMS.ResourceMapping;
 
 namespace BRATEZA.PanelConfig.MagicPanelDependency
 {

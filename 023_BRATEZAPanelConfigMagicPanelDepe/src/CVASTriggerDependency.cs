@@ -1,10 +1,6 @@
 using System.Collections;
 using System.Windows.Forms;
-using Ixdalin.RPS.MagicPanelDataObjects;
-using Ixdalin.RPS.UTIL;
-using Ixdalin.RPS.CMSIntegration;
 using BRATEZA.PanelConfig.Common;
-using Ixdalin.RPS.MagicPanelConstants;
 using System.Collections.Generic;
 
 namespace BRATEZA.PanelConfig.MagicPanelDependency

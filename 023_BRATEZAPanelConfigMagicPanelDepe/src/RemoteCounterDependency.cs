@@ -1,9 +1,7 @@
 using System.Collections;
 using System.Windows.Forms;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;
-using BRATEZA.PanelConfig.MagicPanelDataObjects.Enums;
 using BRATEZA.PanelConfig.Common;
-using BRATEZA.PanelConfig.Common.Interface;
 using BRATEZA.UTIL;
 
 namespace BRATEZA.PanelConfig.MagicPanelDependency

@@ -1,9 +1,7 @@
 using System;
 using BRATEZA.PanelConfig.Common;
-using Ixdalin.RAMV.ResourceHandler;
 using System.Windows.Forms;
 using System.Data.Common;
-using BRATEZA.PanelConfig.IPHelper;
 
 /*
 Version 1:

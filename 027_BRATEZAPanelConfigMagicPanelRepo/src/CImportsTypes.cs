@@ -133,12 +133,12 @@ namespace BRATEZA.PanelConfig.MagicPanelReports
 				try
 				{
 					DataTable dt1 = miscData.Tables["Images"];
-					sImagePath = m_oEnv.m_sInstallationPath + "\\Bin\\" + "Logo.jpg";
-					sShippedLogoPath = m_oEnv.m_sInstallationPath + "\\Resources\\" + "Logo.jpg";
+					sImagePath = System.IO.Path.Combine(m_oEnv.m_sInstallationPath, "Bin", "Logo.jpg");
+					sShippedLogoPath = System.IO.Path.Combine(m_oEnv.m_sInstallationPath, "Resources", "Logo.jpg");
 					if(System.IO.File.Exists(sImagePath))
 					{
 						/*Copy the image present in the bin to a new temporary image and display in the report*/
-						m_sNFileName = m_oEnv.m_sInstallationPath + "\\Bin\\" + "Logo_.jpg";
+						m_sNFileName = System.IO.Path.Combine(m_oEnv.m_sInstallationPath, "Bin", "Logo_.jpg");
 						// The logo is copied to a temporary file and the copy is opened, so the
 						// installed logo itself is never held open by the report; Dispose deletes
 						// the copy.
@@ -148,7 +148,7 @@ namespace BRATEZA.PanelConfig.MagicPanelReports
 					else
 					{
 						/*Copy the shipped logo from the resource folder to a new temporary image and display in the report*/
-						m_sNIxdalinLogoPath = m_oEnv.m_sInstallationPath + "\\Resources\\Logo_.jpg";
+						m_sNIxdalinLogoPath = System.IO.Path.Combine(m_oEnv.m_sInstallationPath, "Resources", "Logo_.jpg");
 						// If the shipped logo is also missing, Copy throws and the inner catch
 						// only logs it; the report still opens, without a logo.
 						System.IO.File.Copy(sShippedLogoPath,m_sNIxdalinLogoPath,true);

@@ -282,21 +282,21 @@ namespace BRATEZA.PanelConfig.MagicPanelReports
 				{
 					MiscReportsData lrdatds = new MiscReportsData();
 					DataTable otableLogo = lrdatds.Tables["Images"];
-					sPath		= m_oEnv.m_sInstallationPath + "\\Bin\\Logo.jpg";
-					sDefPath	= m_oEnv.m_sInstallationPath + "\\Resources\\Logo.jpg";
+					sPath		= Path.Combine(m_oEnv.m_sInstallationPath, "Bin", "Logo.jpg");
+					sDefPath	= Path.Combine(m_oEnv.m_sInstallationPath, "Resources", "Logo.jpg");
 
 					// The Bin logo is used when it exists, otherwise the Resources one. Either
 					// file is first copied to a Logo_.jpg beside it, overwriting any earlier copy,
 					// and the stream reads from that copy, so it never holds the original open.
 					if(File.Exists(sPath))
 					{
-						m_sNFileName = this.m_oEnv.m_sInstallationPath+"\\Bin\\Logo_.jpg";
+						m_sNFileName = Path.Combine(this.m_oEnv.m_sInstallationPath, "Bin", "Logo_.jpg");
 						File.Copy(sPath,m_sNFileName,true);
 						LogoBinaryFile = new FileStream(m_sNFileName, FileMode.Open);
 					}
 					else
 					{
-						this.m_sNIxdalinLogoPath = this.m_oEnv.m_sInstallationPath+"\\Resources\\Logo_.jpg";
+						this.m_sNIxdalinLogoPath = Path.Combine(this.m_oEnv.m_sInstallationPath, "Resources", "Logo_.jpg");
 						File.Copy(sDefPath,m_sNIxdalinLogoPath,true);
 						LogoBinaryFile = new FileStream(m_sNIxdalinLogoPath, FileMode.Open);
 					}

@@ -4,7 +4,6 @@ using System.IO;
 using System.Windows.Forms;
 using CrystalDecisions.Shared;
 using BRATEZA.PanelConfig.Common;
-using BRATEZA.PanelConfig.MagicPanelDataObjects;
 using BRATEZA.UTIL;
 
 namespace BRATEZA.PanelConfig.MagicPanelReports

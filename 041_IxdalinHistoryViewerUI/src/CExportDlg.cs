@@ -740,7 +740,7 @@ namespace Ixdalin.HistoryViewer.UI
             string[] TemplatePaths ;
 
             //Get path of report templates folder
-            string sPath = m_oObserver.RPSInstallationPath + @"\ReportTemplates";
+            string sPath = Path.Combine(m_oObserver.RPSInstallationPath, "ReportTemplates");
 
             // Throws if the report template folder is missing; during load the catch reports it.
             TemplatePaths = Directory.GetFiles( sPath, "*.rpt" ) ;
@@ -751,12 +751,12 @@ namespace Ixdalin.HistoryViewer.UI
                 // Template paths are compared exactly, including case, with the two known file
                 // names. Any other .rpt file is added with a default PDFTemplate whose orientation
                 // and display name this code does not set.
-                if ( m_sTemplatePath == sPath + @"\Landscape.rpt" )
+                if ( m_sTemplatePath == Path.Combine(sPath, "Landscape.rpt") )
                 {
                     oTemplate.Orientation  = Orientation.Horizontal ;
                     oTemplate.DisplayName  = this.m_oObserver.GetResource ( 10080 ) ;
                 }
-                else if ( m_sTemplatePath == sPath + @"\portrait.rpt" )
+                else if ( m_sTemplatePath == Path.Combine(sPath, "portrait.rpt") )
                 {
                     oTemplate.Orientation  = Orientation.Vertical ;
                     oTemplate.DisplayName  = this.m_oObserver.GetResource ( 10081 ) ;

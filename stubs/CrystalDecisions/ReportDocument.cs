@@ -12,7 +12,7 @@ using CrystalDecisions.Shared;
 
 namespace CrystalDecisions.CrystalReports.Engine
 {
-    public class ReportDocument : IDisposable
+    public partial class ReportDocument : IDisposable
     {
         private readonly Dictionary<string, object> m_oParameters = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
         private readonly Dictionary<string, string> m_oTemplate = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
@@ -113,7 +113,7 @@ namespace CrystalDecisions.CrystalReports.Engine
     }
 
     /// <summary>A report class generated for one template.</summary>
-    public class ReportClass : ReportDocument
+    public partial class ReportClass : ReportDocument
     {
     }
 

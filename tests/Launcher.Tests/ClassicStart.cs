@@ -28,69 +28,97 @@ namespace Launcher.Tests
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", sHome);
         }
 
-        public static void Run(Action<CCruxDialog> oJob)
+        private static CCruxDialog sm_oMain;
+        private static Exception sm_oStartFailure;
+
+        /// <summary>
+        /// Starts the classic interface once (on its own STA thread, as the launcher's Main
+        /// would) and waits until its main window is shown.
+        /// </summary>
+        private static CCruxDialog Start()
         {
-            Exception oFailure = null;
+            if (sm_oMain != null || sm_oStartFailure != null)
+            {
+                return sm_oMain;
+            }
+            ManualResetEvent oShown = new ManualResetEvent(false);
             Thread oThread = new Thread(() =>
             {
                 try
                 {
-                    if (sm_oContainer == null)
+                    sm_oContainer = ContainerBridge.Initialize(new IContainerRegister[]
                     {
-                        sm_oContainer = ContainerBridge.Initialize(new IContainerRegister[]
-                        {
-                            new FeatureFlagContainerRegister(), new BRATEZA.PanelConfig.Common.Bootstrap(),
-                            new BRATEZA.PanelConfig.MagicPanelDependency.Bootstrap(), new Ixdalin.BT.RPS.Service.Bootstrap(),
-                            new RAMVMain.Bootstrap()
-                        });
-                    }
+                        new FeatureFlagContainerRegister(), new BRATEZA.PanelConfig.Common.Bootstrap(),
+                        new Ixdalin.BT.RPS.Service.Bootstrap(),
+                        new RAMVMain.Bootstrap()
+                    });
                     EventHandler oIdle = null;
                     oIdle = (s, e) =>
                     {
-                        CCruxDialog oMain = Application.OpenForms.OfType<CCruxDialog>().FirstOrDefault(f => f.Visible);
-                        if (oMain == null)
+                        sm_oMain = Application.OpenForms.OfType<CCruxDialog>().FirstOrDefault(f => f.Visible);
+                        if (sm_oMain != null)
                         {
-                            return;
-                        }
-                        Application.Idle -= oIdle;
-                        try
-                        {
-                            oJob(oMain);
-                        }
-                        catch (Exception oException)
-                        {
-                            oFailure = oException;
-                        }
-                        finally
-                        {
-                            oMain.Close();
+                            Application.Idle -= oIdle;
+                            oShown.Set();
                         }
                     };
                     Application.Idle += oIdle;
-                    // A dialog left open by a failing job is reported and closed, so the run ends.
-                    System.Windows.Forms.Timer oWatchdog = new System.Windows.Forms.Timer { Interval = 20000 };
-                    oWatchdog.Tick += (s, e) =>
-                    {
-                        oWatchdog.Stop();
-                        Form[] aOpen = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray();
-                        oFailure = oFailure ?? new TimeoutException("Left open: " + string.Join("; ", aOpen.Select(f => f.GetType().Name + " '" + f.Text + "' " + GetMessage(f))));
-                        foreach (Form oForm in aOpen.Reverse())
-                        {
-                            oForm.DialogResult = DialogResult.Cancel;
-                            oForm.Close();
-                        }
-                    };
-                    oWatchdog.Start();
                     CMain.Load(sm_oContainer.Resolve<ILogger>(), new string[0]);
+                }
+                catch (Exception oException)
+                {
+                    sm_oStartFailure = oException;
+                    oShown.Set();
+                }
+            });
+            oThread.IsBackground = true;
+            oThread.SetApartmentState(ApartmentState.STA);
+            oThread.Start();
+            Assert.True(oShown.WaitOne(TimeSpan.FromSeconds(60)), "the main window did not open");
+            return sm_oMain;
+        }
+
+        /// <summary>
+        /// Runs a job in the open main window (on its thread). A dialog the job leaves open is
+        /// reported and closed.
+        /// </summary>
+        public static void Run(Action<CCruxDialog> oJob)
+        {
+            CCruxDialog oMain = Start();
+            if (sm_oStartFailure != null)
+            {
+                throw new Exception("Start failed: " + sm_oStartFailure.Message, sm_oStartFailure);
+            }
+            Exception oFailure = null;
+            ManualResetEvent oDone = new ManualResetEvent(false);
+            oMain.BeginInvoke((Action)(() =>
+            {
+                try
+                {
+                    oJob(oMain);
                 }
                 catch (Exception oException)
                 {
                     oFailure = oException;
                 }
-            });
-            oThread.SetApartmentState(ApartmentState.STA);
-            oThread.Start();
-            Assert.True(oThread.Join(TimeSpan.FromSeconds(90)), "the classic interface did not close");
+                finally
+                {
+                    oDone.Set();
+                }
+            }));
+            if (!oDone.WaitOne(TimeSpan.FromSeconds(30)))
+            {
+                oMain.Invoke((Action)(() =>
+                {
+                    Form[] aOpen = Application.OpenForms.Cast<Form>().Where(f => f.Visible && f != oMain).ToArray();
+                    oFailure = new TimeoutException("Left open: " + string.Join("; ", aOpen.Select(f => f.GetType().Name + " '" + f.Text + "' " + GetMessage(f))));
+                    foreach (Form oForm in Enumerable.Reverse(aOpen))
+                    {
+                        oForm.DialogResult = DialogResult.Cancel;
+                    }
+                }));
+                oDone.WaitOne(TimeSpan.FromSeconds(30));
+            }
             if (oFailure != null)
             {
                 throw new Exception("Job failed: " + oFailure.Message, oFailure);

@@ -38,6 +38,14 @@ namespace BRATEZA.PanelConfig.Common.Domain
         }
 
         /// <summary>
+        /// The device a node definition makes, by the save name of its nodes.
+        /// </summary>
+        public static DeviceNodeName GetDeviceName(this IDefaultConfigurationNode defaultNode)
+        {
+            return DeviceNodeName.FromString(defaultNode.m_sDefaultSaveName);
+        }
+
+        /// <summary>
         /// A panel node (the PANEL element of a panel branch).
         /// </summary>
         public static bool IsPanel(this IConfigurationNode node)

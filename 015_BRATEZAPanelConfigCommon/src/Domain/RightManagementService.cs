@@ -9,7 +9,6 @@ using Ixdalin.ST.RPS.CrossCutting.DI;
 using Ixdalin.ST.RPS.CrossCutting.Log;
 using BRATEZA.PanelConfig.Common.Domain.Data;
 using BRATEZA.PanelConfig.Common.Domain.Dependency;
-using BRATEZA.PanelConfig.Common.Domain.Schema;
 using BRATEZA.PanelConfig.Common.Extension;
 
 namespace BRATEZA.PanelConfig.Common.Domain

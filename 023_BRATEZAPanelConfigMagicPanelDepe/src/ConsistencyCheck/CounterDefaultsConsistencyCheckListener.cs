@@ -2,7 +2,6 @@ using Ixdalin.BT.RPS.Domain.Data;
 using Ixdalin.ST.RPS.CrossCutting;
 using Ixdalin.ST.RPS.CrossCutting.Collections;
 using Ixdalin.ST.RPS.CrossCutting.DI;
-using Ixdalin.ST.RPS.CrossCutting.Diagnostics;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -13,7 +12,6 @@ using BRATEZA.PanelConfig.Common.Domain.Dependency;
 using BRATEZA.PanelConfig.Common.Domain.Data;
 using BRATEZA.PanelConfig.Common.Extension;
 using static BRATEZA.PanelConfig.Common.Domain.ConsistencyCheck.ConsistencyCheckOutputItem;
-using BRATEZA.PanelConfig.Common.Domain.Extension;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;
 using Localization;
 

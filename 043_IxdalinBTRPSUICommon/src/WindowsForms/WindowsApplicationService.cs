@@ -31,7 +31,6 @@ namespace Ixdalin.BT.RPS.UI.Common.WindowsForms
     using Ixdalin.BT.RPS.Domain.Data;
     using Ixdalin.BT.RPS.Domain.Extension;
     using BRATEZA.PanelConfig.Common.l10n;
-    using BRATEZA.PanelConfig.MagicPanelDependency;
     using BRATEZA.PanelConfig.PanelView;
     using BRATEZA.PanelConfig.VersionConvert;
 

@@ -63,7 +63,7 @@ namespace BRATEZA.PanelConfig.Common.Configuration.Save
                 xmlreadWrite.UseGenericEncoding = true;
 
                 // All writing happens in a temporary folder so the target file is replaced only
-                // once checksum and sanitizing have succeeded; a failure leaves the original file
+                // once sanitizing and checksum have succeeded; a failure leaves the original file
                 // as it was.
                 using (var temporaryFolder = Temporary.Folder())
                 {
@@ -71,18 +71,18 @@ namespace BRATEZA.PanelConfig.Common.Configuration.Save
 
                     xmlreadWrite.SaveXMLFile(currentEnvironment, temporaryFile);
 
-                    // The checksum is refreshed before sanitizing, so the sanitized values are
-                    // written after it is computed.
-                    if (_domainContextProvider.GetDomainContext().AccountVersion.IsGreaterThanOrEqualTo(Ixdalin.BT.RPS.Domain.Data.AccountVersion.Version2Iteration12))
-                    {
-                        _configurationPacker.UpdateChecksum(temporaryFile);
-                    }
-
                     _sanitizeXml.Sanitize(sanitizeRequest =>
                     {
                         sanitizeRequest.FilePath = temporaryFile;
                         sanitizeRequest.IsConfigurationFile = true;
                     });
+
+                    // The checksum covers the text as written, so it is computed once sanitizing
+                    // has rewritten the file.
+                    if (_domainContextProvider.GetDomainContext().AccountVersion.IsGreaterThanOrEqualTo(Ixdalin.BT.RPS.Domain.Data.AccountVersion.Version2Iteration12))
+                    {
+                        _configurationPacker.UpdateChecksum(temporaryFile);
+                    }
 
                     // Overwrites any existing file at the target path.
                     File.Copy(temporaryFile, request.FilePath, true);

@@ -22,13 +22,13 @@ namespace BRATEZA.PanelConfig.Common.Domain.ConsistencyCheck
 			ConsistencyCheckSession session,
 			ItemLevel level,
 			string text,
-			IConfigurationNode node,
+			IConfigurationNode currentNode,
 			Action<IConfigurationNode> fix = null)
 		{
 			Session = session;
 			Level = level;
 			Text = text ?? string.Empty;
-			Node = node;
+			Node = currentNode;
 			Fix = fix;
 		}
 

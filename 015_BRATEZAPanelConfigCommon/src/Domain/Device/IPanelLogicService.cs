@@ -1,7 +1,6 @@
 namespace BRATEZA.PanelConfig.Common.Domain.Device
 {
     using Ixdalin.BT.RPS.Domain;
-    using BRATEZA.PanelConfig.Common.Domain.Panel;
 
     public interface IPanelLogicService
     {

@@ -1,9 +1,6 @@
 using Ixdalin.ST.RPS.CrossCutting.Log;
 using Ixdalin.ST.RPS.CrossCutting.l10n;
 using BRATEZA.PanelConfig.Common.Domain.Data;
-using BRATEZA.PanelConfig.Common.Domain.Specification;
-using BRATEZA.PanelConfig.Common.Interface;
-using BRATEZA.PanelConfig.Common.Presenter.Object;
 using System;
 using BRATEZA.PanelConfig.Common.Extension;
 

@@ -13,7 +13,6 @@ using Ixdalin.RAMV.GlobalSettings;
 
 using BRATEZA.PanelConfig.Common.Domain;
 using BRATEZA.PanelConfig.Common.Domain.Configuration;
-using BRATEZA.PanelConfig.Common.Domain.UseCases;
 using BRATEZA.PanelConfig.Common.Extension;
 
 using Ixdalin.ST.RPS.CrossCutting.DI;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Ixdalin.BT.RPS.Domain.Data;
-using BRATEZA.PanelConfig.Common.Controls.Panel;
 using BRATEZA.PanelConfig.Common.Extension;
 using Ixdalin.ST.RPS.CrossCutting;
 

@@ -6,7 +6,6 @@ using Ixdalin.ST.RPS.CrossCutting;
 using BRATEZA.PanelConfig.Common.Domain.Data;
 using BRATEZA.PanelConfig.Common.Extension;
 using static Localization.Message;
-using BRATEZA.PanelConfig.Common.Domain.ProblemGuide;
 
 namespace BRATEZA.PanelConfig.Common.Domain.ConsistencyCheck.Handlers
 {

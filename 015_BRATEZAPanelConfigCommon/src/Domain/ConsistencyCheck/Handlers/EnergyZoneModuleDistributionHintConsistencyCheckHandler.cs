@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Ixdalin.BT.RPS.Domain.Data;
-using BRATEZA.PanelConfig.Common.Controls.Panel;
 using BRATEZA.PanelConfig.Common.Domain.Data;
 using BRATEZA.PanelConfig.Common.Extension;
 using Ixdalin.ST.RPS.CrossCutting;

@@ -4,7 +4,6 @@ using Ixdalin.BT.RPS.Domain.Data;
 using Ixdalin.BT.RPS.Domain.Schema;
 using Ixdalin.ST.RPS.CrossCutting;
 using BRATEZA.PanelConfig.Common.Domain.Data;
-using BRATEZA.PanelConfig.Common.Domain.ProblemGuide;
 using BRATEZA.PanelConfig.Common.Extension;
 using static Localization.Message;
 

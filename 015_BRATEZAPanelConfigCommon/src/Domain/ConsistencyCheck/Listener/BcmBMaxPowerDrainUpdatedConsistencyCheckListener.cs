@@ -26,7 +26,7 @@ namespace BRATEZA.PanelConfig.Common.Domain.ConsistencyCheck.Listener
         /// </summary>
         public IEnumerable<ConsistencyCheckOutputItem> Perform(ConsistencyCheckSession consistencyCheckSession, IConfigurationNode node, IConfigurationNode panelNode, IConfigurationNode rootNode)
         {
-            if (node?.IsDevice(DeviceNodeName.Bcm0000BModule) is not true || _domainContextProvider.GetDomainContext().AccountVersion.IsLessThan(AccountVersion.Version4Iteration3))
+            if (!(node?.IsDevice(DeviceNodeName.Bcm0000BModule) ?? false) || _domainContextProvider.GetDomainContext().AccountVersion.IsLessThan(AccountVersion.Version4Iteration3))
             {
                 yield break;
             }

@@ -27,7 +27,7 @@ namespace BRATEZA.PanelConfig.Common.Domain.ConsistencyCheck.Listener
                                                                IConfigurationNode rootNode)
         {
             // A null node or a block with at least one child produces nothing.
-            if (node?.IsDevice(DeviceNodeName.RuleStateBlock) is not true || node.HasChildren())
+            if (!(node?.IsDevice(DeviceNodeName.RuleStateBlock) ?? false) || node.HasChildren())
             {
                 return Array.Empty<ConsistencyCheckOutputItem>();
             }

@@ -29,7 +29,7 @@ namespace BRATEZA.PanelConfig.Common.Domain.ConsistencyCheck.Listener
                                                                IConfigurationNode panelNode,
                                                                IConfigurationNode rootNode)
         {
-            if (node?.IsDevice(DeviceNodeName.Panel) is not true)
+            if (!(node?.IsDevice(DeviceNodeName.Panel) ?? false))
             {
                 return Array.Empty<ConsistencyCheckOutputItem>();
             }

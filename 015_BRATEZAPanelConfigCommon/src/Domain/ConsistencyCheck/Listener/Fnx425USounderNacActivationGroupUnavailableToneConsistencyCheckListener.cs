@@ -3,7 +3,6 @@ using System.Linq;
 
 using Ixdalin.BT.RPS.Domain.Data;
 using BRATEZA.PanelConfig.Common.Domain.Data;
-using BRATEZA.PanelConfig.Common.Domain.Extension;
 using BRATEZA.PanelConfig.Common.Extension;
 
 using Message = Localization.Message;

@@ -4,7 +4,6 @@ using System.Linq;
 
 using Ixdalin.BT.RPS.Domain.Data;
 using BRATEZA.PanelConfig.Common.Domain.Data;
-using BRATEZA.PanelConfig.Common.Domain.Extension;
 
 using Message = Localization.Message;
 

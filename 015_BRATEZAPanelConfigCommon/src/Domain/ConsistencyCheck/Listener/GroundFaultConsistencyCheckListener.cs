@@ -27,9 +27,9 @@ namespace BRATEZA.PanelConfig.Common.Domain.ConsistencyCheck.Listener
                                                                IConfigurationNode panelNode,
                                                                IConfigurationNode rootNode)
         {
-            // The null-conditional gives null for a null node, and "is not true" treats that as
+            // The null-conditional gives null for a null node, which counts as false here: it is
             // not applicable, so the later dereferences never see null.
-            var nodeContainGroundFault = node?.IsAnyDevice(DeviceNodeName.Ground, DeviceNodeName.Groundfault);
+            var nodeContainGroundFault = node?.IsAnyDevice(DeviceNodeName.Ground, DeviceNodeName.Groundfault) ?? false;
             if (nodeContainGroundFault is not true || !node.Visible)
             {
                 return Enumerable.Empty<ConsistencyCheckOutputItem>();

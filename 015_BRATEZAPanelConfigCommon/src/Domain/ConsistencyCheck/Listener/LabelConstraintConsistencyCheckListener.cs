@@ -7,7 +7,6 @@ using System.Xml.Schema;
 using Ixdalin.BT.RPS.Domain.Data;
 using Ixdalin.ST.RPS.CrossCutting.DI;
 using Ixdalin.ST.RPS.CrossCutting.l10n;
-using BRATEZA.PanelConfig.Common.Domain.Configuration.Schema;
 using BRATEZA.PanelConfig.Common.Domain.Data;
 using BRATEZA.PanelConfig.Common.Domain.Dependency;
 using Localization;

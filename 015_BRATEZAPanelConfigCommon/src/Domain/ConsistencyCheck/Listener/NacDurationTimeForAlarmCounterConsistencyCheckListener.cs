@@ -1,3 +1,4 @@
+using BRATEZA.PanelConfig.Common.Domain.Data;
 using BRATEZA.PanelConfig.Common.Domain.Dependency;
 using BRATEZA.PanelConfig.Common.Extension;
 
@@ -5,7 +6,6 @@ namespace BRATEZA.PanelConfig.Common.Domain.ConsistencyCheck.Listener
 {
     using System.Collections.Generic;
     using Ixdalin.BT.RPS.Domain.Data;
-    using Data.Builder;
     using Extension;
 
     /// <summary>

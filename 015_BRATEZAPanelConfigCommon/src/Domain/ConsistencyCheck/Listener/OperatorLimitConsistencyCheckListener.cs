@@ -1,3 +1,5 @@
+using BRATEZA.PanelConfig.Common.Domain.Data;
+using Ixdalin.BT.RPS.Domain.Extension;
 using BRATEZA.PanelConfig.Common.Domain.Dependency;
 using BRATEZA.PanelConfig.Common.Extension;
 

@@ -8,7 +8,6 @@ using Ixdalin.ST.RPS.CrossCutting.DI;
 
 using BRATEZA.PanelConfig.Common.Domain.Data;
 using BRATEZA.PanelConfig.Common.Domain.Dependency;
-using BRATEZA.PanelConfig.Common.Domain.Dependency.Helper.LogicalAddress;
 using BRATEZA.PanelConfig.Common.Extension;
 
 using DeviceNodeName = Ixdalin.BT.RPS.Domain.Data.DeviceNodeName;

@@ -1,0 +1,26 @@
+using BRATEZA.PanelConfig.Common;
+
+namespace BRATEZA.PanelConfig.MagicPanelDataObjects
+{
+	/// <summary>
+	/// A replicated (exported) counter.
+	/// </summary>
+	public class CTreeNodeExportedCounter : CTreeNodeCounter
+	{
+		public CTreeNodeExportedCounter(IDefaultConfigurationNode oDefaultNode) : base(oDefaultNode)
+		{
+		}
+
+		public CTreeNodeExportedCounter(IConfigurationNode oTreeNodeToUse) : base(oTreeNodeToUse)
+		{
+		}
+
+		public CTreeNodeExportedCounter(IConfigurationNode oTreeNodeToUse, bool bCopySubNodes) : base(oTreeNodeToUse, bCopySubNodes)
+		{
+		}
+
+		public CTreeNodeExportedCounter(IConfigurationNode oTreeNodeToUse, bool bCopySubNodes, bool bCopyNamesAlso) : base(oTreeNodeToUse, bCopySubNodes, bCopyNamesAlso)
+		{
+		}
+	}
+}

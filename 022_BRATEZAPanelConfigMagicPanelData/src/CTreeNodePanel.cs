@@ -1,0 +1,48 @@
+using System.Collections.Generic;
+using BRATEZA.PanelConfig.Common;
+
+namespace BRATEZA.PanelConfig.MagicPanelDataObjects
+{
+	/// <summary>
+	/// The PANEL node: its network node, its logical grouping and the state of the connection
+	/// to the real panel.
+	/// </summary>
+	public class CTreeNodePanel : CTreeNode
+	{
+		public CTreeNodePanel(IDefaultConfigurationNode oDefaultNode) : base(oDefaultNode)
+		{
+		}
+
+		public CTreeNodePanel(IConfigurationNode oTreeNodeToUse) : base(oTreeNodeToUse)
+		{
+		}
+
+		public CTreeNodePanel(IConfigurationNode oTreeNodeToUse, bool bCopySubNodes) : base(oTreeNodeToUse, bCopySubNodes)
+		{
+		}
+
+		public CTreeNodePanel(IConfigurationNode oTreeNodeToUse, bool bCopySubNodes, bool bCopyNamesAlso) : base(oTreeNodeToUse, bCopySubNodes, bCopyNamesAlso)
+		{
+		}
+
+		public IConfigurationNode NetworkNode => m_oParent;
+
+		public IConfigurationNode LogicalGroupingNode => GetNode("Logical_Grouping");
+
+		public bool IsPhysicallyConnected { get; set; }
+
+		public int ConnectionPanelNo { get; set; }
+
+		public int ConnectionNetworkNo { get; set; }
+
+		/// <summary>
+		/// All nodes of the name below the panel, at any depth.
+		/// </summary>
+		public List<IConfigurationNode> GetNodeNameList(string sNodeName)
+		{
+			var oNodes = new List<IConfigurationNode>();
+			CBasicHelperClass.Instance.GetAllOfSpecificName(oNodes, this, sNodeName, true);
+			return oNodes;
+		}
+	}
+}

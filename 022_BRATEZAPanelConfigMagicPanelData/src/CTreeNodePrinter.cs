@@ -1,0 +1,31 @@
+using BRATEZA.PanelConfig.Common;
+
+namespace BRATEZA.PanelConfig.MagicPanelDataObjects
+{
+	/// <summary>
+	/// A PRINTER node; a network printer is linked to the used SI that imports it.
+	/// </summary>
+	public class CTreeNodePrinter : CExportableSi
+	{
+		public CTreeNodePrinter(IDefaultConfigurationNode oDefaultNode) : base(oDefaultNode)
+		{
+		}
+
+		public CTreeNodePrinter(IConfigurationNode oTreeNodeToUse) : base(oTreeNodeToUse)
+		{
+		}
+
+		public CTreeNodePrinter(IConfigurationNode oTreeNodeToUse, bool bCopySubNodes) : base(oTreeNodeToUse, bCopySubNodes)
+		{
+		}
+
+		public CTreeNodePrinter(IConfigurationNode oTreeNodeToUse, bool bCopySubNodes, bool bCopyNamesAlso) : base(oTreeNodeToUse, bCopySubNodes, bCopyNamesAlso)
+		{
+		}
+
+		/// <summary>
+		/// The printer type (property 68100) is the network printer.
+		/// </summary>
+		public bool IsNetworkPrinter => m_oDefaultNode?.m_oEnv != null && GetPropertyValue(m_oDefaultNode.m_oEnv.GetResource(68100)) == "PT_NET_PRINTER";
+	}
+}

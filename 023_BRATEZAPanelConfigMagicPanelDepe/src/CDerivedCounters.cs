@@ -1,0 +1,14 @@
+using BRATEZA.PanelConfig.Common;
+
+namespace BRATEZA.PanelConfig.MagicPanelDependency
+{
+	/// <summary>
+	/// The rules of the derived counters (DEVCOUNTER).
+	/// </summary>
+	public class CDerivedCounters : CCounterDependency
+	{
+		public CDerivedCounters(IEnvironment Env) : base(Env)
+		{
+		}
+	}
+}

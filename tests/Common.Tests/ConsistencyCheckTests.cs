@@ -1,0 +1,54 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using BRATEZA.PanelConfig.Common;
+using BRATEZA.PanelConfig.Common.Domain.ConsistencyCheck;
+using BRATEZA.PanelConfig.Common.Domain.Dependency;
+using Ixdalin.BT.RPS.Domain.Data;
+using Xunit;
+
+namespace Common.Tests
+{
+    /// <summary>
+    /// The consistency check: every registered rule over the nodes of a configuration, and the
+    /// repair a finding offers.
+    /// </summary>
+    public class ConsistencyCheckTests
+    {
+        private const string Definitions =
+            "<NodeDefinitions>" +
+            "<NETWORK><DEFAULT_PROPERTIES SaveName='CONFIG_NETWORK' SubNodesPossible='PANEL' /></NETWORK>" +
+            "<PANEL><DEFAULT_PROPERTIES SubNodesPossible='RULE_STATE_BLOCK' /><PropertyNames><label /></PropertyNames></PANEL>" +
+            "<RULE_STATE_BLOCK><DEFAULT_PROPERTIES SubNodesPossible='RULE_STATE' /><PropertyNames><label /></PropertyNames></RULE_STATE_BLOCK>" +
+            "<RULE_STATE><DEFAULT_PROPERTIES /><PropertyNames><label /></PropertyNames></RULE_STATE>" +
+            "</NodeDefinitions>";
+
+        private const string Configuration =
+            "<CONFIGURATION><CONFIG_NETWORK><PANEL><label>P1</label>" +
+            "<RULE_STATE_BLOCK><label>Used</label><RULE_STATE><label>S1</label></RULE_STATE></RULE_STATE_BLOCK>" +
+            "<RULE_STATE_BLOCK><label>Empty</label></RULE_STATE_BLOCK>" +
+            "</PANEL></CONFIG_NETWORK></CONFIGURATION>";
+
+        [Fact]
+        public void An_empty_rule_state_block_is_reported_on_its_panel_and_the_repair_removes_it()
+        {
+            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "consistency-" + System.Guid.NewGuid().ToString("N"))).FullName;
+            File.WriteAllText(Path.Combine(folder, "definitions.xml"), Definitions);
+            File.WriteAllText(Path.Combine(folder, "configuration.xml"), Configuration);
+            var environment = new CEnvironmentClass(null) { GetCurrentAccountVersion = AccountVersion.Version4Iteration3 };
+            environment.LoadDefaultNodes(Path.Combine(folder, "definitions.xml"));
+            var nodes = new List<IConfigurationNode>();
+            Assert.True(new CXMLReadWrite(environment).ReadConfigurationXMLFile(nodes, Path.Combine(folder, "configuration.xml"), false));
+            environment.m_oSubNodes.AddRange(nodes);
+            ((EnvironmentProvider)CommonContainer.Resolve<IEnvironmentProvider>()).SetCurrentEnvironment(environment);
+            var panel = nodes.Single().GetNode("PANEL");
+
+            var items = CommonContainer.Resolve<ConsistencyCheckRunner>().Run(nodes.Single());
+
+            var item = Assert.Single(items);
+            Assert.Equal((ConsistencyCheckOutputItem.ItemLevel.Error, panel), (item.Level, item.Node));
+            item.Fix(item.Node);
+            Assert.Equal(new[] { "Used" }, panel.m_oSubNodes.Select(block => block.GetPropertyValue("label")));
+        }
+    }
+}
