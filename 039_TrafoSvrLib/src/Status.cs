@@ -1,8 +1,6 @@
-using System.Runtime.InteropServices;
 
 
 namespace TrafoSvrLib {
-    [TypeIdentifier("39c3381a-c197-4d42-8ba9-acc2d4b5ceec", "TrafoSvrLib.Status")]
     public enum Status {
         /// <summary>
         /// TRAFO_SUCCESS and STATUS_SUCCESS share zero, so converting zero back to a name may yield
@@ -29,6 +27,14 @@ namespace TrafoSvrLib {
         TRAFO_FAILED = 13,
         SCHEMA_ERROR = 14,
         XSLT_PROCESS_FAILED = 15,
-        COM_SERVER_FAILED = 16
+        COM_SERVER_FAILED = 16,
+        /// <summary>
+        /// Result statuses of the newer server version (026 CExportMPP): Success is
+        /// STATUS_SUCCESS; the others name where a job failed.
+        /// </summary>
+        Success = STATUS_SUCCESS,
+        Internal = 17,
+        Database = 18,
+        Xml = 19
     }
 }

@@ -415,7 +415,7 @@ namespace Ixdalin.HistoryViewer.UI
                         // The template is taken only when the selected item wraps one; otherwise
                         // the previously remembered template stays in place.
                         CComboBoxItemsClass item = this.m_ocmbTemplate.SelectedItem as CComboBoxItemsClass ;
-                        if ( item != null )
+                        if ( !ReferenceEquals ( item , null ) )
                         {
                             this.m_oExportPDFSettings.Template = item.SaveObject as PDFTemplate;
                         }

@@ -13,6 +13,7 @@ namespace Common.Tests
     /// The consistency check: every registered rule over the nodes of a configuration, and the
     /// repair a finding offers.
     /// </summary>
+    [Collection("The current environment")]
     public class ConsistencyCheckTests
     {
         private const string Definitions =

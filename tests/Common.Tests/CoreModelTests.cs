@@ -15,6 +15,7 @@ namespace Common.Tests
     /// The legacy core model: node definitions, a configuration read into a tree of CTreeNode,
     /// the rules of the definitions, and the configuration written back.
     /// </summary>
+    [Collection("The current environment")]
     public class CoreModelTests
     {
         private const string Definitions =

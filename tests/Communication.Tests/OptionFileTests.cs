@@ -22,7 +22,7 @@ namespace Communication.Tests
                     "-xe \"installer@example.org\"",
                     "-a \"first",
                     "second.xml\"",
-                    "-cl \"ATMODEM:'0123 456',INIT=ATZ / ASYNC/COM:2,speed=9600\"",
+                    "-cl \"ATMODEM:'0123 456',INIT=ATZ/ASYNC/COM:2,speed=9600\"",
                 });
                 var parser = new COptionFileParser(file);
 

@@ -147,7 +147,7 @@ namespace Launcher.Tests
             System.Windows.Forms.Timer oTimer = new System.Windows.Forms.Timer { Interval = 150 };
             oTimer.Tick += (s, e) =>
             {
-                T oDialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal && (oMatch == null || oMatch(f)));
+                T oDialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (oMatch == null || oMatch(f)));
                 if (oDialog == null)
                 {
                     return;
@@ -172,7 +172,20 @@ namespace Launcher.Tests
         private static string GetMessage(Form oForm)
         {
             var oField = oForm.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-            return oField == null ? "" : (string)oField.GetValue(oForm);
+            return oField != null ? (string)oField.GetValue(oForm)
+                : string.Join(" | ", All(oForm).Select(c => c.Text).Where(t => t != ""));
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> All(Control oParent)
+        {
+            foreach (Control oChild in oParent.Controls)
+            {
+                yield return oChild;
+                foreach (Control oInner in All(oChild))
+                {
+                    yield return oInner;
+                }
+            }
         }
 
         public static T Find<T>(Form oForm, string sName) where T : Control

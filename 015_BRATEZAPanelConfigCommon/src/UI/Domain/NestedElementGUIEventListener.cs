@@ -1,7 +1,6 @@
 using BRATEZA.PanelConfig.Common.Domain.Data;
 using BRATEZA.PanelConfig.Common.Domain.Dependency;
 using BRATEZA.PanelConfig.Common.Extension;
-using BRATEZA.PanelConfig.Common.UI.Common;
 using BRATEZA.PanelConfig.Common.UI.Dialog.Control;
 using BRATEZA.PanelConfig.Common.UI.Event;
 using System;

@@ -11,7 +11,6 @@ using Ixdalin.ST.RPS.CrossCutting.Log;
 using BRATEZA.PanelConfig.Common.Domain;
 using BRATEZA.PanelConfig.Common.Domain.Data;
 using BRATEZA.PanelConfig.Common.Domain.Dependency;
-using BRATEZA.PanelConfig.Common.Domain.Plugin;
 using BRATEZA.PanelConfig.Common.Extension;
 using BRATEZA.PanelConfig.Common.Helper;
 using BRATEZA.PanelConfig.Common.UI.Dialog.Control;

@@ -1,7 +1,6 @@
 using Ixdalin.ST.RPS.CrossCutting.l10n;
 using Localization;
 using BRATEZA.PanelConfig.Common.Domain;
-using BRATEZA.PanelConfig.Common.Domain.Configuration.Device;
 using BRATEZA.PanelConfig.Common.Domain.Data;
 using BRATEZA.PanelConfig.Common.Domain.Dependency;
 using BRATEZA.PanelConfig.Common.Extension;

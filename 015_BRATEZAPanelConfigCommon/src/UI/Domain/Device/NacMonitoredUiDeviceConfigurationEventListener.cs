@@ -6,7 +6,6 @@ using Ixdalin.ST.RPS.CrossCutting.l10n;
 using BRATEZA.PanelConfig.Common.Domain.Dependency;
 using BRATEZA.PanelConfig.Common.UI.Dialog.Control;
 using BRATEZA.PanelConfig.Common.UI.Event;
-using BRATEZA.PanelConfig.Common.Utils;
 using System;
 using System.ComponentModel;
 using System.Drawing;

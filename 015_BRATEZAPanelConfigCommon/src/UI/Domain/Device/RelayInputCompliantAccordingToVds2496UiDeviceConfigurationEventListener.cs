@@ -15,7 +15,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using BRATEZA.PanelConfig.Common.Domain.DeviceAdapter;
 
 namespace BRATEZA.PanelConfig.Common.UI.Domain.Device
 {

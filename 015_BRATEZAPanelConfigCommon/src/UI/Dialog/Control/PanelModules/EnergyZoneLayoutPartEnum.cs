@@ -5,7 +5,6 @@ using Ixdalin.BT.RPS.Domain;
 using Ixdalin.BT.RPS.Domain.DynamicConfig.Interface;
 using Ixdalin.BT.RPS.Domain.Interface.Device;
 
-using BRATEZA.PanelConfig.Common.UI.Domain.Helper;
 
 /// <summary>
 /// Position of a module within an energy zone on the rail.

@@ -6,7 +6,6 @@ using Ixdalin.BT.RPS.Domain.DynamicConfig.Interface;
 using Ixdalin.BT.RPS.Domain.Interface.Device;
 using Ixdalin.BT.RPS.UTIL;
 
-using BRATEZA.PanelConfig.Common.UI.Domain.Helper;
 
 internal interface IRailComposerFactory
 {

@@ -5,10 +5,7 @@ namespace BRATEZA.PanelConfig.Common.UI.Dialog.Control.PanelModules
     using System.Drawing;
     using System.Linq;
     using System.Windows.Forms;
-    using BRATEZA.PanelConfig.Common.UI.Constants;
-    using BRATEZA.PanelConfig.Common.UI.Dialog.Dto;
     using BRATEZA.PanelConfig.Common.UI.Images;
-    using BRATEZA.PanelConfig.Common.UI.Localization;
 
     /// <summary>
     /// One slot on the module rail. It is a drag source for its own module and a validated drop

@@ -1,0 +1,146 @@
+// Stand-in for the trafo server, an outside COM server (not available; there is no COM on Mono)
+// that lists the installed trafo DLLs and runs conversion jobs with them. It offers only the
+// members 015 TrafoServerService and 026 CExportMPP call. The trafo DLLs are represented by
+// descriptor files: every *.trafo file in the folder the appSettings key "TrafoFolder" names
+// (default: the "Trafo" folder beside this assembly) is one DLL, written as
+// <Trafo file="name.dll" version="2.15.0.1" schemaVersion="1.0" cfgVersion="1" ifVersion="1" />.
+// Each call that does work is a job with its own number; its outcome is raised as OnStatusEvent
+// and GetResult describes the last one.
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using System.Xml;
+
+namespace TrafoSvrLib
+{
+    /// <summary>One trafo DLL as the server lists it.</summary>
+    public struct TrafoDllInfo
+    {
+        public int index;
+        public string filename;
+        public string path;
+        public string version;
+        public string schemaVersion;
+        public uint cfgVersion;
+        public int ifVersion;
+        public DateTime filedate;
+    }
+
+    /// <summary>Outcome of the last job.</summary>
+    public struct Result
+    {
+        public Status resultStatus;
+        public string message;
+        public string description;
+    }
+
+    public interface Transform
+    {
+        event _ITrafoConnectionEvents_OnStatusEventEventHandler OnStatusEvent;
+
+        int numDlls { get; }
+
+        ReturnStatus FindTrafoDLLs();
+
+        TrafoDllInfo GetDllInfo(int index);
+
+        Result GetResult();
+    }
+
+    public class TransformClass : Transform
+    {
+        private readonly List<TrafoDllInfo> m_oDlls = new List<TrafoDllInfo>();
+        private Result m_oResult;
+        private uint m_iJobNumber;
+
+        public event _ITrafoConnectionEvents_OnStatusEventEventHandler OnStatusEvent;
+
+        public int numDlls => m_oDlls.Count;
+
+        /// <summary>The folder the descriptors are read from.</summary>
+        public static string TrafoFolder
+        {
+            get
+            {
+                string sFolder = ConfigurationManager.AppSettings["TrafoFolder"];
+                return string.IsNullOrEmpty(sFolder)
+                    ? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Trafo")
+                    : sFolder;
+            }
+        }
+
+        /// <summary>
+        /// Lists the trafo DLLs of the folder (by file name). PathNotFound when the folder is
+        /// missing, EndOfFile when it lists none.
+        /// </summary>
+        public ReturnStatus FindTrafoDLLs()
+        {
+            m_oDlls.Clear();
+            string sFolder = TrafoFolder;
+            ReturnStatus eStatus;
+            if (!Directory.Exists(sFolder))
+            {
+                eStatus = Finish(ReturnStatus.PathNotFound, Status.FILE_NOT_FOUND, "Trafo folder not found", sFolder);
+            }
+            else
+            {
+                string[] oFiles = Directory.GetFiles(sFolder, "*.trafo");
+                Array.Sort(oFiles, StringComparer.OrdinalIgnoreCase);
+                try
+                {
+                    foreach (string sFile in oFiles)
+                    {
+                        m_oDlls.Add(ReadDescriptor(sFile, m_oDlls.Count));
+                    }
+                    eStatus = m_oDlls.Count == 0
+                        ? Finish(ReturnStatus.EndOfFile, Status.DLL_LIST_EMPTY, "No trafo DLL found", sFolder)
+                        : Finish(ReturnStatus.OK, Status.Success, m_oDlls.Count + " trafo DLL(s) found", sFolder);
+                }
+                catch (Exception oException) when (oException is XmlException || oException is FormatException || oException is OverflowException)
+                {
+                    m_oDlls.Clear();
+                    eStatus = Finish(ReturnStatus.FAILURE, Status.Xml, "Unreadable trafo descriptor", oException.Message);
+                }
+            }
+            return eStatus;
+        }
+
+        public TrafoDllInfo GetDllInfo(int index)
+        {
+            return m_oDlls[index];
+        }
+
+        public Result GetResult()
+        {
+            return m_oResult;
+        }
+
+        private ReturnStatus Finish(ReturnStatus eStatus, Status eResult, string sMessage, string sDescription)
+        {
+            m_oResult = new Result { resultStatus = eResult, message = sMessage, description = sDescription };
+            OnStatusEvent?.Invoke(eStatus, Operation.NOP, ++m_iJobNumber);
+            return eStatus;
+        }
+
+        private static TrafoDllInfo ReadDescriptor(string sFile, int iIndex)
+        {
+            XmlDocument oDocument = new XmlDocument();
+            oDocument.Load(sFile);
+            XmlElement oTrafo = oDocument.DocumentElement;
+            string sDll = oTrafo.GetAttribute("file");
+            string sDllPath = Path.Combine(Path.GetDirectoryName(sFile), sDll);
+            return new TrafoDllInfo
+            {
+                index = iIndex,
+                filename = sDll,
+                path = Path.GetDirectoryName(sFile),
+                version = oTrafo.GetAttribute("version"),
+                schemaVersion = oTrafo.GetAttribute("schemaVersion"),
+                cfgVersion = uint.Parse("0" + oTrafo.GetAttribute("cfgVersion")),
+                ifVersion = int.Parse("0" + oTrafo.GetAttribute("ifVersion")),
+                filedate = File.GetLastWriteTime(File.Exists(sDllPath) ? sDllPath : sFile),
+            };
+        }
+    }
+}
