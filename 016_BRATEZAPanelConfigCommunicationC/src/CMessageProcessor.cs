@@ -177,9 +177,18 @@ namespace BRATEZA.PanelConfig.CommunicationCommon
 					oErrorDialog.ShowDialog();
 				}
 				m_oOpenDialogs.Remove(oErrorDialog);
-				OnErrorwindowClosedDelegate?.Invoke(this, EventArgs.Empty);
+				ProcessWindowClosed(oMessageRules);
 			}
 			return iStatus;
+		}
+
+		/// <summary>
+		/// Called when the error dialog of a reply has been closed; true when a processor acted
+		/// on it. The base does nothing.
+		/// </summary>
+		protected virtual bool ProcessWindowClosed(CMessageRules oMessageRules)
+		{
+			return false;
 		}
 
 		/// <summary>

@@ -3,7 +3,6 @@ using System.Collections;
 using BRATEZA.PanelConfig.CommunicationCommon;
 using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;
-using BRATEZA.PanelConfig.UTIL;
 
 namespace BRATEZA.PanelConfig.TransferToolMessages
 {

@@ -144,5 +144,90 @@ namespace Launcher.Tests
                 Assert.NotNull(sMessage);
             });
         }
+
+        [Fact]
+        public void Activity_Filter_KeepsTheMatchingRows()
+        {
+            Run(oMain =>
+            {
+                Click(oMain, "&Lists", "&Activities");
+                OnDialog<CFilterDialog>(d =>
+                {
+                    Find<DateTimePicker>(d, "dtpDateStart").Value = System.DateTime.Today.AddDays(-1);
+                    Find<TextBox>(d, "txtDetails").Text = "Application started";
+                    Press(d, "cmdOK");
+                });
+                Click(oMain, "&File", "&Filter");
+                DataView oView = (DataView)Grid(oMain).DataSource;
+                Assert.NotEmpty(oView.Cast<DataRowView>());
+                Assert.All(oView.Cast<DataRowView>(), r => Assert.Contains("Application started", r["Details"].ToString()));
+            });
+        }
+
+        [Fact]
+        public void SystemNote_IsAdded()
+        {
+            Run(oMain =>
+            {
+                OnDialog<CSystemNotes>(d =>
+                {
+                    Find<TextBox>(d, "txtNote").Text = "Serviced today";
+                    Press(d, "btnAddNote");
+                    Press(d, "btnOK");
+                });
+                Click(oMain, "&File", "System &Notes");
+                CSystemNotesData oNote = (CSystemNotesData)CDatabaseManager.GetInstance().GetRecord(DataType.SystemNotes, new ArrayList { "0", 3 });
+                Assert.Contains("Serviced today", oNote.Memo);
+            });
+        }
+
+        [Fact]
+        public void Locate_FindsTheItems()
+        {
+            Run(oMain =>
+            {
+                Seed.Row("&Panels", "LOCATE-ME");
+                Click(oMain, "&Lists", "&Panels");
+                int iFound = -1;
+                OnDialog<Form>(f => { Find<TextBox>(f, "txtFind").Text = "locate-m"; f.DialogResult = DialogResult.OK; }, f => f.Controls.Find("txtFind", true).Length == 1);
+                OnDialog<CSearchItemsDialog>(d => { iFound = ((DataView)Find<DataGrid>(d, "dgSearchItems").DataSource).Count; Press(d, "btnCancel"); });
+                Click(oMain, "&File", "&Locate");
+                Assert.Equal(1, iFound);
+            });
+        }
+
+        [Fact]
+        public void Configuration_ExportThenImport_AsksForANewName()
+        {
+            Run(oMain =>
+            {
+                Seed.Row("&Panels", "EXPORTED");
+                string sFile = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".exp");
+                new CExportXML(null, false).ExportData(sFile);
+
+                OnDialog<CChangeImportPanelName>(d => { Find<TextBox>(d, "txtRevisedPnlName").Text = "IMPORTED"; Press(d, "btnOK"); },
+                    d => Find<TextBox>(d, "txtRevisedPnlName").Text == "EXPORTED");
+                Hashtable oAccountOrg = new Hashtable();
+                CImportXML oImport = new CImportXML(oAccountOrg) { SkipAll = false };
+                var oResponse = oImport.ImportData(sFile);
+                Assert.Null(oResponse.ImportException);
+
+                Click(oMain, "&Lists", "&Panels");
+                Assert.True(GridHas(oMain, "Name", "IMPORTED"));
+                Assert.Equal("EXPORTED", oAccountOrg["IMPORTED"]);
+            });
+        }
+
+        [Fact]
+        public void AboutBox_ShowsTheProduct()
+        {
+            Run(oMain =>
+            {
+                string sText = null;
+                OnDialog<CAboutBox>(d => { sText = Find<Label>(d, "lblText").Text; Press(d, "btnOk"); });
+                Click(oMain, "&Help", "&About");
+                Assert.StartsWith("FSP-5000-RPS", sText);
+            });
+        }
     }
 }

@@ -569,10 +569,7 @@ namespace BRATEZA
             }
             using (CFilterDialog oFilterDialog = new CFilterDialog(m_eLists))
             {
-                if (oEventList.FilterData != null)
-                {
-                    oFilterDialog.FilterData = oEventList.FilterData;
-                }
+                oFilterDialog.FilterData = oEventList.FilterData ?? new CFilterData();
                 if (oFilterDialog.DisplayDialog() == DialogResult.OK)
                 {
                     oEventList.Filter(oFilterDialog.FilterData);

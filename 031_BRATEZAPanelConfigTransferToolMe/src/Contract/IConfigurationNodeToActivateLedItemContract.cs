@@ -1,6 +1,5 @@
 using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.Common.Domain.Data;
-using TransferToolMessages;
 
 namespace BRATEZA.PanelConfig.TransferToolMessages.Contract
 {

@@ -1,0 +1,114 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using BRATEZA.PanelConfig.Common;
+using BRATEZA.PanelConfig.MagicPanelDataObjects;
+using BRATEZA.PanelConfig.MagicPanelDependency;
+using Ixdalin.BT.RPS.Domain.Data;
+using Ixdalin.ST.RPS.CrossCutting.DI;
+using Ixdalin.ST.RPS.CrossCutting.FeatureFlag;
+using Xunit;
+
+namespace Dependency.Tests
+{
+    /// <summary>
+    /// The rules of the panel nodes over a configuration read the way the program reads it:
+    /// node definitions, the panel's node creator and the XML reader of the core model.
+    /// </summary>
+    public class DependencyRulesTests
+    {
+        private const string Definitions =
+            "<NodeDefinitions>" +
+            "<NETWORK><DEFAULT_PROPERTIES SaveName='CONFIG_NETWORK' DisplayName='Network' SubNodesPossible='PANEL' /><PropertyNames><netGroup default='1' /><netNode default='2' /></PropertyNames></NETWORK>" +
+            "<PANEL><DEFAULT_PROPERTIES DisplayName='Panel' ParentNode='NETWORK' /></PANEL>" +
+            "<LSN1500_MODULE><DEFAULT_PROPERTIES DisplayName='Loop' Type='LSNMODULES' ParentNode='PANEL' /></LSN1500_MODULE>" +
+            "<CONV_MODULE><DEFAULT_PROPERTIES DisplayName='Conventional' ParentNode='PANEL' /></CONV_MODULE>" +
+            "<LINE><DEFAULT_PROPERTIES DisplayName='Line' ParentNode='LSN1500_MODULE;CONV_MODULE' /></LINE>" +
+            "<LINE_SUPERVISION><DEFAULT_PROPERTIES DisplayName='Supervision' ParentNode='LINE' /></LINE_SUPERVISION>" +
+            "<FLM430I4R2><DEFAULT_PROPERTIES DisplayName='FLM-430' ParentNode='PANEL' /></FLM430I4R2>" +
+            "<RelayOutput><DEFAULT_PROPERTIES DisplayName='Relay' ParentNode='FLM430I4R2' />" +
+            "<PropertyNames><siType default='MP_SI_RELAY' /><feedbackDelay default='0' /></PropertyNames></RelayOutput>" +
+            "<SWITCH><DEFAULT_PROPERTIES DisplayName='Switch' ParentNode='PANEL' /></SWITCH>" +
+            "</NodeDefinitions>";
+
+        private const string Configuration =
+            "<CONFIGURATION><CONFIG_NETWORK><PANEL>" +
+            "<LSN1500_MODULE><LINE><LINE_SUPERVISION /></LINE></LSN1500_MODULE>" +
+            "<CONV_MODULE><LINE><LINE_SUPERVISION /></LINE></CONV_MODULE>" +
+            "<FLM430I4R2><RelayOutput /><RelayOutput /><RelayOutput /></FLM430I4R2>" +
+            "<SWITCH />" +
+            "</PANEL></CONFIG_NETWORK></CONFIGURATION>";
+
+        private static readonly Lazy<IContainer> Container = new Lazy<IContainer>(() =>
+        {
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "dependency-tests-" + Guid.NewGuid().ToString("N"))).FullName);
+            return ContainerBridge.Initialize(new IContainerRegister[]
+            {
+                new FeatureFlagContainerRegister(),
+                new BRATEZA.PanelConfig.Common.Bootstrap(),
+                new Ixdalin.BT.RPS.Service.Bootstrap(),
+                new BRATEZA.PanelConfig.MagicPanelDependency.Bootstrap()
+            });
+        });
+
+        private static (CEnvironmentClass, CTreeNodeNetwork) Open()
+        {
+            _ = Container.Value;
+            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "dependency-" + Guid.NewGuid().ToString("N"))).FullName;
+            File.WriteAllText(Path.Combine(folder, "definitions.xml"), Definitions);
+            File.WriteAllText(Path.Combine(folder, "configuration.xml"), Configuration);
+            var environment = new CEnvironmentClass(null) { GetCurrentAccountVersion = AccountVersion.Version4Iteration3 };
+            environment.NodeCreator = new CMagicPanelNodeCreator(environment);
+            environment.LoadDefaultNodes(Path.Combine(folder, "definitions.xml"));
+            var nodes = new List<IConfigurationNode>();
+            Assert.True(new CXMLReadWrite(environment).ReadConfigurationXMLFile(nodes, Path.Combine(folder, "configuration.xml"), false));
+            environment.m_oSubNodes.AddRange(nodes);
+            return (environment, (CTreeNodeNetwork)nodes.Single());
+        }
+
+        [Theory]
+        [InlineData("LSN1500_MODULE", 24f, 36.5f)]
+        [InlineData("LSN1500_MODULE", 9f, 100f)]
+        [InlineData("CONV_MODULE", 19f, 7.5f)]
+        public void The_eol_resistance_of_a_four_wire_line_follows_the_supply_and_the_load(string module, float minimumVoltage, float resistance)
+        {
+            var (environment, network) = Open();
+            environment.ConvDeviceTable[3] = new CConvDevice { FourWire = true, U_LoadMin = minimumVoltage, I_LoadMax = 10, I_LoadNom = 5, P_LoadMax = 1 };
+            var supervision = network.PanelNode.GetNode(module).GetNode("LINE").GetNode("LINE_SUPERVISION");
+
+            var calculator = new CRVPCalculator(environment);
+            calculator.CalculateValues(supervision, supervision, 3, 2);
+
+            Assert.Equal((resistance, minimumVoltage, 2f, 37.5f), (calculator.R, calculator.V, calculator.P, calculator.CreepIMax));
+        }
+
+        [Fact]
+        public void A_feedback_delay_set_on_one_relay_of_an_flm430_goes_to_its_other_relays()
+        {
+            var (environment, network) = Open();
+            var relays = network.PanelNode.GetNode("FLM430I4R2").m_oSubNodes;
+            var oldProperties = relays[1].GetProperties();
+            relays[1].SetPropertyValue("feedbackDelay", "30");
+
+            Assert.True(new RelayOutputDependency(environment).OnUpdateOfProperties(relays[1], null, oldProperties));
+
+            Assert.Equal(new[] { "30", "30", "30" }, relays.Select(relay => relay.GetPropertyValue("feedbackDelay")));
+        }
+
+        [Fact]
+        public void Deleting_a_switch_takes_it_off_the_network_diagram()
+        {
+            var (environment, network) = Open();
+            var switchNode = network.PanelNode.GetNode("SWITCH");
+            var rules = new CSwitchDependency(environment);
+            rules.OnAfterAddition(switchNode, null, System.Windows.Forms.DragDropEffects.None);
+            Assert.Single(environment.SwitchList);
+
+            rules.OnDeletion(switchNode, null);
+
+            Assert.Empty(environment.SwitchList);
+        }
+    }
+}
