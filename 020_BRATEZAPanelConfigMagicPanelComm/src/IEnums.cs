@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using BRATEZA.PanelConfig.MagicPanelDependency;
 
 namespace BRATEZA.PanelConfig.MagicPanelCommunication
 {

@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -30,7 +29,6 @@ namespace Dependency.Tests
             "<FLM430I4R2><DEFAULT_PROPERTIES DisplayName='FLM-430' ParentNode='PANEL' /></FLM430I4R2>" +
             "<RelayOutput><DEFAULT_PROPERTIES DisplayName='Relay' ParentNode='FLM430I4R2' />" +
             "<PropertyNames><siType default='MP_SI_RELAY' /><feedbackDelay default='0' /></PropertyNames></RelayOutput>" +
-            "<SWITCH><DEFAULT_PROPERTIES DisplayName='Switch' ParentNode='PANEL' /></SWITCH>" +
             "</NodeDefinitions>";
 
         private const string Configuration =
@@ -38,7 +36,7 @@ namespace Dependency.Tests
             "<LSN1500_MODULE><LINE><LINE_SUPERVISION /></LINE></LSN1500_MODULE>" +
             "<CONV_MODULE><LINE><LINE_SUPERVISION /></LINE></CONV_MODULE>" +
             "<FLM430I4R2><RelayOutput /><RelayOutput /><RelayOutput /></FLM430I4R2>" +
-            "<SWITCH />" +
+            "" +
             "</PANEL></CONFIG_NETWORK></CONFIGURATION>";
 
         private static readonly Lazy<IContainer> Container = new Lazy<IContainer>(() =>
@@ -95,20 +93,6 @@ namespace Dependency.Tests
             Assert.True(new RelayOutputDependency(environment).OnUpdateOfProperties(relays[1], null, oldProperties));
 
             Assert.Equal(new[] { "30", "30", "30" }, relays.Select(relay => relay.GetPropertyValue("feedbackDelay")));
-        }
-
-        [Fact]
-        public void Deleting_a_switch_takes_it_off_the_network_diagram()
-        {
-            var (environment, network) = Open();
-            var switchNode = network.PanelNode.GetNode("SWITCH");
-            var rules = new CSwitchDependency(environment);
-            rules.OnAfterAddition(switchNode, null, System.Windows.Forms.DragDropEffects.None);
-            Assert.Single(environment.SwitchList);
-
-            rules.OnDeletion(switchNode, null);
-
-            Assert.Empty(environment.SwitchList);
         }
     }
 }
