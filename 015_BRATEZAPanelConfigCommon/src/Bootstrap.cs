@@ -2,7 +2,9 @@ using Ixdalin.BT.RPS.Service.Configuration;
 using Ixdalin.BT.RPS.Service.Loader;
 using Ixdalin.ST.RPS.CrossCutting.DI;
 using BRATEZA.PanelConfig.Common.Configuration;
+using BRATEZA.PanelConfig.Common.Domain;
 using BRATEZA.PanelConfig.Common.Domain.ConsistencyCheck;
+using BRATEZA.PanelConfig.Common.Domain.ConsistencyCheck.Handlers;
 using BRATEZA.PanelConfig.Common.Domain.ConsistencyCheck.Listener;
 using BRATEZA.PanelConfig.Common.Domain.Data;
 using BRATEZA.PanelConfig.Common.EULA;
@@ -35,11 +37,22 @@ namespace BRATEZA.PanelConfig.Common
             container.RegisterType<ConfigurationConvertHandler, IConfigurationConvertHandler>()
                 .RegisterType<ConfigurationDeleteHandler, IConfigurationDeleteHandler>();
 
+            // The energy zones of the panel modules (one calculator for the whole program).
+            container.RegisterInstance<IEnergyZone>(EnergyZone.Instance);
+
             // Consistency check: the runner and the rules without an attribute.
             container.RegisterType<ConsistencyCheckRunner>()
                 .RegisterType<UnsupportedFsiServerExistingConsistencyCheckListener, IConsistencyCheckListener>()
                 .RegisterType<UnsupportedOpcServerExistingConsistencyCheckListener, IConsistencyCheckListener>()
-                .RegisterType<UnsupportedUgmServerExistingConsistencyCheckListener, IConsistencyCheckListener>();
+                .RegisterType<UnsupportedUgmServerExistingConsistencyCheckListener, IConsistencyCheckListener>()
+                .RegisterType<EnergyZoneCurrentLimitConsistencyCheckHandler, IConsistencyCheckHandler>()
+                .RegisterType<EnergyZoneEno0000ALimitConsistencyCheckHandler, IConsistencyCheckHandler>()
+                .RegisterType<EnergyZoneModuleDistributionHintConsistencyCheckHandler, IConsistencyCheckHandler>()
+                .RegisterType<EnergyZoneModuleOrderConsistencyCheckHandler, IConsistencyCheckHandler>()
+                .RegisterType<EnergyZoneMultipleBatteryControllersConsistencyCheckHandler, IConsistencyCheckHandler>()
+                .RegisterType<EnergyZoneSlotConsistencyCheckHandler, IConsistencyCheckHandler>()
+                .RegisterType<IntermediateAlarmStorageWithLineMonitoringConsistencyCheckHandler, IConsistencyCheckHandler>()
+                .RegisterType<PanelModuleDuplicateSlotConsistencyCheckHandler, IConsistencyCheckHandler>();
         }
 
         /// <summary>

@@ -29,17 +29,40 @@ namespace BRATEZA.PanelConfig.Common
 
 		public IConfigurationNode LastAddedCtreeNode { get; private set; }
 
+		/// <summary>
+		/// Long additions show their progress.
+		/// </summary>
+		public bool m_bToShowProgressBar = true;
+
+		/// <summary>
+		/// Set by the panel family: the sort position is found among all sub-nodes, not only those
+		/// of the added node's kind.
+		/// </summary>
+		protected bool m_bDisableSortTypeChecking;
+
+		/// <summary>
+		/// Set by the panel family: CompareModules does not ask the dependency rules first.
+		/// </summary>
+		protected bool m_bDisableSpecialCompareProcessing;
+
+		protected CGenericNodeControl m_oNodeControl => m_oEnv.GetObject(CEnvironmentClassKeys.NodeControl) as CGenericNodeControl;
+
 		public CDependencyManager DependencyManager => m_oEnv.DependencyManager;
 
 		/// <summary>
 		/// Adds iCount new nodes of the definition below oParent at iIndex (the end for a
 		/// negative or too large index). With createSubNodes the sub-nodes the definition
 		/// always has are added too; with ignoreCondition the rules may not refuse the
-		/// addition. The new nodes are appended to oNewlyCreated. False when none was added.
+		/// addition. The new nodes are appended to oNewlyCreated. With onlyLogical the nodes go
+		/// into the configuration only, without tree-view nodes. False when none was added.
 		/// </summary>
 		public bool AddNodes(IConfigurationNode oParent, TreeNode oParentTreeNode, IDefaultConfigurationNode oDefaultNode, int iCount,
-			bool createSubNodes = true, int iIndex = -1, bool ignoreCondition = false, ArrayList oNewlyCreated = null)
+			bool createSubNodes = true, int iIndex = -1, bool ignoreCondition = false, ArrayList oNewlyCreated = null, bool onlyLogical = false)
 		{
+			if (onlyLogical)
+			{
+				oParentTreeNode = null;
+			}
 			var bAdded = false;
 			for (int i = 0; i < iCount; i++)
 			{
@@ -124,6 +147,14 @@ namespace BRATEZA.PanelConfig.Common
 			{
 				return false;
 			}
+			var bMaintainPosition = oNode.m_oDefaultNode?.GetProperty(DefaultProperties.ppMaintainPosition) == DefaultPropertyValues.YES;
+			iIndex = oDragDropEffects == DragDropEffects.Move || oDragDropEffects == DragDropEffects.Copy
+				? AdjustInsertPositionForMove(iIndex, bMaintainPosition, oParent, oNode, oDragDropEffects)
+				: AdjustInsertPosition(iIndex, bMaintainPosition, oParent, oNode, true, oDragDropEffects);
+			if (iIndex == int.MinValue)
+			{
+				return false;
+			}
 			if (!oParent.AddNode(oNode, iIndex))
 			{
 				return false;
@@ -138,6 +169,72 @@ namespace BRATEZA.PanelConfig.Common
 			oDependencyManager?.OnAfterAddition(oNode, oNode.LinkedTreeNode, oDragDropEffects);
 			oDependencyManager?.UpdateDisplayNameOfNode(oNode, oNode.LinkedTreeNode);
 			return true;
+		}
+
+		/// <summary>
+		/// The position the added node goes to below oBelowNode: the one asked for when the
+		/// definition keeps positions (or has no sort), else its place in the sort the definition
+		/// asks for (AutoSortOn) among the sub-nodes of its kind. int.MinValue refuses the addition.
+		/// </summary>
+		public virtual int AdjustInsertPosition(int iSpecifiedPosition, bool bMaintainInsertPosition, IConfigurationNode oBelowNode, IConfigurationNode oAddedNode,
+			bool bAdditionOperation, DragDropEffects oDragDropEffects)
+		{
+			var sSortOn = SortRequirement(oAddedNode.m_oDefaultNode);
+			if (bMaintainInsertPosition || string.IsNullOrEmpty(sSortOn) || oBelowNode == null)
+			{
+				return iSpecifiedPosition;
+			}
+			var iLast = -1;
+			for (int i = 0; i < oBelowNode.m_oSubNodes.Count; i++)
+			{
+				var oSibling = oBelowNode.m_oSubNodes[i];
+				if (oSibling == oAddedNode || (!m_bDisableSortTypeChecking && oSibling.GetNodeName() != oAddedNode.GetNodeName()))
+				{
+					continue;
+				}
+				if (CompareModules(oAddedNode, oSibling, sSortOn, false) < 0)
+				{
+					return i;
+				}
+				iLast = i;
+			}
+			return iLast < 0 ? iSpecifiedPosition : iLast + 1;
+		}
+
+		/// <summary>
+		/// The position a moved or copied node goes to (see AdjustInsertPosition).
+		/// </summary>
+		public virtual int AdjustInsertPositionForMove(int iSpecifiedPosition, bool bMaintainInsertPosition, IConfigurationNode oBelowNode, IConfigurationNode oMovedOrCopiedNode,
+			DragDropEffects oDragDropEffects)
+		{
+			return AdjustInsertPosition(iSpecifiedPosition, bMaintainInsertPosition, oBelowNode, oMovedOrCopiedNode, false, oDragDropEffects);
+		}
+
+		/// <summary>
+		/// Compares two nodes for the sort: the dependency rules first (unless
+		/// m_bDisableSpecialCompareProcessing), else by node name (bNameCompare) or by the
+		/// property (numerically when both values are numbers).
+		/// </summary>
+		protected virtual int CompareModules(IConfigurationNode oModule1, IConfigurationNode oModule2, string sPropertyName, bool bNameCompare)
+		{
+			var bCompareDone = false;
+			if (!m_bDisableSpecialCompareProcessing && DependencyManager != null)
+			{
+				var iResult = DependencyManager.CompareCTreeNodeObjects(oModule1, oModule2, ref bCompareDone);
+				if (bCompareDone)
+				{
+					return iResult;
+				}
+			}
+			if (bNameCompare)
+			{
+				return string.Compare(oModule1.GetNodeName(), oModule2.GetNodeName(), System.StringComparison.CurrentCulture);
+			}
+			var sValue1 = oModule1.GetPropertyValue(sPropertyName);
+			var sValue2 = oModule2.GetPropertyValue(sPropertyName);
+			return int.TryParse(sValue1, out var iValue1) && int.TryParse(sValue2, out var iValue2)
+				? iValue1.CompareTo(iValue2)
+				: string.Compare(sValue1, sValue2, System.StringComparison.CurrentCulture);
 		}
 
 		/// <summary>

@@ -5,7 +5,8 @@ namespace BRATEZA.PanelConfig.Common
 {
 	/// <summary>
 	/// Deletes nodes from the configuration tree and its tree view, asking the dependency rules
-	/// of the node first (DeleteNode) or not (ForcedDeleteNode).
+	/// of the node first (DeleteNode) or not (ForcedDeleteNode). The deletion rules of the branch
+	/// (OnDeletion) are run by the node control before (CGenericNodeControl.CallAllDeletionDependencies).
 	/// </summary>
 	public class CDeletion
 	{
@@ -25,25 +26,29 @@ namespace BRATEZA.PanelConfig.Common
 				|| oDefaultNode.GetProperty(DefaultProperties.ppDeletable) != DefaultPropertyValues.NO;
 		}
 
-		public bool DeleteNode(IConfigurationNode oNode, TreeNode oTreeNode)
+		/// <summary>
+		/// The node may be deleted: its kind is deletable and its rules allow it (unless they
+		/// override the check).
+		/// </summary>
+		public bool IsDeletable(IConfigurationNode oNode, TreeNode oTreeNode)
 		{
 			if (oNode == null || oNode.PreventDelete || !IsDeletable(oNode.GetNodeName()))
 			{
 				return false;
 			}
 			var oDependency = m_oEnv.DependencyManager?.GetDependencyObject(oNode);
-			if (oDependency != null && !oDependency.IsDeletionCheckingOverridden(oNode, oTreeNode) && !oDependency.DeletionPossible(oNode, oTreeNode))
-			{
-				return false;
-			}
-			return ForcedDeleteNode(oNode, oTreeNode);
+			return oDependency == null || oDependency.IsDeletionCheckingOverridden(oNode, oTreeNode) || oDependency.DeletionPossible(oNode, oTreeNode);
+		}
+
+		public bool DeleteNode(IConfigurationNode oNode, TreeNode oTreeNode)
+		{
+			return IsDeletable(oNode, oTreeNode) && ForcedDeleteNode(oNode, oTreeNode);
 		}
 
 		/// <summary>
-		/// Deletes the node and its branch (the deepest nodes first), running the deletion rules
-		/// of each.
+		/// Deletes the node and its branch (the deepest nodes first) without asking.
 		/// </summary>
-		public bool ForcedDeleteNode(IConfigurationNode oNode, TreeNode oTreeNode)
+		public virtual bool ForcedDeleteNode(IConfigurationNode oNode, TreeNode oTreeNode)
 		{
 			if (oNode == null)
 			{
@@ -54,8 +59,6 @@ namespace BRATEZA.PanelConfig.Common
 				ForcedDeleteNode(oSubNode, oSubNode.LinkedTreeNode);
 			}
 			var oParent = oNode.m_oParent;
-			var oDependency = m_oEnv.DependencyManager?.GetDependencyObject(oNode);
-			oDependency?.OnDeletion(oNode, oTreeNode);
 			oTreeNode?.Remove();
 			oNode.DeleteShallow();
 			m_oEnv.m_bConfigFileChanged = true;

@@ -28,6 +28,14 @@ namespace BRATEZA.PanelConfig.Common
 		}
 
 		/// <summary>
+		/// Shows the message of an exception caught by an operation of the editor (and logs it).
+		/// </summary>
+		public void DisplayExceptionMessage(System.Exception oException)
+		{
+			CExceptionLogger.WriteException(m_oEnv?.m_sGeneralCaption ?? string.Empty, oException, true);
+		}
+
+		/// <summary>
 		/// Ends the last special message; the wait cursor goes when none is left.
 		/// </summary>
 		public void EndSpecialMessage()

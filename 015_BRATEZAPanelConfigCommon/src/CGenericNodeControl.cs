@@ -370,11 +370,11 @@ namespace BRATEZA.PanelConfig.Common
 		/// </summary>
 		public virtual DialogResult ShowDataTable(DataTable oTable, string sMessage)
 		{
-			using (var oDisplay = GetTabularInfoDisplay())
-			{
-				oDisplay.SetData(oTable, sMessage);
-				return oDisplay.ShowDialog();
-			}
+			var oDisplay = GetTabularInfoDisplay();
+			oDisplay.Text = oTable.TableName;
+			oDisplay.Message = sMessage;
+			oDisplay.DataGridDisp.DataSource = oTable;
+			return m_oEnv.NewUIMode ? DialogResult.None : oDisplay.ShowDialog(FormPanelView as CGenericFrmPanelView);
 		}
 
 		/// <summary>
@@ -429,10 +429,15 @@ namespace BRATEZA.PanelConfig.Common
 		#region save and tool bar
 
 		/// <summary>
-		/// A tool-bar button of the panel view: the tool-bar operations of the family do it.
+		/// A button of the panel view: OK and Save save the configuration (after the consistency
+		/// check when one is required); the other buttons go to the family's tool-bar operations.
 		/// </summary>
 		public virtual bool ProcessPanelViewButtonPress(string ButtonTag)
 		{
+			if (ButtonTag == ButtonTags.Ok || ButtonTag == ButtonTags.Save)
+			{
+				return SaveConfiguration();
+			}
 			return m_oToolBarOperationsManager.ProcessButton(ButtonTag, new SortedList());
 		}
 
@@ -445,21 +450,18 @@ namespace BRATEZA.PanelConfig.Common
 		}
 
 		/// <summary>
-		/// Runs the consistency check (when required on save) and saves the configuration to the
-		/// file (the file that is open when none is given).
+		/// Saves the configuration to the file that is open.
 		/// </summary>
-		public virtual bool SaveConfiguration(string sFileName)
+		private bool SaveConfiguration()
 		{
 			if (m_bConsistencyCheckRequiredOnSave && !m_oDependencyManager.PerformConsistencyCheck() && !ContinueWithSaveAfterConsistencyCheck())
 			{
 				return false;
 			}
-			var sFile = string.IsNullOrEmpty(sFileName) ? FullPathFileName : sFileName;
-			if (string.IsNullOrEmpty(sFile) || m_oEnv.m_oSubNodes.Count == 0 || !m_oXMLReadWrite.SaveConfigurationXMLFile(m_oEnv.m_oSubNodes[0], sFile))
+			if (string.IsNullOrEmpty(FullPathFileName) || m_oEnv.m_oSubNodes.Count == 0 || !m_oXMLReadWrite.SaveConfigurationXMLFile(m_oEnv.m_oSubNodes[0], FullPathFileName))
 			{
 				return false;
 			}
-			FullPathFileName = sFile;
 			m_oEnv.m_bConfigFileChanged = false;
 			return true;
 		}

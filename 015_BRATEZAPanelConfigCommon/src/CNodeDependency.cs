@@ -3,7 +3,7 @@ namespace BRATEZA.PanelConfig.Common
 	/// <summary>
 	/// The rules of one kind of node (see CBaseDependency), with the helpers they share.
 	/// </summary>
-	public class CNodeDependency : CBaseDependency
+	public partial class CNodeDependency : CBaseDependency
 	{
 		/// <summary>
 		/// Set while a node is replaced by another, so that the rules of the new node keep its place.

@@ -19,3 +19,15 @@ namespace BRATEZA.PanelConfig.CommunicationCommon
 		MSG_ACK_WAIT = 5
 	}
 }
+
+namespace BRATEZA.PanelConfig.CommunicationCommon
+{
+	/// <summary>
+	/// Reply status values the message processors compare with.
+	/// </summary>
+	public static class CMessage
+	{
+		/// <summary>The panel is still working on the request; a final reply follows</summary>
+		public const byte PROCESSING = (byte)EMessageStatus.MESSAGE_INPROCESS;
+	}
+}

@@ -2,6 +2,9 @@ namespace BRATEZA.PanelConfig.CommunicationCommon
 {
     public class CMessageType
     {
+        /// <summary>Transfer tool message that asks a panel for its configuration information</summary>
+        public const byte GETPANELINFO = 8;
+
         public byte MessageType { get; }
 
         public CMessageType(byte iMessageType)

@@ -6,7 +6,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDataObjects
 	/// The NETWORK node of one panel of the configuration: its panel node, its address in the
 	/// panel network (group, node, RSN) and its list of used (imported) SIs.
 	/// </summary>
-	public class CTreeNodeNetwork : CTreeNode
+	public partial class CTreeNodeNetwork : CTreeNode
 	{
 		public CTreeNodeNetwork(IDefaultConfigurationNode oDefaultNode) : base(oDefaultNode)
 		{

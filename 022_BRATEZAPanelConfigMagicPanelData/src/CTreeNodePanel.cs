@@ -7,7 +7,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDataObjects
 	/// The PANEL node: its network node, its logical grouping and the state of the connection
 	/// to the real panel.
 	/// </summary>
-	public class CTreeNodePanel : CTreeNode
+	public partial class CTreeNodePanel : CTreeNode
 	{
 		public CTreeNodePanel(IDefaultConfigurationNode oDefaultNode) : base(oDefaultNode)
 		{

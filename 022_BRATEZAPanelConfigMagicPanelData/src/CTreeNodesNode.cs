@@ -5,7 +5,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDataObjects
 	/// <summary>
 	/// The NODES node that holds the network nodes of the configuration.
 	/// </summary>
-	public class CTreeNodesNode : CTreeNode
+	public partial class CTreeNodesNode : CTreeNode
 	{
 		public CTreeNodesNode(IDefaultConfigurationNode oDefaultNode) : base(oDefaultNode)
 		{

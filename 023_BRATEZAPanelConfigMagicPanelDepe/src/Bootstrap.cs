@@ -1,20 +1,22 @@
+using BRATEZA.PanelConfig.Common.Domain.ConsistencyCheck;
+using BRATEZA.PanelConfig.MagicPanelDependency.ConsistencyCheck;
 using Ixdalin.ST.RPS.CrossCutting.DI;
 
 namespace BRATEZA.PanelConfig.MagicPanelDependency
 {
-    /// <summary>
-    /// Registers the services of the dependency-rule library that carry no RegisterAs attribute
-    /// (the consistency-check handlers without one). The rule classes are not in the build yet,
-    /// so there is nothing to register so far.
-    /// </summary>
-    public class Bootstrap : IContainerRegister
-    {
-        public void RegisterServices(IContainer container)
-        {
-        }
+	/// <summary>
+	/// Registers the services of the dependency-rule library that carry no RegisterAs attribute:
+	/// the consistency-check handlers of the panel's devices.
+	/// </summary>
+	public class Bootstrap : IContainerRegister
+	{
+		public void RegisterServices(IContainer container)
+		{
+			container.RegisterType<MisconfiguredDeviceLogicalAddressConsistencyCheckHandler, IConsistencyCheckHandler>();
+		}
 
-        public void AfterBuild(IContainer container)
-        {
-        }
-    }
+		public void AfterBuild(IContainer container)
+		{
+		}
+	}
 }

@@ -584,10 +584,10 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                             if (oRs232Component.IsType(CSubNodeConstants.S200_Commands.RS232_PORT_TYPE))
 							{
 								sPortNumber	= oRs232Component.GetPropertyValue(sPortNumberPropertyName);
-								if((sCurrentSlotNumber == MagicPanelConstants.zero) || (sCurrentSlotNumber == CTextSymbols.Empty))
+								if((sCurrentSlotNumber == CTextSymbols.Zero) || (sCurrentSlotNumber == CTextSymbols.Empty))
 								{
-									sCurrentSlotNumber	=	MagicPanelConstants.zero;
-									sPortNumber	=	MagicPanelConstants.zero;
+									sCurrentSlotNumber	=	CTextSymbols.Zero;
+									sPortNumber	=	CTextSymbols.Zero;
 								}
 								oAssignedFATZoneNodes.Clear();
 								oNonAssignedFATZoneNodes.Clear();
@@ -1217,7 +1217,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 			// the value is not overwritten. OnCopyOfMainNode clears the suppression again.
 			if (!oCopiedNode.IsEqualTo(m_oEnv.GetResource(CTextSymbols.txt20008), CTextSymbols.Zero, true) && (!oCopiedNode.IsEqualTo(m_oEnv.GetResource(CTextSymbols.txt20008), CTextSymbols.Empty, true)))
 			{
-				oCopiedNode.m_oDefaultNode.SupressExecution(MagicPanelConstants.AutoIncrRR20008);
+				oCopiedNode.m_oDefaultNode.SupressExecution("Auto_INCR_rr20008");
 			}
 			
 			base.OnBeforeCopy(oOriginalNode,oCopyBelow,oCopiedNode,ref iIndex);
@@ -1936,7 +1936,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                     {
                         if (iCounter == iEndsWith)
                         {
-                            sResultValue = MagicPanelConstants.zero;
+                            sResultValue = CTextSymbols.Zero;
                         }
                         else
                         {
@@ -1952,7 +1952,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 
                 // An LSN1500 needs n and n + 1 both free. With taken {1, 2, 4}, slot 3 fails
                 // because 4 is taken, and 5 is chosen.
-                if (oCurrentNode.GetNodeName() == CTextSymbols.LSN1500_MODULE && sResultValue != MagicPanelConstants.zero)
+                if (oCurrentNode.GetNodeName() == CTextSymbols.LSN1500_MODULE && sResultValue != CTextSymbols.Zero)
                 {
 
                     for (int iCounter = iStartsWith; iCounter <= iEndsWith; iCounter++)
@@ -1962,7 +1962,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                         {
                             if (iCounter == iEndsWith)
                             {
-                                sResultValue = MagicPanelConstants.zero;
+                                sResultValue = CTextSymbols.Zero;
                             }
                             else
                             {

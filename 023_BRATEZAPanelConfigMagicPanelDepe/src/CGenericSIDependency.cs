@@ -7,8 +7,20 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 	/// </summary>
 	public class CGenericSIDependency : CNodeDependency
 	{
+		private CCommonlyUsedResources m_oCommonlyUsedResources;
+
 		public CGenericSIDependency(IEnvironment Env) : base(Env)
 		{
 		}
+
+		/// <summary>
+		/// The property and node names the rules use most.
+		/// </summary>
+		public CCommonlyUsedResources CommonlyUsedResources => m_oCommonlyUsedResources ??= CCommonlyUsedResources.GetInstance(m_oEnv);
+
+		/// <summary>
+		/// The node helpers with the panel's own ones.
+		/// </summary>
+		protected new CMagicPanelSpecificHelperClass m_oHelperClass => CMagicPanelSpecificHelperClass.Instance;
 	}
 }

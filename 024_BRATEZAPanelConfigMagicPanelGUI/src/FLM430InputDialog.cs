@@ -1,5 +1,4 @@
 using Ixdalin.BT.RPS.Domain;
-using Ixdalin.BT.RPS.Domain.Contracts;
 using Ixdalin.BT.RPS.Domain.Data;
 using Ixdalin.BT.RPS.Domain.Schema;
 using Ixdalin.ST.RPS.CrossCutting;

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using Ixdalin.BT.RPS.Domain;
 using Ixdalin.BT.RPS.Domain.Data;
 using Ixdalin.BT.RPS.Domain.Schema;
-using Ixdalin.BT.RPS.Service.Notification.Model;
 using Ixdalin.ST.RPS.CrossCutting;
 using Ixdalin.ST.RPS.CrossCutting.l10n;
 using BRATEZA.PanelConfig.Common;
@@ -31,7 +30,7 @@ namespace BRATEZA.PanelConfig.MagicPanelGUI
     {
         private readonly ITranslation _translation;
         private readonly IDependencyProvider _dependencyProvider;
-        private IContainer components;
+        private System.ComponentModel.IContainer components;
         #region Members
 
         private readonly Queue<Action> _disposeQueue = new Queue<Action>();

@@ -7,8 +7,8 @@ using Ixdalin.BT.RPS.Service;
 
 using BRATEZA.UTIL;
 using BRATEZA.PanelConfig.Common;
-using BRATEZA.PanelConfig.DataObjects;
-using BRATEZA.PanelConfig.DependencyWrapper;
+using BRATEZA.PanelConfig.MagicPanelDataObjects;
+using BRATEZA.PanelConfig.MagicPanelDependency;
 
 namespace BRATEZA.PanelConfig.MagicPanelMPP
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using BRATEZA.PanelConfig.Common;
-using ICallBack=BRATEZA.PanelConfig.Common.ICallBack;
+using ICallBack=BRATEZA.ICallBack;
 namespace BRATEZA.PanelConfig.MagicPanelToolbar
 {
 	public class CHistory : CToolBarButtonOperation

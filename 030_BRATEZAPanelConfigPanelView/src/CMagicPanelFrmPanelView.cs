@@ -1,22 +1,45 @@
+using System;
 using System.Collections;
 using System.Globalization;
+using System.IO;
 using System.Windows.Forms;
 using BRATEZA.DataStorage;
 using BRATEZA.PanelConfig.Common;
+using BRATEZA.PanelConfig.MagicPanelDataObjects;
+using BRATEZA.PanelConfig.MagicPanelDependency;
+using Ixdalin.ST.RPS.CrossCutting.DI;
+using Ixdalin.ST.RPS.CrossCutting.l10n;
+using RAMV.GlobalSettings;
 
 namespace BRATEZA.PanelConfig.PanelView
 {
     /// <summary>
-    /// The configuration editor's main window, as far as its callers need it: created with the
-    /// language (LCID text of the ini's LangId) and the panel type of the configuration, then set up
-    /// through bModify(Init, {AccountInformation, CallbackRamVMain, AboutBox}) and bModify(InitOver).
-    /// The editor's node tree, node controls and menus are not part of this window yet.
+    /// The configuration editor's main window: created with the language (LCID text of the ini's
+    /// LangId) and the panel type of the configuration, then set up through
+    /// bModify(Init, {AccountInformation, CallbackRamVMain, AboutBox}) and bModify(InitOver).
+    /// Init makes the environment of the configuration (paths, node definitions, the panel's node
+    /// creator, the node control); InitOver reads the configuration file
+    /// (&lt;database folder&gt;\&lt;name&gt;\&lt;data file&gt;) into it and shows its tree. The menus
+    /// and the tool bar hand their button tags to the node control's tool-bar operations.
     /// </summary>
     public class CMagicPanelFrmPanelView : CGenericFrmPanelView
     {
+        /// <summary>
+        /// The node definitions of the panel configuration, in the folder of the default files.
+        /// </summary>
+        public const string NodeDefinitionsFileName = "NodeDefinitions.xml";
+
         private readonly int m_iPanelType;
         private CAccountData m_oAccountData;
         private ICallBack m_oCallBack;
+        private CEnvironmentClass m_oEnv;
+        private CGenericNodeControl m_oNodeControl;
+
+        private readonly ToolStrip m_oToolStrip = new ToolStrip();
+        private readonly SplitContainer m_oSplitContainer = new SplitContainer { Dock = DockStyle.Fill, SplitterDistance = 300 };
+        private readonly ListView m_oElementsListView = new ListView { Dock = DockStyle.Fill, View = View.List };
+        private readonly StatusStrip m_oStatusStrip = new StatusStrip();
+        private readonly ToolStripStatusLabel m_oStatusLabel = new ToolStripStatusLabel();
 
         public CMagicPanelFrmPanelView(string sLanguageId, int iPanelType, object oOwner)
         {
@@ -27,9 +50,41 @@ namespace BRATEZA.PanelConfig.PanelView
             }
 
             m_oMainTreeView.Dock = DockStyle.Fill;
-            Controls.Add(m_oMainTreeView);
+            m_oMainTreeView.HideSelection = false;
+            m_oMainTreeView.AfterSelect += (oSender, oArgs) => RefreshListView();
+            m_oSplitContainer.Panel1.Controls.Add(m_oMainTreeView);
+            m_oSplitContainer.Panel2.Controls.Add(m_oElementsListView);
+
+            AddButton("Save", MagicPanelSpecificButtonTags.Save);
+            AddButton("Find", MagicPanelSpecificButtonTags.FindNode);
+            AddButton("Compare", MagicPanelSpecificButtonTags.Compare);
+            AddButton("Consistency check", MagicPanelSpecificButtonTags.ConsistencyCheck);
+            AddButton("Reports", MagicPanelSpecificButtonTags.Report);
+            AddButton("Connect", MagicPanelSpecificButtonTags.Connect);
+            AddButton("Disconnect", MagicPanelSpecificButtonTags.Disconnect);
+            AddButton("Help", MagicPanelSpecificButtonTags.Help);
+            AddButton("Exit", MagicPanelSpecificButtonTags.Exit);
+            m_oStatusStrip.Items.Add(m_oStatusLabel);
+
+            Controls.Add(m_oSplitContainer);
+            Controls.Add(m_oToolStrip);
+            Controls.Add(m_oStatusStrip);
+            Menu = new MainMenu(new[]
+            {
+                new MenuItem("&File", new[] { MenuEntry("&Save", MagicPanelSpecificButtonTags.Save), MenuEntry("E&xit", MagicPanelSpecificButtonTags.Exit) }),
+                new MenuItem("&Edit", new[] { MenuEntry("&Find...", MagicPanelSpecificButtonTags.FindNode) }),
+                new MenuItem("&Tools", new[]
+                {
+                    MenuEntry("&Consistency check", MagicPanelSpecificButtonTags.ConsistencyCheck),
+                    MenuEntry("C&ompare...", MagicPanelSpecificButtonTags.Compare),
+                    MenuEntry("&History", MagicPanelSpecificButtonTags.ViewHistory),
+                    MenuEntry("&Reports...", MagicPanelSpecificButtonTags.Report)
+                }),
+                new MenuItem("&Help", new[] { MenuEntry("&Help", MagicPanelSpecificButtonTags.Help) })
+            });
             StartPosition = FormStartPosition.CenterScreen;
             WindowState = FormWindowState.Maximized;
+            FormClosed += (oSender, oArgs) => m_oNodeControl?.Dispose();
         }
 
         public int PanelType
@@ -48,9 +103,23 @@ namespace BRATEZA.PanelConfig.PanelView
         }
 
         /// <summary>
+        /// The environment of the configuration that is open (made by Init).
+        /// </summary>
+        public IEnvironment Environment
+        {
+            get { return m_oEnv; }
+        }
+
+        public ToolStrip ToolBar
+        {
+            get { return m_oToolStrip; }
+        }
+
+        /// <summary>
         /// Init takes the configuration (AccountInformation, required), the main program's callback
-        /// and the About menu entry; InitOver ends the setup. Returns false for a missing configuration
-        /// or an unknown modifier.
+        /// and the About menu entry, and makes the environment; InitOver reads the configuration
+        /// and shows its tree. Returns false for a missing configuration, a configuration that
+        /// can't be read or an unknown modifier.
         /// </summary>
         public bool bModify(string sModifier, SortedList oArguments)
         {
@@ -65,21 +134,131 @@ namespace BRATEZA.PanelConfig.PanelView
                 m_oCallBack = oArguments[InterfaceModifiers.CallbackRamVMain] as ICallBack;
                 if (oArguments[InterfaceModifiers.AboutBox] is MenuItem oAboutBox)
                 {
-                    Menu = new MainMenu(new[] { new MenuItem("?", new[] { oAboutBox }) });
+                    Menu.MenuItems[Menu.MenuItems.Count - 1].MenuItems.Add(oAboutBox);
                 }
 
+                CreateEnvironment();
                 return true;
             }
 
             if (sModifier == InterfaceModifiers.InitOver)
             {
-                Text = m_oAccountData.Name;
-                m_oMainTreeView.Nodes.Clear();
-                m_oMainTreeView.Nodes.Add(m_oAccountData.Name);
-                return true;
+                if (m_oEnv == null)
+                {
+                    return false;
+                }
+
+                Text = m_oEnv.m_sGeneralCaption;
+                string sFile = m_oEnv.m_sConfigurationXMLFileName;
+                return m_oNodeControl.InitTreeView(sFile, File.Exists(sFile));
             }
 
             return false;
+        }
+
+        /// <summary>
+        /// The environment of the configuration: its files and folders, the logged operator's
+        /// security level, the node definitions with the panel's node creator, and the objects
+        /// the parts look up (the account, the callback, this window, its tree and the node control).
+        /// </summary>
+        private void CreateEnvironment()
+        {
+            m_oEnv = new CEnvironmentClass(ServiceLocator.GetService<ITranslation>());
+            m_oEnv.AttachObject(InterfaceModifiers.AccountInformation, m_oAccountData);
+            m_oEnv.AttachObject(InterfaceModifiers.CallbackRamVMain, m_oCallBack);
+            m_oEnv.AttachObject(CEnvironmentClassKeys.PanelViewKey, this);
+            m_oEnv.AttachObject(CEnvironmentClassKeys.TreeViewKey, m_oMainTreeView);
+
+            string sDataFile = string.IsNullOrEmpty(m_oAccountData.PifDataFile) ? m_oAccountData.Name + ".xml" : m_oAccountData.PifDataFile;
+            m_oEnv.m_sGeneralCaption = m_oAccountData.Name;
+            m_oEnv.m_sAccountName = sDataFile;
+            m_oEnv.m_sInstallationPath = CGlobalSettings.GetFolderValue(FolderType.Application);
+            m_oEnv.m_sResourceManagerPath = CGlobalSettings.GetResourcesFolder();
+            m_oEnv.m_sDefaultXMLFile = Path.Combine(CGlobalSettings.GetResourcesFolder(), "PanelConfig") + Path.DirectorySeparatorChar;
+            m_oEnv.m_sDatabaseDirectory = CGlobalSettings.GetDataBaseFolder();
+            m_oEnv.m_sXMLSaveDirectory = Path.Combine(CGlobalSettings.GetDataBaseFolder(), m_oAccountData.Name);
+            m_oEnv.m_sConfigurationXMLFileName = Path.Combine(m_oEnv.m_sXMLSaveDirectory, sDataFile);
+            m_oEnv.OperatorSecurityLevel = CGlobalSettings.GetMaxSecurityLevel();
+            Directory.CreateDirectory(m_oEnv.m_sXMLSaveDirectory);
+
+            m_oEnv.NodeCreator = new CMagicPanelNodeCreator(m_oEnv);
+            string sDefinitions = m_oEnv.m_sDefaultXMLFile + NodeDefinitionsFileName;
+            if (File.Exists(sDefinitions))
+            {
+                m_oEnv.LoadDefaultNodes(sDefinitions);
+            }
+
+            m_oNodeControl = CreateNodeControl(m_oEnv);
+        }
+
+        /// <summary>
+        /// The node control of the tree (it attaches itself and its objects to the environment).
+        /// </summary>
+        protected virtual CGenericNodeControl CreateNodeControl(IEnvironment oEnv)
+        {
+            return new CGenericNodeControl(oEnv);
+        }
+
+        /// <summary>
+        /// A button or menu entry of the editor: Save goes to the node control (which checks the
+        /// consistency first), the others to its tool-bar operations with the menu and the tool
+        /// bar; Exit closes the window afterwards.
+        /// </summary>
+        public bool ProcessButton(string sTag)
+        {
+            if (m_oNodeControl == null)
+            {
+                return false;
+            }
+
+            bool bResult;
+            if (sTag == MagicPanelSpecificButtonTags.Save)
+            {
+                bResult = m_oNodeControl.ProcessPanelViewButtonPress(ButtonTags.Save);
+            }
+            else
+            {
+                var oManager = (CToolBarOperationsManager)m_oEnv.GetObject(CEnvironmentClassKeys.OperationsManagerKey);
+                bResult = oManager.ProcessButton(sTag, new SortedList { { CKeys.MainMenu, Menu }, { CKeys.ToolBar, m_oToolStrip } });
+            }
+
+            m_oStatusLabel.Text = m_oEnv.m_bConfigFileChanged ? "*" : string.Empty;
+            if (sTag == MagicPanelSpecificButtonTags.Exit)
+            {
+                Close();
+            }
+
+            return bResult;
+        }
+
+        /// <summary>
+        /// Lists the elements that can be added below the node selected in the tree.
+        /// </summary>
+        public override void RefreshListView()
+        {
+            m_oElementsListView.BeginUpdate();
+            m_oElementsListView.Items.Clear();
+            if (m_oMainTreeView.SelectedNode?.Tag is IConfigurationNode oNode && oNode.m_oDefaultNode != null)
+            {
+                foreach (IDefaultConfigurationNode oChild in oNode.m_oDefaultNode.PossibleChildren)
+                {
+                    m_oElementsListView.Items.Add(new ListViewItem(oChild.m_sDefaultDisplayName ?? oChild.m_sNodeName) { Tag = oChild });
+                }
+            }
+
+            m_oElementsListView.EndUpdate();
+        }
+
+        private void AddButton(string sText, string sTag)
+        {
+            var oButton = new ToolStripButton(sText) { Tag = sTag, DisplayStyle = ToolStripItemDisplayStyle.Text };
+            oButton.Click += (oSender, oArgs) => ProcessButton(sTag);
+            m_oToolStrip.Items.Add(oButton);
+        }
+
+        private MenuItem MenuEntry(string sText, string sTag)
+        {
+            return new MenuItem(sText, (oSender, oArgs) => ProcessButton(sTag)) { Tag = sTag };
         }
     }
 }

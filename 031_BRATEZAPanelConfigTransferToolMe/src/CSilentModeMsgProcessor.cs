@@ -141,10 +141,11 @@ namespace BRATEZA.PanelConfig.TransferToolMessages
 			}
 
 			ErrorMessages.Add(sErrorText);
-			// The collected text is reported as an unsuccessful completion; with no success
-			// delegate to take it, the list is emptied and trimmed so texts do not build up.
+			// The collected text is reported as an unsuccessful completion (status and node in
+			// question); with no success delegate to take it, the list is emptied and trimmed so
+			// texts do not build up.
 			if (OnSuccessDelegate != null)
-				OnSuccessDelegate(this, MessageProcessorCompletionStatus.UNSUCESSFULL_WITH_ERRORS, m_oNodeInQuestion, null);
+				OnSuccessDelegate(this, new object[] { MessageProcessorCompletionStatus.UNSUCESSFULL_WITH_ERRORS, m_oNodeInQuestion });
 			else
 			{
 				ErrorMessages.Clear();

@@ -14,9 +14,13 @@ namespace BRATEZA.PanelConfig.TransferToolMessages
 	/// </summary>
 	public class CTransferToolMessageProcessor : CMessageProcessor
 	{
+		/// <summary>Look-ups over the panels and network nodes of the configuration</summary>
+		protected CNetworkChecks m_oNetworkChecks;
+
 		public CTransferToolMessageProcessor(CConnectionTypeProcessor oConnectionTypeProcessor, CMessageType oMessageType, IEnvironment oEnv)
 			: base(oConnectionTypeProcessor, oMessageType, oEnv)
 		{
+			m_oNetworkChecks = new CNetworkChecks(oEnv);
 		}
 
 		/// <summary>
@@ -50,7 +54,7 @@ namespace BRATEZA.PanelConfig.TransferToolMessages
 		protected CTreeNodePanel GetPanel(byte iPanel, byte iNetwork)
 		{
 			List<IConfigurationNode> oPanels = new List<IConfigurationNode>();
-			new CNetworkChecks(m_oEnv).GetAllPanelNodes(oPanels, m_oEnv.m_oSubNodes[0]);
+			m_oNetworkChecks.GetAllPanelNodes(oPanels, m_oEnv.m_oSubNodes[0]);
 			foreach (IConfigurationNode oNode in oPanels)
 			{
 				CTreeNodePanel oPanel = oNode as CTreeNodePanel;

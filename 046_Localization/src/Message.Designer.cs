@@ -420,6 +420,33 @@ namespace Localization {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to According to EN54-2 the maximum allowed delay time for type A dependency is {X} seconds..
+        /// </summary>
+        public static string AccordingToEN542TheMaximumAllowedDelayTimeForTypeADependencyIsXSeconds {
+            get {
+                return ResourceManager.GetString("AccordingToEN542TheMaximumAllowedDelayTimeForTypeADependencyIsXSeconds", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The {X} needs a longer stabilization time when used with extended line monitoring..
+        /// </summary>
+        public static string TheXNeedsALongerStabilizationTimeWhenUsedWithExtendedLineMonitoring {
+            get {
+                return ResourceManager.GetString("TheXNeedsALongerStabilizationTimeWhenUsedWithExtendedLineMonitoring", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The intermediate alarm storage must not exceed {X} seconds..
+        /// </summary>
+        public static string TheIntermediateAlarmStorageMustNotExceedXSeconds {
+            get {
+                return ResourceManager.GetString("TheIntermediateAlarmStorageMustNotExceedXSeconds", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Configurations with a country set to Austria, must to comply to TRVB114 Ssection 12.2.1.5..
         /// </summary>
         public static string ConfigurationWithCountrySetToAustriaMustToComplyToTRVB114Ssection12_2_1_5 {

@@ -51,5 +51,32 @@ namespace Common.Tests
             item.Fix(item.Node);
             Assert.Equal(new[] { "Used" }, panel.m_oSubNodes.Select(block => block.GetPropertyValue("label")));
         }
+
+        [Fact]
+        public void A_long_intermediate_alarm_storage_on_a_monitored_line_is_warned_about()
+        {
+            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "consistency-" + System.Guid.NewGuid().ToString("N"))).FullName;
+            File.WriteAllText(Path.Combine(folder, "definitions.xml"),
+                "<NodeDefinitions><PANEL><DEFAULT_PROPERTIES SubNodesPossible='LSNI_CONV4' /></PANEL>" +
+                "<LSNI_CONV4><DEFAULT_PROPERTIES SubNodesPossible='GLTZONE_LSNI_CONV4' /></LSNI_CONV4>" +
+                "<GLTZONE_LSNI_CONV4><DEFAULT_PROPERTIES /><PropertyNames><av /><avDelay /></PropertyNames></GLTZONE_LSNI_CONV4></NodeDefinitions>");
+            var environment = new CEnvironmentClass(null) { GetCurrentAccountVersion = AccountVersion.Version4Iteration3 };
+            environment.LoadDefaultNodes(Path.Combine(folder, "definitions.xml"));
+            ((EnvironmentProvider)CommonContainer.Resolve<IEnvironmentProvider>()).SetCurrentEnvironment(environment);
+            var panel = environment.NodeCreator.CreateNode("PANEL");
+            var converter = environment.NodeCreator.CreateNode("LSNI_CONV4");
+            var zone = environment.NodeCreator.CreateNode("GLTZONE_LSNI_CONV4");
+            panel.AddNode(converter);
+            converter.AddNode(zone);
+            converter.AssignedLine = panel;
+            zone.SetPropertyValue("av", "ST_YES");
+            zone.SetPropertyValue("avDelay", "20");
+
+            var item = Assert.Single(CommonContainer.Resolve<ConsistencyCheckRunner>().Run(panel));
+
+            Assert.Equal((ConsistencyCheckOutputItem.ItemLevel.Warning, zone), (item.Level, item.Node));
+            zone.SetPropertyValue("avDelay", "10");
+            Assert.Empty(CommonContainer.Resolve<ConsistencyCheckRunner>().Run(panel));
+        }
     }
 }

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using BRATEZA.PanelConfig.Common;
+using BRATEZA.PanelConfig.Common.Domain.ConsistencyCheck;
+using BRATEZA.PanelConfig.Common.Domain.Dependency;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;
 using BRATEZA.PanelConfig.MagicPanelDependency;
 using Ixdalin.BT.RPS.Domain.Data;
@@ -29,6 +31,10 @@ namespace Dependency.Tests
             "<FLM430I4R2><DEFAULT_PROPERTIES DisplayName='FLM-430' ParentNode='PANEL' /></FLM430I4R2>" +
             "<RelayOutput><DEFAULT_PROPERTIES DisplayName='Relay' ParentNode='FLM430I4R2' />" +
             "<PropertyNames><siType default='MP_SI_RELAY' /><feedbackDelay default='0' /></PropertyNames></RelayOutput>" +
+            "<NAC_GROUP_MODULE><DEFAULT_PROPERTIES DisplayName='NAC group' ParentNode='PANEL' />" +
+            "<PropertyNames><siType default='MP_SI_NAC' /><siNumber default='5' /><subNumber default='0' /></PropertyNames></NAC_GROUP_MODULE>" +
+            "<FULLEON_BASE_U><DEFAULT_PROPERTIES DisplayName='Sounder' ParentNode='LINE' />" +
+            "<PropertyNames><siType default='MP_SI_NAC' /><siNumber default='5' /></PropertyNames></FULLEON_BASE_U>" +
             "</NodeDefinitions>";
 
         private const string Configuration =
@@ -36,6 +42,7 @@ namespace Dependency.Tests
             "<LSN1500_MODULE><LINE><LINE_SUPERVISION /></LINE></LSN1500_MODULE>" +
             "<CONV_MODULE><LINE><LINE_SUPERVISION /></LINE></CONV_MODULE>" +
             "<FLM430I4R2><RelayOutput /><RelayOutput /><RelayOutput /></FLM430I4R2>" +
+            "<NAC_GROUP_MODULE />" +
             "" +
             "</PANEL></CONFIG_NETWORK></CONFIGURATION>";
 
@@ -80,6 +87,24 @@ namespace Dependency.Tests
             calculator.CalculateValues(supervision, supervision, 3, 2);
 
             Assert.Equal((resistance, minimumVoltage, 2f, 37.5f), (calculator.R, calculator.V, calculator.P, calculator.CreepIMax));
+        }
+
+        [Theory]
+        [InlineData(false, 1)]
+        [InlineData(true, 0)]
+        public void A_nac_group_with_a_logical_address_but_no_fulleon_sounder_is_reported_as_misconfigured(bool withSounder, int findings)
+        {
+            var (environment, network) = Open();
+            ((EnvironmentProvider)Container.Value.Resolve<IEnvironmentProvider>()).SetCurrentEnvironment(environment);
+            if (withSounder)
+            {
+                var line = network.PanelNode.GetNode("LSN1500_MODULE").GetNode("LINE");
+                Assert.True(line.AddNode(environment.NodeCreator.CreateNode("FULLEON_BASE_U"), 0));
+            }
+
+            var items = Container.Value.Resolve<ConsistencyCheckRunner>().Run(network);
+
+            Assert.Equal(findings, items.Count(item => item.Node.GetNodeName() == "NAC_GROUP_MODULE"));
         }
 
         [Fact]

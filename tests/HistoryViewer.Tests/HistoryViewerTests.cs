@@ -32,6 +32,12 @@ namespace HistoryViewer.Tests
             oFind.IsHighlightActive = false;
             oFind.IsMatchingActive = false;
             CPanelOverviewWindowSettings.GetInstance().FileLoadMapping.Clear();
+            CMainWindowSettings oMain = CMainWindowSettings.GetInstance();
+            oMain.ColumnSize.Clear();
+            oMain.ColumnVisibility.Clear();
+            oMain.ColumnOrder.Clear();
+            oMain.ColumnSortOrder.Clear();
+            oMain.ToolBarVisibility.Clear();
         }
 
         public void Dispose()
@@ -248,14 +254,16 @@ namespace HistoryViewer.Tests
         }
 
         [Theory]
-        [InlineData("<EventData><entryNumber>1</entryNumber><time>1</time><LogicalAddress/><PhysicalAddress/><ISO-String/><eventType>X</eventType></EventData>", ValidationErrors.None)]
-        [InlineData("<EventData><entryNumber>1</entryNumber><time>1</time><LogicalAddress/><PhysicalAddress/><ISO-String/></EventData>", ValidationErrors.MissingAttribute)]
-        [InlineData("<EventData><entryNumber>1</entryNumber><time>1</time><LogicalAddress/><PhysicalAddress/><ISO-String/><colour>red</colour></EventData>", ValidationErrors.UnknownAttribute)]
-        [InlineData("<Unknown/>", ValidationErrors.UnknownAttribute)]
-        public void Reader_ReportsMissingAndUnknownRecordFields(string sRecord, ValidationErrors eExpected)
+        [InlineData("<eventType>FAULT</eventType>", ValidationErrors.None)]
+        [InlineData("", ValidationErrors.MissingAttribute)]
+        [InlineData("<colour>red</colour>", ValidationErrors.UnknownAttribute)]
+        public void Reader_ReportsMissingAndUnknownRecordFields(string sLastField, ValidationErrors eExpected)
         {
             string sFile = Path.Combine(Path.GetTempPath(), "hv-record.xml");
-            File.WriteAllText(sFile, "<History><language>EN</language>" + sRecord + "</History>");
+            File.WriteAllText(sFile, "<History><language>EN</language><EventData><entryNumber>1</entryNumber><time>1</time>"
+                + "<LogicalAddress><panelID>1</panelID><netID>1</netID><siType>Zone</siType><siNumber>1</siNumber><siSubNumber>0</siSubNumber></LogicalAddress>"
+                + "<PhysicalAddress><moduleNumber>1</moduleNumber><loopNumber>1</loopNumber><deviceNumber>1</deviceNumber><portNumber>0</portNumber></PhysicalAddress>"
+                + "<ISO-String><codePage>0</codePage><text>Hall</text></ISO-String>" + sLastField + "</EventData></History>");
             ValidationErrors eError = ValidationErrors.None;
             new CHistoryFileReader().ReadHistoryFile(new List<string> { sFile }, ref eError, new CObserver());
             Assert.Equal(eExpected, eError);

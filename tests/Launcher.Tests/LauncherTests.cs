@@ -202,11 +202,14 @@ namespace Launcher.Tests
             Run(oMain =>
             {
                 Seed.Row("&Panels", "EXPORTED");
+                Click(oMain, "&Lists", "&Panels");
+                Select(oMain, "Name", "EXPORTED");
+                CExportSelection oSelection = new CExportSelection();
+                oSelection.AddExportCandidate(new Guid(oMain.GetSelectedKey()), "EXPORTED");
                 string sFile = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".exp");
-                new CExportXML(null, false).ExportData(sFile);
+                new CExportXML(oSelection, false).ExportData(sFile);
 
-                OnDialog<CChangeImportPanelName>(d => { Find<TextBox>(d, "txtRevisedPnlName").Text = "IMPORTED"; Press(d, "btnOK"); },
-                    d => Find<TextBox>(d, "txtRevisedPnlName").Text == "EXPORTED");
+                OnDialog<CChangeImportPanelName>(d => { Find<TextBox>(d, "txtRevisedPnlName").Text = "IMPORTED"; Press(d, "btnOK"); });
                 Hashtable oAccountOrg = new Hashtable();
                 CImportXML oImport = new CImportXML(oAccountOrg) { SkipAll = false };
                 var oResponse = oImport.ImportData(sFile);

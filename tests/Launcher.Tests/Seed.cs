@@ -37,7 +37,7 @@ namespace Launcher.Tests
         public static void History(string sDetails, DateTime dtEvent)
         {
             // The shipped database holds no history event groups yet: one test event.
-            CDatabaseManager.GetInstance().ExecuteNonQuery("INSERT OR IGNORE INTO tblHistoryGroupEvents (EventID, GroupID, EventName) VALUES (1, 1, 'Test event')");
+            CDatabaseManager.GetInstance().ExecuteNonQuery("INSERT OR IGNORE INTO tblHistoryGroupEvents (EventID, GroupID) VALUES (1, 1)");
             CHistoryData oHistory = CHistoryData.Create();
             oHistory.HistoryID = Guid.NewGuid().ToString("B");
             oHistory.EventID = "1";

@@ -24,7 +24,7 @@ namespace Ixdalin.BT.RPS.Domain.Extension
 
         public static bool IsGreaterThanOrEqualTo(this AccountVersion source, Version other) => source.VersionNumber.IsGreaterThanOrEqualTo(other);
 
-        public static bool IsEqualTo(this AccountVersion source, AccountVersion other) => source.VersionNumber.IsEqualTo(other.VersionNumber);
+        public static bool IsEqualTo(this AccountVersion source, AccountVersion other) => other != null && source.VersionNumber.IsEqualTo(other.VersionNumber);
 
         public static bool IsEqualTo(this AccountVersion source, Version other) => source.VersionNumber.IsEqualTo(other);
     }

@@ -63,7 +63,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency.ConsistencyCheck
                 yield break;
             }
 
-            SecurityItemType siType = new SecurityItemType(node.GetPropertyRaw(DevicePropertyName.SiType));
+            SecurityItemType siType = new SecurityItemType(node.GetPropertyRaw(DevicePropertyName.SiType), false);
             string usageType = node.GetPropertyRaw(DevicePropertyName.UsageType);
             int siNumber = node.GetPropertyValueAsInteger(DevicePropertyName.SiNumber, -1);
             int subNumber = node.GetPropertyValueAsInteger(DevicePropertyName.SubNumber, -1);

@@ -21,7 +21,7 @@ namespace BRATEZA.PanelConfig.Common.Domain.Compliant
     {
         private readonly IEnvironmentProvider _environmentProvider;
 
-        public string Note => Message.ConfigurationWithCountrySetToAustriaMustToComplyToTRVB114Ssection12_2_1_5;
+        public string Note => Localization.Message.ConfigurationWithCountrySetToAustriaMustToComplyToTRVB114Ssection12_2_1_5;
 
         public AustriaCertificationCompliant(IEnvironmentProvider environmentProvider)
         {

@@ -1,0 +1,84 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using BRATEZA.DataStorage;
+using BRATEZA.PanelConfig.Common;
+using BRATEZA.PanelConfig.MagicPanelDependency;
+using BRATEZA.PanelConfig.MagicPanelToolbar;
+using BRATEZA.PanelConfig.PanelView;
+using Ixdalin.ST.RPS.CrossCutting.DI;
+using Ixdalin.ST.RPS.CrossCutting.FeatureFlag;
+using RAMV.GlobalSettings;
+using Xunit;
+
+namespace PanelView.Tests
+{
+    /// <summary>
+    /// The configuration editor as the main window opens it (Init with the account, InitOver),
+    /// over a configuration file in the account's folder of the database folder.
+    /// </summary>
+    public class PanelViewTests
+    {
+        private const string Configuration =
+            "<CONFIGURATION><NETWORK><netGroup>2</netGroup><PANEL><label>Hall</label>" +
+            "<Logical_Grouping><COUNTER_ADMIN><COUNTER><siNumber>5</siNumber></COUNTER></COUNTER_ADMIN></Logical_Grouping>" +
+            "<LSN1500_MODULE><slotNumber>3</slotNumber></LSN1500_MODULE>" +
+            "</PANEL></NETWORK></CONFIGURATION>";
+
+        private static readonly Lazy<IContainer> Container = new Lazy<IContainer>(() =>
+        {
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "panelview-tests-" + Guid.NewGuid().ToString("N"))).FullName);
+            return ContainerBridge.Initialize(new IContainerRegister[]
+            {
+                new FeatureFlagContainerRegister(),
+                new BRATEZA.PanelConfig.Common.Bootstrap(),
+                new Ixdalin.BT.RPS.Service.Bootstrap(),
+                new BRATEZA.PanelConfig.MagicPanelDependency.Bootstrap()
+            });
+        });
+
+        private static CMagicPanelFrmPanelView Open(string name)
+        {
+            _ = Container.Value;
+            var account = CAccountData.Create();
+            account.Name = name;
+            account.PifDataFile = name + ".xml";
+            var folder = Directory.CreateDirectory(Path.Combine(CGlobalSettings.GetDataBaseFolder(), name)).FullName;
+            File.WriteAllText(Path.Combine(folder, name + ".xml"), Configuration);
+
+            var view = new CMagicPanelFrmPanelView("1033", 1, null);
+            Assert.True(view.bModify(InterfaceModifiers.Init, new SortedList { { InterfaceModifiers.AccountInformation, account }, { InterfaceModifiers.CallbackRamVMain, null }, { InterfaceModifiers.AboutBox, new MenuItem("About") } }));
+            Assert.True(view.bModify(InterfaceModifiers.InitOver, null));
+            return view;
+        }
+
+        [Fact]
+        public void The_editor_opens_the_configuration_of_the_account_and_shows_its_tree()
+        {
+            using (var view = Open("Site"))
+            {
+                var tree = (TreeView)view.PanelTreeView;
+                var panel = tree.Nodes.Cast<TreeNode>().Single().Nodes.Cast<TreeNode>().Single();
+
+                Assert.Equal(("Site", "Network", "Panel"), (view.Text, tree.Nodes[0].Text, panel.Text));
+                Assert.Equal(new[] { "Logical grouping", "LSN module" }, panel.Nodes.Cast<TreeNode>().Select(node => node.Text));
+            }
+        }
+
+        [Fact]
+        public void The_save_command_writes_a_changed_value_to_the_configuration_file()
+        {
+            using (var view = Open("Plant"))
+            {
+                var module = view.Environment.m_oSubNodes[0].GetNode("PANEL").GetNode("LSN1500_MODULE");
+                module.SetPropertyValue("slotNumber", "7");
+
+                Assert.True(new CSaveConfig(view.Environment).ProcessButton(MagicPanelSpecificButtonTags.Save, new SortedList()));
+
+                Assert.Contains("<slotNumber>7</slotNumber>", File.ReadAllText(view.Environment.m_sConfigurationXMLFileName));
+            }
+        }
+    }
+}
