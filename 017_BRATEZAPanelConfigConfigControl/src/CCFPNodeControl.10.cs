@@ -12,13 +12,8 @@ using BRATEZA.PanelConfig.MagicPanelConstants;
 
 namespace BRATEZA.PanelConfig.ConfigControl
 {
-    public class CCFPNodeControl : CNodeControl
+    public partial class CCFPNodeControl : CNodeControl
     {
-        // Global variables
-        private CComAdrRelated m_oComAdrRelated;
-        private CNetworkChecks m_oNetworkCheck;
-        private CMagicPanelSpecificHelperClass m_oHelper;
-        private CCommonlyUsedResources m_oCommonlyUsedResources;
         /// <summary>
         /// Get list of exports and imports
         /// </summary>

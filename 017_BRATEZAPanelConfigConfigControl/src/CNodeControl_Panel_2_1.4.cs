@@ -20,7 +20,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
 	/// <summary>
 	/// Summary description for CNodeControl_Panel_2_1.
 	/// </summary>
-	public class CNodeControl_Panel_2_1 : CNodeControl
+	public partial class CNodeControl_Panel_2_1 : CNodeControl
 	{
 		private BRATEZA.PanelConfig.MagicPanelDependency.CComAdrRelated m_oComAdrRelated = null;
 

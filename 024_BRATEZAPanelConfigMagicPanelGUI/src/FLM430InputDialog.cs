@@ -10,6 +10,7 @@ using BRATEZA.PanelConfig.Common.Domain.Device;
 using BRATEZA.PanelConfig.Common.Extension;
 using BRATEZA.PanelConfig.Common.UI.Dialog;
 using BRATEZA.PanelConfig.Common.UI.Dialog.Control;
+using IntegerTextBox = BRATEZA.PanelConfig.Common.UI.Dialog.Control.IntegerTextBox;
 
 
 using System;

@@ -21,6 +21,7 @@ using BRATEZA.PanelConfig.Common.Extension;
 using BRATEZA.PanelConfig.Common.UI;
 using BRATEZA.PanelConfig.Common.UI.Dialog;
 using BRATEZA.PanelConfig.Common.UI.Dialog.Control;
+using IntegerTextBox = BRATEZA.PanelConfig.Common.UI.Dialog.Control.IntegerTextBox;
 using BRATEZA.PanelConfig.MagicPanelDependency;
 using Ixdalin.ST.RPS.CrossCutting.DI;
 

@@ -6,6 +6,7 @@ using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.Common.UI;
 using BRATEZA.PanelConfig.Common.UI.Dialog;
 using BRATEZA.PanelConfig.Common.UI.Dialog.Control;
+using IntegerTextBox = BRATEZA.PanelConfig.Common.UI.Dialog.Control.IntegerTextBox;
 using BRATEZA.PanelConfig.Common.Extension;
 using System;
 using System.Drawing;

@@ -1,58 +1,22 @@
 using System;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.CommunicationCommon;
+using BRATEZA.PanelConfig.MagicPanelCommunication;
 using BRATEZA.PanelConfig.TransformerToolMessages;
 using Xunit;
 
 namespace Communication.Tests
 {
     /// <summary>
-    /// 032: the transformer tool exchange. The connection starts the tool program (the stand-in
-    /// stubs/TransformerTool) with its flags and port, connects on 127.0.0.1, sends the init
-    /// message, then a to-binary request for a configuration file, and reads the tool's replies.
+    /// 032 through 020's handler: the transformer tool exchange as the transformer tool dialog (029)
+    /// runs it. The handler starts the tool program (the stand-in stubs/TransformerTool) with its
+    /// flags and a free port, connects on this machine, sends the init message, then a to-binary
+    /// request for a configuration file and the shut-down, and reads the tool's replies.
     /// </summary>
     public class TransformerToolTests
     {
-        private const string Tool = "TRANSFORMERTOOL";
-
-        /// <summary>
-        /// The link as the transformer tool dialog sets it up (020's CMagicPanelTransformerToolCommHandler
-        /// is missing): tool connection and message processors under one type name.
-        /// </summary>
-        private class TransformerLink : CCommunicationHandler
-        {
-            private readonly string _folder;
-            private readonly int _port;
-
-            public TransformerLink(IEnvironment env, string folder, int port) : base(env, 1000, "TransformerToolManager")
-            {
-                _folder = folder;
-                _port = port;
-            }
-
-            public override void CreateAllObjects()
-            {
-                var connection = new CTransformerToolPhysicalConnection(this, Tool, m_oEnv)
-                {
-                    TransformerTool = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TransformerTool.exe"),
-                    ExeFlags = "-t -s- -x -w" + _folder,
-                };
-                var processor = new CConnectionTypeProcessorTransformerTool(this, Tool, m_oEnv) { TempPath = _folder };
-                m_oPhysicalConnection.Add(Tool, connection);
-                m_oConnentionTypeProcessors.Add(Tool, processor);
-            }
-
-            public override void StartCommunication()
-            {
-                GetPhysicalConnection(Tool).InitPhysicalConnection(_port, IPAddress.Loopback);
-                StartTimer();
-            }
-        }
-
         [Fact]
         public void InitThenToBinary()
         {
@@ -67,9 +31,14 @@ namespace Communication.Tests
                 m_sDefaultXMLFileVersionNumber = "2.1",
             };
             env.AttachObject(CEnvironmentClassKeys.PanelViewKey, new CGenericFrmPanelView());
-            var link = new TransformerLink(env, folder, FreePort());
+            var link = new CMagicPanelTransformerToolCommHandler(env, 1000, CMagicPanelTransformerToolCommHandler.TransformerToolManager)
+            {
+                TempPath = folder,
+                TransformerTool = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TransformerTool.exe"),
+            };
             link.CreateAllObjects();
-            var processors = link.GetConnectionTypeProcessor(Tool);
+            link.ExeFlags = "-t -s- -x -w" + folder;
+            var processors = link.GetConnectionTypeProcessor(MessageHandlerTypes.TransformerTool);
             var init = (CTransformerInitMessage)processors.GetMessageProcessor("1");
             var toBinary = (CToBinary)processors.GetMessageProcessor("3");
             object initReply = null, fileInfo = null;
@@ -97,15 +66,6 @@ namespace Communication.Tests
             Assert.Equal(new FileInfo(source).Length, info.SizeInFlash);
             Assert.True(File.Exists(info.FileName));
             Directory.Delete(folder, true);
-        }
-
-        private static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
         }
     }
 }
