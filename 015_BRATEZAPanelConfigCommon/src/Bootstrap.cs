@@ -40,6 +40,9 @@ namespace BRATEZA.PanelConfig.Common
             // The energy zones of the panel modules (one calculator for the whole program).
             container.RegisterInstance<IEnergyZone>(EnergyZone.Instance);
 
+            // The configuration tree's events (deletions) for the panel-module rail editor.
+            container.RegisterInstance<UI.IConfigurationTreeEventDispatcher>(UI.ConfigurationTreeEventDispatcher.Instance);
+
             // Consistency check: the runner and the rules without an attribute.
             container.RegisterType<ConsistencyCheckRunner>()
                 .RegisterType<UnsupportedFsiServerExistingConsistencyCheckListener, IConsistencyCheckListener>()

@@ -8,7 +8,7 @@ namespace BRATEZA.PanelConfig.Common
 	/// Adds nodes to the configuration tree and its tree view, running the dependency rules of
 	/// the added nodes (before, on and after the addition).
 	/// </summary>
-	public class CAddition
+	public partial class CAddition
 	{
 		/// <summary>
 		/// The kind of addition going on, for the rules that act differently on a copy or a move.

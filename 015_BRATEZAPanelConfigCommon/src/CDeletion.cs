@@ -54,6 +54,7 @@ namespace BRATEZA.PanelConfig.Common
 			{
 				return false;
 			}
+			UI.ConfigurationTreeEventDispatcher.Instance.OnBeforeDelete(oNode);
 			foreach (var oSubNode in oNode.m_oSubNodes.Concat(oNode.m_oNonVisibleSubNodes).ToList())
 			{
 				ForcedDeleteNode(oSubNode, oSubNode.LinkedTreeNode);

@@ -11,7 +11,7 @@ namespace BRATEZA.PanelConfig.Common
 	/// m_oDependencyObject under the node name of their kind (a derived manager fills it); the
 	/// rules under CKeys.General apply to the whole configuration.
 	/// </summary>
-	public class CDependencyManager
+	public partial class CDependencyManager
 	{
 		protected IEnvironment m_oEnv;
 

@@ -10,7 +10,7 @@ namespace BRATEZA.PanelConfig.Common
 	/// An enumeration definition lists its entries separated by ';'; an entry is "value=text", or
 	/// just "value" when the value is shown as it is.
 	/// </summary>
-	public class CEnumsTranslater
+	public partial class CEnumsTranslater
 	{
 		protected readonly IEnvironment m_oEnv;
 

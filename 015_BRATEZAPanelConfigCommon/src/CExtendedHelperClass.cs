@@ -6,7 +6,7 @@ namespace BRATEZA.PanelConfig.Common
 	/// Tree helpers on top of CBasicHelperClass: finding the node of a kind above or below a
 	/// node, and placing nodes in the configuration tree and its tree view.
 	/// </summary>
-	public class CExtendedHelperClass : CBasicHelperClass
+	public partial class CExtendedHelperClass : CBasicHelperClass
 	{
 		/// <summary>
 		/// The node with the node name: with bSearchUpwards the node itself or its nearest

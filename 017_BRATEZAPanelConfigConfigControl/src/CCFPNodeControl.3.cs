@@ -3,14 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Resources;
 using System.Windows.Forms;
-using MagicPanel.BAL;
-using MagicPanelConstants;
-using MagicPanelDataObjects;
 using Ixdalin.BT.RPS.Domain.Data;
 using Ixdalin.ST.RPS.CrossCutting.DI;
 using Ixdalin.ST.RPS.CrossCutting.FeatureFlag;
-using Magicpanel.Common.Domain;
-using MagicPanelCommunication.Common;
 
 using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.Common.Domain;
@@ -19,10 +14,7 @@ using BRATEZA.PanelConfig.CommunicationCommon;
 using BRATEZA.PanelConfig.MagicPanelConstants;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;
 using BRATEZA.PanelConfig.MagicPanelDependency;
-using BRATEZA.PanelConfig.MagicPanelDependency.Interfaces;
-using BRATEZA.PanelConfig.TransferToolMessages;
 using BRATEZA.UTIL;
-using Localization = Common.Resources.Localization;
 
 namespace BRATEZA.PanelConfig.ConfigControl
 {

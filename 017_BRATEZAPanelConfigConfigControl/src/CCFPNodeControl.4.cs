@@ -6,14 +6,11 @@ using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.Common.Extension;
 
 using BRATEZA.PanelConfig.MagicPanelDependency;
-using Ixdalin.RPS.MagicPanelGui;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;
-using BRATEZA.PanelConfig.Domain;
 using BRATEZA.PanelConfig.MagicPanelReports;
 using BRATEZA.PanelConfig.MagicPanelCommunication;
 using BRATEZA.PanelConfig.CommunicationCommon;
 using BRATEZA.PanelConfig.MagicPanelToolbar;
-using BRATEZA.PanelConfig.TransferToolMessages;
 
 using BRATEZA.UTIL;
 

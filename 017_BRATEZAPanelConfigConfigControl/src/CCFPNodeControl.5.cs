@@ -15,7 +15,6 @@ using BRATEZA.PanelConfig.MagicPanelDataObjects;
 using BRATEZA.PanelConfig.MagicPanelCommunication;
 using BRATEZA.PanelConfig.MagicPanelMergeFunctionality;
 using BRATEZA.PanelConfig.MagicPanelToolbar;
-using BRATEZA.PanelConfig.VersionConvert;
 
 using BRATEZA.UTIL;
 

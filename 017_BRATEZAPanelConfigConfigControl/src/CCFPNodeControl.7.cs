@@ -1,12 +1,10 @@
 using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.MagicPanelDependency;
-using BRATEZA.PanelConfig.VersionConvert;
 using BRATEZA.UTIL;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using BRATEZA.PanelConfig.Common.CommonException;
 using BRATEZA.PanelConfig.Common.Domain.Dependency;
 using BRATEZA.PanelConfig.Common.Extension;
 using BRATEZA.PanelConfig.Common.Domain;
@@ -14,9 +12,6 @@ using BRATEZA.PanelConfig.MagicPanelDataObjects;
 using Ixdalin.BT.RPS.Domain;
 using Ixdalin.BT.RPS.Domain.Data;
 using Ixdalin.BT.RPS.Domain.Extension;
-using Ixdalin.BT.RPS.Domain.Interfaces.AccountVersions;
-using Ixdalin.BT.RPS.Domain.Interfaces.HardwareAvailability;
-using Ixdalin.RPS.GneralImages;
 using BRATEZA.PanelConfig.CommunicationCommon;
 
 namespace BRATEZA.PanelConfig.ConfigControl

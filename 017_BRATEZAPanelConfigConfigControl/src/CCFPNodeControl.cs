@@ -13,7 +13,6 @@ using BRATEZA.PanelConfig.MagicPanelGUI;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;
 using BRATEZA.PanelConfig.DiagramReports;
 using BRATEZA.PanelConfig.MagicPanelToolbar;
-using BRATEZA.PanelConfig.VersionConvert;
 using Ixdalin.ST.RPS.CrossCutting.FeatureFlag.Flag;
 using Ixdalin.ST.RPS.CrossCutting.DI;
 using BRATEZA.PanelConfig.Common.Calculator;

@@ -2,13 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using BRATEZA.PanelConfig.Common;
-using BRATEZA.PanelConfig.Framework;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;
 using BRATEZA.PanelConfig.MagicPanelDependency;
 using TrafoValidate;
 using Localization;
 using BRATEZA.UTIL;
-using Ixdalin.RPS.MagicPanelCommunication;
 using BRATEZA.PanelConfig.MagicPanelGUI;
 using System.IO;
 
@@ -183,16 +181,15 @@ namespace BRATEZA.PanelConfig.ConfigControl
         private string GetOutputFileName(IConfigurationNode oLsnModule)
         {
             //output file name is the configuration name + "-Net-Node-Slot" + ".txt"
-            return m_oEnv.m_oSavedXMLFileInfo.DirectoryName
-                    + "\\"
-                    + m_oEnv.AccountNameWithoutExtension
+            return Path.Combine(m_oEnv.m_oSavedXMLFileInfo.DirectoryName,
+                    m_oEnv.AccountNameWithoutExtension
                     + "-"
                     + m_oNetworkNode.NetGroup.ToString()
                     + "-"
                     + m_oNetworkNode.NetNode.ToString()
                     + "-"
                     + oLsnModule.GetPropertyValue(CommonlyUsedResources.Slot)
-                    + ".txt";
+                    + ".txt");
         }
 
         /// <summary>

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Collections;
 using System.Collections.Generic;
-using Ixdalin.RPS.Common ;
 using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.MagicPanelGUI;
 using BRATEZA.PanelConfig.MagicPanelDependency ;

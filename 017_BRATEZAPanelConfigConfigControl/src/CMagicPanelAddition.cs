@@ -96,7 +96,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
     {
       int iNewInsertPosition;
       ArrayList iListOfOptimizedResult = new ArrayList();
-      IConfigurationNode oBelowNodeDefaultNode = oAddedNode.m_oDefaultNode;
+      IDefaultConfigurationNode oBelowNodeDefaultNode = oAddedNode.m_oDefaultNode;
 
       // When the drop target is an LSN sensor and the added node is one too, the new node goes to
       // the index of the first child that is an LSN sensor, or to the end if there is none. The

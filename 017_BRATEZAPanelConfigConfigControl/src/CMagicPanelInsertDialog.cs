@@ -1,6 +1,5 @@
 using Ixdalin.BT.RPS.Domain;
 using Ixdalin.BT.RPS.Service.Settings;
-using Ixdalin.BRATEZA.GlobalSettings;
 using Ixdalin.ST.RPS.CrossCutting;
 using Ixdalin.ST.RPS.CrossCutting.DI;
 using BRATEZA.PanelConfig.Common;

@@ -5,18 +5,12 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 
 using BRATEZA.PanelConfig.Common;
-using BRATEZA.PanelConfig.Common.Exceptions;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;
-using BRATEZA.PanelConfig.ConfigControl.Properties;
 using BRATEZA.PanelConfig.MagicPanelCommunication;
-using BRATEZA.PanelConfig.MagicPanelCommunication.Communications.TransferToolMessages;
-using BRATEZA.PanelConfig.UIControls;
 using BRATEZA.PanelConfig.MagicPanelMergeFunctionality;
 using BRATEZA.PanelConfig.MagicPanelDependency;
-using BRATEZA.PanelConfig.MagicPanelCityTieFBFLinking;
 using Ixdalin.BT.RPS.Domain.Data;
 using Ixdalin.BT.RPS.Domain.Extension;
-using Ixdalin.BT.RPS.Domain.Service;
 using Ixdalin.ST.RPS.CrossCutting;
 using BRATEZA.PanelConfig.Common.Domain;
 

@@ -3,8 +3,6 @@ using System.Windows.Forms;
 
 using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.MagicPanelDependency;
-using BRATEZA.PanelConfig.GUI.PanelConfigForm.ConfigToolbar;
-using BRATEZA.PanelConfig.GUI.PanelConfigForm;
 
 namespace BRATEZA.PanelConfig.ConfigControl
 {

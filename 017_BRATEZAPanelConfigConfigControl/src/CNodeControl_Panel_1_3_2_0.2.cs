@@ -2,18 +2,14 @@ using System.Collections;
 using System.Collections.Generic;
 
 using BRATEZA.PanelConfig.Common;
-using BRATEZA.PanelConfig.Communication;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;
 using System.Windows.Forms;
 using BRATEZA.UTIL;
 using BRATEZA.PanelConfig.MagicPanelDependency;
 using BRATEZA.PanelConfig.MagicPanelCommunication;
 using Localization;
-using BRATEZA.PanelConfig.GlobalSettings;
 using System.Linq;
 using BRATEZA.PanelConfig.MagicPanelToolbar;
-using static System.Windows.Forms.VisualStyles.VisualStyleElement.StatusBar;
-using BRATEZA.PanelConfig.TransferToolMessages;
 
 namespace BRATEZA.PanelConfig.ConfigControl
 {

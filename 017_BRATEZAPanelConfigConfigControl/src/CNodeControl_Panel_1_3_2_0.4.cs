@@ -9,21 +9,15 @@ using System.Timers;
 using BRATEZA.PanelConfig.MagicPanelCommunication;
 using BRATEZA.PanelConfig.MagicPanelConstants;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;
-using BRATEZA.PanelConfig.GetMergeHelperClass;
-using BRATEZA.PanelConfig.MiniMergeFunctionality;
 using BRATEZA.PanelConfig.MagicPanelMergeFunctionality;
 
 using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.Common.Extension;
-using BRATEZA.PanelConfig.CommonDependecyObjects;
 using BRATEZA.PanelConfig.MagicPanelDependency;
 using BRATEZA.PanelConfig.MagicPanelReports;
 using BRATEZA.UTIL;
-using BRATEZA.PanelConfig.UISwizzler;
-using trafoSvrLib;
 
 using Microsoft.Win32;
-using Ixdalin.RAMV.GlobalSettings;
 using Ixdalin.BT.RPS.Service;
 using Ixdalin.BT.RPS.Domain;
 

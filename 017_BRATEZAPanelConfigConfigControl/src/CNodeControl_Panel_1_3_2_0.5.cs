@@ -5,15 +5,11 @@ using System.Collections.Generic;
 using System.Reflection;
 
 using BRATEZA.PanelConfig.Common;
-using BRATEZA.PanelConfig.ExplorerControls;
-using BRATEZA.PanelConfig.Constants;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;
 using BRATEZA.PanelConfig.MagicPanelCommunication;
-using BRATEZA.PanelConfig.MagicPanelToobar;
 using BRATEZA.PanelConfig.MagicPanelGUI;
 using BRATEZA.PanelConfig.MagicPanelDependency;
 using BRATEZA.PanelConfig.MagicPanelMergeFunctionality;
-using BRATEZA.PanelConfig.MagicPanelNetworkHandshake;
 using BRATEZA.PanelConfig.MagicPanelReports;
 namespace BRATEZA.PanelConfig.ConfigControl
 {

@@ -10,7 +10,6 @@ using BRATEZA.PanelConfig.CommunicationCommon;
 using BRATEZA.PanelConfig.MagicPanelConstants;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;
 using BRATEZA.PanelConfig.MagicPanelDependency;
-using BRATEZA.PanelConfig.TransferToolMessages;
 using BRATEZA.UTIL;
 
 namespace BRATEZA.PanelConfig.ConfigControl {

@@ -8,7 +8,6 @@ using BRATEZA.PanelConfig.MagicPanelCommunication;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;
 using BRATEZA.PanelConfig.MagicPanelDependency;
 using BRATEZA.PanelConfig.MagicPanelToolbar;
-using BRATEZA.PanelConfig.TransferToolMessages;
 using BRATEZA.UTIL;
 
 namespace BRATEZA.PanelConfig.ConfigControl {

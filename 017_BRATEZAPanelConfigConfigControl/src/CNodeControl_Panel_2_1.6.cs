@@ -4,35 +4,17 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using BRATEZA.PanelConfig.Common;
-using BRATEZA.PanelConfig.Common.CommonMethods;
 using BRATEZA.PanelConfig.Common.Extension;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;
 using BRATEZA.PanelConfig.MagicPanelDependency;
 using BRATEZA.PanelConfig.MagicPanelCommunication;
-using BRATEZA.PanelConfig.MagicPanelSpecialHandling;
 using BRATEZA.PanelConfig.MagicPanelMergeFunctionality;
 using BRATEZA.PanelConfig.MagicPanelReports;
 using BRATEZA.PanelConfig.CommunicationCommon;
-using BRATEZA.PanelConfig.MagicPanelCityTieFBFLinking;
-using BRATEZA.PanelConfig.Transparency;
-using IxdalinAP.RE_Layer.Util.Trace;
-using IxdalinAP.RE_Layer.Util.Transparency;
 using BRATEZA.UTIL;
-using BRATEZA.PanelConfig.BackEndAdditionalComm;
 using BRATEZA.PanelConfig.Common.Calculator;
-using BRATEZA.PanelConfig.UI.Events;
-using BRATEZA.PanelConfig.Common.RasLogic;
 using BRATEZA.PanelConfig.Common.Domain;
-using BRATEZA.PanelConfig.MagicPanelMergeFunctionality.Network;
-using BRATEZA.PanelConfig.MagicPanelMergeFunctionality.Node;
-using BRATEZA.PanelConfig.Services;
-using BRATEZA.PanelConfig.Common.Alarm;
 
-using BRATEZA.PanelConfig.Repository.CustomLogicData;
-using BRATEZA.PanelConfig.Repository.HardwareData;
-using BRATEZA.PanelConfig.Repository.NetworkData;
-using BRATEZA.PanelConfig.Repository.NodeData;
-using BRATEZA.PanelConfig.Repository.PanelData;
 
 namespace BRATEZA.PanelConfig.ConfigControl
 {

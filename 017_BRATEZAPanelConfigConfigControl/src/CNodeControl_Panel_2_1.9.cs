@@ -2,7 +2,6 @@ namespace BRATEZA.PanelConfig.ConfigControl;
 
 using Ixdalin.BT.RPS.Domain;
 using Ixdalin.BT.RPS.Domain.Data;
-using Ixdalin.RAMV.GlobalSettings;
 using Ixdalin.ST.RPS.CrossCutting.Log;
 using Localization;
 using BRATEZA.PanelConfig.Common;

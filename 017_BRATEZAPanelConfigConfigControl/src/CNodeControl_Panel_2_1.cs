@@ -10,7 +10,6 @@ using BRATEZA.PanelConfig.Common.Extension;
 using BRATEZA.PanelConfig.MagicPanelConstants;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;
 using BRATEZA.PanelConfig.MagicPanelDependency;
-using BRATEZA.PanelConfig.TransferToolMessages;
 
 namespace BRATEZA.PanelConfig.ConfigControl
 {

@@ -4,6 +4,7 @@ using Ixdalin.BT.RPS.Domain.Schema;
 using Ixdalin.ST.RPS.CrossCutting.DI;
 using Localization;
 using BRATEZA.PanelConfig.Common;
+using BRATEZA.PanelConfig.Common.Domain;
 using BRATEZA.PanelConfig.Common.Domain.Data;
 using BRATEZA.PanelConfig.Common.Domain.Dependency;
 using BRATEZA.PanelConfig.Common.Extension;
@@ -12,6 +13,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using Message = Localization.Message;
 
 namespace BRATEZA.PanelConfig.MagicPanelDependency
 {

@@ -10,5 +10,10 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 		public CBaseRulesDependency(IEnvironment Env) : base(Env)
 		{
 		}
+
+		/// <summary>
+		/// Set while the default rules add their nodes without showing them in the tree view.
+		/// </summary>
+		public static bool HiddenAddition { get; set; }
 	}
 }

@@ -465,7 +465,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                         // node.
                         if (node != null && ((CBasicHelperClass)m_oHelperClass).GetSaveValue(m_oEnv.GetResource(IDS.ST_YES_NO), node) == "ST_YES")
                         {
-                            oConsistencyCheckResult.AddError(ConsistencyCheck.AutoCorrectionType.None, ConsistencyCheck.Result.Error, ConsistencyCheck.AutoCorrection.Delete, m_oEnv.GetResource(IDS.MULTIPLE_TRANSFER_IS_ERROR), remoteServiceNetworkData);
+                            oConsistencyCheckResult.AddError(Common.ConsistencyCheck.AutoCorrectionType.None, Common.ConsistencyCheck.Result.Error, Common.ConsistencyCheck.AutoCorrection.Delete, m_oEnv.GetResource(IDS.MULTIPLE_TRANSFER_IS_ERROR), remoteServiceNetworkData);
                         }
 
                     }                        

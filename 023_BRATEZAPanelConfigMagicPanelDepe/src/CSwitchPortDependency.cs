@@ -145,9 +145,9 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
           } ) )
       {
         returnValue.AddError(
-          ConsistencyCheck.AutoCorrectionType.AutomaticCorrection,
-          ConsistencyCheck.Result.Error,
-          ConsistencyCheck.AutoCorrection.SavingPreventedManualCorrectionNeeded,
+          Common.ConsistencyCheck.AutoCorrectionType.AutomaticCorrection,
+          Common.ConsistencyCheck.Result.Error,
+          Common.ConsistencyCheck.AutoCorrection.SavingPreventedManualCorrectionNeeded,
           this.m_oEnv.GetResource( 94523 ), oCTreeNodeObject );
         // The result is added to the shared list only when an error was found, yet it is returned
         // either way.

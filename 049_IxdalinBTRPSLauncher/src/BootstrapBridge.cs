@@ -1,9 +1,13 @@
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 using Ixdalin.BT.RPS.Service;
 using Ixdalin.BT.RPS.UI.Application;
 using Ixdalin.BT.RPS.UI.Common;
 using Ixdalin.BT.RPS.UI.HomePage;
 using Ixdalin.ST.RPS.CrossCutting.DI;
+using Ixdalin.ST.RPS.CrossCutting.Cryptography;
 using Ixdalin.ST.RPS.CrossCutting.FeatureFlag;
+using Ixdalin.ST.RPS.CrossCutting.FeatureFlag.Flag;
 using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.MagicPanelDependency;
 using RAMVMain;
@@ -31,16 +35,33 @@ public class BootstrapBridge
     {
         // Every module that supplies services must appear here, or resolving its types from the
         // container fails at runtime. Feature flags come first.
-        return new IContainerRegister[]
+        var registers = new List<IContainerRegister>
         {
             new FeatureFlagContainerRegister(),
             new CommonBootstrap(),
             new MagicPanelBootstrap(),
             new Service.Bootstrap(),
+            new RAMVMainBootstrap()
+        };
+
+        // The WPF registers are touched only when the improved interface starts: their types need
+        // WPF, which Mono does not have, and the classic interface does not use them.
+        if (new ImprovedUserInterfaceFeatureFlag(new HashCompute()).IsFeatureEnabled)
+        {
+            registers.InsertRange(4, GetImprovedUserInterfaceRegisters());
+        }
+
+        return registers.ToArray();
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    private static IContainerRegister[] GetImprovedUserInterfaceRegisters()
+    {
+        return new IContainerRegister[]
+        {
             new ApplicationBootstrap(),
             new HomePageBootstrap(),
-            new UI.Common.Bootstrap(),
-            new RAMVMainBootstrap()
+            new UI.Common.Bootstrap()
         };
     }
 }

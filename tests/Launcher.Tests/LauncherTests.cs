@@ -135,8 +135,12 @@ namespace Launcher.Tests
                     Find<TextBox>(d, "txtOldPassword").Text = sBefore == "" ? sOld : sBefore;
                     Find<TextBox>(d, "txtNewPassword").Text = sNew;
                     Find<TextBox>(d, "txtConfirmPassword").Text = sNew;
-                    OnMessageBox(DialogResult.OK, s => { sMessage = s; if (!d.IsDisposed && d.Visible && !bChanged) d.DialogResult = DialogResult.Cancel; });
+                    OnMessageBox(DialogResult.OK, s => sMessage = s);
                     Press(d, "btnOK");
+                    if (d.Visible)
+                    {
+                        d.DialogResult = DialogResult.Cancel;
+                    }
                 });
                 Click(oMain, "&File", "Change &Password");
                 string sAfter = ((COperatorData)CDatabaseManager.GetInstance().GetRecord(DataType.OperatorName, "ADMIN")).Password;
@@ -203,9 +207,9 @@ namespace Launcher.Tests
             {
                 Seed.Row("&Panels", "EXPORTED");
                 Click(oMain, "&Lists", "&Panels");
-                Select(oMain, "Name", "EXPORTED");
+                string sKey = ((DataView)Grid(oMain).DataSource).Cast<DataRowView>().Single(r => r["Name"].ToString() == "EXPORTED")["KeyValue"].ToString();
                 CExportSelection oSelection = new CExportSelection();
-                oSelection.AddExportCandidate(new Guid(oMain.GetSelectedKey()), "EXPORTED");
+                oSelection.AddExportCandidate(new Guid(sKey), "EXPORTED");
                 string sFile = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".exp");
                 new CExportXML(oSelection, false).ExportData(sFile);
 

@@ -40,7 +40,7 @@ namespace BRATEZA
         /// <summary>
         /// Writes the export to sFileName and notes it in the activity log.
         /// </summary>
-        public void ExportToFile(string sFileName, bool bAll, bool bBackUp, CExportSelection oSelection)
+        private void ExportToFile(string sFileName, bool bAll, bool bBackUp, CExportSelection oSelection)
         {
             try
             {
@@ -95,7 +95,7 @@ namespace BRATEZA
         /// <summary>
         /// Imports (or restores) the configurations of the file and shows the list again.
         /// </summary>
-        public void ImportFile(string sFileName, bool bRestore)
+        private void ImportFile(string sFileName, bool bRestore)
         {
             try
             {

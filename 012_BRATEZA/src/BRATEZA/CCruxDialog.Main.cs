@@ -222,24 +222,6 @@ namespace BRATEZA
 
         #region Lists and links
 
-        /// <summary>The list shown in the grid.</summary>
-        public Lists CurrentListType
-        {
-            get { return m_eLists; }
-        }
-
-        /// <summary>The list object shown in the grid.</summary>
-        public CBaseList CurrentList
-        {
-            get { return oCurrentList; }
-        }
-
-        /// <summary>The grid of the current list.</summary>
-        public RAMVDataGrid ListGrid
-        {
-            get { return dgList; }
-        }
-
         private static CBaseList GetList(Lists eList)
         {
             switch (eList)
@@ -332,7 +314,7 @@ namespace BRATEZA
         /// <summary>
         /// Key of the selected row of the grid, or null when no row is selected.
         /// </summary>
-        public string GetSelectedKey()
+        private string GetSelectedKey()
         {
             DataView oView = dgList.DataSource as DataView;
             if (oView == null || dgList.CurrentRowIndex < 0 || dgList.CurrentRowIndex >= oView.Count)
@@ -465,7 +447,7 @@ namespace BRATEZA
         /// Shows the dialog with a new record of the current list and stores it when the dialog
         /// is closed with OK.
         /// </summary>
-        public void NewRecord(CBaseDataViewDialog oDataView)
+        private void NewRecord(CBaseDataViewDialog oDataView)
         {
             using (oDataView)
             {
@@ -511,7 +493,7 @@ namespace BRATEZA
         /// Shows the record with this key in its dialog, read-only until Edit is chosen, and
         /// stores the changes when the dialog is closed with OK.
         /// </summary>
-        public void ViewRecord(CBaseDataViewDialog oDataView, string sKey)
+        private void ViewRecord(CBaseDataViewDialog oDataView, string sKey)
         {
             using (oDataView)
             {
@@ -590,7 +572,7 @@ namespace BRATEZA
         /// <summary>
         /// The rows of the current list with sText in one of their Locate columns.
         /// </summary>
-        public DataView FindItems(string sText)
+        private DataView FindItems(string sText)
         {
             DataTable oFound = oCurrentList.TableData;
             for (int i = oFound.Rows.Count - 1; i >= 0; i--)
@@ -618,7 +600,7 @@ namespace BRATEZA
         /// Shows the found rows in the found-items dialog and carries out the chosen operation
         /// on the chosen row.
         /// </summary>
-        public void LocateItems(string sText)
+        private void LocateItems(string sText)
         {
             using (CSearchItemsDialog oSearchDialog = new CSearchItemsDialog())
             {

@@ -51,6 +51,13 @@ namespace BRATEZA.PanelConfig.Common.Domain
 
         public int MaxDeviceOf(DeviceNodeName deviceNodeName, IConfigurationNode node) => MaxOf(deviceNodeName);
 
+        public int GetAvailablePanelModule(DeviceNodeName deviceNodeName, IConfigurationNode panelNode)
+        {
+            var max = MaxDeviceOf(deviceNodeName, panelNode);
+            var used = panelNode?.m_oSubNodes.Count(module => deviceNodeName.Name == module.m_sSaveName) ?? 0;
+            return max == int.MaxValue ? max : max - used;
+        }
+
         /// <summary>
         /// The largest count a definition of the type allows.
         /// </summary>

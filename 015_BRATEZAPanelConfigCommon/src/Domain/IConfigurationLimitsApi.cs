@@ -32,6 +32,11 @@ namespace BRATEZA.PanelConfig.Common.Domain
         int MaxDeviceOf(DeviceNodeName deviceNodeName, IConfigurationNode node);
 
         /// <summary>
+        /// How many more modules of the given name the panel may take.
+        /// </summary>
+        int GetAvailablePanelModule(DeviceNodeName deviceNodeName, IConfigurationNode panelNode);
+
+        /// <summary>
         /// Maximum number of devices of the given type in the whole network.
         /// </summary>
         int NetworkLimitOf(DeviceType deviceType, IConfigurationNode node);

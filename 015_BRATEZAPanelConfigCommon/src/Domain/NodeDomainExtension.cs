@@ -30,6 +30,14 @@ namespace BRATEZA.PanelConfig.Common.Domain
         }
 
         /// <summary>
+        /// A node definition that makes any of the given devices, by the save name of its nodes.
+        /// </summary>
+        public static bool IsAnyDevice(this IDefaultConfigurationNode defaultNode, params DeviceNodeName[] nodeNames)
+        {
+            return defaultNode != null && nodeNames != null && nodeNames.Any(nodeName => nodeName != null && nodeName.Equals(defaultNode.m_sDefaultSaveName));
+        }
+
+        /// <summary>
         /// The device the node stands for, by its save name.
         /// </summary>
         public static DeviceNodeName GetDeviceName(this IConfigurationNode node)

@@ -5,11 +5,11 @@ using Ixdalin.BT.RPS.Domain.Data;
 using Ixdalin.ST.RPS.CrossCutting;
 using Ixdalin.ST.RPS.CrossCutting.DI;
 using Localization;
+using Message = Localization.Message;
 using BRATEZA.PanelConfig.Common.Domain;
 using BRATEZA.PanelConfig.Common.UI;
 using BRATEZA.PanelConfig.Common.UI.Dialog.Control;
 using BRATEZA.PanelConfig.Common.UI.Dialog.Control.PanelModules;
-using BRATEZA.PanelConfig.Common.UI.Model;
 using BRATEZA.PanelConfig.Common.Domain.Data;
 
 namespace BRATEZA.PanelConfig.Common.Extension

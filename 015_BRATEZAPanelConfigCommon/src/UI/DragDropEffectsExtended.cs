@@ -17,6 +17,7 @@ public enum DragDropEffectsExtended
     Replace = 1 << 2,
 
     Remove = 1 << 3,
+    All = Add | Move | Replace | Remove,
 
     /// <summary>
     /// Sets the two top bits, so the value is negative and never overlaps the action bits.

@@ -220,15 +220,15 @@ namespace BRATEZA.PanelConfig.Common.UI.Dialog.Control
 				var message = string.Empty;
 				if (lowerBound != null && upperBound != null)
 				{
-					message = Localization.Message.ValueMustBeAtLeastXAndAtMostY.Format(lowerBound, upperBound);
+					message = Localization.Message.ValueMustBeAtLeastXAndAtMostY.FormatWith(lowerBound, upperBound);
 				}
 				else if (lowerBound != null)
 				{
-					message = Localization.Message.ValueMustBeAtLeastX.Format(lowerBound);
+					message = Localization.Message.ValueMustBeAtLeastX.FormatWith(lowerBound);
 				}
 				else if (upperBound != null)
 				{
-					message = Localization.Message.ValueMustBeAtMostX.Format(upperBound);
+					message = Localization.Message.ValueMustBeAtMostX.FormatWith(upperBound);
 				}
 				// A range with both sides null still adds an empty line.
 				messageBuilder.AppendLine(message);

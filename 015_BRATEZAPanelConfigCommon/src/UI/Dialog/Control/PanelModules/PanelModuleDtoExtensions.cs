@@ -75,7 +75,7 @@ namespace BRATEZA.PanelConfig.Common.UI.Dialog.Control.PanelModules
                 Name = name,
                 Group = group,
                 Icon = PanelModuleIcons.Instance[node.GetDeviceName()].ResizeContained(48, 5),
-                SlaveSlot = node.GetPropertyValueAsInteger(Domain.Data.DevicePropertyName.RedundantModule, 0)
+                SlaveSlot = node.GetPropertyValueAsInteger(Common.Domain.Data.DevicePropertyName.RedundantModule, 0)
             };
         }
 

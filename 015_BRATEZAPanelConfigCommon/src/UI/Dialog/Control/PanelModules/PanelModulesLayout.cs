@@ -107,7 +107,7 @@ namespace BRATEZA.PanelConfig.Common.UI.Dialog.Control.PanelModules
                 // Removal needs both the Remove flag from the drag source and the composer's
                 // consent. With no composer the drop is refused.
                 if (((DragDropEffectsExtended)dragEventArgs.AllowedEffect).HasFlag(DragDropEffectsExtended.Remove)
-                    && SlotComposer?.CanRemove(dto) is true)
+                    && SlotComposer?.CanRemove(dto)?.IsAllowed is true)
                     effects = DragDropEffectsExtended.Remove;
                 else
                     effects = DragDropEffectsExtended.NotAllowed;
@@ -399,8 +399,8 @@ namespace BRATEZA.PanelConfig.Common.UI.Dialog.Control.PanelModules
             {
                 Bitmap icon = module.Icon.Resize(EmUnit.EmInt(4));
                 _dragCursor = new Cursor(icon.GetHicon());
-                _dragCursorAdd = new Cursor(icon.OverlayIndicator(IxdalinIcons.AddFrame.ColorizeFlat(IxdalinColors.Success), indicatorOpacity: 0.6f).GetHicon());
-                _dragCursorNotAllowed = new Cursor(icon.OverlayIndicator(IxdalinIcons.AbortFrame.ColorizeFlat(IxdalinColors.Alert), indicatorOpacity: 0.6f).GetHicon());
+                _dragCursorAdd = new Cursor(icon.OverlayIndicator(IxdalinIcons.AddFrame.ColorizeFlat(IxdalinColors.Success), indicatorSizeFactor: 0.6f).GetHicon());
+                _dragCursorNotAllowed = new Cursor(icon.OverlayIndicator(IxdalinIcons.AbortFrame.ColorizeFlat(IxdalinColors.Alert), indicatorSizeFactor: 0.6f).GetHicon());
             }
 
             listViewItem.Selected = true;

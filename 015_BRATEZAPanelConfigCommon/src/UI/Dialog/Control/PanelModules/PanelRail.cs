@@ -1,6 +1,6 @@
-using Ixdalin.RPS.GneralImages;
 using Ixdalin.ST.RPS.CrossCutting.Units;
 using Localization;
+using Message = Localization.Message;
 using System;
 using System.Drawing;
 using System.Linq;

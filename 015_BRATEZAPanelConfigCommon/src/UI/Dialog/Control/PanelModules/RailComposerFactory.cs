@@ -83,7 +83,7 @@ namespace BRATEZA.PanelConfig.Common.UI.Dialog.Control.PanelModules
             railSlotComposer.OnInsert.Enqueue(delegate (RailSlotComposer composer, PanelModuleDto moduleDto, int slot)
             {
                 ArrayList newlyCreatedNodes = new ArrayList();
-                addition.AddNodes(panelNode, panelNode.LinkedTreeNode, currentEnvironment.m_oDefaultNodesTable[(string)moduleDto.DeviceName], 1, resetState: true, slot, refreshTree: true, newlyCreatedNodes);
+                addition.AddNodes(panelNode, panelNode.LinkedTreeNode, currentEnvironment.m_oDefaultNodesTable[(string)moduleDto.DeviceName], 1, createSubNodes: true, slot, ignoreCondition: true, newlyCreatedNodes);
                 // One node is requested, so the first entry is taken as the module node. This
                 // relies on AddNodes filling the list.
                 IConfigurationNode configurationNode = (IConfigurationNode)newlyCreatedNodes[0];

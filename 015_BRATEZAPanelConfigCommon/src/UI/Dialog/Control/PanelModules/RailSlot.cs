@@ -168,7 +168,7 @@ namespace BRATEZA.PanelConfig.Common.UI.Dialog.Control.PanelModules
 
                 this.moduleLabel.Text = this._module?.Name ?? "";
                 var deviceName = this._module?.DeviceName;
-                this.moduleLabel.AccessibleName = deviceName.HasValue ? (string)deviceName.Value : "";
+                this.moduleLabel.AccessibleName = (string)deviceName ?? "";
                 this.moduleIcon.Image = this._module?.Icon ?? null;
                 this.moduleIcon.Tag = this._module;
                 this.UpdateDesignStyle();
