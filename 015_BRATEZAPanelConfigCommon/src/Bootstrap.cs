@@ -9,6 +9,7 @@ using BRATEZA.PanelConfig.Common.Domain.ConsistencyCheck.Listener;
 using BRATEZA.PanelConfig.Common.Domain.Data;
 using BRATEZA.PanelConfig.Common.EULA;
 using BRATEZA.PanelConfig.Common.Domain.Dependency;
+using BRATEZA.PanelConfig.Common.UI.Event;
 
 namespace BRATEZA.PanelConfig.Common
 {
@@ -56,6 +57,16 @@ namespace BRATEZA.PanelConfig.Common
                 .RegisterType<EnergyZoneSlotConsistencyCheckHandler, IConsistencyCheckHandler>()
                 .RegisterType<IntermediateAlarmStorageWithLineMonitoringConsistencyCheckHandler, IConsistencyCheckHandler>()
                 .RegisterType<PanelModuleDuplicateSlotConsistencyCheckHandler, IConsistencyCheckHandler>();
+
+            // The node dialogs' life-cycle rules (Create, Load, Shown, Apply), fired by CNodeDialog through the dispatcher.
+            container.RegisterType<UI.Dialog.Control.GroupBoxExtendedBehaviorUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
+                .RegisterType<UI.Domain.SerialNumberAsIdUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
+                .RegisterType<UI.Domain.Device.ConfigurableLedUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
+                .RegisterType<UI.Domain.Device.DualGroupDependencyUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
+                .RegisterType<UI.Domain.Device.RelayAllowedAdministrationUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
+                .RegisterType<UI.Domain.Logical.TriggerConditionUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
+                .RegisterType<UI.Domain.Module.CzmExtendedLineMonitoringUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
+                .RegisterType<UI.Domain.RemoteService.EffiLinkUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>();
         }
 
         /// <summary>

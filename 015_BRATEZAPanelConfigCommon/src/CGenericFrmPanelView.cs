@@ -7,7 +7,7 @@ namespace BRATEZA.PanelConfig.Common
     /// Base of the configuration editor's window (the environment holds it under
     /// CEnvironmentClassKeys.PanelViewKey): the language the editor runs in and its configuration tree.
     /// </summary>
-    public class CGenericFrmPanelView : Form, IBaseFrmPanelView
+    public partial class CGenericFrmPanelView : Form, IBaseFrmPanelView
     {
         /// <summary>
         /// The configuration tree; the editor puts it on its form.

@@ -1,5 +1,11 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
+using Ixdalin.ST.RPS.CrossCutting.DI;
+using BRATEZA.PanelConfig.Common.Domain.Dependency;
+using BRATEZA.PanelConfig.Common.UI.Event;
 
 namespace BRATEZA.PanelConfig.Common
 {
@@ -34,6 +40,7 @@ namespace BRATEZA.PanelConfig.Common
 		protected Button btnOK;
 		protected Button btnCancel;
 		private DataGridView m_oPropertyGrid;
+		private IUiDeviceConfigurationEventDispatcher m_oEventDispatcher;
 
 		public CNodeDialog(IEnvironment oEnv) : base(oEnv)
 		{
@@ -48,6 +55,37 @@ namespace BRATEZA.PanelConfig.Common
 		}
 
 		public IConfigurationNode ConfigurationNode => m_oTreeNode;
+
+		/// <summary>
+		/// Passes the dialog's life-cycle events (Create, Load, Shown, Apply) to the registered UI listeners.
+		/// </summary>
+		protected IUiDeviceConfigurationEventDispatcher EventDispatcher => m_oEventDispatcher ??= ServiceLocator.GetService<IUiDeviceConfigurationEventDispatcher>();
+
+		/// <summary>
+		/// Fires one life-cycle event for the node; returns false when a listener cancelled it.
+		/// </summary>
+		protected bool DispatchEvent(UiEventName eEventName)
+		{
+			var oEvent = new UiDeviceConfigurationEvent(eEventName, this, m_oTreeNode?.UsedRESXfile);
+			EventDispatcher.Dispatch(oEvent);
+			if (eEventName == UiEventName.Load || eEventName == UiEventName.Apply)
+			{
+				// The tab rules (IGUIEventListener) usable on the node and the account version.
+				var oAccountVersion = ServiceLocator.GetService<IDomainContextProvider>().GetDomainContext().AccountVersion.VersionNumber;
+				foreach (var oListener in ServiceLocator.GetService<IEnumerable<IGUIEventListener>>().Where(oListener => oListener.IsUsable(m_oTreeNode, oAccountVersion)).ToList())
+				{
+					if (eEventName == UiEventName.Load)
+					{
+						oListener.OnConfigurationTabLoaded(this, m_oTreeNode, oAccountVersion);
+					}
+					else
+					{
+						oListener.OnConfigurationTabApply(this, m_oTreeNode, oAccountVersion, oEvent.CancelEventArgs);
+					}
+				}
+			}
+			return !oEvent.CancelEventArgs.Cancel;
+		}
 
 		/// <summary>
 		/// The advanced variant of the node's dialog is shown.
@@ -74,10 +112,44 @@ namespace BRATEZA.PanelConfig.Common
 		/// </summary>
 		protected virtual void CNodeDialog_Load(object sender, EventArgs e)
 		{
-			if (m_oTreeNode == null || btnOK != null)
+			if (m_oTreeNode == null)
 			{
 				return;
 			}
+			if (btnOK == null)
+			{
+				CreatePropertyGrid();
+			}
+			DispatchEvent(UiEventName.Create);
+			DispatchEvent(UiEventName.Load);
+		}
+
+		protected override void OnShown(EventArgs e)
+		{
+			base.OnShown(e);
+			if (m_oTreeNode != null)
+			{
+				DispatchEvent(UiEventName.Shown);
+			}
+		}
+
+		/// <summary>
+		/// OK: the listeners check the input first (Apply); a cancelled Apply keeps the dialog open
+		/// and the node unchanged.
+		/// </summary>
+		protected virtual bool ApplyDialog()
+		{
+			if (!DispatchEvent(UiEventName.Apply))
+			{
+				DialogResult = DialogResult.None;
+				return false;
+			}
+			ApplyValues();
+			return true;
+		}
+
+		private void CreatePropertyGrid()
+		{
 			m_oPropertyGrid = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false };
 			m_oPropertyGrid.Columns.Add("Property", "Property");
 			m_oPropertyGrid.Columns.Add("Value", "Value");
@@ -90,9 +162,9 @@ namespace BRATEZA.PanelConfig.Common
 					m_oPropertyGrid.Rows[iRow].Tag = sProperty;
 				}
 			}
-			btnOK = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Right };
+			btnOK = new Button { Name = "m_obtn_ok", Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Right };
 			btnCancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Dock = DockStyle.Right };
-			btnOK.Click += (oSender, oArgs) => ApplyValues();
+			btnOK.Click += (oSender, oArgs) => ApplyDialog();
 			var oButtons = new Panel { Dock = DockStyle.Bottom, Height = 30 };
 			oButtons.Controls.Add(btnOK);
 			oButtons.Controls.Add(btnCancel);
@@ -104,6 +176,11 @@ namespace BRATEZA.PanelConfig.Common
 
 		private void ApplyValues()
 		{
+			if (m_oPropertyGrid == null)
+			{
+				m_oDialogResult = DialogResult.OK;
+				return;
+			}
 			m_oPropertyGrid.EndEdit();
 			foreach (DataGridViewRow oRow in m_oPropertyGrid.Rows)
 			{

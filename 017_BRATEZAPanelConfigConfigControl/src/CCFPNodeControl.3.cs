@@ -1,3 +1,4 @@
+using BRATEZA.PanelConfig.TransferToolMessages;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,6 +1,7 @@
 // C#-file, Created: 29.11.2002 12:49:40.
 // Compiler: Visual C# .NET.
 
+using BRATEZA.PanelConfig.VersionConvert;
 using System;
 using System.Collections;
 using System.Collections.Generic;

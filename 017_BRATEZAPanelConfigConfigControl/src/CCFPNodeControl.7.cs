@@ -1,3 +1,4 @@
+using BRATEZA.PanelConfig.VersionConvert;
 using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.MagicPanelDependency;
 using BRATEZA.UTIL;

@@ -1,3 +1,4 @@
+using BRATEZA.PanelConfig.VersionConvert;
 using System;
 using System.Collections;
 using System.Collections.Generic;

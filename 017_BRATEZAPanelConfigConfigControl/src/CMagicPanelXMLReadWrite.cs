@@ -1,3 +1,4 @@
+using BRATEZA.PanelConfig.MagicPanelCityTieFBFLinking;
 using System;
 using System.Xml;
 using System.Collections;

@@ -1,4 +1,6 @@
 // use the standard namespaces
+using BRATEZA.PanelConfig.TransferToolMessages;
+using BRATEZA.PanelConfig.VersionConvert;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,3 +1,4 @@
+using BRATEZA.PanelConfig.TransferToolMessages;
 using System.Collections;
 using System.Collections.Generic;
 

@@ -1,3 +1,6 @@
+using BRATEZA.PanelConfig.MagicPanelCityTieFBFLinking;
+using BRATEZA.PanelConfig.MagicPanelMergeFunctionality.Network;
+using BRATEZA.PanelConfig.MagicPanelMergeFunctionality.Node;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -11,6 +11,8 @@ namespace BRATEZA.PanelConfig.MagicPanelConstants
         /// </summary>
         NONE = 0,
         REMOTE_PORTAL = 1,
-        PRIVATE_SECURE_NETWORK = 2
+        PRIVATE_SECURE_NETWORK = 2,
+        Cloud = 3,
+        P2P = 4
     }
 }

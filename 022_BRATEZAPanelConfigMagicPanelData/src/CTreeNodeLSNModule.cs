@@ -1,4 +1,5 @@
 using BRATEZA.PanelConfig.Common;
+using BRATEZA.PanelConfig.Common.Domain.Data;
 
 namespace BRATEZA.PanelConfig.MagicPanelDataObjects
 {
@@ -26,5 +27,8 @@ namespace BRATEZA.PanelConfig.MagicPanelDataObjects
 		public int NoOfPullStations { get; set; }
 
 		public string Mode => GetPropertyValue("mode");
+
+		/// <summary>The saved topology of the module (TOPOT_STUB or TOPOT_LOOP).</summary>
+		public string Topology => GetPropertyValue(DevicePropertyName.Topology);
 	}
 }

@@ -31,9 +31,9 @@ namespace BRATEZA.PanelConfig.MagicPanelDataObjects
 
 		public bool IsPhysicallyConnected { get; set; }
 
-		public int ConnectionPanelNo { get; set; }
+		public byte ConnectionPanelNo { get; set; }
 
-		public int ConnectionNetworkNo { get; set; }
+		public byte ConnectionNetworkNo { get; set; }
 
 		/// <summary>
 		/// All nodes of the name below the panel, at any depth.

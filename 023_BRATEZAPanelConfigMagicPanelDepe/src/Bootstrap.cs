@@ -13,6 +13,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 		public void RegisterServices(IContainer container)
 		{
 			container.RegisterType<MisconfiguredDeviceLogicalAddressConsistencyCheckHandler, IConsistencyCheckHandler>();
+			container.RegisterType<Eol4WireCalculationConsistencyCheckHandler, IConsistencyCheckHandler>();
 		}
 
 		public void AfterBuild(IContainer container)

@@ -5,7 +5,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 	/// <summary>
 	/// The rules of the derived counters (DEVCOUNTER).
 	/// </summary>
-	public class CDerivedCounters : CCounterDependency
+	public partial class CDerivedCounters : CCounterDependency
 	{
 		public CDerivedCounters(IEnvironment Env) : base(Env)
 		{

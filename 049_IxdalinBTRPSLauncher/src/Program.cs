@@ -25,7 +25,7 @@ public class Program
         // first.
         using (Mutex? appMutex = new Mutex(initiallyOwned: true, "FSP5000RPS"))
         {
-            Application.EnableVisualStyles();
+            System.Windows.Forms.Application.EnableVisualStyles();
 
             // If another process owns the mutex, this wait times out after 100 ms and this copy
             // exits before any interface opens.

@@ -9,7 +9,7 @@ namespace BRATEZA.PanelConfig.Common.Extension
 	/// </summary>
 	public static class ControlSearchExtension
 	{
-		public static IEnumerable<T> ControlsOf<T>(this Control self, int maxDepth = int.MaxValue) where T : Control
+		public static IEnumerable<T> ControlsOf<T>(this Control self, int maxDepth = int.MaxValue)
 		{
 			var level = new List<Control> { self };
 			for (int depth = 0; depth < maxDepth && level.Count > 0; depth++)

@@ -7,6 +7,8 @@ using BRATEZA.PanelConfig.Common.UI.Event;
 
 namespace BRATEZA.PanelConfig.Common.UI.Domain
 {
+    using IntegerTextBox = BRATEZA.PanelConfig.Common.UI.Dialog.Control.IntegerTextBox;
+
     internal sealed class DefaultUiDeviceConfigurationEventListener : UiDeviceConfigurationEventListener
     {
         public override void OnEvent(UiDeviceConfigurationEvent deviceConfigurationEvent)

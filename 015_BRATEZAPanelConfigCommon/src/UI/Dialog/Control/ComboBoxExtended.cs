@@ -1,15 +1,82 @@
+using System;
+using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace BRATEZA.PanelConfig.Common.UI.Dialog.Control
 {
     /// <summary>
     /// Combo box whose entries (ComboBoxExtendedItem) can be disabled: a disabled entry is drawn
-    /// grey and cannot be chosen (the choice goes back to the entry chosen before).
+    /// grey and cannot be chosen (the choice goes back to the entry chosen before, or with
+    /// SelectFirstEnabledItem to the first entry that can be chosen).
     /// </summary>
-    public class ComboBoxExtended : ComboBox
+    public class ComboBoxExtended : ComboBox, IUiRequiresValidation
     {
         private int _lastEnabledIndex = -1;
+        private string _error;
+
+        /// <summary>
+        /// The selected entry, null when none or a plain item is selected.
+        /// </summary>
+        public ComboBoxExtendedItem SelectedExtendedItem => SelectedItem as ComboBoxExtendedItem;
+
+        /// <summary>
+        /// The entry the dialog falls back to.
+        /// </summary>
+        public ComboBoxExtendedItem DefaultItem { get; set; }
+
+        public bool SelectFirstEnabledItem { get; set; }
+
+        /// <summary>
+        /// Writes the chosen entry to the node when the dialog is applied.
+        /// </summary>
+        public Action<ComboBoxExtendedItem> OnPersistValue { get; set; }
+
+        /// <summary>
+        /// The input error shown on the box (red text); empty when the choice is valid.
+        /// </summary>
+        public string Error
+        {
+            get => _error;
+            set
+            {
+                if (_error == value)
+                    return;
+
+                _error = value;
+                ForeColor = string.IsNullOrWhiteSpace(_error) ? SystemColors.ControlText : Color.FromArgb(237, 0, 7);
+                ErrorChanged?.Invoke(this, _error);
+            }
+        }
+
+        public event EventHandler<string> ErrorChanged;
+
+        /// <summary>
+        /// A hidden or disabled box always counts as validated.
+        /// </summary>
+        public bool IsValidated => !Visible || !Enabled || string.IsNullOrEmpty(Error);
+
+        public IEnumerable<ComboBoxExtendedItem> ItemsExtended() => Items.OfType<ComboBoxExtendedItem>().ToList();
+
+        /// <summary>
+        /// Selects the entry whose value reads as the text; false when there is none.
+        /// </summary>
+        public bool SelectByValueString(string value) => TrySelect((ComboBoxExtendedItem item) => Convert.ToString(item.Value) == value);
+
+        /// <summary>
+        /// Selects the first entry that matches; false (selection unchanged) when none does.
+        /// </summary>
+        public bool TrySelect<T>(Func<T, bool> predicate)
+        {
+            var item = Items.OfType<T>().FirstOrDefault(predicate);
+            if (item == null)
+            {
+                return false;
+            }
+            SelectedItem = item;
+            return true;
+        }
 
         public ComboBoxExtended()
         {
@@ -35,7 +102,7 @@ namespace BRATEZA.PanelConfig.Common.UI.Dialog.Control
         {
             if (SelectedItem is ComboBoxExtendedItem { Enabled: false })
             {
-                SelectedIndex = _lastEnabledIndex;
+                SelectedIndex = SelectFirstEnabledItem ? Items.IndexOf(Items.Cast<object>().FirstOrDefault(item => !(item is ComboBoxExtendedItem { Enabled: false }))) : _lastEnabledIndex;
                 return;
             }
             _lastEnabledIndex = SelectedIndex;

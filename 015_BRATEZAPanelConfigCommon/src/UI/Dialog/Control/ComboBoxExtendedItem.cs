@@ -2,16 +2,16 @@ namespace BRATEZA.PanelConfig.Common.UI.Dialog.Control
 {
     /// <summary>
     /// Entry of a ComboBoxExtended: the value it stands for, the text shown, whether it can be
-    /// chosen and an object the entry belongs to.
+    /// chosen, why not (tool tip) and an object attached to the entry (appendix).
     /// </summary>
     public class ComboBoxExtendedItem
     {
-        public ComboBoxExtendedItem(object value, string text, bool enabled = true, object tag = null)
+        public ComboBoxExtendedItem(object value, string text, bool enabled = true, object appendix = null)
         {
             Value = value;
             Text = text;
             Enabled = enabled;
-            Tag = tag;
+            Appendix = appendix;
         }
 
         public object Value { get; }
@@ -20,7 +20,34 @@ namespace BRATEZA.PanelConfig.Common.UI.Dialog.Control
 
         public bool Enabled { get; set; }
 
-        public object Tag { get; set; }
+        public string ToolTipText { get; set; }
+
+        public object Appendix { get; set; }
+
+        /// <summary>
+        /// The value converted to T (default when it can't be).
+        /// </summary>
+        public T ValueAs<T>() => ConvertTo<T>(Value);
+
+        public T GetValue<T>() => ValueAs<T>();
+
+        public T AppendixAs<T>() => ConvertTo<T>(Appendix);
+
+        private static T ConvertTo<T>(object value)
+        {
+            if (value is T typed)
+            {
+                return typed;
+            }
+            try
+            {
+                return value is System.IConvertible ? (T)System.Convert.ChangeType(value, typeof(T), System.Globalization.CultureInfo.InvariantCulture) : default;
+            }
+            catch (System.Exception exception) when (exception is System.FormatException || exception is System.InvalidCastException || exception is System.OverflowException)
+            {
+                return default;
+            }
+        }
 
         /// <summary>
         /// The value as T (default when it is of another type).
@@ -33,6 +60,16 @@ namespace BRATEZA.PanelConfig.Common.UI.Dialog.Control
         public override string ToString()
         {
             return Text;
+        }
+    }
+
+    /// <summary>
+    /// Entry whose value is of type T.
+    /// </summary>
+    public class ComboBoxExtendedItem<T> : ComboBoxExtendedItem
+    {
+        public ComboBoxExtendedItem(T value, string text, bool enabled = true, object appendix = null) : base(value, text, enabled, appendix)
+        {
         }
     }
 }

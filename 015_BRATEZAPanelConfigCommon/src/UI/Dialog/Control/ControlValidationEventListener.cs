@@ -54,7 +54,7 @@ namespace BRATEZA.PanelConfig.Common.UI.Dialog.Control
         private static void ControlOnErrorChanged(object sender, string e)
         {
             if (!(sender is IUiRequiresValidation box) ||
-                !(sender is Control control) || control.Disposing || control.IsDisposed)
+                !(sender is System.Windows.Forms.Control control) || control.Disposing || control.IsDisposed)
             {
                 return;
             }

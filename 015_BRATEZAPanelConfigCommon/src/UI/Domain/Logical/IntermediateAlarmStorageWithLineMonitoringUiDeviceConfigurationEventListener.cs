@@ -7,6 +7,8 @@ using BRATEZA.PanelConfig.Common.Domain;
 
 namespace BRATEZA.PanelConfig.Common.UI.Domain.Logical
 {
+    using IntegerTextBox = BRATEZA.PanelConfig.Common.UI.Dialog.Control.IntegerTextBox;
+
     /// <summary>
     /// Event listener for <see cref="UiDeviceConfigurationEvent"/>.
     /// </summary>
