@@ -66,7 +66,26 @@ namespace BRATEZA.PanelConfig.Common
                 .RegisterType<UI.Domain.Device.RelayAllowedAdministrationUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
                 .RegisterType<UI.Domain.Logical.TriggerConditionUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
                 .RegisterType<UI.Domain.Module.CzmExtendedLineMonitoringUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
-                .RegisterType<UI.Domain.RemoteService.EffiLinkUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>();
+                .RegisterType<UI.Domain.RemoteService.EffiLinkUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
+                .RegisterType<UI.Dialog.Control.ControlValidationEventListener, IUiDeviceConfigurationEventListener>()
+                .RegisterType<UI.Domain.DefaultUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
+                .RegisterType<UI.Domain.Device.ControlMonitoredUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
+                .RegisterType<UI.Domain.Device.Flm420OutputSiTypeUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
+                .RegisterType<UI.Domain.Device.InvalidSecurityItemTypeUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
+                .RegisterType<UI.Domain.Device.RelayInputCompliantAccordingToVds2496UiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
+                .RegisterType<UI.Domain.Device.TransmissionDeviceResistanceOutOfBoundsUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
+                .RegisterType<UI.Domain.Device.UnusedUsageTypeUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
+                .RegisterType<UI.Domain.Logical.IntermediateAlarmStorageWithLineMonitoringUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
+                .RegisterType<UI.Domain.Logical.ResetActionEnumerationUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
+                .RegisterType<UI.Domain.Module.DisableSlotEditUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
+                .RegisterType<UI.Domain.Module.Lsn.HideTi13BatteryPowerPropertiesUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
+                .RegisterType<UI.Domain.Module.Lsn.LsnExtendedLineMonitoringUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
+                .RegisterType<UI.Domain.Device.DisabledSounderActivationTonesUiConfigurationEventListener, IUiDeviceConfigurationEventListener>()
+                .RegisterType<UI.Domain.NestedElementsUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
+                .RegisterType<UI.Domain.PreventEditUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>();
+
+            // The panel-module checks of the insert dialog, the auto-detection and the panel view.
+            container.RegisterType<UI.Domain.Validation.Fpe8000BcmExclusivityValidation, UI.Domain.IInsertDialogValidation, UI.Domain.IValidationNote, UI.Domain.IAutoDetectionValidation, UI.Domain.IBaseFrmPanelViewValidation>();
         }
 
         /// <summary>

@@ -83,5 +83,21 @@ namespace BRATEZA.PanelConfig.Common
 			var iIndex = oComboBox.Items.IndexOf(sSelected);
 			oComboBox.SelectedIndex = iIndex >= 0 ? iIndex : (oComboBox.Items.Count > 0 ? 0 : -1);
 		}
+
+		/// <summary>
+		/// Fills the combo box with the entries of the definition (stored value, display text).
+		/// </summary>
+		public void PopulateComboBox(ComboBox oComboBox, string sEnumDefinition, bool bSorted)
+		{
+			IEnumerable<Tuple<string, string>> oEntries = EnumerateEnumDefinition(sEnumDefinition);
+			if (bSorted)
+			{
+				oEntries = oEntries.OrderBy(oEntry => oEntry.Item2, StringComparer.CurrentCulture);
+			}
+			oComboBox.BeginUpdate();
+			oComboBox.Items.Clear();
+			oComboBox.Items.AddRange(oEntries.Select(oEntry => (object)new UI.Dialog.Control.ComboBoxExtendedItem(oEntry.Item1, oEntry.Item2)).ToArray());
+			oComboBox.EndUpdate();
+		}
 	}
 }

@@ -24,7 +24,9 @@ namespace BRATEZA.PanelConfig.Common {
 
 	public enum ErrorType {
 		Severe = 1,
-		Moderate = 2
+		Moderate = 2,
+		ERROR = Severe,
+		Error = Severe
 	}
 
 	/// <summary>

@@ -119,5 +119,17 @@ namespace Dependency.Tests
 
             Assert.Equal(new[] { "30", "30", "30" }, relays.Select(relay => relay.GetPropertyValue("feedbackDelay")));
         }
+
+        [Fact]
+        public void A_two_wire_end_of_line_element_is_placed_after_every_element_of_its_line()
+        {
+            var (environment, network) = Open();
+            var line = network.PanelNode.GetNode("LSN1500_MODULE").GetNode("LINE");
+            Assert.True(line.AddNode(environment.NodeCreator.CreateNode("FULLEON_BASE_U"), 0));
+
+            var position = new CLSNi_EOL_Dependency(environment).AdjustInsertPosition(0, true, line, environment.NodeCreator.CreateNode("FULLEON_BASE_U"), true, System.Windows.Forms.DragDropEffects.None);
+
+            Assert.Equal(line.m_oSubNodes.Count, position);
+        }
     }
 }

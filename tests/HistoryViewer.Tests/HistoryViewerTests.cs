@@ -44,7 +44,10 @@ namespace HistoryViewer.Tests
         {
             if (m_oForm != null)
             {
+                Pump(Idle, 5000);
+                m_oForm.Close();
                 m_oForm.Dispose();
+                Pump(() => false, 300);
             }
         }
 
@@ -87,6 +90,8 @@ namespace HistoryViewer.Tests
             m_oForm = new MainFormHistoryViewer(sFolder ?? string.Empty, sFile ?? string.Empty, "EN-US");
             m_oForm.Show();
             Pump(() => Grid.Rows.Count > 0 && Idle());
+            // Let the load's completion handlers (which show the panes again) run.
+            Pump(() => false, 1000);
         }
 
         private List<string> Column(string sName)
@@ -161,7 +166,7 @@ namespace HistoryViewer.Tests
             Start(null, Node12);
             CFilterSettingsDlg oFilter = (CFilterSettingsDlg)Field(m_oForm, "oFilterDlg");
             Call(m_oForm, "ProcessButtonPress", "Filter");
-            Pump(Idle);
+            Pump(() => false, 500);
             if (sFilter == "type")
             {
                 ((Ixdalin.HistoryViewer.ControlLibrary.CollapsibleGroupBox)Field(oFilter, "m_oTypeSetting")).Checked = true;

@@ -37,6 +37,11 @@ namespace BRATEZA.PanelConfig.Common.Domain
             return defaultNode != null && nodeNames != null && nodeNames.Any(nodeName => nodeName != null && nodeName.Equals(defaultNode.m_sDefaultSaveName));
         }
 
+        public static bool IsDevice(this IDefaultConfigurationNode defaultNode, DeviceNodeName nodeName)
+        {
+            return defaultNode.IsAnyDevice(nodeName);
+        }
+
         /// <summary>
         /// The device the node stands for, by its save name.
         /// </summary>

@@ -42,5 +42,13 @@ namespace BRATEZA.PanelConfig.Common.Extension
 		{
 			return self?.ControlsOf<T>(maxDepth).FirstOrDefault(control => control.Name == name);
 		}
+
+		/// <summary>
+		/// The first control of the type that matches, null when there is none.
+		/// </summary>
+		public static T FirstControl<T>(this Control self, System.Func<T, bool> predicate, int maxDepth = int.MaxValue) where T : Control
+		{
+			return self?.ControlsOf<T>(maxDepth).FirstOrDefault(predicate);
+		}
 	}
 }

@@ -294,6 +294,11 @@ namespace BRATEZA.PanelConfig.Common.Domain.Data
             return ByTag.Value.TryGetValue(tag, out var propertyName) ? propertyName : new DevicePropertyName(tag);
         }
 
+        /// <summary>
+        /// One of the known property names.
+        /// </summary>
+        public bool IsValid() => Name != null && ByTag.Value.ContainsKey(Name);
+
         public static implicit operator string(DevicePropertyName propertyName) => propertyName?.Name;
     }
 }

@@ -11,7 +11,7 @@ namespace BRATEZA.PanelConfig.Common.UI.Dialog
 	{
 		public static bool HasError(this IHasErrorProvider errorProvider)
 		{
-			if (!(errorProvider is Control control))
+			if (!(errorProvider is System.Windows.Forms.Control control))
 			{
 				throw new InvalidOperationException("IHasErrorProvider has not been implemented on a System.Windows.Forms.Control");
 			}
@@ -21,7 +21,7 @@ namespace BRATEZA.PanelConfig.Common.UI.Dialog
 
 		public static void ResetError(this IHasErrorProvider errorProvider)
 		{
-			if (!(errorProvider is Control control))
+			if (!(errorProvider is System.Windows.Forms.Control control))
 			{
 				throw new InvalidOperationException("IHasErrorProvider has not been implemented on a System.Windows.Forms.Control");
 			}
@@ -32,7 +32,7 @@ namespace BRATEZA.PanelConfig.Common.UI.Dialog
 
 		public static void SetError(this IHasErrorProvider errorProvider, string errorText)
 		{
-			if (!(errorProvider is Control control))
+			if (!(errorProvider is System.Windows.Forms.Control control))
 			{
 				throw new InvalidOperationException("IHasErrorProvider has not been implemented on a System.Windows.Forms.Control");
 			}

@@ -1,4 +1,6 @@
 using BRATEZA.PanelConfig.Common.Domain.Data;
+using Ixdalin.BT.RPS.Domain.Data;
+using Ixdalin.BT.RPS.Domain.Extension;
 using BRATEZA.PanelConfig.Common.Domain.Dependency;
 using BRATEZA.PanelConfig.Common.Extension;
 using BRATEZA.PanelConfig.Common.UI.Dialog.Control;

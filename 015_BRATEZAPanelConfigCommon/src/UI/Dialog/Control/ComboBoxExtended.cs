@@ -67,6 +67,8 @@ namespace BRATEZA.PanelConfig.Common.UI.Dialog.Control
         /// <summary>
         /// Selects the first entry that matches; false (selection unchanged) when none does.
         /// </summary>
+        public bool TrySelect(Func<ComboBoxExtendedItem, bool> predicate) => TrySelect<ComboBoxExtendedItem>(predicate);
+
         public bool TrySelect<T>(Func<T, bool> predicate)
         {
             var item = Items.OfType<T>().FirstOrDefault(predicate);

@@ -2,6 +2,8 @@ namespace BRATEZA.PanelConfig.Common.UI.Domain.Device
 {
     using Ixdalin.ST.RPS.CrossCutting.DI;
     using BRATEZA.PanelConfig.Common.Domain;
+    using Ixdalin.BT.RPS.Domain.Data;
+    using Ixdalin.BT.RPS.Domain.Extension;
     using BRATEZA.PanelConfig.Common.Domain.Dependency;
     using BRATEZA.PanelConfig.Common.Extension;
     using BRATEZA.PanelConfig.Common.Domain.Data;

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Ixdalin.BT.RPS.Domain.Data;
+using BRATEZA.PanelConfig.Common.Domain;
 using BRATEZA.PanelConfig.Common.Extension;
 using BRATEZA.PanelConfig.Common.UI.Dialog;
 using BRATEZA.PanelConfig.Common.UI.Dialog.Control;

@@ -1,7 +1,10 @@
 using Ixdalin.ST.RPS.CrossCutting.l10n;
 using Localization;
+using Message = Localization.Message;
 using BRATEZA.PanelConfig.Common.Domain;
 using BRATEZA.PanelConfig.Common.Domain.Data;
+using Ixdalin.BT.RPS.Domain.Data;
+using Ixdalin.BT.RPS.Domain.Extension;
 using BRATEZA.PanelConfig.Common.Domain.Dependency;
 using BRATEZA.PanelConfig.Common.Extension;
 using BRATEZA.PanelConfig.Common.UI.Dialog;

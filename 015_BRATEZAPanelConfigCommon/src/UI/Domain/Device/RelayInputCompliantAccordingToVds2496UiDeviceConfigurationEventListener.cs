@@ -3,6 +3,7 @@ using Ixdalin.BT.RPS.Domain.Extension;
 using Ixdalin.BT.RPS.Domain.Schema;
 using Ixdalin.ST.RPS.CrossCutting.l10n;
 using Localization;
+using Message = Localization.Message;
 using BRATEZA.PanelConfig.Common.Domain;
 using BRATEZA.PanelConfig.Common.Domain.Data;
 using BRATEZA.PanelConfig.Common.Domain.Dependency;

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Ixdalin.BT.RPS.Domain.Data;
 using Localization;
+using Message = Localization.Message;
 using BRATEZA.PanelConfig.Common.Domain;
 using BRATEZA.PanelConfig.Common.Domain.Data;
 using BRATEZA.PanelConfig.Common.Domain.Dependency;

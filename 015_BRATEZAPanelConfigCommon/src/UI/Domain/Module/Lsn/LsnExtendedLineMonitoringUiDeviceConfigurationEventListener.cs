@@ -8,6 +8,7 @@ using Ixdalin.BT.RPS.Domain.Data;
 using Ixdalin.BT.RPS.Domain.Schema;
 using Ixdalin.ST.RPS.CrossCutting.l10n;
 using Localization;
+using Message = Localization.Message;
 using BRATEZA.PanelConfig.Common.Domain.Data;
 using BRATEZA.PanelConfig.Common.Domain.Dependency;
 using BRATEZA.PanelConfig.Common.Extension;
