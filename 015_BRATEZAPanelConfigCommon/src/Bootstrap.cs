@@ -82,7 +82,15 @@ namespace BRATEZA.PanelConfig.Common
                 .RegisterType<UI.Domain.Module.Lsn.LsnExtendedLineMonitoringUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
                 .RegisterType<UI.Domain.Device.DisabledSounderActivationTonesUiConfigurationEventListener, IUiDeviceConfigurationEventListener>()
                 .RegisterType<UI.Domain.NestedElementsUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
-                .RegisterType<UI.Domain.PreventEditUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>();
+                .RegisterType<UI.Domain.PreventEditUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
+                .RegisterType<UI.Domain.Network.AssignedServerUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
+                .RegisterType<UI.Domain.Panel.PanelConfigurationRedundancyUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>();
+
+            // The node tree to the safety system overview export (048's mapper hands it on).
+            container.RegisterType<Mapper.CTreeNodeToConfigurationNetworkHandler, Ixdalin.BT.RPS.Service.Mapper.IMapHandler>()
+                .RegisterType<Mapper.ModuleSystemOverview.SystemOverviewPropertiesFactory, Mapper.ModuleSystemOverview.ISystemOverviewPropertiesFactory>()
+                .RegisterType<Mapper.ModuleProperties.ModulePropertiesFactory, Mapper.ModuleProperties.IModulePropertiesFactory>()
+                .RegisterType<Mapper.LsnDeviceProperties.DevicePropertiesFactory, Mapper.LsnDeviceProperties.IDevicePropertiesFactory>();
 
             // The panel-module checks of the insert dialog, the auto-detection and the panel view.
             container.RegisterType<UI.Domain.Validation.Fpe8000BcmExclusivityValidation, UI.Domain.IInsertDialogValidation, UI.Domain.IValidationNote, UI.Domain.IAutoDetectionValidation, UI.Domain.IBaseFrmPanelViewValidation>();

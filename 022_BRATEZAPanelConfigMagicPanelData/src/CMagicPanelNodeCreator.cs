@@ -1,13 +1,14 @@
 using System;
 using System.Collections.Generic;
 using BRATEZA.PanelConfig.Common;
+using BRATEZA.PanelConfig.Common.Domain.Data;
 
 namespace BRATEZA.PanelConfig.MagicPanelDataObjects
 {
 	/// <summary>
 	/// Creates the nodes of a panel configuration: the node kinds the rules treat as networks,
 	/// panels, LSN modules, printers, counters and exported/imported SIs get their data-object
-	/// class, every other kind a CTreeNode.
+	/// class, the other SIs (nodes with an SI type) a CExportableSi, every other kind a CTreeNode.
 	/// </summary>
 	public class CMagicPanelNodeCreator : CNodeCreator
 	{
@@ -42,6 +43,13 @@ namespace BRATEZA.PanelConfig.MagicPanelDataObjects
 			{
 				m_oEnv.m_iNoOfNodes++;
 				return oCreate(oDefaultNode);
+			}
+			// Any other node that carries an SI type is an SI, which can be exported to the other
+			// panels (CReplicationOfMiscSis links it with its REPLICATED_SI).
+			if (oDefaultNode != null && oDefaultNode.m_oPropertyNames.Contains(DevicePropertyName.SiType.Name))
+			{
+				m_oEnv.m_iNoOfNodes++;
+				return new CExportableSi(oDefaultNode);
 			}
 			return base.CreateNode(oDefaultNode);
 		}

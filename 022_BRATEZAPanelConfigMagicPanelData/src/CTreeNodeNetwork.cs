@@ -39,5 +39,10 @@ namespace BRATEZA.PanelConfig.MagicPanelDataObjects
 		/// The USED_SIS node below this node (the SIs imported from other panels).
 		/// </summary>
 		public IConfigurationNode UsedSisAdmin => CExtendedHelperClass.SetSelectedTreeNode(this, "USED_SIS", false);
+
+		/// <summary>
+		/// The REPLICATED_SIS node below this node (the SIs of this panel exported to other panels).
+		/// </summary>
+		public IConfigurationNode ReplicatedSisAdmin => CExtendedHelperClass.SetSelectedTreeNode(this, "REPLICATED_SIS", false);
 	}
 }

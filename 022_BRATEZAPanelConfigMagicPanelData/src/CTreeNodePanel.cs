@@ -44,5 +44,13 @@ namespace BRATEZA.PanelConfig.MagicPanelDataObjects
 			CBasicHelperClass.Instance.GetAllOfSpecificName(oNodes, this, sNodeName, true);
 			return oNodes;
 		}
+
+		/// <summary>
+		/// Appends all nodes of the name below the panel, at any depth, to oNodes.
+		/// </summary>
+		public void GetNodeNameList(string sNodeName, List<IConfigurationNode> oNodes)
+		{
+			CBasicHelperClass.Instance.GetAllOfSpecificName(oNodes, this, sNodeName, true);
+		}
 	}
 }

@@ -19,6 +19,8 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
     public class CCitytieDependency : CStatusNodeDependency
     {                
         #region constants
+        private const string FOR_PANEL_NODE = "PANEL";
+
         /// <summary>
         /// Invalid address
         /// </summary>

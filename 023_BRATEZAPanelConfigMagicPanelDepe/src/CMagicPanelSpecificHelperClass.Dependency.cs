@@ -27,6 +27,25 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 		}
 
 		/// <summary>
+		/// Whether the node is a logical element: it lies in its panel's logical grouping.
+		/// </summary>
+		public static bool IsLogicalNode(IConfigurationNode oNode)
+		{
+			return oNode != null && CExtendedHelperClass.SetSelectedTreeNode(oNode, "Logical_Grouping", true) != null;
+		}
+
+		/// <summary>
+		/// The first node connected to the node (the logical element of a device, the device of a
+		/// logical element), null when there is none.
+		/// </summary>
+		public static IConfigurationNode GetConnectedLogicalOrPhysicalNode(IConfigurationNode oNode, IEnvironment oEnv)
+		{
+			var oConnectedNodes = new List<IConfigurationNode>();
+			GetConnectedNodes(oNode, oConnectedNodes, oEnv);
+			return oConnectedNodes.Count > 0 ? oConnectedNodes[0] : null;
+		}
+
+		/// <summary>
 		/// Splits a connection ("MP_SI_POINT.12.0": SI type, SI number, sub-number) at the separator.
 		/// Parts that are missing come back empty; anything past the third part stays with it.
 		/// </summary>

@@ -8,7 +8,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 	/// <summary>
 	/// Look-ups over the panels of a networked configuration (network nodes by address, ...).
 	/// </summary>
-	public class CNetworkChecks
+	public partial class CNetworkChecks
 	{
 		private readonly IEnvironment m_oEnv;
 

@@ -59,6 +59,10 @@ namespace Ixdalin.HistoryViewer.UI
             // InitMainForm runs before any file handling, after the language resources are loaded,
             // so the controls used below already exist.
             InitMainForm();
+            // The grid's window is made here, on the UI thread, before the load worker below starts:
+            // the worker draws into the grid and invokes onto it, and a grid window first made by
+            // the worker would belong to the worker's thread, where those invokes never run.
+            IntPtr hGrid = m_oDataGridView.Handle;
 
             // display File
             if (string.IsNullOrEmpty(sBaseDirectory))

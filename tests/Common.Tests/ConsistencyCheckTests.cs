@@ -78,5 +78,36 @@ namespace Common.Tests
             zone.SetPropertyValue("avDelay", "10");
             Assert.Empty(CommonContainer.Resolve<ConsistencyCheckRunner>().Run(panel));
         }
+
+        [Fact]
+        public void Onboard_leds_out_of_port_order_are_reported_and_the_repair_sorts_them()
+        {
+            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "consistency-" + System.Guid.NewGuid().ToString("N"))).FullName;
+            File.WriteAllText(Path.Combine(folder, "definitions.xml"),
+                "<NodeDefinitions><NETWORK><DEFAULT_PROPERTIES SubNodesPossible='PANEL' /><PropertyNames><nodeType /></PropertyNames></NETWORK>" +
+                "<PANEL><DEFAULT_PROPERTIES SubNodesPossible='ONBOARD' /></PANEL><ONBOARD><DEFAULT_PROPERTIES SubNodesPossible='LED' /></ONBOARD>" +
+                "<LED><DEFAULT_PROPERTIES /><PropertyNames><port /><siNumber /></PropertyNames></LED></NodeDefinitions>");
+            var environment = new CEnvironmentClass(null) { GetCurrentAccountVersion = AccountVersion.Version4Iteration6 };
+            environment.LoadDefaultNodes(Path.Combine(folder, "definitions.xml"));
+            ((EnvironmentProvider)CommonContainer.Resolve<IEnvironmentProvider>()).SetCurrentEnvironment(environment);
+            var network = environment.NodeCreator.CreateNode("NETWORK");
+            var panel = environment.NodeCreator.CreateNode("PANEL");
+            var onboard = environment.NodeCreator.CreateNode("ONBOARD");
+            network.SetPropertyValue("nodeType", "FPA5000");
+            network.AddNode(panel);
+            panel.AddNode(onboard);
+            foreach (var port in new[] { "2", "1" })
+            {
+                var led = environment.NodeCreator.CreateNode("LED");
+                led.SetPropertyValue("port", port);
+                onboard.AddNode(led);
+            }
+
+            var item = Assert.Single(CommonContainer.Resolve<ConsistencyCheckRunner>().Run(network), finding => finding.Node == onboard);
+            item.Fix(item.Node);
+
+            Assert.Equal(new[] { "1", "2" }, onboard.m_oSubNodes.Select(led => led.GetPropertyValue("port")));
+            Assert.DoesNotContain(CommonContainer.Resolve<ConsistencyCheckRunner>().Run(network), finding => finding.Node == onboard);
+        }
     }
 }

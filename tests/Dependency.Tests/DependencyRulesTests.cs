@@ -31,6 +31,8 @@ namespace Dependency.Tests
             "<FLM430I4R2><DEFAULT_PROPERTIES DisplayName='FLM-430' ParentNode='PANEL' /></FLM430I4R2>" +
             "<RelayOutput><DEFAULT_PROPERTIES DisplayName='Relay' ParentNode='FLM430I4R2' />" +
             "<PropertyNames><siType default='MP_SI_RELAY' /><feedbackDelay default='0' /></PropertyNames></RelayOutput>" +
+            "<FLM430_Input><DEFAULT_PROPERTIES DisplayName='Input' ParentNode='FLM430I4R2' /><PropertyNames><port default='1' /><siNumber default='1' /></PropertyNames></FLM430_Input>" +
+            "<FEEDBACK_INPUT><DEFAULT_PROPERTIES DisplayName='Feedback' ParentNode='RelayOutput' /><PropertyNames><port default='1' /></PropertyNames></FEEDBACK_INPUT>" +
             "<NAC_GROUP_MODULE><DEFAULT_PROPERTIES DisplayName='NAC group' ParentNode='PANEL' />" +
             "<PropertyNames><siType default='MP_SI_NAC' /><siNumber default='5' /><subNumber default='0' /></PropertyNames></NAC_GROUP_MODULE>" +
             "<FULLEON_BASE_U><DEFAULT_PROPERTIES DisplayName='Sounder' ParentNode='LINE' />" +
@@ -118,6 +120,26 @@ namespace Dependency.Tests
             Assert.True(new RelayOutputDependency(environment).OnUpdateOfProperties(relays[1], null, oldProperties));
 
             Assert.Equal(new[] { "30", "30", "30" }, relays.Select(relay => relay.GetPropertyValue("feedbackDelay")));
+        }
+
+        [Theory]
+        [InlineData("2", true)]
+        [InlineData("3", false)]
+        public void An_input_that_a_relay_output_reads_back_is_labelled_as_feedback(string feedbackPort, bool feedback)
+        {
+            var (environment, network) = Open();
+            var module = network.PanelNode.GetNode("FLM430I4R2");
+            var input = environment.NodeCreator.CreateNode("FLM430_Input");
+            input.SetPropertyValue("port", "2");
+            Assert.True(module.AddNode(input, 3));
+            var feedbackInput = environment.NodeCreator.CreateNode("FEEDBACK_INPUT");
+            feedbackInput.SetPropertyValue("port", feedbackPort);
+            Assert.True(module.m_oSubNodes[0].AddNode(feedbackInput, 0));
+            input.m_sDisplayName = "I1 - Input - Fire";
+
+            new InputInterfaceDependency(environment, Container.Value.Resolve<IDomainContextProvider>()).ExecuteComputeDependency(input, "");
+
+            Assert.Equal(feedback, input.m_sDisplayName == "I1 - Input - " + Localization.Message.Feedback);
         }
 
         [Fact]

@@ -80,5 +80,39 @@ namespace PanelView.Tests
                 Assert.Contains("<slotNumber>7</slotNumber>", File.ReadAllText(view.Environment.m_sConfigurationXMLFileName));
             }
         }
+
+        [Fact]
+        public void Find_and_replace_selects_the_node_holding_the_text_and_replaces_it()
+        {
+            using (var view = Open("Depot"))
+            using (var timer = new Timer { Interval = 100 })
+            {
+                var tree = (TreeView)view.PanelTreeView;
+                TreeNode found = null;
+                timer.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<CFindDialog>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null)
+                    {
+                        return;
+                    }
+                    timer.Stop();
+                    Control Child(string name) => dialog.Controls[name];
+                    Child("m_otxtFind").Text = "Hall";
+                    Child("m_otxtReplace").Text = "Lobby";
+                    ((Button)Child("m_obtnFindNext")).PerformClick();
+                    found = tree.SelectedNode;
+                    ((Button)Child("m_obtnReplace")).PerformClick();
+                    dialog.Close();
+                };
+                timer.Start();
+
+                Assert.True(new CFindReplace(view.Environment).ProcessButton(MagicPanelSpecificButtonTags.FindNode, new SortedList()));
+
+                var panel = view.Environment.m_oSubNodes[0].GetNode("PANEL");
+                Assert.Same(panel, found?.Tag);
+                Assert.Equal("Lobby", panel.GetPropertyValue("label"));
+            }
+        }
     }
 }

@@ -28,7 +28,7 @@ namespace Reports.Tests
             return environment;
         }
 
-        private static string ExportedText(CrystalReportViewer viewer)
+        internal static string ExportedText(CrystalReportViewer viewer)
         {
             var pdf = Path.Combine(Path.GetTempPath(), "report-" + Guid.NewGuid().ToString("N") + ".pdf");
             ((ReportDocument)viewer.ReportSource).ExportToDisk(ExportFormatType.PortableDocFormat, pdf);

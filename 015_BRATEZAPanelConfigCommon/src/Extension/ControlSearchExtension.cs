@@ -23,6 +23,17 @@ namespace BRATEZA.PanelConfig.Common.Extension
 		}
 
 		/// <summary>
+		/// Runs the action on every control below this one, nested ones included.
+		/// </summary>
+		public static void EachControlRecursive(this Control self, System.Action<Control> action)
+		{
+			foreach (var control in self.ControlsOf<Control>())
+			{
+				action(control);
+			}
+		}
+
+		/// <summary>
 		/// The location of the control relative to its form (or its outermost parent).
 		/// </summary>
 		public static System.Drawing.Point LocationAbsolute(this Control self)

@@ -8,7 +8,9 @@ namespace BRATEZA.PanelConfig.Common.Domain.ConsistencyCheck.Listener
     using Ixdalin.BT.RPS.Domain.Data;
     using Ixdalin.ST.RPS.CrossCutting.DI;
     using Ixdalin.ST.RPS.CrossCutting.Log;
+    using Data;
     using Data.Query;
+    using Ixdalin.BT.RPS.Domain.Extension;
     using Dependency;
     using Device;
     using Extension;

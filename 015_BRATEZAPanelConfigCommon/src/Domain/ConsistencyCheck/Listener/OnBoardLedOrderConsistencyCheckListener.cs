@@ -6,7 +6,9 @@ namespace BRATEZA.PanelConfig.Common.Domain.ConsistencyCheck.Listener
     using System.Linq;
     using Ixdalin.BT.RPS.Domain.Data;
     using Ixdalin.ST.RPS.CrossCutting.DI;
+    using Data;
     using Data.Query;
+    using Ixdalin.BT.RPS.Domain.Extension;
     using Dependency;
     using Device;
     using Extension;

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using Ixdalin.BT.RPS.Domain.Data;
 using Ixdalin.BT.RPS.Domain.Extension;
 using Ixdalin.ST.RPS.CrossCutting.l10n;
+using BRATEZA.PanelConfig.Common.Domain;
 using BRATEZA.PanelConfig.Common.Domain.Dependency;
 using BRATEZA.PanelConfig.Common.Domain.Data.Query;
 using BRATEZA.PanelConfig.Common.Extension;
