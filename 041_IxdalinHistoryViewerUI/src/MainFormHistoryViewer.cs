@@ -59,10 +59,19 @@ namespace Ixdalin.HistoryViewer.UI
             // InitMainForm runs before any file handling, after the language resources are loaded,
             // so the controls used below already exist.
             InitMainForm();
-            // The grid's window is made here, on the UI thread, before the load worker below starts:
-            // the worker draws into the grid and invokes onto it, and a grid window first made by
-            // the worker would belong to the worker's thread, where those invokes never run.
-            IntPtr hGrid = m_oDataGridView.Handle;
+            // The windows down to the grid are made here, on the UI thread, before the load worker
+            // below starts: the worker draws into the grid and invokes onto it, and a grid window
+            // first made by the worker would belong to the worker's thread, where those invokes
+            // never run. Each parent is made first, so that the grid is made inside it.
+            Stack<Control> oWindows = new Stack<Control>();
+            for (Control oControl = m_oDataGridView; oControl != null; oControl = oControl.Parent)
+            {
+                oWindows.Push(oControl);
+            }
+            foreach (Control oControl in oWindows)
+            {
+                IntPtr hWindow = oControl.Handle;
+            }
 
             // display File
             if (string.IsNullOrEmpty(sBaseDirectory))

@@ -17,6 +17,7 @@ namespace Launcher.Tests
     /// The jobs of the classic interface, each from the launcher's start, through the main
     /// window's menus and the dialogs they open.
     /// </summary>
+    [Collection("Classic")]
     public class LauncherTests
     {
         private static bool GridHas(CCruxDialog oMain, string sColumn, string sValue)
@@ -122,17 +123,18 @@ namespace Launcher.Tests
         }
 
         [Theory]
-        [InlineData("", "NEWPW", true)]
-        [InlineData("WRONG", "OTHER", false)]
-        public void ChangePassword_RefusesAWrongOldPassword(string sOld, string sNew, bool bChanged)
+        [InlineData(true)]
+        [InlineData(false)]
+        public void ChangePassword_NeedsTheOldPassword(bool bRightOld)
         {
             Run(oMain =>
             {
                 string sBefore = oMain.GetLoggedOperator.Password;
+                string sNew = bRightOld ? "NEWPW" : "OTHER";
                 string sMessage = null;
                 OnDialog<CPassword>(d =>
                 {
-                    Find<TextBox>(d, "txtOldPassword").Text = sBefore == "" ? sOld : sBefore;
+                    Find<TextBox>(d, "txtOldPassword").Text = bRightOld ? sBefore : "WRONG";
                     Find<TextBox>(d, "txtNewPassword").Text = sNew;
                     Find<TextBox>(d, "txtConfirmPassword").Text = sNew;
                     OnMessageBox(DialogResult.OK, s => sMessage = s);
@@ -144,27 +146,34 @@ namespace Launcher.Tests
                 });
                 Click(oMain, "&File", "Change &Password");
                 string sAfter = ((COperatorData)CDatabaseManager.GetInstance().GetRecord(DataType.OperatorName, "ADMIN")).Password;
-                Assert.Equal(bChanged ? sNew : sBefore, sAfter);
+                Assert.Equal(bRightOld ? sNew : sBefore, sAfter);
                 Assert.NotNull(sMessage);
             });
         }
 
-        [Fact]
-        public void Activity_Filter_KeepsTheMatchingRows()
+        [Theory]
+        [InlineData("&History", "FILTER-KEEP")]
+        [InlineData("&Activities", "Application started")]
+        public void Filter_KeepsTheMatchingRows(string sList, string sDetails)
         {
             Run(oMain =>
             {
-                Click(oMain, "&Lists", "&Activities");
+                if (sList == "&History")
+                {
+                    Seed.History("FILTER-KEEP", System.DateTime.Now);
+                    Seed.History("FILTER-DROP", System.DateTime.Now);
+                }
+                Click(oMain, "&Lists", sList);
                 OnDialog<CFilterDialog>(d =>
                 {
                     Find<DateTimePicker>(d, "dtpDateStart").Value = System.DateTime.Today.AddDays(-1);
-                    Find<TextBox>(d, "txtDetails").Text = "Application started";
+                    Find<TextBox>(d, "txtDetails").Text = sDetails;
                     Press(d, "cmdOK");
                 });
                 Click(oMain, "&File", "&Filter");
-                DataView oView = (DataView)Grid(oMain).DataSource;
-                Assert.NotEmpty(oView.Cast<DataRowView>());
-                Assert.All(oView.Cast<DataRowView>(), r => Assert.Contains("Application started", r["Details"].ToString()));
+                DataRowView[] aRows = ((DataView)Grid(oMain).DataSource).Cast<DataRowView>().ToArray();
+                Assert.NotEmpty(aRows);
+                Assert.All(aRows, r => Assert.Contains(sDetails, r["Details"].ToString()));
             });
         }
 
@@ -207,21 +216,16 @@ namespace Launcher.Tests
             {
                 Seed.Row("&Panels", "EXPORTED");
                 Click(oMain, "&Lists", "&Panels");
-                string sKey = ((DataView)Grid(oMain).DataSource).Cast<DataRowView>().Single(r => r["Name"].ToString() == "EXPORTED")["KeyValue"].ToString();
-                CExportSelection oSelection = new CExportSelection();
-                oSelection.AddExportCandidate(new Guid(sKey), "EXPORTED");
+                Select(oMain, "Name", "EXPORTED");
                 string sFile = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".exp");
-                new CExportXML(oSelection, false).ExportData(sFile);
+                OnFileDialog(sFile);
+                Click(oMain, "&File", "&Export", "&Selection");
+                Assert.True(File.Exists(sFile), "nothing exported");
 
+                OnFileDialog(sFile);
                 OnDialog<CChangeImportPanelName>(d => { Find<TextBox>(d, "txtRevisedPnlName").Text = "IMPORTED"; Press(d, "btnOK"); });
-                Hashtable oAccountOrg = new Hashtable();
-                CImportXML oImport = new CImportXML(oAccountOrg) { SkipAll = false };
-                var oResponse = oImport.ImportData(sFile);
-                Assert.Null(oResponse.ImportException);
-
-                Click(oMain, "&Lists", "&Panels");
+                Click(oMain, "&File", "&Import");
                 Assert.True(GridHas(oMain, "Name", "IMPORTED"));
-                Assert.Equal("EXPORTED", oAccountOrg["IMPORTED"]);
             });
         }
 
