@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -6,6 +7,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using Ixdalin.HistoryViewer.Data;
@@ -26,29 +28,39 @@ namespace HistoryViewer.Tests
 
         public HistoryViewerTests()
         {
-            // The settings objects are process-wide singletons: start each job from the defaults.
-            CFilterWindowSettings.GetInstance().Init();
-            CFindWindowSettings oFind = CFindWindowSettings.GetInstance();
-            oFind.IsHighlightActive = false;
-            oFind.IsMatchingActive = false;
-            CPanelOverviewWindowSettings.GetInstance().FileLoadMapping.Clear();
-            CMainWindowSettings oMain = CMainWindowSettings.GetInstance();
-            oMain.ColumnSize.Clear();
-            oMain.ColumnVisibility.Clear();
-            oMain.ColumnOrder.Clear();
-            oMain.ColumnSortOrder.Clear();
-            oMain.ToolBarVisibility.Clear();
+            Gui.Run(() =>
+            {
+                // The settings objects are process-wide singletons: start each job from the defaults.
+                CFilterWindowSettings.GetInstance().Init();
+                CFindWindowSettings oFind = CFindWindowSettings.GetInstance();
+                oFind.IsHighlightActive = false;
+                oFind.IsMatchingActive = false;
+                CPanelOverviewWindowSettings.GetInstance().FileLoadMapping.Clear();
+                CMainWindowSettings oMain = CMainWindowSettings.GetInstance();
+                oMain.ColumnSize.Clear();
+                oMain.ColumnVisibility.Clear();
+                oMain.ColumnOrder.Clear();
+                oMain.ColumnSortOrder.Clear();
+                oMain.ToolBarVisibility.Clear();
+            });
         }
 
         public void Dispose()
         {
-            if (m_oForm != null)
+            Gui.Run(() =>
             {
-                Pump(Idle, 5000);
-                m_oForm.Close();
-                m_oForm.Dispose();
-                Pump(() => false, 300);
-            }
+                if (m_oForm != null)
+                {
+                    Pump(Idle, 5000);
+                    // The floating find pane is a form of its own that Mono leaves open after its owner.
+                    foreach (Form oForm in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        oForm.Close();
+                        oForm.Dispose();
+                    }
+                    Pump(() => true);
+                }
+            });
         }
 
         private static object Field(object oObject, string sName)
@@ -81,7 +93,8 @@ namespace HistoryViewer.Tests
 
         private bool Idle()
         {
-            return !Obs.MainBackgroundWorker.IsBusy && !Obs.FindBackgroundWorker.IsBusy && !Obs.FilterBackgroundWorker.IsBusy && !Obs.PanelBackgroundWorker.IsBusy;
+            return !Obs.MainBackgroundWorker.IsBusy && !Obs.FindBackgroundWorker.IsBusy && !Obs.FilterBackgroundWorker.IsBusy && !Obs.PanelBackgroundWorker.IsBusy
+                && !((BackgroundWorker)Field(m_oForm, "m_oSortBackgroundWorker")).IsBusy && !((BackgroundWorker)Field(m_oForm, "m_oSortBw")).IsBusy;
         }
 
         /// <summary>Starts the viewer as Program.Main does with a folder or file argument.</summary>
@@ -90,8 +103,6 @@ namespace HistoryViewer.Tests
             m_oForm = new MainFormHistoryViewer(sFolder ?? string.Empty, sFile ?? string.Empty, "EN-US");
             m_oForm.Show();
             Pump(() => Grid.Rows.Count > 0 && Idle());
-            // Let the load's completion handlers (which show the panes again) run.
-            Pump(() => false, 1000);
         }
 
         private List<string> Column(string sName)
@@ -102,59 +113,71 @@ namespace HistoryViewer.Tests
         [Fact]
         public void OpenFile_ShowsEveryRecordWithItsColumns()
         {
-            Start(null, Node12);
-            Assert.Equal(new[] { "timeDisplay", "entryNumber", "nodeID", "logicalAddress", "deviceType", "type", "physicalAddress", "operatorID", "text" },
-                Grid.Columns.Cast<DataGridViewColumn>().Select(c => c.Name));
-            Assert.Equal(new[] { "8", "7", "6", "5", "4", "3", "2", "1" }, Column("entryNumber"));
-            Assert.Equal("Server room", Column("text")[0]);
-            Assert.Equal("1 - 12", Column("nodeID")[0]);
-            Assert.Equal("104 - 3", Column("logicalAddress")[0]);
-            Assert.Equal("2-2-3-0", Column("physicalAddress")[0]);
+            Gui.Run(() =>
+            {
+                Start(null, Node12);
+                Assert.Equal(new[] { "timeDisplay", "entryNumber", "nodeID", "logicalAddress", "deviceType", "type", "physicalAddress", "operatorID", "text" },
+                    Grid.Columns.Cast<DataGridViewColumn>().Select(c => c.Name));
+                Assert.Equal(new[] { "8", "7", "6", "5", "4", "3", "2", "1" }, Column("entryNumber"));
+                Assert.Equal("Server room", Column("text")[0]);
+                Assert.Equal("1 - 12", Column("nodeID")[0]);
+                Assert.Equal("104 - 3", Column("logicalAddress")[0]);
+                Assert.Equal("2-2-3-0", Column("physicalAddress")[0]);
+            });
         }
 
         [Fact]
         public void OpenFolder_ListsItsHistoryFilesAndLoadsTheFirst()
         {
-            Start(Path.Combine(Data, "panels"), null);
-            CPanelOverviewDlg oPanel = (CPanelOverviewDlg)Field(m_oForm, "oPanelDlg");
-            Assert.Equal(2, oPanel.PanelList.Items.Count);
-            string sFirst = oPanel.PanelList.Items[0].Tag.ToString();
-            Assert.Equal(sFirst.Contains("Node12") ? 8 : 3, Grid.Rows.Count);
+            Gui.Run(() =>
+            {
+                Start(Path.Combine(Data, "panels"), null);
+                CPanelOverviewDlg oPanel = (CPanelOverviewDlg)Field(m_oForm, "oPanelDlg");
+                Assert.Equal(2, oPanel.PanelList.Items.Count);
+                string sFirst = oPanel.PanelList.Items[0].Tag.ToString();
+                Assert.Equal(sFirst.Contains("Node12") ? 8 : 3, Grid.Rows.Count);
+            });
         }
 
         [Fact]
         public void PanelOverview_LoadsAndUnloadsTheSelectedFile()
         {
-            Start(Path.Combine(Data, "panels"), null);
-            CPanelOverviewDlg oPanel = (CPanelOverviewDlg)Field(m_oForm, "oPanelDlg");
-            ListViewItem oOther = oPanel.PanelList.Items.Cast<ListViewItem>().First(i => Grid.Rows.Count == 8 ? i.Text.Contains("Node13") : i.Text.Contains("Node12"));
-            int iFirst = Grid.Rows.Count;
-            oOther.Selected = true;
-            Call(oPanel, "m_obtnLoad_Click", null, EventArgs.Empty);
-            Pump(() => Grid.Rows.Count == 11 && Idle());
-            Assert.Equal(11, Grid.Rows.Count);
-            Call(oPanel, "m_obtnUnload_Click", null, EventArgs.Empty);
-            Pump(() => Grid.Rows.Count == iFirst && Idle());
-            Assert.Equal(iFirst, Grid.Rows.Count);
+            Gui.Run(() =>
+            {
+                Start(Path.Combine(Data, "panels"), null);
+                CPanelOverviewDlg oPanel = (CPanelOverviewDlg)Field(m_oForm, "oPanelDlg");
+                ListViewItem oOther = oPanel.PanelList.Items.Cast<ListViewItem>().First(i => Grid.Rows.Count == 8 ? i.Text.Contains("Node13") : i.Text.Contains("Node12"));
+                int iFirst = Grid.Rows.Count;
+                oOther.Selected = true;
+                Call(oPanel, "m_obtnLoad_Click", null, EventArgs.Empty);
+                Pump(() => Grid.Rows.Count == 11 && Idle());
+                Assert.Equal(11, Grid.Rows.Count);
+                Call(oPanel, "m_obtnUnload_Click", null, EventArgs.Empty);
+                Pump(() => Grid.Rows.Count == iFirst && Idle());
+                Assert.Equal(iFirst, Grid.Rows.Count);
+            });
         }
 
         [Fact]
         public void Find_StepsThroughTheHits()
         {
-            Start(null, Node12);
-            CFindDialog oFind = (CFindDialog)Field(m_oForm, "oFindDlg");
-            Call(m_oForm, "ProcessButtonPress", "Find");
-            ((Control)Field(oFind, "m_ocmbFind")).Text = "fire";
-            List<System.Drawing.Point> oVisited = new List<System.Drawing.Point>();
-            for (int i = 0; i < 4; i++)
+            Gui.Run(() =>
             {
-                oFind.m_obtnFindNext_Click(null, EventArgs.Empty);
-                Pump(() => Idle() && oFind.Enabled);
-                oVisited.Add(new System.Drawing.Point(Grid.CurrentCell.RowIndex, Grid.CurrentCell.ColumnIndex));
-            }
-            Assert.Equal(3, Obs.SearchResultKeyList.Count);
-            // Rows 0, 5 and 7 hold FIRE_ALARM in the type column (5); the fourth step wraps around.
-            Assert.Equal(new[] { new System.Drawing.Point(0, 5), new System.Drawing.Point(5, 5), new System.Drawing.Point(7, 5), new System.Drawing.Point(0, 5) }, oVisited);
+                Start(null, Node12);
+                CFindDialog oFind = (CFindDialog)Field(m_oForm, "oFindDlg");
+                Call(m_oForm, "ProcessButtonPress", "Find");
+                ((Control)Field(oFind, "m_ocmbFind")).Text = "fire";
+                List<System.Drawing.Point> oVisited = new List<System.Drawing.Point>();
+                for (int i = 0; i < 4; i++)
+                {
+                    oFind.m_obtnFindNext_Click(null, EventArgs.Empty);
+                    Pump(() => Idle() && oFind.Enabled);
+                    oVisited.Add(new System.Drawing.Point(Grid.CurrentCell.RowIndex, Grid.CurrentCell.ColumnIndex));
+                }
+                Assert.Equal(3, Obs.SearchResultKeyList.Count);
+                // Rows 0, 5 and 7 hold FIRE_ALARM in the type column (5); the fourth step wraps around.
+                Assert.Equal(new[] { new System.Drawing.Point(0, 5), new System.Drawing.Point(5, 5), new System.Drawing.Point(7, 5), new System.Drawing.Point(0, 5) }, oVisited);
+            });
         }
 
         [Theory]
@@ -163,99 +186,111 @@ namespace HistoryViewer.Tests
         [InlineData("address", 2)]
         public void Filter_ShowsTheMatchingRecordsAndClearing_ShowsAll(string sFilter, int iExpected)
         {
-            Start(null, Node12);
-            CFilterSettingsDlg oFilter = (CFilterSettingsDlg)Field(m_oForm, "oFilterDlg");
-            Call(m_oForm, "ProcessButtonPress", "Filter");
-            Pump(() => false, 500);
-            if (sFilter == "type")
+            Gui.Run(() =>
             {
-                ((Ixdalin.HistoryViewer.ControlLibrary.CollapsibleGroupBox)Field(oFilter, "m_oTypeSetting")).Checked = true;
-                CheckedListBox oEvents = (CheckedListBox)Field(oFilter, "m_ocklEvent");
-                oEvents.SetItemChecked(oEvents.Items.Cast<object>().Select(o => o.ToString()).ToList().IndexOf("FIRE_ALARM"), true);
-            }
-            else if (sFilter == "time")
-            {
-                ((Ixdalin.HistoryViewer.ControlLibrary.CollapsibleGroupBox)Field(oFilter, "m_oTimeSetting")).Checked = true;
-                DateTime oBase = CHelper.GetIxdalinDateTime(1254096000, Constants.BaseDateTime.Ticks, true);
-                ((DateTimePicker)Field(oFilter, "m_odtpFrom")).Value = oBase.AddSeconds(200);
-                ((DateTimePicker)Field(oFilter, "toPicker")).Value = oBase.AddSeconds(430);
-            }
-            else
-            {
-                ((Ixdalin.HistoryViewer.ControlLibrary.CollapsibleGroupBox)Field(oFilter, "m_oLogicalAddressSetting")).Checked = true;
-                ((Ixdalin.HistoryViewer.ControlLibrary.CustomEditControl.NewCustomEditBox)Field(oFilter, "m_otxtbLogicalFrom")).Value = "102-0";
-                ((Ixdalin.HistoryViewer.ControlLibrary.CustomEditControl.NewCustomEditBox)Field(oFilter, "m_otxtbLogicalTo")).Value = "103-9";
-            }
-            oFilter.m_obtn_Apply_Click(null, EventArgs.Empty);
-            Pump(() => Idle() && Grid.Rows.Count == iExpected);
-            Assert.Equal(iExpected, Grid.Rows.Count);
-            oFilter.m_obtn_Remove_Click(null, EventArgs.Empty);
-            Pump(() => Idle() && Grid.Rows.Count == 8);
-            Assert.Equal(8, Grid.Rows.Count);
+                Start(null, Node12);
+                CFilterSettingsDlg oFilter = (CFilterSettingsDlg)Field(m_oForm, "oFilterDlg");
+                Call(m_oForm, "ProcessButtonPress", "Filter");
+                Pump(() => oFilter.Visible);
+                if (sFilter == "type")
+                {
+                    ((Ixdalin.HistoryViewer.ControlLibrary.CollapsibleGroupBox)Field(oFilter, "m_oTypeSetting")).Checked = true;
+                    CheckedListBox oEvents = (CheckedListBox)Field(oFilter, "m_ocklEvent");
+                    oEvents.SetItemChecked(oEvents.Items.Cast<object>().Select(o => o.ToString()).ToList().IndexOf("FIRE_ALARM"), true);
+                }
+                else if (sFilter == "time")
+                {
+                    ((Ixdalin.HistoryViewer.ControlLibrary.CollapsibleGroupBox)Field(oFilter, "m_oTimeSetting")).Checked = true;
+                    DateTime oBase = CHelper.GetIxdalinDateTime(1254096000, Constants.BaseDateTime.Ticks, true);
+                    ((DateTimePicker)Field(oFilter, "m_odtpFrom")).Value = oBase.AddSeconds(200);
+                    ((DateTimePicker)Field(oFilter, "toPicker")).Value = oBase.AddSeconds(430);
+                }
+                else
+                {
+                    ((Ixdalin.HistoryViewer.ControlLibrary.CollapsibleGroupBox)Field(oFilter, "m_oLogicalAddressSetting")).Checked = true;
+                    ((Ixdalin.HistoryViewer.ControlLibrary.CustomEditControl.NewCustomEditBox)Field(oFilter, "m_otxtbLogicalFrom")).Value = "102-0";
+                    ((Ixdalin.HistoryViewer.ControlLibrary.CustomEditControl.NewCustomEditBox)Field(oFilter, "m_otxtbLogicalTo")).Value = "103-9";
+                }
+                oFilter.m_obtn_Apply_Click(null, EventArgs.Empty);
+                Pump(() => Idle() && Grid.Rows.Count == iExpected);
+                Assert.Equal(iExpected, Grid.Rows.Count);
+                oFilter.m_obtn_Remove_Click(null, EventArgs.Empty);
+                Pump(() => Idle() && Grid.Rows.Count == 8);
+                Assert.Equal(8, Grid.Rows.Count);
+            });
         }
 
         [Fact]
         public void Export_WritesTheShownRowsToCsvAndPdf()
         {
-            Start(null, Node12);
-            List<string> oColumns = Grid.Columns.Cast<DataGridViewColumn>().Select(c => c.Name).ToList();
-            BackgroundWorker oWorker = new BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
-            Obs.ExportBackgroundWorker = oWorker;
-            string sCsv = Path.Combine(Path.GetTempPath(), "hv-test.csv");
-            CExportCSVWindowSettings oCsv = CExportCSVWindowSettings.GetInstance();
-            oCsv.FilePath = sCsv;
-            oCsv.SelectedColumns = oColumns;
-            Assert.True(new CExportCSVOperation(Obs).Export(oCsv, oWorker));
-            string[] sLines = File.ReadAllLines(sCsv);
-            Assert.Equal(9, sLines.Length);
-            Assert.EndsWith(",Detector,FIRE_ALARM,2-2-3-0,,Server room", sLines[1]);
+            Gui.Run(() =>
+            {
+                Start(null, Node12);
+                List<string> oColumns = Grid.Columns.Cast<DataGridViewColumn>().Select(c => c.Name).ToList();
+                BackgroundWorker oWorker = new BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
+                Obs.ExportBackgroundWorker = oWorker;
+                string sCsv = Path.Combine(Path.GetTempPath(), "hv-test.csv");
+                CExportCSVWindowSettings oCsv = CExportCSVWindowSettings.GetInstance();
+                oCsv.FilePath = sCsv;
+                oCsv.SelectedColumns = oColumns;
+                Assert.True(new CExportCSVOperation(Obs).Export(oCsv, oWorker));
+                string[] sLines = File.ReadAllLines(sCsv);
+                Assert.Equal(9, sLines.Length);
+                Assert.EndsWith(",Detector,FIRE_ALARM,2-2-3-0,,Server room", sLines[1]);
 
-            string sPdf = Path.Combine(Path.GetTempPath(), "hv-test.pdf");
-            CExportPDFWindowSettings oPdf = CExportPDFWindowSettings.GetInstance();
-            oPdf.FilePath = sPdf;
-            oPdf.SelectedColumns = oColumns;
-            oPdf.Template = new PDFTemplate { Orientation = Orientation.Horizontal };
-            Assert.True(new CExportPDFOperation(Obs).Export(oPdf, oWorker));
-            byte[] oBytes = File.ReadAllBytes(sPdf);
-            Assert.Equal("%PDF", System.Text.Encoding.ASCII.GetString(oBytes, 0, 4));
+                string sPdf = Path.Combine(Path.GetTempPath(), "hv-test.pdf");
+                CExportPDFWindowSettings oPdf = CExportPDFWindowSettings.GetInstance();
+                oPdf.FilePath = sPdf;
+                oPdf.SelectedColumns = oColumns;
+                oPdf.Template = new PDFTemplate { Orientation = Orientation.Horizontal };
+                Assert.True(new CExportPDFOperation(Obs).Export(oPdf, oWorker));
+                byte[] oBytes = File.ReadAllBytes(sPdf);
+                Assert.Equal("%PDF", System.Text.Encoding.ASCII.GetString(oBytes, 0, 4));
+            });
         }
 
         [Fact]
         public void MissingRecordField_IsReportedAndTheFileIsNotLoadedWhenRefused()
         {
-            ValidationErrors eError = ValidationErrors.None;
-            CObserver oObs = new CObserver();
-            string sFile = Path.Combine(Data, "missing-field.xml");
-            new CHistoryFileReader().ReadHistoryFile(new List<string> { sFile }, ref eError, oObs);
-            Assert.Equal(ValidationErrors.MissingAttribute, eError);
-            Assert.All(oObs.GetAllData(oObs.SerializeTables[sFile]).Rows.Cast<DataRow>(), r => Assert.Equal("1", r["ErrorType"]));
+            Gui.Run(() =>
+            {
+                ValidationErrors eError = ValidationErrors.None;
+                CObserver oObs = new CObserver();
+                string sFile = Path.Combine(Data, "missing-field.xml");
+                new CHistoryFileReader().ReadHistoryFile(new List<string> { sFile }, ref eError, oObs);
+                Assert.Equal(ValidationErrors.MissingAttribute, eError);
+                Assert.All(oObs.GetAllData(oObs.SerializeTables[sFile]).Rows.Cast<DataRow>(), r => Assert.Equal("1", r["ErrorType"]));
 
-            // The answer "don't load" remembered in the preferences (instead of the question).
-            CPreferencesWindowSettings oPrefs = CPreferencesWindowSettings.GetInstance();
-            oPrefs.AskMissingAttrib = false;
-            oPrefs.AutoLoadMissingAttrib = false;
-            try
-            {
-                m_oForm = new MainFormHistoryViewer(string.Empty, sFile, "EN-US");
-                m_oForm.Show();
-                Pump(() => Idle() && Field(m_oForm, "backgroundWorker1") is BackgroundWorker w && !w.IsBusy, 5000);
-                Assert.Equal(0, Grid.Rows.Count);
-            }
-            finally
-            {
-                oPrefs.AskMissingAttrib = true;
-            }
+                // The answer "don't load" remembered in the preferences (instead of the question).
+                CPreferencesWindowSettings oPrefs = CPreferencesWindowSettings.GetInstance();
+                oPrefs.AskMissingAttrib = false;
+                oPrefs.AutoLoadMissingAttrib = false;
+                try
+                {
+                    m_oForm = new MainFormHistoryViewer(string.Empty, sFile, "EN-US");
+                    m_oForm.Show();
+                    Pump(() => Idle() && Field(m_oForm, "backgroundWorker1") is BackgroundWorker w && !w.IsBusy, 5000);
+                    Assert.Equal(0, Grid.Rows.Count);
+                }
+                finally
+                {
+                    oPrefs.AskMissingAttrib = true;
+                }
+            });
         }
 
         [Fact]
         public void SwitchLanguage_ChangesTheTexts()
         {
-            Start(null, Node12);
-            Call(m_oForm, "ProcessButtonPress", CLanguageId.DE);
-            Pump(() => ((ToolStripMenuItem)Field(m_oForm, "m_oFileToolStripMenuItem")).Text == "&Datei");
-            Assert.Equal("&Datei", ((ToolStripMenuItem)Field(m_oForm, "m_oFileToolStripMenuItem")).Text);
-            Assert.Equal("Zeitstempel", Grid.Columns["timeDisplay"].HeaderText);
-            Assert.True(((ToolStripMenuItem)Field(m_oForm, "m_oDeutsch")).Checked);
+            Gui.Run(() =>
+            {
+                Start(null, Node12);
+                Call(m_oForm, "ProcessButtonPress", CLanguageId.DE);
+                Pump(() => Idle() && ((ToolStripMenuItem)Field(m_oForm, "m_oFileToolStripMenuItem")).Text == "&Datei");
+                Assert.Equal("&Datei", ((ToolStripMenuItem)Field(m_oForm, "m_oFileToolStripMenuItem")).Text);
+                Assert.Equal("Zeitstempel", Grid.Columns["timeDisplay"].HeaderText);
+                Assert.True(((ToolStripMenuItem)Field(m_oForm, "m_oDeutsch")).Checked);
+            });
         }
 
         [Theory]
@@ -264,14 +299,57 @@ namespace HistoryViewer.Tests
         [InlineData("<colour>red</colour>", ValidationErrors.UnknownAttribute)]
         public void Reader_ReportsMissingAndUnknownRecordFields(string sLastField, ValidationErrors eExpected)
         {
-            string sFile = Path.Combine(Path.GetTempPath(), "hv-record.xml");
-            File.WriteAllText(sFile, "<History><language>EN</language><EventData><entryNumber>1</entryNumber><time>1</time>"
-                + "<LogicalAddress><panelID>1</panelID><netID>1</netID><siType>Zone</siType><siNumber>1</siNumber><siSubNumber>0</siSubNumber></LogicalAddress>"
-                + "<PhysicalAddress><moduleNumber>1</moduleNumber><loopNumber>1</loopNumber><deviceNumber>1</deviceNumber><portNumber>0</portNumber></PhysicalAddress>"
-                + "<ISO-String><codePage>0</codePage><text>Hall</text></ISO-String>" + sLastField + "</EventData></History>");
-            ValidationErrors eError = ValidationErrors.None;
-            new CHistoryFileReader().ReadHistoryFile(new List<string> { sFile }, ref eError, new CObserver());
-            Assert.Equal(eExpected, eError);
+            Gui.Run(() =>
+            {
+                string sFile = Path.Combine(Path.GetTempPath(), "hv-record.xml");
+                File.WriteAllText(sFile, "<History><language>EN</language><EventData><entryNumber>1</entryNumber><time>1</time>"
+                    + "<LogicalAddress><panelID>1</panelID><netID>1</netID><siType>Zone</siType><siNumber>1</siNumber><siSubNumber>0</siSubNumber></LogicalAddress>"
+                    + "<PhysicalAddress><moduleNumber>1</moduleNumber><loopNumber>1</loopNumber><deviceNumber>1</deviceNumber><portNumber>0</portNumber></PhysicalAddress>"
+                    + "<ISO-String><codePage>0</codePage><text>Hall</text></ISO-String>" + sLastField + "</EventData></History>");
+                ValidationErrors eError = ValidationErrors.None;
+                new CHistoryFileReader().ReadHistoryFile(new List<string> { sFile }, ref eError, new CObserver());
+                Assert.Equal(eExpected, eError);
+            });
+        }
+    }
+
+    /// <summary>
+    /// Runs the tests' work on one long-lived STA thread, as Program.Main's thread: Mono's
+    /// WindowsFormsSynchronizationContext posts every BackgroundWorker completion to the thread that
+    /// first used it, so forms made on xunit's changing pool threads would miss their completions.
+    /// </summary>
+    internal static class Gui
+    {
+        private static readonly BlockingCollection<Action> s_oQueue = new BlockingCollection<Action>();
+
+        static Gui()
+        {
+            Thread oThread = new Thread(() =>
+            {
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                foreach (Action oAction in s_oQueue.GetConsumingEnumerable())
+                {
+                    oAction();
+                }
+            }) { IsBackground = true, Name = "GUI" };
+            oThread.SetApartmentState(ApartmentState.STA);
+            oThread.Start();
+        }
+
+        public static void Run(Action oAction)
+        {
+            ExceptionDispatchInfo oError = null;
+            using (ManualResetEventSlim oDone = new ManualResetEventSlim())
+            {
+                s_oQueue.Add(() =>
+                {
+                    try { oAction(); }
+                    catch (Exception ex) { oError = ExceptionDispatchInfo.Capture(ex); }
+                    finally { oDone.Set(); }
+                });
+                oDone.Wait();
+            }
+            oError?.Throw();
         }
     }
 }
