@@ -103,6 +103,13 @@ namespace BRATEZA.PanelConfig.MagicPanelDataObjects
 				m_oExportedTo = null;
 			}
 		}
+		/// <summary>
+		/// Unlinks an imported counter from this export (the export does not save the link).
+		/// </summary>
+		public void DelinkImportedCounter( CTreeNodeImportedCounter oImportedCounter)
+		{
+			RemoveExport( oImportedCounter);
+		}
 		public void RemoveExport( CImportedSi oImportedSi)
 		{
 			if ( m_oExportedTo != null)

@@ -22,5 +22,13 @@ namespace BRATEZA.PanelConfig.MagicPanelDataObjects
 		public CTreeNodeExportedCounter(IConfigurationNode oTreeNodeToUse, bool bCopySubNodes, bool bCopyNamesAlso) : base(oTreeNodeToUse, bCopySubNodes, bCopyNamesAlso)
 		{
 		}
+
+		/// <summary>
+		/// Records the imported counter as an import of this counter (and links it back).
+		/// </summary>
+		public void CounterImportedAs(CTreeNodeImportedCounter oImportedCounter)
+		{
+			ExportedTo(oImportedCounter);
+		}
 	}
 }

@@ -224,6 +224,42 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 			return oAdmin?.m_oSubNodes.OfType<CImportedSi>().FirstOrDefault(oImported => oImported.GetPropertyValue(m_oResources.LocalID) == sLocalID);
 		}
 
+		/// <summary>
+		/// Only imported printers have a node of their own (a network printer of the panel) to link with.
+		/// </summary>
+		public bool CanSiTypeBeLinked(string sSiType)
+		{
+			return sSiType == "MP_SI_PRINTER";
+		}
+
+		/// <summary>
+		/// Links the import with the network printer of its panel that has its (new) SI number, both
+		/// ways; a printer linked before that no longer matches is unlinked.
+		/// </summary>
+		public void SetNewLinkedNodeForImportedSi(CImportedSi oImported, IConfigurationNode oNode, string sSiType, string sSiNumber)
+		{
+			var oPanel = NetworkOf(oNode)?.PanelNode;
+			if (oPanel == null || !CanSiTypeBeLinked(sSiType))
+			{
+				return;
+			}
+			var oPrinter = oPanel.GetNodeNameList("PRINTER").OfType<CTreeNodePrinter>().FirstOrDefault(oNet =>
+				oNet.IsNetworkPrinter && oNet.GetPropertyValue(m_oResources.SiNumber) == sSiNumber);
+			if (oImported.LinkedNode == oPrinter)
+			{
+				return;
+			}
+			if (oImported.LinkedNode is CTreeNodePrinter oOld && oOld.LinkedNode == oImported)
+			{
+				oOld.LinkedNode = null;
+			}
+			oImported.LinkedNode = oPrinter;
+			if (oPrinter != null)
+			{
+				oPrinter.LinkedNode = oImported;
+			}
+		}
+
 		public bool IsExportedToGroup(CExportableSi oNode) => ExportOf(oNode)?.GetPropertyValue(m_oResources.Scope) == GROUP_SCOPE;
 
 		public bool IsExportedToNetwork(CExportableSi oNode) => ExportOf(oNode)?.GetPropertyValue(m_oResources.Scope) == NETWORK_SCOPE;

@@ -111,10 +111,10 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 			string sToolTip = "";
 
 
-			oExportedCounter = oImportedCounter.ImportedFrom;
+			oExportedCounter = oImportedCounter.ImportedFrom as CTreeNodeExportedCounter;
 			if (oExportedCounter != null)
 			{
-				oNodeLinkedCounter = oExportedCounter.LinkedNode;
+				oNodeLinkedCounter = oExportedCounter.LinkedNode as CTreeNodeCounter;
 				if (oNodeLinkedCounter != null)
 				{
 					sToolTip = oNodeLinkedCounter.ToString();					

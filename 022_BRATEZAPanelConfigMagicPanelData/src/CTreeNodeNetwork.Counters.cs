@@ -1,0 +1,18 @@
+using System.Collections;
+
+namespace BRATEZA.PanelConfig.MagicPanelDataObjects
+{
+	public partial class CTreeNodeNetwork
+	{
+		/// <summary>
+		/// The counters this network exports, by counter name (the cluster rule pairs them with the
+		/// imports of the other networks); dumping the configuration clears and drops them.
+		/// </summary>
+		public SortedList ExportedCountersMapping { get; set; }
+
+		/// <summary>
+		/// The counters this network imports, by the name of the exported counter.
+		/// </summary>
+		public SortedList ImportedCountersMapping { get; set; }
+	}
+}
