@@ -229,7 +229,7 @@ namespace HistoryViewer.Tests
                 List<string> oColumns = Grid.Columns.Cast<DataGridViewColumn>().Select(c => c.Name).ToList();
                 BackgroundWorker oWorker = new BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
                 Obs.ExportBackgroundWorker = oWorker;
-                string sCsv = Path.Combine(Path.GetTempPath(), "hv-test.csv");
+                string sCsv = Path.Combine(Path.GetTempPath(), "hv-" + Process.GetCurrentProcess().Id + "-test.csv");
                 CExportCSVWindowSettings oCsv = CExportCSVWindowSettings.GetInstance();
                 oCsv.FilePath = sCsv;
                 oCsv.SelectedColumns = oColumns;
@@ -238,7 +238,7 @@ namespace HistoryViewer.Tests
                 Assert.Equal(9, sLines.Length);
                 Assert.EndsWith(",Detector,FIRE_ALARM,2-2-3-0,,Server room", sLines[1]);
 
-                string sPdf = Path.Combine(Path.GetTempPath(), "hv-test.pdf");
+                string sPdf = Path.Combine(Path.GetTempPath(), "hv-" + Process.GetCurrentProcess().Id + "-test.pdf");
                 CExportPDFWindowSettings oPdf = CExportPDFWindowSettings.GetInstance();
                 oPdf.FilePath = sPdf;
                 oPdf.SelectedColumns = oColumns;
@@ -301,7 +301,7 @@ namespace HistoryViewer.Tests
         {
             Gui.Run(() =>
             {
-                string sFile = Path.Combine(Path.GetTempPath(), "hv-record.xml");
+                string sFile = Path.Combine(Path.GetTempPath(), "hv-" + Process.GetCurrentProcess().Id + "-record.xml");
                 File.WriteAllText(sFile, "<History><language>EN</language><EventData><entryNumber>1</entryNumber><time>1</time>"
                     + "<LogicalAddress><panelID>1</panelID><netID>1</netID><siType>Zone</siType><siNumber>1</siNumber><siSubNumber>0</siSubNumber></LogicalAddress>"
                     + "<PhysicalAddress><moduleNumber>1</moduleNumber><loopNumber>1</loopNumber><deviceNumber>1</deviceNumber><portNumber>0</portNumber></PhysicalAddress>"
