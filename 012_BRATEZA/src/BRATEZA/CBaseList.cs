@@ -122,6 +122,26 @@ namespace BRATEZA
         }
 
         /// <summary>
+        /// The display table of the given database rows: each list column's value as text, empty
+        /// where the row lacks it.
+        /// </summary>
+        protected DataTable CreateDataTable(IEnumerable oRows)
+        {
+            DataTable oDisplayTable = CreateDataTable();
+            foreach (DataRow oRow in oRows)
+            {
+                DataRow oNewRow = oDisplayTable.NewRow();
+                foreach (SListDetails oDetails in m_oListDetails)
+                {
+                    object oValue = oRow.Table.Columns.Contains(oDetails.DatabaseFieldName) ? oRow[oDetails.DatabaseFieldName] : DBNull.Value;
+                    oNewRow[oDetails.DatabaseFieldName] = oValue == DBNull.Value ? "" : oValue.ToString();
+                }
+                oDisplayTable.Rows.Add(oNewRow);
+            }
+            return oDisplayTable;
+        }
+
+        /// <summary>
         /// Reads which columns are printed: one '1' or '0' per column, in column order.
         /// </summary>
         protected void ReadPrintStatusFromRegistry(string sRegKey, string sValueName)

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using BRATEZA.ConfigurationSettings;
 using BRATEZA.DataBaseManager;
@@ -282,25 +283,7 @@ namespace BRATEZA
 
         public override DataTable TableData
         {
-            get
-            {
-                DataTable oDisplayTable = CreateDataTable();
-                foreach (DataRow oRow in CDatabaseManager.GetInstance().GetDataTable(ListTableType).Rows)
-                {
-                    if (!Matches(oRow))
-                    {
-                        continue;
-                    }
-                    DataRow oNewRow = oDisplayTable.NewRow();
-                    foreach (SListDetails oDetails in m_oListDetails)
-                    {
-                        object oValue = oRow.Table.Columns.Contains(oDetails.DatabaseFieldName) ? oRow[oDetails.DatabaseFieldName] : DBNull.Value;
-                        oNewRow[oDetails.DatabaseFieldName] = oValue == DBNull.Value ? "" : oValue.ToString();
-                    }
-                    oDisplayTable.Rows.Add(oNewRow);
-                }
-                return oDisplayTable;
-            }
+            get { return CreateDataTable(CDatabaseManager.GetInstance().GetDataTable(ListTableType).Rows.Cast<DataRow>().Where(Matches)); }
         }
 
         public override string[] LocateMatchConditions

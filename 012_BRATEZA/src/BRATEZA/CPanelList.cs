@@ -281,21 +281,7 @@ namespace BRATEZA
 
         public override DataTable TableData
         {
-            get
-            {
-                DataTable oDisplayTable = CreateDataTable();
-                foreach (DataRow oRow in CDatabaseManager.GetInstance().GetDataTable(ListTableType).Rows)
-                {
-                    DataRow oNewRow = oDisplayTable.NewRow();
-                    foreach (SListDetails oDetails in m_oListDetails)
-                    {
-                        object oValue = oRow.Table.Columns.Contains(oDetails.DatabaseFieldName) ? oRow[oDetails.DatabaseFieldName] : DBNull.Value;
-                        oNewRow[oDetails.DatabaseFieldName] = oValue == DBNull.Value ? "" : oValue.ToString();
-                    }
-                    oDisplayTable.Rows.Add(oNewRow);
-                }
-                return oDisplayTable;
-            }
+            get { return CreateDataTable(CDatabaseManager.GetInstance().GetDataTable(ListTableType).Rows); }
         }
 
         public override string[] LocateMatchConditions
