@@ -665,7 +665,9 @@ namespace Ixdalin.HistoryViewer.UI
             // Menus, buttons and the find dialog are disabled for the whole operation so that no
             // second operation starts while this one runs.
             m_oEnableDisableMenuAndToolStripButtons(false);
-            Application.UseWaitCursor = true;
+            // The wait cursor is set on the UI thread: Mono walks the open forms for it without a
+            // lock, and the UI thread may be opening forms while this worker starts.
+            Invoke((MethodInvoker)delegate { Application.UseWaitCursor = true; });
             oFindDlg.Enabled = false;
             // The operation is compared by name. Each block below runs only for its matching
             // operations.
