@@ -3,6 +3,7 @@ using System.Collections;
 using System.Data;
 using System.Windows.Forms;
 using BRATEZA.DataStorage;
+using BRATEZA.RAMVControls;
 using RAMV.GlobalSettings;
 
 namespace BRATEZA
@@ -166,6 +167,82 @@ namespace BRATEZA
                 oStatus.Append(oDetails.PrintStatusFlag ? '1' : '0');
             }
             return oStatus.ToString();
+        }
+    }
+
+    /// <summary>
+    /// What the record lists kept under Settings\Lists\&lt;list name&gt; share (panels, templates,
+    /// history, activity): the table and key names, the sort and print settings, and a table
+    /// style with one column per list column, the key column hidden.
+    /// </summary>
+    public abstract class CRecordList : CBaseList
+    {
+        protected readonly string m_sListName;
+
+        protected CRecordList(string sTableName, string sListName)
+        {
+            this.sTableName = sTableName;
+            m_sListName = sListName;
+            m_oListDetails = new ArrayList();
+        }
+
+        /// <summary>Reads the print flags of the columns once they are added.</summary>
+        protected void ReadPrintStatus()
+        {
+            ReadPrintStatusFromRegistry(@"Software\Ixdalin\FSP_5000_RPS\Settings\Lists\" + m_sListName + @"\", m_sListName + "PrintStatus");
+        }
+
+        /// <summary>
+        /// The grid style: the key column hidden, the others iWidth wide with their resource
+        /// headers (sDefaultHeaders where a resource is missing).
+        /// </summary>
+        protected DataGridTableStyle CreateTableStyle(string[] sDefaultHeaders, int iWidth)
+        {
+            CResourceManger oResourceManger = CResourceManger.GetInstance();
+            DataGridTableStyle oTableStyle = new DataGridTableStyle();
+            oTableStyle.MappingName = sTableName;
+            for (int i = 0; i < m_oListDetails.Count; i++)
+            {
+                SListDetails oDetails = (SListDetails)m_oListDetails[i];
+                RAMVDataGridActiveCellColumn oColumn = new RAMVDataGridActiveCellColumn();
+                oColumn.MappingName = oDetails.DatabaseFieldName;
+                oColumn.HeaderText = i == 0 ? "" : oResourceManger.GetResourceString(oDetails.DisplayFieldName, sDefaultHeaders[i]);
+                oColumn.Width = i == 0 ? 0 : iWidth;
+                oTableStyle.GridColumnStyles.Add(oColumn);
+            }
+            oTableStyle.RowHeadersVisible = false;
+            oTableStyle.AllowSorting = false;
+            return oTableStyle;
+        }
+
+        public override string TableName
+        {
+            get { return sTableName; }
+        }
+
+        public override string KeyName
+        {
+            get { return ((SListDetails)m_oListDetails[0]).DatabaseFieldName; }
+        }
+
+        public override string[] LocateMatchConditions
+        {
+            get { return (string[])m_oMatchConditions.ToArray(typeof(string)); }
+        }
+
+        public override int SortField
+        {
+            get
+            {
+                m_sRegKey = m_sListName;
+                return base.SortField;
+            }
+            set { base.SortField = value; }
+        }
+
+        public override void WritePrintStatusToRegistry()
+        {
+            CGlobalSettings.WriteUserConfigRegKey(@"Software\Ixdalin\FSP_5000_RPS\Settings\Lists\" + m_sListName + @"\", m_sListName + "PrintStatus", GetStringToWriteInRegistry());
         }
     }
 

@@ -133,22 +133,18 @@ namespace BRATEZA
     /// What the history and activity lists share: read-only event rows shown newest last,
     /// narrowed by a CFilterData (dates, account, area, details, panel name and type, groups).
     /// </summary>
-    public abstract class CEventList : CBaseList
+    public abstract class CEventList : CRecordList
     {
-        private readonly string m_sListName;
         private readonly string m_sDateField;
         private readonly string m_sGroupField;
         private readonly string[] m_sDefaultHeaders;
         private CFilterData m_oFilterData;
 
-        protected CEventList(string sTableName, string sListName, string sDateField, string sGroupField, string[] sFields, string[] sDefaultHeaders)
+        protected CEventList(string sTableName, string sListName, string sDateField, string sGroupField, string[] sFields, string[] sDefaultHeaders) : base(sTableName, sListName)
         {
-            this.sTableName = sTableName;
-            m_sListName = sListName;
             m_sDateField = sDateField;
             m_sGroupField = sGroupField;
             m_sDefaultHeaders = sDefaultHeaders;
-            m_oListDetails = new ArrayList();
             for (int i = 0; i < sFields.Length; i++)
             {
                 SListDetails oDetails = new SListDetails();
@@ -159,7 +155,7 @@ namespace BRATEZA
                 oDetails.PrintDisplay = i > 0;
                 m_oListDetails.Add(oDetails);
             }
-            ReadPrintStatusFromRegistry(@"Software\Ixdalin\FSP_5000_RPS\Settings\Lists\" + sListName + @"\", sListName + "PrintStatus");
+            ReadPrintStatus();
         }
 
         protected abstract TableType ListTableType { get; }
@@ -249,36 +245,9 @@ namespace BRATEZA
             return oRow[sField].ToString().IndexOf(sText.Trim(), StringComparison.OrdinalIgnoreCase) >= 0;
         }
 
-        public override string TableName
-        {
-            get { return sTableName; }
-        }
-
-        public override string KeyName
-        {
-            get { return ((SListDetails)m_oListDetails[0]).DatabaseFieldName; }
-        }
-
         public override DataGridTableStyle TableStyle
         {
-            get
-            {
-                CResourceManger oResourceManger = CResourceManger.GetInstance();
-                DataGridTableStyle oTableStyle = new DataGridTableStyle();
-                oTableStyle.MappingName = sTableName;
-                for (int i = 0; i < m_oListDetails.Count; i++)
-                {
-                    SListDetails oDetails = (SListDetails)m_oListDetails[i];
-                    RAMVDataGridActiveCellColumn oColumn = new RAMVDataGridActiveCellColumn();
-                    oColumn.MappingName = oDetails.DatabaseFieldName;
-                    oColumn.HeaderText = i == 0 ? "" : oResourceManger.GetResourceString(oDetails.DisplayFieldName, m_sDefaultHeaders[i]);
-                    oColumn.Width = i == 0 ? 0 : 120;
-                    oTableStyle.GridColumnStyles.Add(oColumn);
-                }
-                oTableStyle.RowHeadersVisible = false;
-                oTableStyle.AllowSorting = false;
-                return oTableStyle;
-            }
+            get { return CreateTableStyle(m_sDefaultHeaders, 120); }
         }
 
         public override DataTable TableData
@@ -286,29 +255,10 @@ namespace BRATEZA
             get { return CreateDataTable(CDatabaseManager.GetInstance().GetDataTable(ListTableType).Rows.Cast<DataRow>().Where(Matches)); }
         }
 
-        public override string[] LocateMatchConditions
-        {
-            get { return (string[])m_oMatchConditions.ToArray(typeof(string)); }
-        }
-
-        public override int SortField
-        {
-            get
-            {
-                m_sRegKey = m_sListName;
-                return base.SortField;
-            }
-            set { base.SortField = value; }
-        }
-
         public override string ListReportDialogString
         {
             get { return ""; }
         }
 
-        public override void WritePrintStatusToRegistry()
-        {
-            CGlobalSettings.WriteUserConfigRegKey(@"Software\Ixdalin\FSP_5000_RPS\Settings\Lists\" + m_sListName + @"\", m_sListName + "PrintStatus", GetStringToWriteInRegistry());
-        }
     }
 }

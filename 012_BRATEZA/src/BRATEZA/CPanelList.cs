@@ -132,23 +132,19 @@ namespace BRATEZA
     /// What the panel and template lists share: both show Panel rows (Account records), told
     /// apart by their category.
     /// </summary>
-    public abstract class CAccountList : CBaseList
+    public abstract class CAccountList : CRecordList
     {
         private readonly string m_sCategory;
-        private readonly string m_sListName;
 
-        protected CAccountList(string sTableName, string sCategory, string sListName)
+        protected CAccountList(string sTableName, string sCategory, string sListName) : base(sTableName, sListName)
         {
-            this.sTableName = sTableName;
             m_sCategory = sCategory;
-            m_sListName = sListName;
-            m_oListDetails = new ArrayList();
             AddColumn("KeyValue", "R5M_FIELD_NAME_1", false);
             AddColumn("Name", "R5M_PANEL_LIST_FIELD_NAME_1", true);
             AddColumn("PanelType", "R5M_PANEL_LIST_FIELD_NAME_2", true);
             AddColumn("Description", "R5M_PANEL_LIST_FIELD_NAME_3", true);
             AddColumn("LastModified", "R5M_PANEL_LIST_FIELD_NAME_4", false);
-            ReadPrintStatusFromRegistry(@"Software\Ixdalin\FSP_5000_RPS\Settings\Lists\" + sListName + @"\", sListName + "PrintStatus");
+            ReadPrintStatus();
         }
 
         private void AddColumn(string sField, string sDisplay, bool bLocate)
@@ -246,37 +242,9 @@ namespace BRATEZA
             CActivityTypeSettings.GetInstance().WriteToActivity(eActivity, sUser, "( Name = " + sName + " )");
         }
 
-        public override string TableName
-        {
-            get { return sTableName; }
-        }
-
-        public override string KeyName
-        {
-            get { return ((SListDetails)m_oListDetails[0]).DatabaseFieldName; }
-        }
-
         public override DataGridTableStyle TableStyle
         {
-            get
-            {
-                CResourceManger oResourceManger = CResourceManger.GetInstance();
-                DataGridTableStyle oTableStyle = new DataGridTableStyle();
-                oTableStyle.MappingName = sTableName;
-                string[] sDefaults = { "", "Name", "Panel Type", "Description", "Last Modified" };
-                for (int i = 0; i < m_oListDetails.Count; i++)
-                {
-                    SListDetails oDetails = (SListDetails)m_oListDetails[i];
-                    RAMVDataGridActiveCellColumn oColumn = new RAMVDataGridActiveCellColumn();
-                    oColumn.MappingName = oDetails.DatabaseFieldName;
-                    oColumn.HeaderText = i == 0 ? "" : oResourceManger.GetResourceString(oDetails.DisplayFieldName, sDefaults[i]);
-                    oColumn.Width = i == 0 ? 0 : 150;
-                    oTableStyle.GridColumnStyles.Add(oColumn);
-                }
-                oTableStyle.RowHeadersVisible = false;
-                oTableStyle.AllowSorting = false;
-                return oTableStyle;
-            }
+            get { return CreateTableStyle(new[] { "", "Name", "Panel Type", "Description", "Last Modified" }, 150); }
         }
 
         public override DataTable TableData
@@ -284,24 +252,5 @@ namespace BRATEZA
             get { return CreateDataTable(CDatabaseManager.GetInstance().GetDataTable(ListTableType).Rows); }
         }
 
-        public override string[] LocateMatchConditions
-        {
-            get { return (string[])m_oMatchConditions.ToArray(typeof(string)); }
-        }
-
-        public override int SortField
-        {
-            get
-            {
-                m_sRegKey = m_sListName;
-                return base.SortField;
-            }
-            set { base.SortField = value; }
-        }
-
-        public override void WritePrintStatusToRegistry()
-        {
-            CGlobalSettings.WriteUserConfigRegKey(@"Software\Ixdalin\FSP_5000_RPS\Settings\Lists\" + m_sListName + @"\", m_sListName + "PrintStatus", GetStringToWriteInRegistry());
-        }
     }
 }
