@@ -84,7 +84,12 @@ namespace BRATEZA.PanelConfig.Common
                 .RegisterType<UI.Domain.NestedElementsUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
                 .RegisterType<UI.Domain.PreventEditUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
                 .RegisterType<UI.Domain.Network.AssignedServerUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
-                .RegisterType<UI.Domain.Panel.PanelConfigurationRedundancyUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>();
+                .RegisterType<UI.Domain.Panel.PanelConfigurationRedundancyUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
+                .RegisterType<UI.Domain.Device.InputInterfaceUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
+                .RegisterType<UI.Domain.Device.InputLineMonitoringDiagramUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
+                .RegisterType<UI.Domain.Device.InputUsedAsFeedbackUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
+                .RegisterType<UI.Domain.Device.Input2RelayVoltageMonitoringUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
+                .RegisterType<UI.Domain.Device.RelayOutputUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>();
 
             // The node tree to the safety system overview export (048's mapper hands it on).
             container.RegisterType<Mapper.CTreeNodeToConfigurationNetworkHandler, Ixdalin.BT.RPS.Service.Mapper.IMapHandler>()

@@ -82,6 +82,14 @@ namespace BRATEZA.PanelConfig.Common
 		}
 
 		/// <summary>
+		/// Adds the node (made elsewhere) as the last one below oParent and runs its rules.
+		/// </summary>
+		public bool AddNodes(IConfigurationNode oParent, TreeNode oParentTreeNode, IConfigurationNode oNode)
+		{
+			return AddNodes(oParent, oParentTreeNode, oNode, oParent?.m_oSubNodes.Count ?? -1);
+		}
+
+		/// <summary>
 		/// Adds the node (made elsewhere) below oParent at iIndex and runs its rules.
 		/// </summary>
 		public bool AddNodes(IConfigurationNode oParent, TreeNode oParentTreeNode, IConfigurationNode oNode, int iIndex,

@@ -15,5 +15,19 @@ namespace BRATEZA.PanelConfig.Common
 			}
 			return sSaveValue;
 		}
+
+		/// <summary>
+		/// The saved value of a display text of the property: the enumeration value of an enumerated
+		/// property, else the text itself.
+		/// </summary>
+		public string GetSaveValue(string sPropertyName, IConfigurationNode oNode, string sDisplayValue)
+		{
+			CPropertyModifiers oModifier = oNode?.m_oDefaultNode?.GetDefaultPropertyModifier(sPropertyName);
+			if (oModifier != null && oModifier.EnumSpecified)
+			{
+				return new CEnumsTranslater(oNode.m_oDefaultNode.m_oEnv).TranslateEnums(sDisplayValue, oModifier.Enum, true);
+			}
+			return sDisplayValue;
+		}
 	}
 }

@@ -56,7 +56,7 @@ namespace BRATEZA.PanelConfig.Common
 			}
 		}
 
-		public void AddError(AutoCorrectionType eType, Result eResult, AutoCorrection eCorrection, string sMessage, IConfigurationNode oNode)
+		public void AddError(AutoCorrectionType eType, Result eResult, AutoCorrection eCorrection, string sMessage, IConfigurationNode oNode = null)
 		{
 			m_oErrors.Add(new CError { AutoCorrectionType = eType, Result = eResult, AutoCorrection = eCorrection, Message = sMessage, Node = oNode ?? Node });
 		}

@@ -23,6 +23,13 @@ namespace BRATEZA.PanelConfig.Common
 		{
 			m_oEnv = oEnv;
 			m_oDefaultDependency = new CNodeDependency(oEnv);
+			// The rules a panel's manager creates look up the rules registered before them through the
+			// environment while the manager is still being built: the first manager of an
+			// environment is its manager from the start.
+			if (m_oEnv != null && m_oEnv.GetObject(CEnvironmentClassKeys.DependencyManagerKey) == null)
+			{
+				m_oEnv.AttachObject(CEnvironmentClassKeys.DependencyManagerKey, this);
+			}
 		}
 
 		/// <summary>

@@ -22,19 +22,19 @@ namespace BRATEZA.PanelConfig.Common
 		/// <summary>
 		/// The entries of the definition as (stored value, display text).
 		/// </summary>
-		public static Tuple<string, string>[] EnumerateEnumDefinition(string sEnumDefinition)
+		public static (string, string)[] EnumerateEnumDefinition(string sEnumDefinition)
 		{
 			if (string.IsNullOrEmpty(sEnumDefinition))
 			{
-				return new Tuple<string, string>[0];
+				return new (string, string)[0];
 			}
 			return sEnumDefinition.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries)
 				.Select(sEntry =>
 				{
 					var iSeparator = sEntry.IndexOf('=');
 					return iSeparator < 0
-						? Tuple.Create(sEntry.Trim(), sEntry.Trim())
-						: Tuple.Create(sEntry.Substring(0, iSeparator).Trim(), sEntry.Substring(iSeparator + 1).Trim());
+						? (sEntry.Trim(), sEntry.Trim())
+						: (sEntry.Substring(0, iSeparator).Trim(), sEntry.Substring(iSeparator + 1).Trim());
 				})
 				.ToArray();
 		}
@@ -89,7 +89,7 @@ namespace BRATEZA.PanelConfig.Common
 		/// </summary>
 		public void PopulateComboBox(ComboBox oComboBox, string sEnumDefinition, bool bSorted)
 		{
-			IEnumerable<Tuple<string, string>> oEntries = EnumerateEnumDefinition(sEnumDefinition);
+			IEnumerable<(string, string)> oEntries = EnumerateEnumDefinition(sEnumDefinition);
 			if (bSorted)
 			{
 				oEntries = oEntries.OrderBy(oEntry => oEntry.Item2, StringComparer.CurrentCulture);

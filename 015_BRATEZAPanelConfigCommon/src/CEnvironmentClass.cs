@@ -26,6 +26,7 @@ namespace BRATEZA.PanelConfig.Common
 		private readonly Dictionary<string, Dictionary<string, string>> m_oResourceFiles = new Dictionary<string, Dictionary<string, string>>(StringComparer.OrdinalIgnoreCase);
 		private readonly ITranslation m_oTranslation;
 		private CNodeCreator m_oNodeCreator;
+		private CExtendedHelperClass m_oHelperClass;
 
 		/// <param name="oTranslation">The texts of the current language, by resource number.</param>
 		public CEnvironmentClass(ITranslation oTranslation)
@@ -114,6 +115,12 @@ namespace BRATEZA.PanelConfig.Common
 		{
 			get => m_oNodeCreator ??= new CNodeCreator(this);
 			set => m_oNodeCreator = value;
+		}
+
+		public CExtendedHelperClass HelperClass
+		{
+			get => m_oHelperClass ??= new CExtendedHelperClass();
+			set => m_oHelperClass = value;
 		}
 
 		public CDependencyManager DependencyManager => GetObject(CEnvironmentClassKeys.DependencyManagerKey) as CDependencyManager;

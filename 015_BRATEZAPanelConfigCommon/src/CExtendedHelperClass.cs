@@ -51,6 +51,20 @@ namespace BRATEZA.PanelConfig.Common
 		}
 
 		/// <summary>
+		/// Files the node as a hidden sub-node of the parent (saved with it, not shown in the tree).
+		/// </summary>
+		public void AddToNonVisibleSubNodes(IConfigurationNode oParent, IConfigurationNode oNode)
+		{
+			if (oParent == null || oNode == null)
+			{
+				return;
+			}
+			oParent.m_oNonVisibleSubNodes ??= new System.Collections.Generic.List<IConfigurationNode>();
+			oNode.m_oParent = oParent;
+			oParent.m_oNonVisibleSubNodes.Add(oNode);
+		}
+
+		/// <summary>
 		/// Shows the node (and its visible branch) below the tree-view node at the position.
 		/// </summary>
 		public static TreeNode AddToTree(TreeNode oBelow, IConfigurationNode oNode, int iPosition)

@@ -60,6 +60,11 @@ namespace BRATEZA.PanelConfig.Common
 
 		CNodeCreator NodeCreator { get; }
 
+		/// <summary>
+		/// The helper that turns display texts into save values and files nodes in the tree.
+		/// </summary>
+		CExtendedHelperClass HelperClass { get; }
+
 		CDependencyManager DependencyManager { get; }
 
 		/// <summary>

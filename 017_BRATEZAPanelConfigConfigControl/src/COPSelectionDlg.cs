@@ -7,6 +7,7 @@ using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;
 using BRATEZA.PanelConfig.MagicPanelDependency;
 using BRATEZA.UTIL;
+using Ixdalin.HistoryViewer.Data;
 
 namespace BRATEZA.PanelConfig.ConfigControl
 {

@@ -19,6 +19,11 @@ namespace BRATEZA.PanelConfig.MagicPanelDataObjects
 
 		#region Operation(s)
 
+		/// <summary>
+		/// The imported items this one is exported to (null when there is none).
+		/// </summary>
+		protected ArrayList ExportedToList => m_oExportedTo;
+
 		public int ExportedToCount
 		{
 			get

@@ -22,5 +22,11 @@ namespace BRATEZA.PanelConfig.MagicPanelDataObjects
 		public CTreeNodeCounter(IConfigurationNode oTreeNodeToUse, bool bCopySubNodes, bool bCopyNamesAlso) : base(oTreeNodeToUse, bCopySubNodes, bCopyNamesAlso)
 		{
 		}
+
+		/// <summary>
+		/// A counter of this panel (not the copy of a counter exported by another panel): its global
+		/// ID is made from its panel's address.
+		/// </summary>
+		public bool IsLocalCounter => GetNodeName() != "REPLICATED_COUNTER";
 	}
 }

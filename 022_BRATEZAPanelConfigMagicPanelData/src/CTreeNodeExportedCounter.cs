@@ -24,11 +24,17 @@ namespace BRATEZA.PanelConfig.MagicPanelDataObjects
 		}
 
 		/// <summary>
+		/// The imported counters of the other panels this counter is exported to (null when there
+		/// is none).
+		/// </summary>
+		public new System.Collections.ArrayList ExportedTo => ExportedToList;
+
+		/// <summary>
 		/// Records the imported counter as an import of this counter (and links it back).
 		/// </summary>
 		public void CounterImportedAs(CTreeNodeImportedCounter oImportedCounter)
 		{
-			ExportedTo(oImportedCounter);
+			base.ExportedTo(oImportedCounter);
 		}
 	}
 }

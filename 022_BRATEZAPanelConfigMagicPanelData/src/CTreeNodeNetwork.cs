@@ -44,5 +44,10 @@ namespace BRATEZA.PanelConfig.MagicPanelDataObjects
 		/// The REPLICATED_SIS node below this node (the SIs of this panel exported to other panels).
 		/// </summary>
 		public IConfigurationNode ReplicatedSisAdmin => CExtendedHelperClass.SetSelectedTreeNode(this, "REPLICATED_SIS", false);
+
+		/// <summary>
+		/// The node that holds what the network imports from the other panels.
+		/// </summary>
+		public IConfigurationNode ImportsAdminNode => CExtendedHelperClass.SetSelectedTreeNode(this, "IMPORTS", false);
 	}
 }

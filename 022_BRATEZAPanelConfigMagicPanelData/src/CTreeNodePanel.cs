@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Collections.Generic;
 using BRATEZA.PanelConfig.Common;
 
@@ -28,6 +29,23 @@ namespace BRATEZA.PanelConfig.MagicPanelDataObjects
 		public IConfigurationNode NetworkNode => m_oParent;
 
 		public IConfigurationNode LogicalGroupingNode => GetNode("Logical_Grouping");
+
+		/// <summary>
+		/// The administration of the zones (groups): the node of the logical grouping that can hold
+		/// "Zone" nodes.
+		/// </summary>
+		public IConfigurationNode GroupsAdminNode
+		{
+			get
+			{
+				var oEnv = m_oDefaultNode?.m_oEnv;
+				if (LogicalGroupingNode == null || oEnv == null || !oEnv.m_oDefaultNodesTable.TryGetValue("Zone", out var oZone))
+				{
+					return null;
+				}
+				return LogicalGroupingNode.m_oSubNodes.FirstOrDefault(oAdmin => oAdmin.m_oDefaultNode?.CanBeSubNode(oAdmin, oZone) == true);
+			}
+		}
 
 		public bool IsPhysicallyConnected { get; set; }
 

@@ -294,7 +294,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 
                 // No condition state property means the node is in channel context. The plain
                 // condition property is read instead and translated with the channel context list.
-                if (sConditionState == CURxTPDAT.NOT_FOUND)
+                if (sConditionState == "NOT_FOUND")
                 {
                     sConditionState = oVisibleNode.GetPropertyValue(m_oEnv.GetResource(CResourceConstants.IDS_CONDITION));
                     sTranslatedValue = oEnum.TranslateEnums(sConditionState, m_oEnv.GetResource(CResourceConstants.LIST_EVENT_ACTIVATION_IN_CHANNELCONTEXT), true);
@@ -339,7 +339,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                             // replaced by the enum list display value of the raw condition state.
                             sTranslatedValue = oEnum.TranslateEnums(sConditionState, m_oEnv.GetResource(CResourceConstants.VAS_TRIGGERVALUE_ENUM_LIST), true);
 
-                            if (sTranslatedValue == CMagicPanelResourceConstants.MP_ACM_CONTINOUS)
+                            if (sTranslatedValue == BRATEZA.PanelConfig.MagicPanelConstants.COtherEnums.MP_ACM_CONTINOUS)
                                 sTranslatedValue = m_oEnumList.GetDisplayValue(sConditionState);
                         }
                     }
@@ -361,9 +361,9 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                 sDisplayValue = sDisplayValue + " " + sTranslatedValue;
                 // If the point type property exists but is empty, nothing is appended, and the
                 // target state is not appended either.
-                if (sAssignCTPointType != CURxTPDAT.NOT_FOUND)
+                if (sAssignCTPointType != "NOT_FOUND")
                 {
-                    if (sAssignCTPointType != CGlobalConstantsUI.EMPTY)
+                    if (sAssignCTPointType != string.Empty)
                     {
                         sDisplayValue = sDisplayValue + " - " + sAssignCTPointType + "s";
                     }

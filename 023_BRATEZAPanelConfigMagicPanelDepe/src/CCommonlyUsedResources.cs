@@ -82,6 +82,9 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 		public string MtsConnection => "MTS_CONNECTION";
 		public string ConnectedToUART => "CONNECTED_TO_UART";
 		public string ConnectedToRS => "CONNECTED_TO_RS";
+		public string ConnectedToRS232Node => ConnectedToRS;
+		public string ONBOARD_RS232 => ONBOARD_RS;
+		public string IO2_S20_MODULE => "IO2_S20_MODULE";
 
 		#endregion
 	}

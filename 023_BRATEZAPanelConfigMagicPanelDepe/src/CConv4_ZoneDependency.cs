@@ -32,6 +32,8 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 
         private const int m_iLastZonePort = 2;
 
+        private bool m_bDoNotUpdateZoneNumber;
+
         private const string AutoINCR20005 = "Auto_INCR_rr20005";
 
 
@@ -66,8 +68,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                     new[] { "LINE_SUPERVISION" }, new List<IConfigurationNode>(),
                     panelNode,
                     new[] { m_oEnv.GetResource(91251) },
-                    new[] { panelDn },
-                    true
+                    new[] { panelDn }
                     );
 
                 if (linSup != null)

@@ -417,7 +417,7 @@ public class CCounterAdminDependency : CNodeDependency
                 if(oLocalNode.GetNodeName() != oLoadNode.GetNodeName())
                 {
                     this.NodeControl.DeleteNode(oLocalNode);
-                    IConfigurationNode oCreateNode = this.m_oEnv.NodeCreator.CreateNode(oLoadNode);
+                    IConfigurationNode oCreateNode = new CTreeNodeCounter(oLoadNode);
                     // Every node added during the merge goes to index 0, so default counters
                     // missing locally end up ahead of existing ones, in the reverse of their order
                     // in the default file.
@@ -447,7 +447,7 @@ public class CCounterAdminDependency : CNodeDependency
             // It is new Node Creat and Add it !!!
             else
             {
-                IConfigurationNode oCreateNode = this.m_oEnv.NodeCreator.CreateNode(oLoadNode);
+                IConfigurationNode oCreateNode = new CTreeNodeCounter(oLoadNode);
                 this.m_oAddition.AddNodes(oCurrentNode,oCurrentNode.LinkedTreeNode,
                     oCreateNode,nIndex,DragDropEffects.None,true);
                 if (oCreateNode.GetNodeName() == "DEVCOUNTER")

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.MagicPanelConstants;
+using BRATEZA.PanelConfig.Common.Domain.Data;
 
 namespace BRATEZA.PanelConfig.MagicPanelDependency
 {
@@ -33,6 +34,48 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 
 		public CCounterDependency(IEnvironment Env) : base(Env)
 		{
+		}
+
+		/// <summary>
+		/// The label of a system counter: the display text of its SI number (name).
+		/// </summary>
+		public string GetLabel(string sSiNumber)
+		{
+			return m_oEnumList?.GetDisplayValue(sSiNumber) ?? sSiNumber;
+		}
+
+		/// <summary>
+		/// Whether a sum counter (DEVCOUNTER) counts a remote element: one of its members (resource
+		/// 67803, SI numbers of the counters in oCounters) is a remote counter, a counter marked
+		/// remote, or a sum counter that itself counts one.
+		/// </summary>
+		public bool HasRemoteElement(IConfigurationNode oSumCounter, SortedList oCounters)
+		{
+			return HasRemoteElement(oSumCounter, oCounters, new HashSet<IConfigurationNode>());
+		}
+
+		private bool HasRemoteElement(IConfigurationNode oSumCounter, SortedList oCounters, HashSet<IConfigurationNode> oVisited)
+		{
+			if (!oVisited.Add(oSumCounter))
+			{
+				return false;
+			}
+			ArrayList oMembers = new ArrayList();
+			oSumCounter.GetMultiplePropertyValues(m_oEnv.GetResource(67803), oMembers);
+			foreach (object oMember in oMembers)
+			{
+				if (!(oCounters[oMember?.ToString() ?? string.Empty] is IConfigurationNode oCounter))
+				{
+					continue;
+				}
+				if (oCounter.GetNodeName() == "REMOTE_COUNTER"
+					|| m_oHelperClass.GetSaveValue(DevicePropertyName.IsRemote, oCounter) == "ST_YES"
+					|| (oCounter.GetNodeName() == "DEVCOUNTER" && HasRemoteElement(oCounter, oCounters, oVisited)))
+				{
+					return true;
+				}
+			}
+			return false;
 		}
 
 		/// <summary>

@@ -281,7 +281,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                 IConfigurationNode oCurrMatchingLSNode =
                     m_oHelperClass.SearchForNode(true, true, false, new[] { "LINE_SUPERVISION" },
                                                  new List<IConfigurationNode>(), oPanelNodeCurrSensor,
-                                                 new[] { m_oEnv.GetResource(91251) }, new[] { sValue1 }, true);
+                                                 new[] { m_oEnv.GetResource(91251) }, new[] { sValue1 });
                 if (oCurrMatchingLSNode != null)
                 {
                     // Stored as a node attribute; deletion, property updates and the limit check

@@ -962,7 +962,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 		{
             // An over-current module is drawn in the configured warning colour. All others are
             // drawn in black.
-            Color color = lsnModuleNode.IsOverCurrentConsumption ? _settings.Get(SettingName.LsnMaxCurrentLimitExceededColor).ToColor() : Color.Black;
+            Color color = lsnModuleNode.IsOverCurrentConsumption ? Color.FromArgb((int)_settings.Get(SettingName.LsnMaxCurrentLimitExceededColor).ToInteger()) : Color.Black;
             if (lsnModuleNode.LinkedTreeNode != null)
                 lsnModuleNode.LinkedTreeNode.ForeColor = color;
         }
@@ -1150,7 +1150,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                 {
                     int iManualDetector = 0;
 
-                    foreach (IDeviceNode deviceNode in oSensorNodes)
+                    foreach (IConfigurationNode deviceNode in oSensorNodes)
                     {
                         if (((IConfigurationNode)deviceNode).IsType("MANUALDETECTOR"))
                         {

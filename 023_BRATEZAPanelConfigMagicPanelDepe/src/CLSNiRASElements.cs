@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.Common.Domain.Device;
 using BRATEZA.PanelConfig.Common.Domain.Data;
+using Ixdalin.BT.RPS.Domain.Data;
 using BRATEZA.PanelConfig.Common.Extension;
 using System.Diagnostics.CodeAnalysis;
 using Localization;
@@ -73,7 +74,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 
             // Stops at the first match; the same filter as listing mode, so true here means a
             // non-counting GetAllSensors call would find at least one sensor.
-            foreach (IConfigurationNode descendant in currentNode.Descendants(ChildTypeFilter.All))
+            foreach (IConfigurationNode descendant in currentNode.Descendants(ChildTypeFilter.SubNode | ChildTypeFilter.Hidden))
             {
                 if (!IsRASSensor(descendant))
                 {

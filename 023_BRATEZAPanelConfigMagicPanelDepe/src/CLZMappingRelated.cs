@@ -101,11 +101,11 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                 {
                     // The empty culture is the invariant culture, so the folder name is
                     // upper-cased the same way whatever the user's culture is.
-                    resourceFile = m_oEnv.m_sResourceManagerPath + @"\" + sLanguageID.ToUpper(new CultureInfo(string.Empty)) + @"\" + "LZ_Mappings.resx";
+                    resourceFile = Path.Combine(m_oEnv.m_sResourceManagerPath ?? string.Empty, sLanguageID.ToUpper(new CultureInfo(string.Empty)), "LZ_Mappings.resx");
                 }
                 else
                 {
-                    resourceFile = m_oEnv.m_sResourceManagerPath + @"\" + "LZ_Mappings.resx";
+                    resourceFile = Path.Combine(m_oEnv.m_sResourceManagerPath ?? string.Empty, "LZ_Mappings.resx");
                 }
 				return resourceFile;
 			}
@@ -167,7 +167,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                     {
                         // If the language folder has no file, the language-neutral file in the
                         // resource root is read instead.
-                        oRRReader = new ResXResourceReader(m_oEnv.m_sResourceManagerPath + @"\" + "LZ_Mappings.resx");
+                        oRRReader = new ResXResourceReader(Path.Combine(m_oEnv.m_sResourceManagerPath ?? string.Empty, "LZ_Mappings.resx"));
                     }
 
                     // get the enumerater

@@ -2,6 +2,8 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 {
     using BRATEZA.PanelConfig.MagicPanelDataObjects;
     using BRATEZA.UTIL;
+    using Ixdalin.HistoryViewer.Data;
+    using CultureRelated = BRATEZA.PanelConfig.Common.CultureRelated;
     using BRATEZA.PanelConfig.Common;
     using BRATEZA.PanelConfig.Common.Domain;
     using BRATEZA.PanelConfig.Common.Domain.Data;

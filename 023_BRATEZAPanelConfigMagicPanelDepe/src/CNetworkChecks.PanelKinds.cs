@@ -22,6 +22,14 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 
 		public bool IsRemoteKeyPadC(IConfigurationNode oNode) => NetworkNodeType(oNode) == "FPA5000_RK-C";
 
+		public bool IsOPCServerNode(IConfigurationNode oNode) => NetworkNodeType(oNode) == "OPC_SERVER";
+
+		public bool IsMCPServerNode(IConfigurationNode oNode) => NetworkNodeType(oNode) == "MCP_SERVER";
+
+		public bool IsFSIServerNode(IConfigurationNode oNode) => NetworkNodeType(oNode) == "FSI_SERVER";
+
+		public bool IsBacnetServerNode(IConfigurationNode oNode) => NetworkNodeType(oNode) == "BACNET_SERVER";
+
 		private static string NetworkNodeType(IConfigurationNode oNode)
 		{
 			return (CExtendedHelperClass.SetSelectedTreeNode(oNode, "NETWORK", true) as CTreeNodeNetwork)?.NodeType_SaveProperty;

@@ -101,7 +101,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                     {
                         if (m_oEnv.IsPanel_2_8_And_Above)
                         {
-                            if (oNode.GetPropertyValue((int)CMtsNodeProperty.Type) == "UGM")
+                            if (oNode.GetPropertyValue(m_sFatType) == "UGM")
                             {
                                 oToFillUp.Add(oNode);
                             }
@@ -895,8 +895,9 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
         private string GetDisplayName(IConfigurationNode oTreeNode, ref string sFullAddress)
         {
             string sName = "", sManufacturerCode = "", sNumber = "", sIndex = "";
-            return m_oHelperClass.GetDisplayName(oTreeNode, ref sName, ref sManufacturerCode,
+            m_oHelperClass.GetDisplayName(oTreeNode, ref sName, ref sManufacturerCode,
                 ref sNumber, ref sIndex, ref sFullAddress);
+            return sName;
         }
         #endregion
 

@@ -935,7 +935,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                     oDependencyObject = DependencyObject(oNewNode);
                     DependencyManager.m_bLeaveOutAutoIncrDependency = false;
 
-                    Addition.AddSubNodes(oNewNode, oNewNode.LinkedTreeNode, null);
+                    Addition.AddSubNodes(oNewNode, oNewNode.LinkedTreeNode);
 
                     // 64010 onboard port for FMS - ROP5
                     // Modified the function to support the onboard communication.
@@ -1085,7 +1085,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 
                 if (oPrinter.LinkedNode != null)
                 {
-                    CImportedSi oImportedSi = oPrinter.LinkedNode;
+                    CImportedSi oImportedSi = (CImportedSi)oPrinter.LinkedNode;
                     sDisplayName = "( " + m_oEnv.GetResource(ResIdConstants.ParentPanel) + " ";
                     if (oImportedSi.ImportedFrom != null)
                     {

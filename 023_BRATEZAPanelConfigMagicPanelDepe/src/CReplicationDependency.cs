@@ -20,10 +20,10 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
         public CReplicationDependency( IEnvironment oEnv )
             : base( oEnv )
         {
-            m_sScopeProp = m_oEnv.GetResource( (uint)UniqueStringIDs.Strings.SCOPE_ID );
-            m_sLocalIdProp = m_oEnv.GetResource( (uint)UniqueStringIDs.Strings.LOCALID_COUNTER_PATTERN_ID );
-            m_sGlobalIDProp = m_oEnv.GetResource( (uint)UniqueStringIDs.Strings.GLOBALID_COUNTER_PATTERN_ID );
-            m_sDescriptionProp = m_oEnv.GetResource( (uint)UniqueStringIDs.Strings.DESCRIPTION_TEXT_ID );
+            m_sScopeProp = m_oEnv.GetResource( (int)UniqueStringIDs.Strings.SCOPE_ID );
+            m_sLocalIdProp = m_oEnv.GetResource( (int)UniqueStringIDs.Strings.LOCALID_COUNTER_PATTERN_ID );
+            m_sGlobalIDProp = m_oEnv.GetResource( (int)UniqueStringIDs.Strings.GLOBALID_COUNTER_PATTERN_ID );
+            m_sDescriptionProp = m_oEnv.GetResource( (int)UniqueStringIDs.Strings.DESCRIPTION_TEXT_ID );
         }
         /// <summary>
         /// Updates the Icon of the treeview node depending upon the scope defined in the property grid .
@@ -61,7 +61,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
             // Description and global ID are copied from the linked source counter, so LinkedNode
             // must be set before this call.
             oReplicatedNode.SetPropertyValue( m_sDescriptionProp, oReplicatedNode.LinkedNode.GetPropertyValue( m_sDescriptionProp ) );
-            oReplicatedNode.SetPropertyValue( m_sGlobalIDProp, GetGlobalID( oReplicatedNode.LinkedNode ) );
+            oReplicatedNode.SetPropertyValue( m_sGlobalIDProp, GetGlobalID( (PanelDB.CTreeNodeCounter)oReplicatedNode.LinkedNode ) );
             UpdateTreeViewIcons( oReplicatedNode );
         }
         /// <summary> Handler too be called when a property value is modified</summary>
@@ -113,7 +113,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                         // BeginUpdate and EndUpdate are paired under the same flag so the tree
                         // redraws once after all copies are renamed and re-sorted; an exception
                         // thrown inside the loop would skip EndUpdate.
-                        if ( !base.SurpressBeginEndUpdateCalls ) ( base.PanelView.PanelTreeView as TreeView ).BeginUpdate();
+                        if ( !CNodeDependency.SurpressBeginEndUpdateCalls ) ( base.PanelView.PanelTreeView as TreeView ).BeginUpdate();
                         foreach ( PanelDB.CTreeNodeImportedCounter oImportedCounter in oReplicatedNode.ExportedTo )
                         {
                             // The enclosing network of each copy is looked up so that network's
@@ -139,7 +139,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                                     string.Empty, false, false, string.Empty );
                             }
                         }
-                        if ( !base.SurpressBeginEndUpdateCalls ) ( base.PanelView.PanelTreeView as TreeView ).EndUpdate();
+                        if ( !CNodeDependency.SurpressBeginEndUpdateCalls ) ( base.PanelView.PanelTreeView as TreeView ).EndUpdate();
                     }
 
 
@@ -165,7 +165,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                 // NetNode 12 and local ID 7 give "3.12.COUNTER.7.0"; a panel ancestor is assumed,
                 // otherwise the cast result is null and this throws.
                 sGlobalID = oPanel.NetGroup.ToString() + "." + oPanel.NetNode.ToString() + ".COUNTER";
-                sGlobalID += "." + oNodeInQuestion.GetPropertyValue( m_oEnv.GetResource( (uint)UniqueStringIDs.Strings.LOCALID_COUNTER_ID ) ) + ".0";
+                sGlobalID += "." + oNodeInQuestion.GetPropertyValue( m_oEnv.GetResource( (int)UniqueStringIDs.Strings.LOCALID_COUNTER_ID ) ) + ".0";
             }
             else
             {
@@ -258,7 +258,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                     oNetwork.RemoveExportedCounter( oExportedCounter.LinkedNode );
                     // Scope is cleared and the icon reset so the source counter shows as an
                     // unshared counter again.
-                    oExportedCounter.LinkedNode.SetPropertyValue( m_oEnv.GetResource( (uint)UniqueStringIDs.Strings.SCOPE_ID ), string.Empty );
+                    oExportedCounter.LinkedNode.SetPropertyValue( m_oEnv.GetResource( (int)UniqueStringIDs.Strings.SCOPE_ID ), string.Empty );
                     oExportedCounter.LinkedNode.UiImageIndex = ( int ) PanelDatObjectsIcon.Nothing;
                     oExportedCounter.LinkedNode = null;
                 }

@@ -15,7 +15,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency {
   /// This dependency class takes care of the conditional rules applied for a packet element.
   /// The rules are of State Type.
   /// </summary>
-  public class CStateDependentRules : CBaseRulesDependency {
+  public partial class CStateDependentRules : CBaseRulesDependency {
 
     /// <summary>
     /// Labels are built once here: the if and else-if suffixes carry a leading space because they

@@ -13,7 +13,7 @@ using Ixdalin.ST.RPS.CrossCutting;
 
 namespace BRATEZA.PanelConfig.MagicPanelDependency
 {
-    public class CUserDependency : CNodeDependency
+    public partial class CUserDependency : CNodeDependency
     {
         private string m_sIDPropertyName;
         private string m_sDirectAccess;

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.Common.Domain.Dependency;
+using BRATEZA.PanelConfig.Common.PanelConfiguration.FunctionKey;
 
 namespace BRATEZA.PanelConfig.MagicPanelDependency
 {

@@ -10,7 +10,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 	// number of an id it is used (recovered): CTextSymbols.txtNNNNN = NNNNN; ResIdConstants.Printer_Type
 	// = 68100 (017 reads the printer type as GetResource(68100)); the SI number, slot number,
 	// address and label properties as 20005, 20008, 20012 and 10050 (the rules' comments name
-	// them so). All other ids are numbers of our own: distinct, in blocks 991000-999999 (one
+	// them so). All other ids are numbers of our own: distinct, in blocks 990000-999999 (one
 	// block per class), so that no two names share a text.
 
 	/// <summary>Texts and node names of the panel-module rules.</summary>
@@ -253,6 +253,67 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 	}
 
 	/// <summary>The text tables of the used-SI rules: a text id is the table's base plus the entry.</summary>
+	/// <summary>Texts of the status-group rules (block 990000).</summary>
+	public static class ResourceIDs
+	{
+		public const int IDS_Status_Use = 990001;
+		public const int IDS_Status_Code = 990002;
+	}
+
+	/// <summary>
+	/// The range of the object numbers the output rules give: from 1 up to the highest number a
+	/// byte-sized panel address holds.
+	/// </summary>
+	public enum MinMaxDefaultValues
+	{
+		OBJECT_NO_MIN = 1,
+		OBJECT_NO_MAX = 255
+	}
+
+	/// <summary>
+	/// The images of the configuration tree a counter shows: exported to the whole network, exported
+	/// to its network group only (the images the SI exports show too), or none.
+	/// </summary>
+	public enum PanelDatObjectsIcon
+	{
+		Nothing = -1,
+		NETWORK_REPLICATED = 11,
+		NETWORK_REPLICATED_PANEL_SPECIFIC = 12
+	}
+
+	/// <summary>
+	/// Detector classes of the conventional devices (the keys of IEnvironment.ConvDeviceTable, which
+	/// the panel data fills): the class of the ATEX (explosion-proof) detectors, a number of our own.
+	/// </summary>
+	public static class DetectorClass
+	{
+		public const int Atex = 990100;
+	}
+
+	/// <summary>Resource ids of the LZ mapping helper: the FAT type of an RS232 interface (as RID).</summary>
+	public static class InterfaceResources
+	{
+		public const int FatType = RID.BRATEZA_ID_FAT_TYPE;
+	}
+
+	/// <summary>Resource ids of the LZ mapping helper: the "connected with" property (20065).</summary>
+	public static class FixedResources
+	{
+		public const int ConnectedWith = 20065;
+	}
+
+	/// <summary>Counts of the LZ mapping helper: one mapping node per panel.</summary>
+	public static class FixedValues
+	{
+		public const int Ram = 1;
+	}
+
+	/// <summary>The special messages of CDisplayMessages: the wait cursor (0).</summary>
+	public static class FixedMessageType
+	{
+		public const int WaitMessage = 0;
+	}
+
 	public static class ResourceTabIds
 	{
 		public const int ltProperty = 999000;

@@ -109,5 +109,49 @@ namespace Common.Tests
             Assert.Equal(new[] { "1", "2" }, onboard.m_oSubNodes.Select(led => led.GetPropertyValue("port")));
             Assert.DoesNotContain(CommonContainer.Resolve<ConsistencyCheckRunner>().Run(network), finding => finding.Node == onboard);
         }
+
+        [Fact]
+        public void A_missing_ethernet_interface_of_a_panel_is_reported_and_the_repair_adds_it()
+        {
+            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "consistency-" + System.Guid.NewGuid().ToString("N"))).FullName;
+            File.WriteAllText(Path.Combine(folder, "definitions.xml"),
+                "<NodeDefinitions><NETWORK><DEFAULT_PROPERTIES SubNodesPossible='PANEL' /><PropertyNames><nodeType /></PropertyNames></NETWORK>" +
+                "<PANEL><DEFAULT_PROPERTIES SubNodesPossible='NET_INTERFACES,ONBOARD' /></PANEL>" +
+                "<NET_INTERFACES><DEFAULT_PROPERTIES SubNodesPossible='NET_INTERFACE' /></NET_INTERFACES>" +
+                "<NET_INTERFACE><DEFAULT_PROPERTIES SubNodesPossible='ETHERNET_PARAM' /><PropertyNames><type /><interfaceNbr /><connectedToNetlineNbr /><isUsed /></PropertyNames></NET_INTERFACE>" +
+                "<ETHERNET_PARAM><DEFAULT_PROPERTIES /></ETHERNET_PARAM>" +
+                "<ONBOARD><DEFAULT_PROPERTIES SubNodesPossible='ETHERNET' /></ONBOARD>" +
+                "<ETHERNET><DEFAULT_PROPERTIES /><PropertyNames><port /><enabled /></PropertyNames></ETHERNET></NodeDefinitions>");
+            var environment = new CEnvironmentClass(null) { GetCurrentAccountVersion = AccountVersion.Version4Iteration6 };
+            environment.LoadDefaultNodes(Path.Combine(folder, "definitions.xml"));
+            environment.AttachObject(CEnvironmentClassKeys.AdditionObject, new CAddition(environment));
+            ((EnvironmentProvider)CommonContainer.Resolve<IEnvironmentProvider>()).SetCurrentEnvironment(environment);
+            var network = environment.NodeCreator.CreateNode("NETWORK");
+            var panel = environment.NodeCreator.CreateNode("PANEL");
+            var interfaces = environment.NodeCreator.CreateNode("NET_INTERFACES");
+            var onboard = environment.NodeCreator.CreateNode("ONBOARD");
+            network.SetPropertyValue("nodeType", "FPA5000");
+            network.AddNode(panel);
+            panel.AddNode(interfaces);
+            panel.AddNode(onboard);
+            var first = environment.NodeCreator.CreateNode("NET_INTERFACE");
+            first.SetPropertyValue("type", "ETHERNET");
+            first.SetPropertyValue("interfaceNbr", "1");
+            interfaces.AddNode(first);
+            foreach (var port in new[] { "1", "2" })
+            {
+                var ethernet = environment.NodeCreator.CreateNode("ETHERNET");
+                ethernet.SetPropertyValue("port", port);
+                onboard.AddNode(ethernet);
+            }
+
+            var item = Assert.Single(CommonContainer.Resolve<ConsistencyCheckRunner>().Run(network), finding => finding.Node == panel);
+            Assert.Equal(ConsistencyCheckOutputItem.ItemLevel.Fatal, item.Level);
+            item.Fix(item.Node);
+
+            Assert.Equal(new[] { "1", "2" }, interfaces.m_oSubNodes.Select(netInterface => netInterface.GetPropertyValue("interfaceNbr")));
+            Assert.Single(interfaces.m_oSubNodes[1].m_oNonVisibleSubNodes);
+            Assert.DoesNotContain(CommonContainer.Resolve<ConsistencyCheckRunner>().Run(network), finding => finding.Node == panel);
+        }
     }
 }

@@ -4,6 +4,8 @@ using System.Linq;
 using System.Windows.Forms;
 using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.Common.Domain.Dependency;
+using BRATEZA.PanelConfig.Common.UI.Dialog.Control;
+using Ixdalin.HistoryViewer.Data;
 using Ixdalin.BT.RPS.Domain.Data;
 using Xunit;
 
@@ -39,6 +41,53 @@ namespace Common.Tests
             public BatteryDialog(IEnvironment environment, IConfigurationNode node) : base(environment, node, false)
             {
                 Controls.Add(Capacity);
+            }
+        }
+
+        /// <summary>
+        /// An input port dialog layout with the operating mode and the two voltage thresholds.
+        /// </summary>
+        private sealed class InputPortDialog : CNodeDialog
+        {
+            public readonly ComboBoxExtended OperatingMode = new ComboBoxExtended { Name = "m_ocmb_OperatingMode" };
+            public readonly ComboBoxExtended Low = new ComboBoxExtended { Name = "m_ocmb_rr30168" };
+            public readonly ComboBoxExtended High = new ComboBoxExtended { Name = "m_ocmb_rr30169" };
+
+            public InputPortDialog(IEnvironment environment, IConfigurationNode node) : base(environment, node, false)
+            {
+                OperatingMode.Items.Add(new CComboBoxItemsClass("Voltage", "VOLTAGE"));
+                OperatingMode.SelectedIndex = 0;
+                foreach (var threshold in new[] { Low, High })
+                {
+                    threshold.Items.AddRange(new object[] { "10 V", "20,5 V" });
+                }
+                Low.SelectedIndex = 1;
+                High.SelectedIndex = 0;
+                Controls.AddRange(new Control[] { OperatingMode, Low, High });
+            }
+        }
+
+        [Fact]
+        public void A_low_voltage_threshold_not_below_the_high_one_is_flagged_until_the_pair_is_valid()
+        {
+            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "node-dialog-" + System.Guid.NewGuid().ToString("N"))).FullName;
+            File.WriteAllText(Path.Combine(folder, "definitions.xml"),
+                "<NodeDefinitions><LSNI_IN2_PORT><DEFAULT_PROPERTIES /><PropertyNames><operatingMode /><thresholdLow /><thresholdHigh /></PropertyNames></LSNI_IN2_PORT></NodeDefinitions>");
+            var environment = new CEnvironmentClass(null) { GetCurrentAccountVersion = AccountVersion.Version4Iteration3 };
+            environment.LoadDefaultNodes(Path.Combine(folder, "definitions.xml"));
+            ((EnvironmentProvider)CommonContainer.Resolve<IEnvironmentProvider>()).SetCurrentEnvironment(environment);
+
+            using (var dialog = new InputPortDialog(environment, environment.NodeCreator.CreateNode("LSNI_IN2_PORT")))
+            {
+                dialog.Show();
+                Application.DoEvents();
+                Assert.NotEmpty(dialog.Low.Error);
+
+                dialog.Low.SelectedIndex = 0;
+                dialog.High.SelectedIndex = 1;
+
+                Assert.Empty(dialog.Low.Error);
+                Assert.False(((ComboBoxExtendedItem)dialog.High.Items[0]).Enabled);
             }
         }
 

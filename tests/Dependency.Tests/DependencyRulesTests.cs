@@ -122,6 +122,31 @@ namespace Dependency.Tests
             Assert.Equal(new[] { "30", "30", "30" }, relays.Select(relay => relay.GetPropertyValue("feedbackDelay")));
         }
 
+        /// <summary>
+        /// The texts of the enumerations (the editor attaches them under SI_TYPES).
+        /// </summary>
+        private sealed class SiTypes : Ixdalin.BT.RPS.Domain.ISiTypeTranslator
+        {
+            public string GetDisplayValue(string value) => value;
+        }
+
+        [Fact]
+        public void The_dependency_manager_of_the_panel_hands_a_property_change_to_the_rule_of_the_node()
+        {
+            var (environment, network) = Open();
+            ((EnvironmentProvider)Container.Value.Resolve<IEnvironmentProvider>()).SetCurrentEnvironment(environment);
+            environment.m_sResourceManagerPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources");
+            environment.AttachObject(CEnvironmentClassKeys.SiTypes, new SiTypes());
+            environment.AttachObject(CEnvironmentClassKeys.DependencyManagerKey, new CMagicPanelDependencyManager(environment));
+            var relays = network.PanelNode.GetNode("FLM430I4R2").m_oSubNodes;
+            var oldProperties = relays[0].GetProperties();
+            relays[0].SetPropertyValue("feedbackDelay", "45");
+
+            Assert.True(environment.DependencyManager.OnUpdateOfProperties(relays[0], null, oldProperties));
+
+            Assert.Equal(new[] { "45", "45", "45" }, relays.Select(relay => relay.GetPropertyValue("feedbackDelay")));
+        }
+
         [Theory]
         [InlineData("2", true)]
         [InlineData("3", false)]

@@ -7,7 +7,6 @@ using Ixdalin.BT.RPS.Domain.Data;
 using Ixdalin.BT.RPS.Domain.Extension;
 using Ixdalin.BT.RPS.Domain.Schema;
 using Ixdalin.ST.RPS.CrossCutting;
-using Ixdalin.ST.RPS.CrossCutting.Data;
 using Ixdalin.ST.RPS.CrossCutting.l10n;
 using BRATEZA.PanelConfig.Common.Domain.Data;
 using BRATEZA.PanelConfig.Common.Domain.Dependency;

@@ -59,6 +59,24 @@ namespace BRATEZA.PanelConfig.Common.Domain
         }
 
         /// <summary>
+        /// The node holds the property with the given save value.
+        /// </summary>
+        public static bool MatchesProperty(this IConfigurationNode node, BRATEZA.PanelConfig.Common.Domain.Data.DevicePropertyName propertyName, string value)
+        {
+            return node != null && node.HasProperty(propertyName) && string.Equals(node.GetPropertyRaw(propertyName), value);
+        }
+
+        public static bool MatchesProperty(this IConfigurationNode node, BRATEZA.PanelConfig.Common.Domain.Data.DevicePropertyName propertyName, int value)
+        {
+            return node.MatchesProperty(propertyName, value.ToString(System.Globalization.CultureInfo.InvariantCulture));
+        }
+
+        public static QueryExpressionBoolean<IConfigurationNode> AndMatchesProperty(this QueryExpressionBoolean<IConfigurationNode> query, BRATEZA.PanelConfig.Common.Domain.Data.DevicePropertyName propertyName, string value)
+        {
+            return query.AndCondition(node => node.MatchesProperty(propertyName, value));
+        }
+
+        /// <summary>
         /// A panel node (the PANEL element of a panel branch).
         /// </summary>
         public static bool IsPanel(this IConfigurationNode node)

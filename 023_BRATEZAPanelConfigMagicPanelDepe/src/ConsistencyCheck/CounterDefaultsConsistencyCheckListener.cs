@@ -309,7 +309,7 @@ namespace  BRATEZA.PanelConfig.MagicPanelDependency.ConsistencyCheck
                         {DevicePropertyName.SiNumber, "5"},
                         {DevicePropertyName.Label, Message.AllTroubles},
                     })
-                    .WithPropertyMultiple(DevicePropertyName.Counter, "2", "4"),
+                    .WithPropertyMultiple(DevicePropertyName.Counter, new[] { "2", "4" }),
             });
         }
     }

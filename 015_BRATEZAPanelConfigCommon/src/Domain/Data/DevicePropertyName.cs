@@ -22,6 +22,11 @@ namespace BRATEZA.PanelConfig.Common.Domain.Data
         {
         }
 
+        /// <summary>
+        /// The XML tag of the property (the same text as Name).
+        /// </summary>
+        public string Value => Name;
+
         public static readonly DevicePropertyName Action = new DevicePropertyName("action");
 
         public static readonly DevicePropertyName AlarmCurrent = new DevicePropertyName("alarmCurrent");

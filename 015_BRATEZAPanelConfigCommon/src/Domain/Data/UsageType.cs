@@ -43,6 +43,11 @@ public struct UsageType : IEquatable<UsageType>, IEquatable<string>
     public override string ToString() => Value;
 
 
+    /// <summary>
+    /// No usage type selected (an empty code).
+    /// </summary>
+    public static UsageType None               = new (string.Empty);
+    public static UsageType InfoAlarm          = new ("MP_UT_INFO_ALARM");
     public static UsageType InputNormalTrouble = new ("MP_UT_INPUT_NORMAL_TROUBLE");
     public static UsageType InputOnOff         = new ("MP_UT_INPUT_ON_OFF");
     public static UsageType Evacuation         = new ("MP_UT_EVACUATION");

@@ -30,21 +30,21 @@ namespace BRATEZA.PanelConfig.Common.Communication.Protocol.TransferTool
         {
             // Wire order is big-endian, so bytes are reversed only on little-endian hosts.
             return BitConverter.IsLittleEndian
-? BitConverter.GetBytes(value).Reverse().ToArray()
+? Enumerable.Reverse(BitConverter.GetBytes(value)).ToArray()
 : BitConverter.GetBytes(value);
         }
 
         public static byte[] GetBytes(Int16 value)
         {
             return BitConverter.IsLittleEndian
-? BitConverter.GetBytes(value).Reverse().ToArray()
+? Enumerable.Reverse(BitConverter.GetBytes(value)).ToArray()
 : BitConverter.GetBytes(value);
         }
 
         public static byte[] GetBytes(UInt64 value)
         {
             return BitConverter.IsLittleEndian
-? BitConverter.GetBytes(value).Reverse().ToArray()
+? Enumerable.Reverse(BitConverter.GetBytes(value)).ToArray()
 : BitConverter.GetBytes(value);
         }
 

@@ -8,8 +8,10 @@ namespace BRATEZA.PanelConfig.Common.Domain.ConsistencyCheck.Listener
     using System.Collections.Generic;
     using System.Linq;
     using Ixdalin.BT.RPS.Domain.Data;
+    using Ixdalin.BT.RPS.Domain.Extension;
     using Ixdalin.ST.RPS.CrossCutting.DI;
     using Ixdalin.ST.RPS.CrossCutting.Log;
+    using Data;
     using Data.Query;
     using Extension;
 

@@ -9,10 +9,12 @@ using BRATEZA.PanelConfig.Common.Domain;
 using BRATEZA.PanelConfig.Common.Domain.Data;
 using BRATEZA.PanelConfig.Common.Domain.Dependency;
 using BRATEZA.PanelConfig.Common.Extension;
+using BRATEZA.PanelConfig.Common.Helper;
 using BRATEZA.PanelConfig.Common.UI.Dialog;
 using BRATEZA.PanelConfig.Common.UI.Dialog.Control;
 using BRATEZA.PanelConfig.Common.UI.Event;
 using BRATEZA.UTIL;
+using Ixdalin.HistoryViewer.Data;
 
 namespace BRATEZA.PanelConfig.Common.UI.Domain.Device
 {

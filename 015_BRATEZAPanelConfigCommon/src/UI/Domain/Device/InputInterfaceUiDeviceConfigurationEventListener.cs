@@ -2,7 +2,7 @@ using Ixdalin.BT.RPS.Domain.Data;
 using Ixdalin.BT.RPS.Domain.Extension;
 using Ixdalin.BT.RPS.Domain.Schema;
 using Ixdalin.ST.RPS.CrossCutting.l10n;
-using RAMV.Util;
+using BRATEZA.PanelConfig.Common.Domain.Data;
 using BRATEZA.PanelConfig.Common.Domain;
 using BRATEZA.PanelConfig.Common.Domain.Dependency;
 using BRATEZA.PanelConfig.Common.Extension;

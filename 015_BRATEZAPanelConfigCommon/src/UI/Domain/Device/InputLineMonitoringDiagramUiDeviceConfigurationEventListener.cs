@@ -14,6 +14,7 @@ using BRATEZA.PanelConfig.Common.Properties;
 using BRATEZA.PanelConfig.Common.UI.Dialog.Control;
 using BRATEZA.PanelConfig.Common.UI.Event;
 using DevicePropertyName = BRATEZA.PanelConfig.Common.Domain.Data.DevicePropertyName;
+using BRATEZA.PanelConfig.Common.Domain.Data;
 
 namespace BRATEZA.PanelConfig.Common.UI.Domain.Device;
 

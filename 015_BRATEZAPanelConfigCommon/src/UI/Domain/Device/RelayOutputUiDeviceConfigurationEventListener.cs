@@ -315,7 +315,7 @@ namespace BRATEZA.PanelConfig.Common.UI.Domain.Device
                     var feedbackInputInnerGroupBox = dialog.FirstControl<GroupBoxExtended>(string.Format
                                                      (FeedbackInputGroupBoxNameFormat, inputNumber));
                     var input = feedbackInputs.First(i => i.GetPropertyValueAsInteger(DevicePropertyName.Port) == inputPort);
-                    var isInputBeingUsed = input.GetPropertyRaw(DevicePropertyName.UsageType) != Ixdalin.BT.RPS.Domain.Schema.UsageType.Unused;
+                    var isInputBeingUsed = input.GetPropertyRaw(DevicePropertyName.UsageType) != UsageType.Unused;
                     feedbackInputInnerGroupBox.IsVisible = feedbackInputCheckBox.Checked;
                     // The usage checks below can still disable a checkbox that this line enabled.
                     feedbackInputCheckBox.SetEnabled(!isFireExtinguishingSubType);
@@ -409,7 +409,7 @@ namespace BRATEZA.PanelConfig.Common.UI.Domain.Device
             var inputAlreadyUsedAsInputUsage = configurationNode.Parent().ChildrenOf(Ixdalin.BT.RPS.Domain.Data.DeviceNodeName.Flm430Input)
                 .First(node => input == node.GetPropertyValueAsInteger(DevicePropertyName.Port) - numberOfOutputs);
 
-            return inputAlreadyUsedAsFeedback != null || inputAlreadyUsedAsInputUsage.GetPropertyRaw(DevicePropertyName.UsageType) != Ixdalin.BT.RPS.Domain.Schema.UsageType.Unused;
+            return inputAlreadyUsedAsFeedback != null || inputAlreadyUsedAsInputUsage.GetPropertyRaw(DevicePropertyName.UsageType) != UsageType.Unused;
         }
     }
 }
