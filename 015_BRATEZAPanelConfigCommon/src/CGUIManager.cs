@@ -1,3 +1,8 @@
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Resources;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace BRATEZA.PanelConfig.Common
@@ -42,6 +47,53 @@ namespace BRATEZA.PanelConfig.Common
 				m_NodeDialog = null;
 				return oDialog.ShowDialogFor(oNode, sDialogFile, bIsAdvancedDialog, oOwner);
 			}
+		}
+
+		/// <summary>
+		/// Adds to oMapping (property name -> display name) the properties of a dialog layout file
+		/// of the resource folder. Its controls are named m_o&lt;kind&gt;_&lt;name&gt;: each control
+		/// other than a label, group box or button edits the property &lt;name&gt;, where "rrNNNNN"
+		/// stands for the text NNNNN. The display name is the text of the label or group box of
+		/// the same name ("%rrNNNNN" or "rrNNNNN" for the text NNNNN), else the property name.
+		/// </summary>
+		public void FormDisplayNamePropertyNameMapping(SortedList oMapping, string sResxFileName)
+		{
+			var oTexts = new Dictionary<string, string>();
+			var oNames = new List<string>();
+			using (var oReader = new ResXResourceReader(Path.Combine(m_oEnv.m_sResourceManagerPath ?? string.Empty, sResxFileName)))
+			{
+				foreach (DictionaryEntry oEntry in oReader)
+				{
+					Match oMatch = Regex.Match((string)oEntry.Key, @"^m_o(?<kind>[a-z]+)_(?<name>[^.]+)\.(?<member>.+)$");
+					if (!oMatch.Success)
+					{
+						continue;
+					}
+					string sKind = oMatch.Groups["kind"].Value, sName = oMatch.Groups["name"].Value;
+					if (sKind == "lbl" || sKind == "grp")
+					{
+						if (oMatch.Groups["member"].Value == "Text")
+						{
+							oTexts[sName] = ResolveText(oEntry.Value as string);
+						}
+					}
+					else if (sKind != "btn" && !oNames.Contains(sName))
+					{
+						oNames.Add(sName);
+					}
+				}
+			}
+			foreach (string sName in oNames)
+			{
+				string sProperty = ResolveText(sName);
+				oMapping[sProperty] = oTexts.TryGetValue(sName, out string sText) && sText.Length > 0 ? sText : sProperty;
+			}
+		}
+
+		private string ResolveText(string sText)
+		{
+			Match oMatch = Regex.Match(sText ?? string.Empty, @"^%?rr(?<id>\d+)$");
+			return oMatch.Success ? m_oEnv.GetResource(int.Parse(oMatch.Groups["id"].Value)) : sText ?? string.Empty;
 		}
 	}
 }

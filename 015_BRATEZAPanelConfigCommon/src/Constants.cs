@@ -25,6 +25,10 @@ namespace BRATEZA.PanelConfig.Common {
 	public enum ErrorType {
 		Severe = 1,
 		Moderate = 2,
+		/// <summary>
+		/// A severe error after which the caller abandons its step (the set-security dialogs close).
+		/// </summary>
+		TerminateApplication = 3,
 		ERROR = Severe,
 		Error = Severe
 	}

@@ -15,7 +15,8 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 			NoExportedNode,
 			NoImportedPhysicalNode,
 			NoPhysicalNode,
-			GhostElement
+			GhostElement,
+			Unresolved
 		}
 
         private IConfigurationNode m_oNodeWithError;

@@ -56,7 +56,7 @@ namespace BRATEZA.PanelConfig.MagicPanelSetSecurity
             }
             catch (Exception)
             {
-                CExceptionDialog oExceptionDlg = new CExceptionDialog(ErrorType.TerminateApplication,
+                CConfigurationException oExceptionDlg = new CConfigurationException(ErrorType.TerminateApplication,
                                                                     (int)CStringId.STRID_ERRMSG_INVALID_CONTROL_NAME_IN_RESOURCE_FILE,
                                                                     "CAdvDlgSetSecurityBaseClass::SetSecurityDlg_Load()",
                                                                     m_oEnv);
