@@ -57,7 +57,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
         /// </summary>
         protected void CreateUsedGlobalOffsetTable(CTreeNodeNetwork oIn, CTreeNodeNetwork oFrom, IConfigurationNode oFrom_GlobalAddressTable)
         {
-            IConfigurationNode oImport = oIn.IMPORTS;
+            IConfigurationNode oImport = oIn.ImportsAdminNode;
 
             IConfigurationNode oUsedGlobalOffsetTables = oImport.GetNode("USED_OFFSET_TABLES");
             IConfigurationNode oNewGlobalOffsetTable = null;
@@ -82,7 +82,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
         {
             foreach (IConfigurationNode in_Panel in oAllPanels)
             {
-                IConfigurationNode oInPanelImports = ((CTreeNodeNetwork)((CTreeNodePanel)in_Panel).NetworkNode).IMPORTS;
+                IConfigurationNode oInPanelImports = ((CTreeNodeNetwork)((CTreeNodePanel)in_Panel).NetworkNode).ImportsAdminNode;
 
                 IConfigurationNode oUsedGlobalOffsetTables = oInPanelImports == null ? null : oInPanelImports.GetNode("USED_OFFSET_TABLES");
 

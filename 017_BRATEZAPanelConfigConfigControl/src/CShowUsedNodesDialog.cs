@@ -210,7 +210,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
 
             foreach (MagicPanelDataObjects.CTreeNodeNetwork oNode in oUsedNodes)
             {
-                bNetGroup = oNode.NetGroup;
+                bNetGroup = (byte)oNode.NetGroup;
 
                 // Contains compares boxed byte values, so each group appears once however many
                 // nodes share it.

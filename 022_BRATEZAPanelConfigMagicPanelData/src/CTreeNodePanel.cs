@@ -31,6 +31,16 @@ namespace BRATEZA.PanelConfig.MagicPanelDataObjects
 		public IConfigurationNode LogicalGroupingNode => GetNode("Logical_Grouping");
 
 		/// <summary>
+		/// The address management of the logical grouping (hidden, as the FAT rules add it).
+		/// </summary>
+		public IConfigurationNode AddressAdminNode => LogicalGroupingNode?.GetNonVisibleNode("ADDRESS_MANAGEMENT") ?? LogicalGroupingNode?.GetNode("ADDRESS_MANAGEMENT");
+
+		/// <summary>
+		/// The global offset table of the panel's address management.
+		/// </summary>
+		public IConfigurationNode GlobalOffsetTable => AddressAdminNode?.GetNode("GLOBAL_OFFSET_TABLE");
+
+		/// <summary>
 		/// The administration of the zones (groups): the node of the logical grouping that can hold
 		/// "Zone" nodes.
 		/// </summary>

@@ -42,6 +42,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 		public string IsRemote => DevicePropertyName.IsRemote;
 		public string NetNode => DevicePropertyName.NetNode;
 		public string NetGroup => DevicePropertyName.NetGroup;
+		public string NetworkNodeType => DevicePropertyName.NodeType;
 		public string ComAdr => DevicePropertyName.ComAdr;
 		public string Direction => DevicePropertyName.Direction;
 		public string UsageType => DevicePropertyName.UsageType;
