@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using BRATEZA.PanelConfig.Common.Domain.Device;
 
 namespace BRATEZA.PanelConfig.Common
 {
@@ -79,6 +80,30 @@ namespace BRATEZA.PanelConfig.Common
 			oNode.UpdateDisplayIcon();
 			oNode.LoadTreeBranch();
 			return oTreeNode;
+		}
+
+		/// <summary>
+		/// A classic-only (CL) LSN sensor: an LSN device that is not of the improved kind, so the
+		/// LSN module it goes to must run in classic mode.
+		/// </summary>
+		public bool IsCLTypeSensor(IDefaultConfigurationNode oDefaultNode, IEnvironment oEnv)
+		{
+			return oDefaultNode.IsLsnSensorDevice() && !oDefaultNode.IsImproved();
+		}
+
+		/// <summary>
+		/// Whether one of the node names (of the environment's definitions) is a CL-type sensor.
+		/// </summary>
+		public bool IsCLTypeSensorPresent(System.Collections.ArrayList oNodeNames, IEnvironment oEnv)
+		{
+			foreach (string sNodeName in oNodeNames)
+			{
+				if (oEnv.m_oDefaultNodesTable.TryGetValue(sNodeName, out var oDefaultNode) && IsCLTypeSensor(oDefaultNode, oEnv))
+				{
+					return true;
+				}
+			}
+			return false;
 		}
 
 		private static IConfigurationNode Find(IConfigurationNode oNode, System.Func<IConfigurationNode, bool> oMatch, bool bSearchUpwards)

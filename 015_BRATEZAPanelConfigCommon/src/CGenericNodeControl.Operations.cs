@@ -135,8 +135,28 @@ namespace BRATEZA.PanelConfig.Common
 		}
 
 		/// <summary>
+		/// Where the insert dialog puts the nodes it adds, beside the node it was opened at.
+		/// </summary>
+		protected AdditionOptions m_oInsertDialogAdditionPositionControl = AdditionOptions.AfterCurrent;
+
+		public AdditionOptions InsertDialogAdditionPositionControl => m_oInsertDialogAdditionPositionControl;
+
+		/// <summary>
+		/// How many more nodes of the kind may be added below oBelow (besides oAlreadyAddedNodes,
+		/// the names being added with them), as the rules of oBelow tell; int.MinValue when they set
+		/// no limit.
+		/// </summary>
+		public virtual int GetAvailable(IConfigurationNode oBelow, IDefaultConfigurationNode oNodeToAdd, List<IConfigurationNode> oAllNodesOfTheSameType, List<IConfigurationNode> oAllNodesOfTheSameName, ArrayList oAlreadyAddedNodes)
+		{
+			var iAvailable = m_oDependencyManager.GetDependencyObject(oBelow).GetAvailable(oBelow, oNodeToAdd, oAllNodesOfTheSameType, oAllNodesOfTheSameName, oAlreadyAddedNodes);
+			return iAvailable == -1 ? int.MinValue : iAvailable;
+		}
+
+		/// <summary>
 		/// Opens the insert dialog for the selected node; the nodes chosen there are added
-		/// below it (after oCurrentNode when that is one of its sub-nodes).
+		/// below it, beside the dialog's ActualSelection when that is one of its sub-nodes
+		/// (oCurrentNode, or the ring element chosen): after it, or before it as
+		/// InsertDialogAdditionPositionControl says.
 		/// </summary>
 		protected virtual bool ShowInsertDialog(IConfigurationNode oSelectedNode, IConfigurationNode oCurrentNode)
 		{
@@ -147,11 +167,15 @@ namespace BRATEZA.PanelConfig.Common
 			using (var oDialog = GetInsertDialog())
 			{
 				oDialog.SetValue(oSelectedNode, oSelectedNode.LinkedTreeNode);
+				oDialog.ActualSelection = oCurrentNode != null && oCurrentNode.m_oParent == oSelectedNode ? oCurrentNode : null;
 				if (oDialog.ShowDialog(FormPanelView as CGenericFrmPanelView) != DialogResult.OK || oDialog.NodesToAdd.Count == 0)
 				{
 					return false;
 				}
-				var iIndex = oCurrentNode != null && oCurrentNode.m_oParent == oSelectedNode ? oSelectedNode.m_oSubNodes.IndexOf(oCurrentNode) + 1 : -1;
+				var oBeside = oDialog.ActualSelection;
+				var iIndex = oBeside != null && oBeside.m_oParent == oSelectedNode
+					? oSelectedNode.m_oSubNodes.IndexOf(oBeside) + (m_oInsertDialogAdditionPositionControl == AdditionOptions.BeforeCurrent ? 0 : 1)
+					: -1;
 				var bAdded = false;
 				m_tvTreeView?.BeginUpdate();
 				foreach (var sNodeName in oDialog.NodesToAdd)

@@ -38,6 +38,28 @@ namespace BRATEZA.PanelConfig.Common
 		protected Button m_ocmdHelp;
 		protected NumericUpDown m_oNoOfTimes;
 
+		/// <summary>
+		/// The current of the LSN module the nodes go to (shown by the panel family): its rating
+		/// and the current drawn with the chosen nodes, with a warning icon when it is exceeded.
+		/// </summary>
+		protected GroupBox m_oLSNModuleSpecificGroupBox;
+		protected TextBox m_otxt_Rating;
+		protected TextBox m_otxt_ActualValue;
+		protected PictureBox WarningIcon;
+		protected ToolTip WarningIconToolTip;
+
+		/// <summary>
+		/// On a T-tap LSN bus (m_bTTapMode): the nodes may join the ring of an existing element
+		/// (m_oExistingElement), which then is the node they are inserted beside.
+		/// </summary>
+		protected bool m_bTTapMode;
+		protected GroupBox m_oTTapRingStructure;
+		protected CheckBox m_oAddToExistingRing;
+		protected ComboBox m_oExistingElement;
+		protected ErrorProvider m_oErrorProvider;
+		protected ErrorProvider m_oAddToExistingRingErrProvider;
+		private System.ComponentModel.Container m_oComponents;
+
 		public CInsertDialog()
 		{
 			InitializeComponent();
@@ -70,6 +92,19 @@ namespace BRATEZA.PanelConfig.Common
 		/// </summary>
 		public int NumberOfTimes => (int)m_oNoOfTimes.Value;
 
+		private IConfigurationNode m_oActualSelection;
+
+		/// <summary>
+		/// The sub-node the nodes are inserted beside (after it, or before it with
+		/// AdditionOptions.BeforeCurrent): the node given, or the existing element whose ring they
+		/// join; null: at the end.
+		/// </summary>
+		public IConfigurationNode ActualSelection
+		{
+			get => m_oAddToExistingRing.Checked && m_oExistingElement.SelectedItem is IConfigurationNode oRingElement ? oRingElement : m_oActualSelection;
+			set => m_oActualSelection = value;
+		}
+
 		private void InitializeComponent()
 		{
 			m_olstPossibleNodes = new ListBox { Left = 10, Top = 10, Width = 200, Height = 220, SelectionMode = SelectionMode.MultiExtended };
@@ -77,7 +112,7 @@ namespace BRATEZA.PanelConfig.Common
 			m_ocmdRight = new Button { Left = 220, Top = 80, Width = 40, Text = ">" };
 			m_cmdLeft = new Button { Left = 220, Top = 120, Width = 40, Text = "<" };
 			m_oNoOfTimes = new NumericUpDown { Left = 10, Top = 240, Width = 60, Minimum = 1, Maximum = 999, Value = 1 };
-			m_ocmdOK = new Button { Left = 230, Top = 240, Text = "OK" };
+			m_ocmdOK = new Button { Left = 230, Top = 240, Text = "OK", DialogResult = DialogResult.OK };
 			m_ocmdCancel = new Button { Left = 310, Top = 240, Text = "Cancel", DialogResult = DialogResult.Cancel };
 			m_ocmdHelp = new Button { Left = 390, Top = 240, Text = "Help" };
 			m_ocmdRight.Click += (oSender, oArgs) => m_ocmdRight_Click(oSender, oArgs);
@@ -86,12 +121,39 @@ namespace BRATEZA.PanelConfig.Common
 			m_ocmdHelp.Click += (oSender, oArgs) => m_ocmdHelp_Click(oSender, oArgs);
 			m_olstPossibleNodes.SelectedIndexChanged += (oSender, oArgs) => m_olstPossibleNodes_SelectedIndexChanged(oSender, oArgs);
 			Load += (oSender, oArgs) => CInsertDialog_Load(oSender, oArgs);
-			ClientSize = new System.Drawing.Size(480, 275);
+
+			m_otxt_Rating = new TextBox { Left = 110, Top = 20, Width = 70, ReadOnly = true };
+			m_otxt_ActualValue = new TextBox { Left = 110, Top = 45, Width = 70, ReadOnly = true };
+			WarningIcon = new PictureBox { Left = 190, Top = 43, Size = new System.Drawing.Size(20, 20), SizeMode = PictureBoxSizeMode.StretchImage, Image = System.Drawing.SystemIcons.Warning.ToBitmap(), Visible = false };
+			m_oComponents = new System.ComponentModel.Container();
+			WarningIconToolTip = new ToolTip(m_oComponents);
+			m_oLSNModuleSpecificGroupBox = new GroupBox { Left = 10, Top = 275, Width = 225, Height = 75, Visible = false };
+			m_oLSNModuleSpecificGroupBox.Controls.AddRange(new Control[] {
+				new Label { Left = 8, Top = 23, Width = 100, Text = "Max. current" }, m_otxt_Rating,
+				new Label { Left = 8, Top = 48, Width = 100, Text = "Current" }, m_otxt_ActualValue, WarningIcon });
+			m_oAddToExistingRing = new CheckBox { Left = 8, Top = 18, Width = 200, Text = "Add to existing ring", Enabled = false };
+			m_oExistingElement = new ComboBox { Left = 8, Top = 43, Width = 200, DropDownStyle = ComboBoxStyle.DropDownList, Enabled = false };
+			m_oAddToExistingRing.CheckedChanged += (oSender, oArgs) => m_oExistingElement.Enabled = m_oAddToExistingRing.Checked;
+			m_oTTapRingStructure = new GroupBox { Left = 245, Top = 275, Width = 225, Height = 75, Visible = false };
+			m_oTTapRingStructure.Controls.AddRange(new Control[] { m_oAddToExistingRing, m_oExistingElement });
+			m_oErrorProvider = new ErrorProvider(m_oComponents) { ContainerControl = this };
+			m_oAddToExistingRingErrProvider = new ErrorProvider(m_oComponents) { ContainerControl = this };
+
+			ClientSize = new System.Drawing.Size(480, 360);
 			FormBorderStyle = FormBorderStyle.FixedDialog;
 			StartPosition = FormStartPosition.CenterParent;
 			AcceptButton = m_ocmdOK;
 			CancelButton = m_ocmdCancel;
-			Controls.AddRange(new Control[] { m_olstPossibleNodes, m_olstNodesToBeAdded, m_ocmdRight, m_cmdLeft, m_oNoOfTimes, m_ocmdOK, m_ocmdCancel, m_ocmdHelp });
+			Controls.AddRange(new Control[] { m_olstPossibleNodes, m_olstNodesToBeAdded, m_ocmdRight, m_cmdLeft, m_oNoOfTimes, m_ocmdOK, m_ocmdCancel, m_ocmdHelp, m_oLSNModuleSpecificGroupBox, m_oTTapRingStructure });
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				m_oComponents?.Dispose();
+			}
+			base.Dispose(disposing);
 		}
 
 		/// <summary>

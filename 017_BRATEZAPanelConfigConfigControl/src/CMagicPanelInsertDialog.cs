@@ -125,7 +125,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
                     // own value.
                     if ((oCurrentLSNModule != null) && (!oCurrentLSNModule.IsEqualTo(m_oEnv.GetResource(20080), this.T_Tap, true)))
                     {
-                        this.m_oEnv.AttachObject(GeneralEnums.DoNotExecuteComAdrDependency, GeneralEnums.DoNotExecuteComAdrDependency);
+                        this.m_oEnv.AttachObject(MagicPanelDependency.GeneralEnums.DoNotExecuteComAdrDependency, MagicPanelDependency.GeneralEnums.DoNotExecuteComAdrDependency);
                     }
                 }
             }
@@ -208,9 +208,9 @@ namespace BRATEZA.PanelConfig.ConfigControl
                     // Coronado phase 2 V1.1, to achieve equal behaviour for CO and FPP change foreground to back color
                     if (m_dCurrentValue >= m_dCurrentRating)
                     {
-                        m_oLSNModuleSpecificGroupBox.BackColor = _settings
+                        m_oLSNModuleSpecificGroupBox.BackColor = System.Drawing.Color.FromArgb((int)_settings
                             .Get(SettingName.LsnMaxCurrentLimitExceededColor)
-                            .ToColor();
+                            .ToInteger());
                     }
                     else
                     {

@@ -5,6 +5,7 @@ using System.Linq;
 using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.Common.Domain.ConsistencyCheck;
 using BRATEZA.PanelConfig.Common.Domain.Dependency;
+using BRATEZA.PanelConfig.Common.Domain.Device.Patterns;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;
 using BRATEZA.PanelConfig.MagicPanelDependency;
 using Ixdalin.BT.RPS.Domain.Data;
@@ -37,6 +38,8 @@ namespace Dependency.Tests
             "<PropertyNames><siType default='MP_SI_NAC' /><siNumber default='5' /><subNumber default='0' /></PropertyNames></NAC_GROUP_MODULE>" +
             "<FULLEON_BASE_U><DEFAULT_PROPERTIES DisplayName='Sounder' ParentNode='LINE' />" +
             "<PropertyNames><siType default='MP_SI_NAC' /><siNumber default='5' /></PropertyNames></FULLEON_BASE_U>" +
+            "<NAC_ACTION><DEFAULT_PROPERTIES DisplayName='NAC action' ParentNode='NAC_GROUP_MODULE' />" +
+            "<PropertyNames><pattern enum='MP_ACM_CONTINOUS=Continuous;MP_ACM_DIN33404=DIN 33404' /></PropertyNames></NAC_ACTION>" +
             "</NodeDefinitions>";
 
         private const string Configuration =
@@ -165,6 +168,27 @@ namespace Dependency.Tests
             new InputInterfaceDependency(environment, Container.Value.Resolve<IDomainContextProvider>()).ExecuteComputeDependency(input, "");
 
             Assert.Equal(feedback, input.m_sDisplayName == "I1 - Input - " + Localization.Message.Feedback);
+        }
+
+        [Theory]
+        [InlineData(false, "MP_ACM_CONTINOUS")]
+        [InlineData(true, "MP_ACM_DIN33404")]
+        public void A_nac_group_offers_the_patterns_of_its_actions_and_defaults_to_the_pattern_of_its_sounder(bool withSounder, string defaultPattern)
+        {
+            var (environment, network) = Open();
+            ((EnvironmentProvider)Container.Value.Resolve<IEnvironmentProvider>()).SetCurrentEnvironment(environment);
+            environment.m_sResourceManagerPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources");
+            environment.AttachObject(CEnvironmentClassKeys.SiTypes, new SiTypes());
+            environment.AttachObject(CEnvironmentClassKeys.DependencyManagerKey, new CMagicPanelDependencyManager(environment));
+            if (withSounder)
+            {
+                Assert.True(network.PanelNode.GetNode("LSN1500_MODULE").GetNode("LINE").AddNode(environment.NodeCreator.CreateNode("FULLEON_BASE_U"), 0));
+            }
+
+            var patterns = Container.Value.Resolve<INacActivationPatternService>().GetActivationPatterns(network.PanelNode.GetNode("NAC_GROUP_MODULE"));
+
+            Assert.Equal(new[] { "MP_ACM_CONTINOUS", "MP_ACM_DIN33404" }, patterns.Where(pattern => pattern.Enabled == true).Select(pattern => pattern.Value.Value));
+            Assert.Equal(defaultPattern, patterns.Default.Value);
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using Ixdalin.BT.RPS.Domain;
+using Ixdalin.BT.RPS.Domain.Contracts;
 using Ixdalin.BT.RPS.Domain.Data;
 using Ixdalin.BT.RPS.Domain.Schema;
 using BRATEZA.PanelConfig.Common.Domain.Data;
@@ -10,7 +11,7 @@ namespace BRATEZA.PanelConfig.Common.Domain
 {
     public static class NacActivationDataLogic
     {
-        public static IConfigurationNode[] GetNacActivationNodes(IConfigurationNode nacConfigurationNode)
+        public static IConfigurationNode[] GetNacActivationNodes(this IConfigurationNode nacConfigurationNode)
         {
             // A node with no NAC group type has no activations, so the caller gets an empty array
             // instead of null.
@@ -55,7 +56,7 @@ namespace BRATEZA.PanelConfig.Common.Domain
             return lstActivations.ToArray();
         }
 
-        public static void UpdateActivationPatternTo(IConfigurationNode nacConfigurationNode, ActivationPattern pattern)
+        public static void UpdateActivationPatternTo(this IConfigurationNode nacConfigurationNode, ActivationPattern pattern)
         {
             // Only NacAction nodes carry a pattern, so any other node is left unchanged without an
             // error.

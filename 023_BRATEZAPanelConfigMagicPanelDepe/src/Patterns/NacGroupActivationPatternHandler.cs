@@ -6,7 +6,6 @@ using Ixdalin.BT.RPS.Domain.Data;
 using Ixdalin.BT.RPS.Domain.Extension;
 using Ixdalin.BT.RPS.Domain.Schema;
 using Ixdalin.BT.RPS.Service.Patterns;
-using Ixdalin.BT.RPS.Service.Resources;
 using Ixdalin.ST.RPS.CrossCutting.DI;
 using Ixdalin.ST.RPS.CrossCutting.Handler;
 using BRATEZA.PanelConfig.Common;

@@ -1,6 +1,5 @@
 using BRATEZA.PanelConfig.Common.Domain;
 using Ixdalin.BT.RPS.Domain.Data;
-using Ixdalin.RAMV.GlobalSettings.BO;
 using Ixdalin.ST.RPS.CrossCutting;
 using Ixdalin.ST.RPS.CrossCutting.l10n;
 using BRATEZA.PanelConfig.Common.Domain.Dependency;

@@ -9,7 +9,6 @@ using Ixdalin.ST.RPS.CrossCutting.DI;
 using BRATEZA.PanelConfig.Common.Domain;
 using BRATEZA.PanelConfig.Common.Domain.Data;
 using BRATEZA.PanelConfig.Common.Domain.Dependency;
-using BRATEZA.PanelConfig.Common.Domain.Panel;
 using BRATEZA.PanelConfig.Common.Extension;
 
 namespace BRATEZA.PanelConfig.Common.UI.Domain.Validation
