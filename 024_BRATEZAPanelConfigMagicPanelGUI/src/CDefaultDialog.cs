@@ -1,4 +1,7 @@
+using System;
+using System.Windows.Forms;
 using BRATEZA.PanelConfig.Common;
+using BRATEZA.PanelConfig.Common.Extension;
 
 namespace BRATEZA.PanelConfig.MagicPanelGUI
 {
@@ -8,8 +11,32 @@ namespace BRATEZA.PanelConfig.MagicPanelGUI
 	/// </summary>
 	public class CDefaultDialog : CNodeDialog
 	{
+		/// <summary>
+		/// Set by a dialog that still has work to do after the OK handler has stored the values.
+		/// </summary>
+		protected bool m_bDoNotCloseFormOnOK;
+
 		public CDefaultDialog(IEnvironment oEnv) : base(oEnv)
 		{
+		}
+
+		/// <summary>
+		/// The first control of the type with the layout name under the parent (null when the layout lacks it).
+		/// </summary>
+		protected static T FirstControl<T>(Control oParent, string sName, int iMaxDepth) where T : Control
+		{
+			return ControlSearchExtension.FirstControl<T>(oParent, sName, iMaxDepth);
+		}
+
+		/// <summary>
+		/// OK: stores the values (ApplyDialog) and closes the dialog unless the caller keeps it open.
+		/// </summary>
+		protected virtual void cmdOK_Click(object sender, EventArgs e)
+		{
+			if (ApplyDialog() && !m_bDoNotCloseFormOnOK)
+			{
+				Close();
+			}
 		}
 	}
 }

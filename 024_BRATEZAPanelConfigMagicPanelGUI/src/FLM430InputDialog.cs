@@ -8,6 +8,7 @@ using BRATEZA.PanelConfig.Common.Domain;
 using BRATEZA.PanelConfig.Common.Domain.Data;
 using BRATEZA.PanelConfig.Common.Domain.Device;
 using BRATEZA.PanelConfig.Common.Extension;
+using BRATEZA.PanelConfig.Common.UI;
 using BRATEZA.PanelConfig.Common.UI.Dialog;
 using BRATEZA.PanelConfig.Common.UI.Dialog.Control;
 using IntegerTextBox = BRATEZA.PanelConfig.Common.UI.Dialog.Control.IntegerTextBox;
@@ -631,7 +632,7 @@ namespace BRATEZA.PanelConfig.MagicPanelGUI
             // open so the user can enter a number.
             if (_dualDependencyGroupNumber.Enabled && _dualDependencyGroupNumber.Text == DefaultDualGroupNumberText)
             {
-                NotificationDialog.ShowDialog(
+                Notification.ShowDialog(
                     m_oEnv.GetResource(10428),
                     m_oEnv.m_sGeneralCaption,
                     MessageBoxButtons.OK,
@@ -697,8 +698,7 @@ namespace BRATEZA.PanelConfig.MagicPanelGUI
         {
             switch (usageType)
             {
-                case UsageType.InputNormalTrouble:
-                case UsageType.InputOnOff:
+                case var inputUsageType when inputUsageType == UsageType.InputNormalTrouble || inputUsageType == UsageType.InputOnOff:
                     return SecurityItemType.MpSiInput;
                 default:
                     return SecurityItemType.MpSiPoint;

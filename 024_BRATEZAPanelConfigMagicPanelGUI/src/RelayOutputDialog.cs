@@ -275,7 +275,7 @@ public class RelayOutputDialog : CDefaultDialog
             // counts as a change.
             if (propertyPosition >= 0 && SingleFeedbackTime && !string.Equals(m_oEnv.OldPropertiesNode[propertyPosition]?.ToString(), m_oTreeNode.GetPropertyValue(DevicePropertyName.FeedbackDelay)))
             {
-                NotificationDialog.ShowDialog(Message.FeedbackTimeForBothRelaysOnXWillBeUpdatedToY.FormatWith(m_oTreeNode.Parent().GetCtnOrDeviceName(), m_oTreeNode.GetPropertyValue(DevicePropertyName.FeedbackDelay)), m_oEnv.m_sGeneralCaption, MessageBoxButtons.OK, SystemIcons.Information, this);
+                Notification.ShowDialog(Message.FeedbackTimeForBothRelaysOnXWillBeUpdatedToY.FormatWith(m_oTreeNode.Parent().GetCtnOrDeviceName(), m_oTreeNode.GetPropertyValue(DevicePropertyName.FeedbackDelay)), m_oEnv.m_sGeneralCaption, MessageBoxButtons.OK, SystemIcons.Information, this);
             }
             if ((SecurityItemType)SiTypeSelectedValue == SecurityItemType.MpSiFireExtinguisher)
             {

@@ -24,6 +24,11 @@ namespace BRATEZA.PanelConfig.Common.Extension
 			self.Enabled = c;
 		}
 
+		public static void SetText(this Control self, string t)
+		{
+			self.Text = t;
+		}
+
 		public static void SetChecked(this CheckBox self, bool c)
 		{
 			self.Checked = c;

@@ -11,7 +11,7 @@ namespace BRATEZA.PanelConfig.Common.Domain.Device
     /// </summary>
     public static class FeedbackConfigurationNodeLogic
     {
-        public static bool IsUsedAsFeedback(IConfigurationNode node)
+        public static bool IsUsedAsFeedback(this IConfigurationNode node)
         {
             if (node == null || !node.IsAnyDevice(DeviceNodeName.Flm430Input))
             {
