@@ -61,6 +61,7 @@ namespace BRATEZA.PanelConfig.MagicPanelCommunication
 			: base(oEnv, iDuration, sName)
 		{
 			m_sExeFlags = "";
+			m_sTempPath = CMagicPanelCommunicationHandler.TempFolderName;
 			try
 			{
 				RegistryKey oKey = Registry.LocalMachine.OpenSubKey(CEnvironmentClass.CommunicationRegistryKeyPath);

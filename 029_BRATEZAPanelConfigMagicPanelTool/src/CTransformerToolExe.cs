@@ -17,6 +17,7 @@ using BRATEZA.PanelConfig.MagicPanelDependency;
 using BRATEZA.PanelConfig.TransformerToolMessages;
 using BRATEZA.UTIL;
 using BRATEZA.PanelConfig.Common.Extension;
+using Ixdalin.HistoryViewer.Data;
 
 namespace BRATEZA.PanelConfig.MagicPanelToolbar
 {
@@ -476,7 +477,7 @@ namespace BRATEZA.PanelConfig.MagicPanelToolbar
 			}
 
 			// Close Blank Message.
-			BlankMessage.Close();
+			BlankMessage?.Close();
 			BlankMessage = null;
 			m_oLogFiles.Clear();
 			// This clears the configuration's reference to the form, so the closed dialog is no
