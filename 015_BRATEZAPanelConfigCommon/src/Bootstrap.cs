@@ -90,7 +90,8 @@ namespace BRATEZA.PanelConfig.Common
                 .RegisterType<UI.Domain.Device.InputUsedAsFeedbackUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
                 .RegisterType<UI.Domain.Device.Input2RelayVoltageMonitoringUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
                 .RegisterType<UI.Domain.Device.RelayOutputUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
-                .RegisterType<UI.Domain.Device.NacMonitoredUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>();
+                .RegisterType<UI.Domain.Device.NacMonitoredUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
+                .RegisterType<UI.Domain.Device.WirelessGateway.WirelessGatewayDeviceUniqueRadioIdUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>();
 
             // The node tree to the safety system overview export (048's mapper hands it on).
             container.RegisterType<Mapper.CTreeNodeToConfigurationNetworkHandler, Ixdalin.BT.RPS.Service.Mapper.IMapHandler>()

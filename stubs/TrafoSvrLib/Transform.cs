@@ -1,8 +1,9 @@
 // Stand-in for the trafo server, an outside COM server (not available; there is no COM on Mono)
 // that lists the installed trafo DLLs and runs conversion jobs with them. It offers only the
-// members 015 TrafoServerService and 026 CExportMPP call. The trafo DLLs are represented by
-// descriptor files: every *.trafo file in the folder the appSettings key "TrafoFolder" names
-// (default: the "Trafo" folder beside this assembly) is one DLL, written as
+// members 015 TrafoServerService and 026 CExportMPP call (CExportMPP's MPP export, Mpp2, writes
+// a plain node list). The trafo DLLs are represented by descriptor files: every *.trafo file in
+// the folder the appSettings key "TrafoFolder" names (default: the "Trafo" folder beside this
+// assembly) is one DLL, written as
 // <Trafo file="name.dll" version="2.15.0.1" schemaVersion="1.0" cfgVersion="1" ifVersion="1" />.
 // Each call that does work is a job with its own number; its outcome is raised as OnStatusEvent
 // and GetResult describes the last one.
@@ -46,6 +47,8 @@ namespace TrafoSvrLib
         TrafoDllInfo GetDllInfo(int index);
 
         Result GetResult();
+
+        ReturnStatus Mpp2(string xmlPath, string destinationPath, string nodeList);
     }
 
     public class TransformClass : Transform
@@ -116,10 +119,34 @@ namespace TrafoSvrLib
             return m_oResult;
         }
 
-        private ReturnStatus Finish(ReturnStatus eStatus, Status eResult, string sMessage, string sDescription)
+        /// <summary>
+        /// MPP export of the given nodes ("group.node" list) of a configuration copy: the
+        /// stand-in checks that the copy is readable XML and writes &lt;name&gt;.mpp, one node a line,
+        /// into the destination folder. PathNotFound when the copy or the folder is missing.
+        /// </summary>
+        public ReturnStatus Mpp2(string xmlPath, string destinationPath, string nodeList)
+        {
+            if (!File.Exists(xmlPath) || !Directory.Exists(destinationPath))
+            {
+                return Finish(ReturnStatus.PathNotFound, Status.FILE_NOT_FOUND, "Path not found", File.Exists(xmlPath) ? destinationPath : xmlPath, Operation.Mpp2);
+            }
+            try
+            {
+                new XmlDocument().Load(xmlPath);
+            }
+            catch (XmlException oException)
+            {
+                return Finish(ReturnStatus.EndOfFile, Status.Xml, "Unreadable configuration", oException.Message, Operation.Mpp2);
+            }
+            string sMpp = Path.Combine(destinationPath, Path.GetFileNameWithoutExtension(xmlPath) + ".mpp");
+            File.WriteAllLines(sMpp, nodeList.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries));
+            return Finish(ReturnStatus.Success, Status.Success, "MPP written", sMpp, Operation.Mpp2);
+        }
+
+        private ReturnStatus Finish(ReturnStatus eStatus, Status eResult, string sMessage, string sDescription, Operation eOperation = Operation.NOP)
         {
             m_oResult = new Result { resultStatus = eResult, message = sMessage, description = sDescription };
-            OnStatusEvent?.Invoke(eStatus, Operation.NOP, ++m_iJobNumber);
+            OnStatusEvent?.Invoke(eStatus, eOperation, ++m_iJobNumber);
             return eStatus;
         }
 

@@ -67,6 +67,49 @@ namespace Common.Tests
             }
         }
 
+        /// <summary>
+        /// A wireless detector dialog layout with the radio ID input.
+        /// </summary>
+        private sealed class WirelessDeviceDialog : CNodeDialog
+        {
+            public readonly TextBoxHexNumber RadioId = new TextBoxHexNumber { Name = "m_otxtx_rr91529" };
+
+            public WirelessDeviceDialog(IEnvironment environment, IConfigurationNode node) : base(environment, node, false)
+            {
+                Controls.Add(RadioId);
+            }
+        }
+
+        [Fact]
+        public void A_radio_id_used_by_another_device_of_the_wireless_gateway_is_flagged()
+        {
+            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "node-dialog-" + System.Guid.NewGuid().ToString("N"))).FullName;
+            File.WriteAllText(Path.Combine(folder, "definitions.xml"),
+                "<NodeDefinitions><NETWORK><DEFAULT_PROPERTIES SaveName='CONFIG_NETWORK' SubNodesPossible='FWI270_BUS' /></NETWORK>" +
+                "<FWI270_BUS><DEFAULT_PROPERTIES SubNodesPossible='FDM273_O' /></FWI270_BUS>" +
+                "<FDM273_O><DEFAULT_PROPERTIES /><PropertyNames><radioId /></PropertyNames></FDM273_O></NodeDefinitions>");
+            File.WriteAllText(Path.Combine(folder, "configuration.xml"),
+                "<CONFIGURATION><CONFIG_NETWORK><FWI270_BUS><FDM273_O><radioId>00AB12</radioId></FDM273_O>" +
+                "<FDM273_O><radioId /></FDM273_O></FWI270_BUS></CONFIG_NETWORK></CONFIGURATION>");
+            var environment = new CEnvironmentClass(null) { GetCurrentAccountVersion = AccountVersion.Version4Iteration3 };
+            environment.LoadDefaultNodes(Path.Combine(folder, "definitions.xml"));
+            var nodes = new List<IConfigurationNode>();
+            Assert.True(new CXMLReadWrite(environment).ReadConfigurationXMLFile(nodes, Path.Combine(folder, "configuration.xml"), false));
+            ((EnvironmentProvider)CommonContainer.Resolve<IEnvironmentProvider>()).SetCurrentEnvironment(environment);
+            var devices = nodes.Single().GetNode("FWI270_BUS").m_oSubNodes.ToList();
+
+            using (var dialog = new WirelessDeviceDialog(environment, devices[1]))
+            {
+                dialog.Show();
+                Application.DoEvents();
+                dialog.RadioId.Text = "ab12";
+                Assert.NotEmpty(dialog.RadioId.Error);
+
+                dialog.RadioId.Text = "AB13";
+                Assert.Empty(dialog.RadioId.Error);
+            }
+        }
+
         [Fact]
         public void A_low_voltage_threshold_not_below_the_high_one_is_flagged_until_the_pair_is_valid()
         {

@@ -28,6 +28,8 @@ namespace BRATEZA.PanelConfig.Common.Domain.Device
             public IConfigurationNode Node { get; }
 
             public string RadioId => Node.GetPropertyValue(DevicePropertyName.RadioId);
+
+            public DeviceSerialNumber RadioIdValue => new DeviceSerialNumber(RadioId);
         }
 
         public static bool IsGatewayNode(IConfigurationNode node)

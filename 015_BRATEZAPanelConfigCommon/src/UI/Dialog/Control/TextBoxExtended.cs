@@ -168,7 +168,9 @@ namespace BRATEZA.PanelConfig.Common.UI.Dialog.Control
 		protected override void OnBackColorChanged(EventArgs e)
 		{
 			base.OnBackColorChanged(e);
-			_helperIcon.BackColor = Enabled ? BackColor : SystemColors.Control;
+			// Mono's TextBox constructor sets BackColor before the icon exists.
+			if (_helperIcon != null)
+				_helperIcon.BackColor = Enabled ? BackColor : SystemColors.Control;
 		}
 
 		protected override void OnResize(EventArgs e)
