@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using BRATEZA.PanelConfig.Common;
+using BRATEZA.PanelConfig.Common.Domain.Dependency;
+using Ixdalin.BT.RPS.Domain.Data;
 using Ixdalin.ST.RPS.CrossCutting.DI;
 using Ixdalin.ST.RPS.CrossCutting.FeatureFlag;
 
@@ -27,5 +31,31 @@ namespace Common.Tests
         });
 
         public static T Resolve<T>() where T : class => Instance.Value.Resolve<T>();
+
+        /// <summary>
+        /// An environment over the node definitions, made the current one, as the editor makes it.
+        /// </summary>
+        public static CEnvironmentClass CurrentEnvironment(string definitions, AccountVersion version)
+        {
+            Directory.CreateDirectory(Root);
+            var file = Path.Combine(Root, "definitions-" + Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(file, definitions);
+            var environment = new CEnvironmentClass(null) { GetCurrentAccountVersion = version };
+            environment.LoadDefaultNodes(file);
+            ((EnvironmentProvider)Resolve<IEnvironmentProvider>()).SetCurrentEnvironment(environment);
+            return environment;
+        }
+
+        /// <summary>
+        /// The top nodes of a configuration file, read by the configuration reader of the environment.
+        /// </summary>
+        public static List<IConfigurationNode> ReadConfiguration(CEnvironmentClass environment, string configuration)
+        {
+            var file = Path.Combine(Root, "configuration-" + Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(file, configuration);
+            var nodes = new List<IConfigurationNode>();
+            Xunit.Assert.True(new CXMLReadWrite(environment).ReadConfigurationXMLFile(nodes, file, false));
+            return nodes;
+        }
     }
 }

@@ -33,15 +33,9 @@ namespace Common.Tests
         [Fact]
         public void An_empty_rule_state_block_is_reported_on_its_panel_and_the_repair_removes_it()
         {
-            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "consistency-" + System.Guid.NewGuid().ToString("N"))).FullName;
-            File.WriteAllText(Path.Combine(folder, "definitions.xml"), Definitions);
-            File.WriteAllText(Path.Combine(folder, "configuration.xml"), Configuration);
-            var environment = new CEnvironmentClass(null) { GetCurrentAccountVersion = AccountVersion.Version4Iteration3 };
-            environment.LoadDefaultNodes(Path.Combine(folder, "definitions.xml"));
-            var nodes = new List<IConfigurationNode>();
-            Assert.True(new CXMLReadWrite(environment).ReadConfigurationXMLFile(nodes, Path.Combine(folder, "configuration.xml"), false));
+            var environment = CommonContainer.CurrentEnvironment(Definitions, AccountVersion.Version4Iteration3);
+            var nodes = CommonContainer.ReadConfiguration(environment, Configuration);
             environment.m_oSubNodes.AddRange(nodes);
-            ((EnvironmentProvider)CommonContainer.Resolve<IEnvironmentProvider>()).SetCurrentEnvironment(environment);
             var panel = nodes.Single().GetNode("PANEL");
 
             var items = CommonContainer.Resolve<ConsistencyCheckRunner>().Run(nodes.Single());
@@ -55,14 +49,9 @@ namespace Common.Tests
         [Fact]
         public void A_long_intermediate_alarm_storage_on_a_monitored_line_is_warned_about()
         {
-            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "consistency-" + System.Guid.NewGuid().ToString("N"))).FullName;
-            File.WriteAllText(Path.Combine(folder, "definitions.xml"),
-                "<NodeDefinitions><PANEL><DEFAULT_PROPERTIES SubNodesPossible='LSNI_CONV4' /></PANEL>" +
+            var environment = CommonContainer.CurrentEnvironment("<NodeDefinitions><PANEL><DEFAULT_PROPERTIES SubNodesPossible='LSNI_CONV4' /></PANEL>" +
                 "<LSNI_CONV4><DEFAULT_PROPERTIES SubNodesPossible='GLTZONE_LSNI_CONV4' /></LSNI_CONV4>" +
-                "<GLTZONE_LSNI_CONV4><DEFAULT_PROPERTIES /><PropertyNames><av /><avDelay /></PropertyNames></GLTZONE_LSNI_CONV4></NodeDefinitions>");
-            var environment = new CEnvironmentClass(null) { GetCurrentAccountVersion = AccountVersion.Version4Iteration3 };
-            environment.LoadDefaultNodes(Path.Combine(folder, "definitions.xml"));
-            ((EnvironmentProvider)CommonContainer.Resolve<IEnvironmentProvider>()).SetCurrentEnvironment(environment);
+                "<GLTZONE_LSNI_CONV4><DEFAULT_PROPERTIES /><PropertyNames><av /><avDelay /></PropertyNames></GLTZONE_LSNI_CONV4></NodeDefinitions>", AccountVersion.Version4Iteration3);
             var panel = environment.NodeCreator.CreateNode("PANEL");
             var converter = environment.NodeCreator.CreateNode("LSNI_CONV4");
             var zone = environment.NodeCreator.CreateNode("GLTZONE_LSNI_CONV4");
@@ -82,14 +71,9 @@ namespace Common.Tests
         [Fact]
         public void Onboard_leds_out_of_port_order_are_reported_and_the_repair_sorts_them()
         {
-            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "consistency-" + System.Guid.NewGuid().ToString("N"))).FullName;
-            File.WriteAllText(Path.Combine(folder, "definitions.xml"),
-                "<NodeDefinitions><NETWORK><DEFAULT_PROPERTIES SubNodesPossible='PANEL' /><PropertyNames><nodeType /></PropertyNames></NETWORK>" +
+            var environment = CommonContainer.CurrentEnvironment("<NodeDefinitions><NETWORK><DEFAULT_PROPERTIES SubNodesPossible='PANEL' /><PropertyNames><nodeType /></PropertyNames></NETWORK>" +
                 "<PANEL><DEFAULT_PROPERTIES SubNodesPossible='ONBOARD' /></PANEL><ONBOARD><DEFAULT_PROPERTIES SubNodesPossible='LED' /></ONBOARD>" +
-                "<LED><DEFAULT_PROPERTIES /><PropertyNames><port /><siNumber /></PropertyNames></LED></NodeDefinitions>");
-            var environment = new CEnvironmentClass(null) { GetCurrentAccountVersion = AccountVersion.Version4Iteration6 };
-            environment.LoadDefaultNodes(Path.Combine(folder, "definitions.xml"));
-            ((EnvironmentProvider)CommonContainer.Resolve<IEnvironmentProvider>()).SetCurrentEnvironment(environment);
+                "<LED><DEFAULT_PROPERTIES /><PropertyNames><port /><siNumber /></PropertyNames></LED></NodeDefinitions>", AccountVersion.Version4Iteration6);
             var network = environment.NodeCreator.CreateNode("NETWORK");
             var panel = environment.NodeCreator.CreateNode("PANEL");
             var onboard = environment.NodeCreator.CreateNode("ONBOARD");
@@ -113,19 +97,14 @@ namespace Common.Tests
         [Fact]
         public void A_missing_ethernet_interface_of_a_panel_is_reported_and_the_repair_adds_it()
         {
-            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "consistency-" + System.Guid.NewGuid().ToString("N"))).FullName;
-            File.WriteAllText(Path.Combine(folder, "definitions.xml"),
-                "<NodeDefinitions><NETWORK><DEFAULT_PROPERTIES SubNodesPossible='PANEL' /><PropertyNames><nodeType /></PropertyNames></NETWORK>" +
+            var environment = CommonContainer.CurrentEnvironment("<NodeDefinitions><NETWORK><DEFAULT_PROPERTIES SubNodesPossible='PANEL' /><PropertyNames><nodeType /></PropertyNames></NETWORK>" +
                 "<PANEL><DEFAULT_PROPERTIES SubNodesPossible='NET_INTERFACES,ONBOARD' /></PANEL>" +
                 "<NET_INTERFACES><DEFAULT_PROPERTIES SubNodesPossible='NET_INTERFACE' /></NET_INTERFACES>" +
                 "<NET_INTERFACE><DEFAULT_PROPERTIES SubNodesPossible='ETHERNET_PARAM' /><PropertyNames><type /><interfaceNbr /><connectedToNetlineNbr /><isUsed /></PropertyNames></NET_INTERFACE>" +
                 "<ETHERNET_PARAM><DEFAULT_PROPERTIES /></ETHERNET_PARAM>" +
                 "<ONBOARD><DEFAULT_PROPERTIES SubNodesPossible='ETHERNET' /></ONBOARD>" +
-                "<ETHERNET><DEFAULT_PROPERTIES /><PropertyNames><port /><enabled /></PropertyNames></ETHERNET></NodeDefinitions>");
-            var environment = new CEnvironmentClass(null) { GetCurrentAccountVersion = AccountVersion.Version4Iteration6 };
-            environment.LoadDefaultNodes(Path.Combine(folder, "definitions.xml"));
+                "<ETHERNET><DEFAULT_PROPERTIES /><PropertyNames><port /><enabled /></PropertyNames></ETHERNET></NodeDefinitions>", AccountVersion.Version4Iteration6);
             environment.AttachObject(CEnvironmentClassKeys.AdditionObject, new CAddition(environment));
-            ((EnvironmentProvider)CommonContainer.Resolve<IEnvironmentProvider>()).SetCurrentEnvironment(environment);
             var network = environment.NodeCreator.CreateNode("NETWORK");
             var panel = environment.NodeCreator.CreateNode("PANEL");
             var interfaces = environment.NodeCreator.CreateNode("NET_INTERFACES");

@@ -83,19 +83,11 @@ namespace Common.Tests
         [Fact]
         public void A_radio_id_used_by_another_device_of_the_wireless_gateway_is_flagged()
         {
-            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "node-dialog-" + System.Guid.NewGuid().ToString("N"))).FullName;
-            File.WriteAllText(Path.Combine(folder, "definitions.xml"),
-                "<NodeDefinitions><NETWORK><DEFAULT_PROPERTIES SaveName='CONFIG_NETWORK' SubNodesPossible='FWI270_BUS' /></NETWORK>" +
+            var environment = CommonContainer.CurrentEnvironment("<NodeDefinitions><NETWORK><DEFAULT_PROPERTIES SaveName='CONFIG_NETWORK' SubNodesPossible='FWI270_BUS' /></NETWORK>" +
                 "<FWI270_BUS><DEFAULT_PROPERTIES SubNodesPossible='FDM273_O' /></FWI270_BUS>" +
-                "<FDM273_O><DEFAULT_PROPERTIES /><PropertyNames><radioId /></PropertyNames></FDM273_O></NodeDefinitions>");
-            File.WriteAllText(Path.Combine(folder, "configuration.xml"),
-                "<CONFIGURATION><CONFIG_NETWORK><FWI270_BUS><FDM273_O><radioId>00AB12</radioId></FDM273_O>" +
+                "<FDM273_O><DEFAULT_PROPERTIES /><PropertyNames><radioId /></PropertyNames></FDM273_O></NodeDefinitions>", AccountVersion.Version4Iteration3);
+            var nodes = CommonContainer.ReadConfiguration(environment, "<CONFIGURATION><CONFIG_NETWORK><FWI270_BUS><FDM273_O><radioId>00AB12</radioId></FDM273_O>" +
                 "<FDM273_O><radioId /></FDM273_O></FWI270_BUS></CONFIG_NETWORK></CONFIGURATION>");
-            var environment = new CEnvironmentClass(null) { GetCurrentAccountVersion = AccountVersion.Version4Iteration3 };
-            environment.LoadDefaultNodes(Path.Combine(folder, "definitions.xml"));
-            var nodes = new List<IConfigurationNode>();
-            Assert.True(new CXMLReadWrite(environment).ReadConfigurationXMLFile(nodes, Path.Combine(folder, "configuration.xml"), false));
-            ((EnvironmentProvider)CommonContainer.Resolve<IEnvironmentProvider>()).SetCurrentEnvironment(environment);
             var devices = nodes.Single().GetNode("FWI270_BUS").m_oSubNodes.ToList();
 
             using (var dialog = new WirelessDeviceDialog(environment, devices[1]))
@@ -113,12 +105,7 @@ namespace Common.Tests
         [Fact]
         public void A_low_voltage_threshold_not_below_the_high_one_is_flagged_until_the_pair_is_valid()
         {
-            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "node-dialog-" + System.Guid.NewGuid().ToString("N"))).FullName;
-            File.WriteAllText(Path.Combine(folder, "definitions.xml"),
-                "<NodeDefinitions><LSNI_IN2_PORT><DEFAULT_PROPERTIES /><PropertyNames><operatingMode /><thresholdLow /><thresholdHigh /></PropertyNames></LSNI_IN2_PORT></NodeDefinitions>");
-            var environment = new CEnvironmentClass(null) { GetCurrentAccountVersion = AccountVersion.Version4Iteration3 };
-            environment.LoadDefaultNodes(Path.Combine(folder, "definitions.xml"));
-            ((EnvironmentProvider)CommonContainer.Resolve<IEnvironmentProvider>()).SetCurrentEnvironment(environment);
+            var environment = CommonContainer.CurrentEnvironment("<NodeDefinitions><LSNI_IN2_PORT><DEFAULT_PROPERTIES /><PropertyNames><operatingMode /><thresholdLow /><thresholdHigh /></PropertyNames></LSNI_IN2_PORT></NodeDefinitions>", AccountVersion.Version4Iteration3);
 
             using (var dialog = new InputPortDialog(environment, environment.NodeCreator.CreateNode("LSNI_IN2_PORT")))
             {
@@ -139,14 +126,8 @@ namespace Common.Tests
         [InlineData(true, true)]
         public void The_battery_capacity_is_hidden_on_opening_unless_a_bcm_module_holds_the_battery(bool underBcmModule, bool capacityShown)
         {
-            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "node-dialog-" + System.Guid.NewGuid().ToString("N"))).FullName;
-            File.WriteAllText(Path.Combine(folder, "definitions.xml"), Definitions);
-            File.WriteAllText(Path.Combine(folder, "configuration.xml"), Configuration);
-            var environment = new CEnvironmentClass(null) { GetCurrentAccountVersion = AccountVersion.Version4Iteration3 };
-            environment.LoadDefaultNodes(Path.Combine(folder, "definitions.xml"));
-            var nodes = new List<IConfigurationNode>();
-            Assert.True(new CXMLReadWrite(environment).ReadConfigurationXMLFile(nodes, Path.Combine(folder, "configuration.xml"), false));
-            ((EnvironmentProvider)CommonContainer.Resolve<IEnvironmentProvider>()).SetCurrentEnvironment(environment);
+            var environment = CommonContainer.CurrentEnvironment(Definitions, AccountVersion.Version4Iteration3);
+            var nodes = CommonContainer.ReadConfiguration(environment, Configuration);
             var panel = nodes.Single().GetNode("PANEL");
             var battery = underBcmModule ? panel.GetNode("FPE8000_BCM_MODULE").GetNode("BATTERY") : panel.GetNode("BATTERY");
 
