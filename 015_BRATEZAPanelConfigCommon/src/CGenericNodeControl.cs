@@ -12,7 +12,8 @@ namespace BRATEZA.PanelConfig.Common
 	/// The controller of the configuration tree view (the node control the panel-view form
 	/// creates and attaches under CEnvironmentClassKeys.NodeControl); the parts derive their
 	/// panel-family controllers from it. It owns the objects that add, delete, read/write and
-	/// show nodes (the panel family makes its own in CreatePanelSpecificObjects), keeps the tree
+	/// show nodes (the panel family makes its own in CreatePanelSpecificObjects; a tool-bar
+	/// operations manager already attached to the environment is taken over), keeps the tree
 	/// view in step with the configuration and offers the hooks the panel families override.
 	/// </summary>
 	public partial class CGenericNodeControl
@@ -71,7 +72,7 @@ namespace BRATEZA.PanelConfig.Common
 			m_oXMLReadWrite ??= new CXMLReadWrite(m_oEnv);
 			m_oGUIManager ??= new CGUIManager(m_oEnv);
 			m_oDependencyManager ??= new CDependencyManager(m_oEnv);
-			m_oToolBarOperationsManager ??= new CToolBarOperationsManager(m_oEnv);
+			m_oToolBarOperationsManager ??= m_oEnv.GetObject(CEnvironmentClassKeys.OperationsManagerKey) as CToolBarOperationsManager ?? new CToolBarOperationsManager(m_oEnv);
 
 			m_oEnv.AttachObject(CEnvironmentClassKeys.NodeControl, this);
 			m_oEnv.AttachObject(CEnvironmentClassKeys.AdditionObject, m_oAddition);

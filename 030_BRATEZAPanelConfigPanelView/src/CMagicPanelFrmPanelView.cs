@@ -7,6 +7,7 @@ using BRATEZA.DataStorage;
 using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;
 using BRATEZA.PanelConfig.MagicPanelDependency;
+using BRATEZA.PanelConfig.MagicPanelToolbar;
 using Ixdalin.ST.RPS.CrossCutting.DI;
 using Ixdalin.ST.RPS.CrossCutting.l10n;
 using RAMV.GlobalSettings;
@@ -20,7 +21,7 @@ namespace BRATEZA.PanelConfig.PanelView
     /// Init makes the environment of the configuration (paths, node definitions, the panel's node
     /// creator, the node control); InitOver reads the configuration file
     /// (&lt;database folder&gt;\&lt;name&gt;\&lt;data file&gt;) into it and shows its tree. The menus
-    /// and the tool bar hand their button tags to the node control's tool-bar operations.
+    /// and the tool bar hand their button tags to the panel's tool-bar operations (029).
     /// </summary>
     public class CMagicPanelFrmPanelView : CGenericFrmPanelView
     {
@@ -188,6 +189,8 @@ namespace BRATEZA.PanelConfig.PanelView
                 m_oEnv.LoadDefaultNodes(sDefinitions);
             }
 
+            // The panel's tool-bar operations (it attaches itself; the node control takes it over).
+            new CMagicPanelToolBarOperationsManager(m_oEnv);
             m_oNodeControl = CreateNodeControl(m_oEnv);
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -107,11 +108,49 @@ namespace PanelView.Tests
                 };
                 timer.Start();
 
-                Assert.True(new CFindReplace(view.Environment).ProcessButton(MagicPanelSpecificButtonTags.FindNode, new SortedList()));
+                view.ToolBar.Items.Cast<ToolStripItem>().Single(button => (string)button.Tag == MagicPanelSpecificButtonTags.FindNode).PerformClick();
 
                 var panel = view.Environment.m_oSubNodes[0].GetNode("PANEL");
                 Assert.Same(panel, found?.Tag);
                 Assert.Equal("Lobby", panel.GetPropertyValue("label"));
+            }
+        }
+
+        [Fact]
+        public void Compare_lists_a_changed_property_and_a_node_only_in_the_picked_account()
+        {
+            using (var view = Open("CompareOpen"))
+            using (var timer = new Timer { Interval = 100 })
+            {
+                var picked = Directory.CreateDirectory(Path.Combine(CGlobalSettings.GetDataBaseFolder(), "ComparePicked")).FullName;
+                File.WriteAllText(Path.Combine(picked, "ComparePicked.xml"), Configuration
+                    .Replace("<slotNumber>3<", "<slotNumber>4<")
+                    .Replace("</COUNTER_ADMIN>", "<COUNTER><siNumber>6</siNumber></COUNTER></COUNTER_ADMIN>"));
+                List<CCompareResult> results = null;
+                timer.Tick += (s, e) =>
+                {
+                    var shown = Application.OpenForms.OfType<CCompareAccountsDialog>().FirstOrDefault(f => f.Visible);
+                    if (shown != null)
+                    {
+                        timer.Stop();
+                        results = shown.Results.ToList();
+                        shown.Close();
+                    }
+                };
+                timer.Start();
+
+                using (var compare = new CCompareAccountsDialog(view.Environment))
+                {
+                    compare.DisplayDialog("CompareOpen", "ComparePicked", "ComparePicked.xml");
+                }
+
+                Assert.Equal(2, results.Count);
+                var property = results.Single(r => r.DifferenceType == CompareType.PropertyMismatch);
+                var node = results.Single(r => r.DifferenceType == CompareType.NodeNotPresentInSource);
+                Assert.Equal(new[] { "slotNumber" }, property.PropertyNames.Cast<string>());
+                Assert.Equal(("3", "4"), (property.Node1.GetPropertyValue("slotNumber"), property.Node2.GetPropertyValue("slotNumber")));
+                Assert.Null(node.Node1);
+                Assert.Equal("6", node.Node2.GetPropertyValue("siNumber"));
             }
         }
     }

@@ -45,7 +45,7 @@ namespace BRATEZA
                 oSelectPanel.DisplayDialog();
                 if (oSelectPanel.DialogResult != DialogResult.OK)
                 {
-                    return 1;
+                    return -1;
                 }
                 sPanelID = oSelectPanel.PanelID;
                 sPanelName = oSelectPanel.PanelName;
