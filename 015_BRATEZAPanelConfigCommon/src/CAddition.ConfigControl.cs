@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 
 namespace BRATEZA.PanelConfig.Common
 {
@@ -19,6 +20,22 @@ namespace BRATEZA.PanelConfig.Common
 				}
 			}
 			return oSortedNodes.Count;
+		}
+
+		/// <summary>
+		/// Sorts the sub-nodes of the node: the nodes of each kind on the property their definition
+		/// sorts on (SortRequirement); kinds without one keep their order.
+		/// </summary>
+		public void SortNodes(IConfigurationNode oParent)
+		{
+			foreach (var oDefaultNode in oParent?.m_oSubNodes.Select(oNode => oNode.m_oDefaultNode).Distinct().ToList() ?? new List<IDefaultConfigurationNode>())
+			{
+				var sSortOn = SortRequirement(oDefaultNode);
+				if (!string.IsNullOrEmpty(sSortOn))
+				{
+					SortNodes(oParent, false, sSortOn, true, true, oDefaultNode.m_sNodeName);
+				}
+			}
 		}
 	}
 }

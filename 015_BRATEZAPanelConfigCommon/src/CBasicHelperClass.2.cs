@@ -21,6 +21,20 @@ namespace BRATEZA.PanelConfig.Common
 		}
 
 		/// <summary>
+		/// Trims the texts of the list in place (the property values of a node).
+		/// </summary>
+		public static void SafeTrim(System.Collections.ArrayList oValues)
+		{
+			for (int i = 0; oValues != null && i < oValues.Count; i++)
+			{
+				if (oValues[i] is string sValue)
+				{
+					oValues[i] = sValue.Trim();
+				}
+			}
+		}
+
+		/// <summary>
 		/// The value of the property as it is saved in the configuration file.
 		/// </summary>
 		public string GetSaveValue(string sPropertyName, IConfigurationNode oNode)

@@ -20,6 +20,11 @@ namespace BRATEZA.PanelConfig.Common
 		/// <summary>
 		/// A node of the kind may be deleted by the user (definition key Deletable, yes unless "0").
 		/// </summary>
+		/// <summary>
+		/// The dependency manager whose rules the deletions run.
+		/// </summary>
+		public CDependencyManager DependencyManager => m_oEnv.DependencyManager;
+
 		public bool IsDeletable(string sNodeName)
 		{
 			return !m_oEnv.m_oDefaultNodesTable.TryGetValue(sNodeName ?? string.Empty, out var oDefaultNode)

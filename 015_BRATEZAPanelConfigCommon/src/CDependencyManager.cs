@@ -78,6 +78,11 @@ namespace BRATEZA.PanelConfig.Common
 		public bool UpdateDisplayNameOfNode(IConfigurationNode oCurrentNode, TreeNode oCurrentTreeNode) =>
 			GetDependencyObject(oCurrentNode).UpdateDisplayNameOfNode(oCurrentNode, oCurrentTreeNode);
 
+		/// <summary>
+		/// Runs the load rules of the node read from a saved file.
+		/// </summary>
+		public void OnLoadFromSavedFile(IConfigurationNode oNode) => GetDependencyObject(oNode).OnLoadFromSavedFile(oNode);
+
 		public bool IsLSNNodeThenUpdateCurrentProperty(IConfigurationNode oNode) => GetDependencyObject(oNode).IsLSNNodeThenUpdateCurrentProperty(oNode);
 
 		public void GetConditionalSubNodes(IConfigurationNode oNodeInQuestion, List<IDefaultConfigurationNode> oConditionalSubNodes) =>

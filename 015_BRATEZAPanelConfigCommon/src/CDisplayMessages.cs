@@ -36,6 +36,25 @@ namespace BRATEZA.PanelConfig.Common
 		}
 
 		/// <summary>
+		/// Shows message iNumber of message group iGroup (its text is the resource
+		/// iGroup * 1000 + iNumber, our reading: the message tables are not in the codebase), with
+		/// the icon iIcon (0 question, 1 information, 7 error, else warning) and the buttons
+		/// iButtons (0 OK, 1 Yes/No, 2 Yes/No/Cancel); the arguments fill its {0}, {1} ... The
+		/// button the user pressed.
+		/// </summary>
+		public DialogResult DisplayMessage(int iGroup, int iNumber, int iIcon, int iButtons, object[] oArguments)
+		{
+			var sText = m_oEnv?.GetResource(iGroup * 1000 + iNumber) ?? string.Empty;
+			if (oArguments != null && oArguments.Length > 0)
+			{
+				sText = string.Format(sText, oArguments);
+			}
+			var eIcon = iIcon == 0 ? MessageBoxIcon.Question : iIcon == 1 ? MessageBoxIcon.Information : iIcon == 7 ? MessageBoxIcon.Error : MessageBoxIcon.Warning;
+			var eButtons = iButtons == 1 ? MessageBoxButtons.YesNo : iButtons == 2 ? MessageBoxButtons.YesNoCancel : MessageBoxButtons.OK;
+			return BRATEZA.UTIL.CMessageBox.Show(sText, m_oEnv?.m_sGeneralCaption ?? string.Empty, eButtons, eIcon);
+		}
+
+		/// <summary>
 		/// Ends the last special message; the wait cursor goes when none is left.
 		/// </summary>
 		public void EndSpecialMessage()

@@ -390,7 +390,7 @@ namespace BRATEZA.PanelConfig.Common
 
 		public string m_sGeneralCaption { get; set; }
 
-		public object PanelView => GetObject(CEnvironmentClassKeys.PanelViewKey);
+		public CGenericFrmPanelView PanelView => GetObject(CEnvironmentClassKeys.PanelViewKey) as CGenericFrmPanelView;
 
 		public TabControl MainTabControl { get; set; }
 

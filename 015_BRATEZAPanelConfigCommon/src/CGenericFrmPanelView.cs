@@ -30,5 +30,13 @@ namespace BRATEZA.PanelConfig.Common
         public virtual void RefreshListView()
         {
         }
+
+        /// <summary>
+        /// Sets the buttons for the state of the configuration; the generic view has none, the
+        /// editor sets its own.
+        /// </summary>
+        public virtual void CheckForButtonEnabling()
+        {
+        }
     }
 }

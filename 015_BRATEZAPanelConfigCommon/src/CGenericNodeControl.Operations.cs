@@ -122,13 +122,31 @@ namespace BRATEZA.PanelConfig.Common
 		/// </summary>
 		public virtual bool ProcessDragAndDrop(TreeNode DroppedAt, IDefaultConfigurationNode oDroppedItem, int NoOfTimes)
 		{
+			// Beside the node dropped over: below the nearest node up the tree that can hold the item,
+			// after the branch the drop was over.
+			var iIndex = -1;
+			if (oDroppedItem != null && DroppedAt?.Tag is IConfigurationNode oOver && !oOver.CanBeSubNode(oDroppedItem)
+				&& (DragAndDropAdditionPositionControl & AdditionOptions.AddAsSubNodeAdjacent) != 0)
+			{
+				var oValidParent = GetValidParent(DroppedAt, oDroppedItem.m_sNodeName);
+				if (oValidParent != null)
+				{
+					var oChild = DroppedAt;
+					while (oChild.Parent != oValidParent)
+					{
+						oChild = oChild.Parent;
+					}
+					iIndex = ((IConfigurationNode)oValidParent.Tag).m_oSubNodes.IndexOf(oChild.Tag as IConfigurationNode) + 1;
+					DroppedAt = oValidParent;
+				}
+			}
 			if (DroppedAt?.Tag is not IConfigurationNode oBelow || oDroppedItem == null
 				|| !IsAdditionPossible(DroppedAt, oDroppedItem.m_sNodeName, NoOfTimes, 0, false))
 			{
 				return false;
 			}
 			m_tvTreeView?.BeginUpdate();
-			var bAdded = m_oAddition.AddNodes(oBelow, DroppedAt, oDroppedItem, NoOfTimes);
+			var bAdded = m_oAddition.AddNodes(oBelow, DroppedAt, oDroppedItem, NoOfTimes, true, iIndex);
 			SortAfterEdit(oBelow);
 			m_tvTreeView?.EndUpdate();
 			return bAdded;

@@ -31,6 +31,20 @@ namespace BRATEZA.PanelConfig.Common
 			return new CTreeNode(oDefaultNode);
 		}
 
+		/// <summary>
+		/// A copy of the node (its properties; with bCopySubNodes its branch, with bCopyNamesAlso its
+		/// display name), not linked to any tree.
+		/// </summary>
+		public virtual IConfigurationNode CreateNode(IConfigurationNode oTreeNodeToUse, bool bCopySubNodes, bool bCopyNamesAlso)
+		{
+			if (oTreeNodeToUse == null)
+			{
+				return null;
+			}
+			m_oEnv.m_iNoOfNodes++;
+			return new CTreeNode(oTreeNodeToUse, bCopySubNodes, bCopyNamesAlso);
+		}
+
 		public IConfigurationNode CreateNode(string sNodeName)
 		{
 			return sNodeName != null && m_oEnv.m_oDefaultNodesTable.TryGetValue(sNodeName, out var oDefaultNode) ? CreateNode(oDefaultNode) : null;

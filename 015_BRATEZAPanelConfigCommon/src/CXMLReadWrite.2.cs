@@ -22,6 +22,11 @@ namespace BRATEZA.PanelConfig.Common
 		protected CExtendedHelperClass m_oHelperClass = new CExtendedHelperClass();
 
 		/// <summary>
+		/// The dependency manager of the environment (the panel family's rules run on load and save).
+		/// </summary>
+		protected CDependencyManager m_oDependencyManager => m_oEnv.DependencyManager;
+
+		/// <summary>
 		/// Character sets of the saved file by language code (see GetEncodingInformation).
 		/// </summary>
 		protected SortedList m_oEncodingStrings = new SortedList();
@@ -111,6 +116,23 @@ namespace BRATEZA.PanelConfig.Common
 			}
 			ProcessCTreeNodeStrucOnLoad(oList, bSingleNodeOnly, null);
 			return oList.Count > 0;
+		}
+
+		/// <summary>
+		/// Makes the nodes read from a file (into another configuration than the one shown) ready to
+		/// be shown: the display names of the branch are worked out.
+		/// </summary>
+		public void ConvertTreeViewBeforeDisplay(IConfigurationNode oNode)
+		{
+			if (oNode == null)
+			{
+				return;
+			}
+			oNode.UpdateDisplayName();
+			foreach (var oSubNode in oNode.m_oSubNodes)
+			{
+				ConvertTreeViewBeforeDisplay(oSubNode);
+			}
 		}
 
 		/// <summary>

@@ -239,7 +239,7 @@ namespace BRATEZA.PanelConfig.Common
 		/// <summary>
 		/// The panel-view form that shows the configuration.
 		/// </summary>
-		object PanelView { get; }
+		CGenericFrmPanelView PanelView { get; }
 
 		TabControl MainTabControl { get; }
 

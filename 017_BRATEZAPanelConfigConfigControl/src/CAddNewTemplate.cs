@@ -7,6 +7,7 @@ using BRATEZA.UTIL;
 using BRATEZA.PanelConfig.MagicPanelDependency;
 
 
+using ConfigurationTemplates = BRATEZA.PanelConfig.Common.ConfigurationTemplates;
 namespace BRATEZA.PanelConfig.ConfigControl
 {
 	#region	CAddNewTemplate

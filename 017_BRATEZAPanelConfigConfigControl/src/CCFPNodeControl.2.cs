@@ -7,6 +7,7 @@ using BRATEZA.PanelConfig.DiagramReports;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;
 using BRATEZA.UTIL;
 
+using GeneralEnums = BRATEZA.PanelConfig.MagicPanelDependency.GeneralEnums;
 namespace BRATEZA.PanelConfig.ConfigControl
 {
     public partial class CCFPNodeControl : CNodeControl

@@ -2168,7 +2168,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
                 var GotoReplicateCounter_MenuItem_8 = new MenuItem(m_oEnv.GetResource(93851));
                 var UsedCounter = m_oEnv.m_oCurrentTreeNode as CTreeNodeImportedCounter;
                 // Going to the replicated counter needs both an import source and a linked node.
-                if (UsedCounter.ImportedFrom == null || ((CTreeNodeCounter) UsedCounter).LinkedNode == null)
+                if (UsedCounter.ImportedFrom == null || UsedCounter.LinkedNode == null)
                 {
                     GotoReplicateCounter_MenuItem_8.Enabled = false;
                 }

@@ -15,6 +15,7 @@ using BRATEZA.PanelConfig.MagicPanelToolbar;
 
 using BRATEZA.UTIL;
 
+using GeneralEnums = BRATEZA.PanelConfig.MagicPanelDependency.GeneralEnums;
 namespace BRATEZA.PanelConfig.ConfigControl
 {
 	public partial class CCFPNodeControl : CNodeControl

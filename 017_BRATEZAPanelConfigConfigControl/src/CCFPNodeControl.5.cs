@@ -20,6 +20,7 @@ using BRATEZA.PanelConfig.MagicPanelToolbar;
 using BRATEZA.UTIL;
 
 // CCFPNodeControl namespace
+using GeneralEnums = BRATEZA.PanelConfig.MagicPanelDependency.GeneralEnums;
 namespace BRATEZA.PanelConfig.ConfigControl
 {
     ///<summary>
@@ -299,7 +300,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
         /// <param name="sLocalIdValue">Local ID for the counter imported.</param>
         /// <param name="bControlTreeView"></param>
         /// <returns></returns>
-        public override bool ImportCounter (CTreeNodeExportedCounter oExportedCounter, CTreeNodeNetwork oLocalNetworkNode, string sLocalIdValue, bool bControlTreeView)
+        public override bool ImportCounter (CTreeNodeExportedCounter oExportedCounter, CTreeNodeNetwork oLocalNetworkNode, string sLocalIdValue, bool bControlTreeView = true)
         {
             bool bImported = true;
             ArrayList oReturnedValues = new ArrayList();

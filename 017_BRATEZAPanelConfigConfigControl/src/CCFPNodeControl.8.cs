@@ -8,6 +8,7 @@ using BRATEZA.PanelConfig.MagicPanelDependency;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;
 using BRATEZA.UTIL;
 
+using GeneralEnums = BRATEZA.PanelConfig.MagicPanelDependency.GeneralEnums;
 namespace BRATEZA.PanelConfig.ConfigControl
 {
     /// <summary>

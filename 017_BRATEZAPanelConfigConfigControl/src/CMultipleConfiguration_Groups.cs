@@ -28,6 +28,8 @@ namespace BRATEZA.PanelConfig.ConfigControl
         private DataGridViewCheckBoxColumn m_oIsRowEditedColumn = null;
         private CExtendedGUIPropertyStoreForGroups m_oExtendedGUIPropertyStore = null;
         private CCombinedErrorDialog m_oCombErrorDialog = null;
+        /// <summary>The addition object of the editor (it sorts the groups again after an edit).</summary>
+        private CAddition m_oAdition => (CAddition)m_oEnv.GetObject(CEnvironmentClassKeys.AdditionObject);
         private SortedList m_oControlList = null;
         private object m_iPreviousValue;
         private IContainer components = null;

@@ -159,7 +159,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
             return null;
         }
 
-        public virtual bool ImportCounter(CTreeNodeExportedCounter oExportedCounter, CTreeNodeNetwork oIn, string sLocalIdValue, bool bControlTreeView)
+        public virtual bool ImportCounter(CTreeNodeExportedCounter oExportedCounter, CTreeNodeNetwork oIn, string sLocalIdValue, bool bControlTreeView = true)
         {
             return true;
         }

@@ -16,6 +16,12 @@ namespace BRATEZA.PanelConfig.ConfigControl
 	/// </summary>
 	public class COPSelectionDlg : CGeneralForm
 	{
+		/// <summary>
+		/// The special message (CDisplayMessages.DisplaySpecialMessage) shown while the outputs of
+		/// the panels are created again (our number: the message table is not in the codebase).
+		/// </summary>
+		public const int IDS_MSG_RECREATING_OUTPUTS = 1;
+
 		private System.Windows.Forms.Button m_obtn_ClearAll;
 		private System.Windows.Forms.Button m_obtn_CheckAll;
 		private System.Windows.Forms.Button m_obtn_cancel;

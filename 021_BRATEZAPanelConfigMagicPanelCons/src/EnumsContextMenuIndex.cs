@@ -47,6 +47,45 @@ namespace BRATEZA.PanelConfig.MagicPanelConstants
         /// Values are explicit, so inserting a member renumbers nothing. A new entry needs the next
         /// free number, 36.
         /// </summary>
-        INDEX_QUICK_REPORT = 35
+        INDEX_QUICK_REPORT = 35,
+        /// <summary>
+        /// The entries of the network node's menu (CCFPNodeControl.AddDetailsToContextMenu), sorted by
+        /// these values: in the order the menu adds them (our reading; the separators' numbers name no
+        /// position that the code shows).
+        /// </summary>
+        viewisolatorlist = 100,
+        sep_2 = 101,
+        delete = 102,
+        shownodes = 103,
+        test = 104,
+        login = 105,
+        sep_14 = 106,
+        configurationConsole = 107,
+        sep_24 = 108,
+        upload = 109,
+        update = 110,
+        download = 111,
+        synchronize = 112,
+        sep_16 = 113,
+        sep_17 = 114,
+        firmware = 115,
+        history = 116,
+        sep_19 = 117,
+        dataTransferFromClient = 118,
+        sep_22 = 119,
+        compactIODevice = 120,
+        sep_10 = 121,
+        updatesafety = 122,
+        sep_12 = 123,
+        lNW_MenuItem_Connect = 124,
+        sep_26 = 125,
+        serialnumber = 126,
+        firmwareupdate = 127,
+        reset = 128,
+        sep_6 = 129,
+        sep_31 = 130,
+        sensim = 131,
+        sep_25 = 132,
+        validation = 133
     }
 }

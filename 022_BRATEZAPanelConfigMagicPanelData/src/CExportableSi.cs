@@ -13,6 +13,12 @@ namespace BRATEZA.PanelConfig.MagicPanelDataObjects
 		/// </summary>
 		public CExportableSi LinkedNode { get; set; }
 
+		/// <summary>
+		/// The exported SI this SI is imported from (only an imported SI, CImportedSi, has one; a
+		/// printer reads it through its linked SI).
+		/// </summary>
+		public CExportedSi ImportedFrom { get; set; }
+
 		public CExportableSi(IDefaultConfigurationNode oDefaultNode) : base(oDefaultNode)
 		{
 		}

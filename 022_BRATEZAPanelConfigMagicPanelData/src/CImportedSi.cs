@@ -9,8 +9,6 @@ namespace BRATEZA.PanelConfig.MagicPanelDataObjects
 	/// </summary>
 	public class CImportedSi : CExportableSi
 	{
-		public CExportedSi ImportedFrom { get; set; }
-
 		/// <summary>
 		/// Trigger/condition nodes that use this imported SI; created lazily, null when empty.
 		/// </summary>

@@ -28,5 +28,11 @@ namespace BRATEZA.PanelConfig.MagicPanelDataObjects
 		/// ID is made from its panel's address.
 		/// </summary>
 		public bool IsLocalCounter => GetNodeName() != "REPLICATED_COUNTER";
+
+		/// <summary>
+		/// The counter in the panel that stands for a counter imported from another panel (a
+		/// REMOTE_COUNTER, linked with its imported counter).
+		/// </summary>
+		public bool IsLinkedCounter => GetNodeName() == "REMOTE_COUNTER";
 	}
 }

@@ -7,6 +7,24 @@ namespace BRATEZA.PanelConfig.MagicPanelDataObjects
 	/// </summary>
 	public class CTreeNodeImportedCounter : CImportedSi
 	{
+		/// <summary>
+		/// The exported counter of the other panel this counter is imported from.
+		/// </summary>
+		public new CTreeNodeExportedCounter ImportedFrom
+		{
+			get => base.ImportedFrom as CTreeNodeExportedCounter;
+			set => base.ImportedFrom = value;
+		}
+
+		/// <summary>
+		/// The counter in this panel that stands for the imported counter (a REMOTE_COUNTER).
+		/// </summary>
+		public new CTreeNodeCounter LinkedNode
+		{
+			get => base.LinkedNode as CTreeNodeCounter;
+			set => base.LinkedNode = value;
+		}
+
 		public CTreeNodeImportedCounter(IDefaultConfigurationNode oDefaultNode) : base(oDefaultNode)
 		{
 		}

@@ -27,5 +27,19 @@ namespace BRATEZA.PanelConfig.MagicPanelDataObjects
 		/// The printer type (property 68100) is the network printer.
 		/// </summary>
 		public bool IsNetworkPrinter => m_oDefaultNode?.m_oEnv != null && GetPropertyValue(m_oDefaultNode.m_oEnv.GetResource(68100)) == "PT_NET_PRINTER";
+
+		/// <summary>
+		/// The imported SI the printer stands for (a network printer of another panel).
+		/// </summary>
+		public new CImportedSi LinkedNode
+		{
+			get => base.LinkedNode as CImportedSi;
+			set => base.LinkedNode = value;
+		}
+
+		/// <summary>
+		/// A printer of this panel (not the network printer).
+		/// </summary>
+		public bool IsLocalPrinter => !IsNetworkPrinter;
 	}
 }

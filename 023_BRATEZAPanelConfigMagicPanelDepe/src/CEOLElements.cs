@@ -84,5 +84,24 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 			}
 			return iInsertPosition;
 		}
+	
+		/// <summary>
+		/// How many two-wire LSN devices (their definition's device of any SI type is not four-wired)
+		/// are below the node (sMode, the LSN mode of its module, and oLeaveOut, a node not to count,
+		/// narrow nothing else). True when there is one.
+		/// </summary>
+		public bool Is2WireDevicePresent(IConfigurationNode oNode, string sMode, IConfigurationNode oLeaveOut, ref int iTwoWireDevices)
+		{
+			iTwoWireDevices = 0;
+			foreach (var oSubNode in oNode?.m_oSubNodes ?? new List<IConfigurationNode>())
+			{
+				if (oSubNode != oLeaveOut && oSubNode.m_oDefaultNode?.LSNDevices != null
+					&& oSubNode.m_oDefaultNode.LSNDevices.TryGetValue("MP_SI_ANY", out var oDevice) && !oDevice.IsFourWired)
+				{
+					iTwoWireDevices++;
+				}
+			}
+			return iTwoWireDevices > 0;
+		}
 	}
 }

@@ -206,5 +206,14 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 		{
 			return oDefaultNode == null || oDefaultNode.IsExecutionPermitted(sProperty);
 		}
+	
+		/// <summary>
+		/// The elements of the SI type are addressed with a sub-number besides their SI number
+		/// (points and inputs; our reading, the table of SI types is not in the codebase).
+		/// </summary>
+		public bool IsSubNumberRequired(string sSiType)
+		{
+			return sSiType == "MP_SI_POINT" || sSiType == "MP_SI_INPUT";
+		}
 	}
 }

@@ -18,6 +18,38 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 		}
 
 		/// <summary>
+		/// The connectable panels (CONNECTABLE_PANEL) of the other networks that name this network
+		/// by its group and node (properties 70066/70067).
+		/// </summary>
+		public void GetConnectable_PanelNodes(IConfigurationNode oNetwork, System.Collections.ArrayList oConnectablePanels)
+		{
+			if (oNetwork?.m_oParent == null)
+			{
+				return;
+			}
+			var sGroup = m_oEnv.GetResource(70066);
+			var sNode = m_oEnv.GetResource(70067);
+			var iGroup = (oNetwork as MagicPanelDataObjects.CTreeNodeNetwork)?.NetGroup ?? 0;
+			var iNode = (oNetwork as MagicPanelDataObjects.CTreeNodeNetwork)?.NetNode ?? 0;
+			foreach (var oOther in oNetwork.m_oParent.m_oSubNodes)
+			{
+				if (oOther == oNetwork)
+				{
+					continue;
+				}
+				var oFound = new List<IConfigurationNode>();
+				m_oHelperClass.GetAllOfSpecificName(oFound, oOther, "CONNECTABLE_PANEL", true);
+				foreach (var oConnectable in oFound)
+				{
+					if (CBasicHelperClass.ConvertToInt(oConnectable.GetPropertyValue(sGroup)) == iGroup && CBasicHelperClass.ConvertToInt(oConnectable.GetPropertyValue(sNode)) == iNode)
+					{
+						oConnectablePanels.Add(oConnectable);
+					}
+				}
+			}
+		}
+
+		/// <summary>
 		/// The number of module slots of a panel: the limit the account sets for the panel modules
 		/// of this panel.
 		/// </summary>

@@ -330,5 +330,14 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 				m_oEnv.DependencyManager?.UpdateDisplayNameOfNode(oImported, oImported.LinkedTreeNode);
 			}
 		}
+	
+		/// <summary>
+		/// A printer may still be imported below the printer node: the network's replicated items
+		/// stay within MAX_REPLICATED_ITEMS.
+		/// </summary>
+		public bool CanPrinterBeAdded(IConfigurationNode oPrinterAdmin)
+		{
+			return GetReplicatedItemsCount(oPrinterAdmin) < MAX_REPLICATED_ITEMS;
+		}
 	}
 }

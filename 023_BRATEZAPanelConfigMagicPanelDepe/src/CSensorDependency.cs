@@ -47,5 +47,16 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 				oNode.SetDisableStatus(sProperty, !m_oEnv.IsPanel_2_6_And_Above);
 			}
 		}
+	
+		/// <summary>
+		/// The sensor no longer ends its LSN bus: its last-element marker (image 1) goes.
+		/// </summary>
+		public void RemoveLastElementMarking(IConfigurationNode oSensor)
+		{
+			if (oSensor != null && oSensor.UiImageIndex == 1)
+			{
+				oSensor.UiImageIndex = -1;
+			}
+		}
 	}
 }

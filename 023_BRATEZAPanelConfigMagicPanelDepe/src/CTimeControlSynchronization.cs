@@ -36,6 +36,33 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
     private ArrayList m_oNodesSyncronized;
 
 
+        /// <summary>
+        /// Made for the synchronisation started on the current node, run by oThread (its progress
+        /// and cancel); the tree changes go to the UI thread through the node control's deletion and
+        /// move/copy operations.
+        /// </summary>
+        public CTimeControlSynchronization(IEnvironment oEnv, CMPThread oThread)
+        {
+            m_oEnv = oEnv;
+            m_oThread = oThread;
+            m_oHelperClass = CMagicPanelSpecificHelperClass.Instance;
+            m_oNetworkChecks = new CNetworkChecks(oEnv);
+            m_oCurrentTreeNode = oEnv.m_oCurrentTreeNode;
+            m_oCurrentNetwork = CExtendedHelperClass.SetSelectedTreeNode(oEnv.m_oCurrentTreeNode, "NETWORK", true) as CTreeNodeNetwork;
+            m_oNodeControl = oEnv.GetObject(CEnvironmentClassKeys.NodeControl) as CGenericNodeControl;
+            m_oNodesSyncronized = new ArrayList();
+            m_oDependencyManager = oEnv.DependencyManager as CMagicPanelDependencyManager;
+            if (m_oNodeControl != null)
+            {
+                m_oAddNodes = m_oNodeControl.ProcessMoveOperation;
+                m_oDeleteNode = (oNode, oTreeNode) =>
+                {
+                    m_oNodeControl.CallAllDeletionDependencies(oNode, oTreeNode);
+                    return (oEnv.GetObject(CEnvironmentClassKeys.DeletionObject) as CDeletion)?.ForcedDeleteNode(oNode, oTreeNode) ?? false;
+                };
+            }
+        }
+
     public void SynchronizeTimeControls()
     {
       string sNodeName = this.m_oCurrentTreeNode.GetNodeName();

@@ -5,9 +5,12 @@ using System.IO;
 using System.Windows.Forms;
 using BRATEZA.DataStorage;
 using BRATEZA.PanelConfig.Common;
+using BRATEZA.PanelConfig.Common.Domain.Dependency;
+using BRATEZA.PanelConfig.ConfigControl;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;
 using BRATEZA.PanelConfig.MagicPanelDependency;
 using BRATEZA.PanelConfig.MagicPanelToolbar;
+using Ixdalin.BT.RPS.Domain.Data;
 using Ixdalin.ST.RPS.CrossCutting.DI;
 using Ixdalin.ST.RPS.CrossCutting.l10n;
 using RAMV.GlobalSettings;
@@ -195,11 +198,25 @@ namespace BRATEZA.PanelConfig.PanelView
         }
 
         /// <summary>
-        /// The node control of the tree (it attaches itself and its objects to the environment).
+        /// The node control of the tree: the panel's tree controller, which makes the panel's
+        /// objects (addition, deletion, XML read/write, GUI manager, dependency manager) and attaches
+        /// itself and them to the environment. The panel's dependency manager reads the account
+        /// version of the configuration (the one of its panel type in the family catalogue) through
+        /// the current environment, and its rules the display texts of the enumerations (SI types),
+        /// so these are set first.
         /// </summary>
         protected virtual CGenericNodeControl CreateNodeControl(IEnvironment oEnv)
         {
-            return new CGenericNodeControl(oEnv);
+            if (oEnv.GetObject(CEnvironmentClassKeys.SiTypes) == null)
+            {
+                oEnv.AttachObject(CEnvironmentClassKeys.SiTypes, new CSiTypes(oEnv));
+            }
+            if (oEnv is CEnvironmentClass oEnvironment && oEnvironment.GetCurrentAccountVersion == null)
+            {
+                oEnvironment.GetCurrentAccountVersion = ServiceLocator.GetService<IFamilyAccountRelationApi>().FindRelation(m_iPanelType).AccountVersion;
+            }
+            (ServiceLocator.GetService<IEnvironmentProvider>() as EnvironmentProvider)?.SetCurrentEnvironment(oEnv);
+            return new CCFPNodeControl(oEnv);
         }
 
         /// <summary>

@@ -21,5 +21,11 @@ namespace Ixdalin.BT.RPS.Domain.Data
         public string Description { get; }
 
         public int SlotSize { get; }
+
+        /// <summary>
+        /// The device answers the panel's ID collection (the serial numbers of the devices below
+        /// it); the catalogue tells where a device does not.
+        /// </summary>
+        public bool SupportIdCollection { get; set; } = true;
     }
 }

@@ -16,6 +16,12 @@ namespace BRATEZA.PanelConfig.Common.ConfigurationTemplates
 		/// <summary>
 		/// Indicates only node type is eligible.
 		/// </summary>
-		NodeTypeOnly = 2
+		NodeTypeOnly = 2,
+		/// <summary>
+		/// The names the template dialogs use: a template for one kind of node (the node name) or
+		/// one that goes wherever its nodes may go.
+		/// </summary>
+		SPECIFIC_NODE = NodeNameOnly,
+		WHEREEVER_POSSIBLE = NotSpecific
 	}
 }

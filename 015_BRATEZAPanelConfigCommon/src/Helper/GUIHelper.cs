@@ -75,7 +75,7 @@ namespace BRATEZA.PanelConfig.Common.Helper
             return items.OfType<object>().FirstOrDefault(item => string.Equals(Convert.ToString(item), selectItem, comparison));
         }
 
-        public static string FormatDetectorSerialNumber(string serialNumber)
+        public static string FormatDetectorSerialNumber(this string serialNumber)
         {
             // The trimmed serial is zero-padded to 8 characters, then 'X'-padded to 10. For
             // example "1234" becomes "XX00001234". Inputs of 10 or more characters are left

@@ -12,6 +12,10 @@ namespace Ixdalin.ST.RPS.CrossCutting.Cryptography
         Md5,
         Crc32,
         Crc16,
+        /// <summary>
+        /// The name the configuration tree controller (017) uses for Crc16.
+        /// </summary>
+        CRC16 = Crc16,
         Sha1
     }
 }

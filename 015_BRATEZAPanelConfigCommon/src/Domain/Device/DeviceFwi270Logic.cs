@@ -32,6 +32,16 @@ namespace BRATEZA.PanelConfig.Common.Domain.Device
             public DeviceSerialNumber RadioIdValue => new DeviceSerialNumber(RadioId);
         }
 
+        /// <summary>
+        /// The node name of a wireless device by the radio type the gateway reports: the types 1, 2
+        /// and 3 in the order of the device names (our reading: the radio type codes are not in
+        /// the codebase); any other type: the first.
+        /// </summary>
+        public static string GetDetectorNodeName(int radioType)
+        {
+            return radioType >= 1 && radioType <= WirelessDeviceNodeNames.Length ? WirelessDeviceNodeNames[radioType - 1] : WirelessDeviceNodeNames[0];
+        }
+
         public static bool IsGatewayNode(IConfigurationNode node)
         {
             return node != null && GatewayNodeNames.Contains(node.GetNodeName());
