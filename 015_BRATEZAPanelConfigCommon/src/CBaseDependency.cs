@@ -10,7 +10,7 @@ namespace BRATEZA.PanelConfig.Common
 	/// every operation go on and changes nothing; the rules of the parts override the hooks
 	/// they need.
 	/// </summary>
-	public class CBaseDependency
+	public class CBaseDependency : Domain.Dependency.IDependency
 	{
 		protected IEnvironment m_oEnv;
 

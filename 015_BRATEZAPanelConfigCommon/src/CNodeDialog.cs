@@ -39,11 +39,22 @@ namespace BRATEZA.PanelConfig.Common
 
 		protected Button btnOK;
 		protected Button btnCancel;
+
+		/// <summary>
+		/// Shows the input errors at the controls of the dialog.
+		/// </summary>
+		protected ErrorProvider m_oErrorProvider;
+
+		/// <summary>
+		/// Set while the dialog loads the node's values into its controls.
+		/// </summary>
+		protected bool m_bIsLoad;
 		private DataGridView m_oPropertyGrid;
 		private IUiDeviceConfigurationEventDispatcher m_oEventDispatcher;
 
 		public CNodeDialog(IEnvironment oEnv) : base(oEnv)
 		{
+			m_oErrorProvider = new ErrorProvider { ContainerControl = this };
 			Load += CNodeDialog_Load;
 		}
 
@@ -91,6 +102,8 @@ namespace BRATEZA.PanelConfig.Common
 		/// The advanced variant of the node's dialog is shown.
 		/// </summary>
 		public bool IsAdvancedDialog { get; private set; }
+
+		protected bool m_bIsAdvancedDialog => IsAdvancedDialog;
 
 		/// <summary>
 		/// Shows the dialog for the node with the layout file (kept on the node as the layout in use).

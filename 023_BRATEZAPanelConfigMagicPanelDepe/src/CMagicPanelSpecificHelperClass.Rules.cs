@@ -10,6 +10,17 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 	public partial class CMagicPanelSpecificHelperClass
 	{
 		/// <summary>
+		/// The specific action a general administration node of a rule stands for: the first sub node
+		/// ending in "_ACTION" that its rule state offers (as the state block rule picks it); null if none.
+		/// </summary>
+		public static IDefaultConfigurationNode GetActivationNode(IConfigurationNode oNode)
+		{
+			var oSubNodes = new System.Collections.Generic.List<IDefaultConfigurationNode>();
+			oNode?.m_oParent?.m_oDefaultNode.GetConditionalSubNodes(oNode.m_oParent, oSubNodes);
+			return oSubNodes.FirstOrDefault(oSubNode => oSubNode.m_sNodeName.EndsWith("_ACTION"));
+		}
+
+		/// <summary>
 		/// A user triggers on logging in and off where other elements trigger on on and off: with
 		/// bSet the on/off state of a user trigger is put as login/logoff, without it back.
 		/// </summary>

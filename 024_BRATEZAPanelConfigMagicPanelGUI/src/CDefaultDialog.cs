@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.Common.Extension;
@@ -16,8 +17,26 @@ namespace BRATEZA.PanelConfig.MagicPanelGUI
 		/// </summary>
 		protected bool m_bDoNotCloseFormOnOK;
 
+		/// <summary>
+		/// The layout's controls by name (filled by the usage-type dialogs on loading).
+		/// </summary>
+		protected Dictionary<string, Control> m_oControlList = new Dictionary<string, Control>();
+
+		protected CEnumsTranslater m_oEnumTranslator;
+
+		private readonly Button m_oNoApplyButton = new Button(), m_oNoDiscardButton = new Button();
+
+		/// <summary>
+		/// The Apply (cl) and Discard (cm) buttons of the editor a dialog is embedded in; a dialog
+		/// of its own has none (buttons that are not shown stand in).
+		/// </summary>
+		protected Button cl => m_oEnv.IsUXTypeDialog && m_oEnv.ApplyButton != null ? m_oEnv.ApplyButton : m_oNoApplyButton;
+
+		protected Button cm => m_oEnv.IsUXTypeDialog && m_oEnv.DiscardButton != null ? m_oEnv.DiscardButton : m_oNoDiscardButton;
+
 		public CDefaultDialog(IEnvironment oEnv) : base(oEnv)
 		{
+			m_oEnumTranslator = new CEnumsTranslater(oEnv);
 		}
 
 		/// <summary>

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
 using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.Common.Extension;
@@ -11,15 +10,10 @@ namespace BRATEZA.PanelConfig.MagicPanelGUI
 	/// </summary>
 	public class CUsageTypeBaseClass : CDefaultDialog
 	{
-		protected Dictionary<string, Control> m_oControlList = new Dictionary<string, Control>();
-
-		protected CEnumsTranslater m_oEnumTranslator;
-
 		protected string m_sHelpKey;
 
 		public CUsageTypeBaseClass(IEnvironment oEnv) : base(oEnv)
 		{
-			m_oEnumTranslator = new CEnumsTranslater(oEnv);
 		}
 
 		/// <summary>

@@ -538,7 +538,7 @@ namespace BRATEZA.PanelConfig.MagicPanelGUI
 
         private void InitializeComponent()
         {
-            components = new Container();
+            components = new System.ComponentModel.Container();
             AutoScaleMode = AutoScaleMode.None;
             ClientSize = new System.Drawing.Size(800, 450);
             Text = "MonitoredOutput";

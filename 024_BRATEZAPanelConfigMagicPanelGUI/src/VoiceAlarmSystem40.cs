@@ -18,6 +18,8 @@ using BRATEZA.PanelConfig.Common.UI;
 using BRATEZA.PanelConfig.MagicPanelDependency;
 using BRATEZA.UTIL;
 using BRATEZA.PanelConfig.Common.UI.Dialog;
+using Ixdalin.HistoryViewer.Data;
+using Message = Localization.Message;
 
 namespace BRATEZA.PanelConfig.MagicPanelGUI
 {

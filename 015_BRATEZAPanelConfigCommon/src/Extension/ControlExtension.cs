@@ -41,5 +41,13 @@ namespace BRATEZA.PanelConfig.Common.Extension
 		{
 			return self.SelectedItem is T item ? item : default;
 		}
+
+		/// <summary>
+		/// The selected item of an extended combo box (null when none is selected).
+		/// </summary>
+		public static UI.Dialog.Control.ComboBoxExtendedItem SelectedItem(this UI.Dialog.Control.ComboBoxExtended self)
+		{
+			return self.SelectedItem<UI.Dialog.Control.ComboBoxExtendedItem>();
+		}
 	}
 }
