@@ -200,6 +200,11 @@ namespace BRATEZA.PanelConfig.Common
 				oNodes.Add(oNode);
 				m_oAddition.AddSubNodes(oNode, null);
 			}
+			if (!bReadFile)
+			{
+				// A new configuration is saved to the configuration file of the environment.
+				FullPathFileName = m_oEnv.m_sConfigurationXMLFileName;
+			}
 			m_oEnv.m_oSubNodes.Clear();
 			m_oEnv.m_oSubNodes.AddRange(oNodes);
 			return Init();

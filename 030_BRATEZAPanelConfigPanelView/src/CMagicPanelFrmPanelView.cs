@@ -5,9 +5,11 @@ using System.IO;
 using System.Windows.Forms;
 using BRATEZA.DataStorage;
 using BRATEZA.PanelConfig.Common;
+using BRATEZA.PanelConfig.Common.Domain.Dependency;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;
 using BRATEZA.PanelConfig.MagicPanelDependency;
 using BRATEZA.PanelConfig.MagicPanelToolbar;
+using Ixdalin.BT.RPS.Domain.Data;
 using Ixdalin.ST.RPS.CrossCutting.DI;
 using Ixdalin.ST.RPS.CrossCutting.l10n;
 using RAMV.GlobalSettings;
@@ -85,7 +87,13 @@ namespace BRATEZA.PanelConfig.PanelView
             });
             StartPosition = FormStartPosition.CenterScreen;
             WindowState = FormWindowState.Maximized;
-            FormClosed += (oSender, oArgs) => m_oNodeControl?.Dispose();
+            // The host window (the main program's callback) is hidden while the editor is open.
+            Shown += (oSender, oArgs) => m_oCallBack?.HideMainApp(true);
+            FormClosed += (oSender, oArgs) =>
+            {
+                m_oNodeControl?.Dispose();
+                m_oCallBack?.HideMainApp(false);
+            };
         }
 
         public int PanelType
@@ -158,8 +166,8 @@ namespace BRATEZA.PanelConfig.PanelView
         }
 
         /// <summary>
-        /// The environment of the configuration: its files and folders, the logged operator's
-        /// security level, the node definitions with the panel's node creator, and the objects
+        /// The environment of the configuration (made the current one): its files and folders, the
+        /// logged operator's security level, the account version of the panel type, the node definitions with the panel's node creator, and the objects
         /// the parts look up (the account, the callback, this window, its tree and the node control).
         /// </summary>
         private void CreateEnvironment()
@@ -180,6 +188,7 @@ namespace BRATEZA.PanelConfig.PanelView
             m_oEnv.m_sXMLSaveDirectory = Path.Combine(CGlobalSettings.GetDataBaseFolder(), m_oAccountData.Name);
             m_oEnv.m_sConfigurationXMLFileName = Path.Combine(m_oEnv.m_sXMLSaveDirectory, sDataFile);
             m_oEnv.OperatorSecurityLevel = CGlobalSettings.GetMaxSecurityLevel();
+            m_oEnv.GetCurrentAccountVersion = ServiceLocator.GetService<IFamilyAccountRelationApi>().FindRelation(m_iPanelType).AccountVersion;
             Directory.CreateDirectory(m_oEnv.m_sXMLSaveDirectory);
 
             m_oEnv.NodeCreator = new CMagicPanelNodeCreator(m_oEnv);
@@ -188,6 +197,8 @@ namespace BRATEZA.PanelConfig.PanelView
             {
                 m_oEnv.LoadDefaultNodes(sDefinitions);
             }
+            // The environment of the open configuration, for the rules and dialogs that look it up.
+            ((EnvironmentProvider)ServiceLocator.GetService<IEnvironmentProvider>()).SetCurrentEnvironment(m_oEnv);
 
             // The panel's tool-bar operations (it attaches itself; the node control takes it over).
             new CMagicPanelToolBarOperationsManager(m_oEnv);

@@ -8,6 +8,8 @@ using BRATEZA.Archive;
 using BRATEZA.ConfigurationSettings;
 using BRATEZA.DataBaseManager;
 using BRATEZA.DataStorage;
+using BRATEZA.PanelConfig.Common;
+using BRATEZA.PanelConfig.PanelView;
 using BRATEZA.RAMVControls;
 using BRATEZA.UTIL;
 using RAMV.GlobalSettings;
@@ -477,7 +479,51 @@ namespace BRATEZA
 
         private void oMIOpen_Click(object sender, EventArgs e)
         {
-            ViewSelected();
+            string sKey = GetSelectedKey();
+            if (sKey != null)
+            {
+                OpenConfiguration(sKey);
+            }
+        }
+
+        /// <summary>
+        /// Opens the configuration editor for the panel or template account with this key, with
+        /// this window as its host (the editor hides it while open) and the About entry; blocks
+        /// until the editor is closed.
+        /// </summary>
+        private void OpenConfiguration(string sKey)
+        {
+            if (m_eLists != Lists.PanelAccountList && m_eLists != Lists.TemplateAccountList)
+            {
+                return;
+            }
+            try
+            {
+                CAccountData oAccount = (CAccountData)oCurrentList.Select(sKey);
+                SortedList oArguments = new SortedList(3);
+                oArguments.Add(InterfaceModifiers.AccountInformation, oAccount);
+                oArguments.Add(InterfaceModifiers.CallbackRamVMain, this);
+                MenuItem oAboutBox = new MenuItem { Index = 1, Text = m_oResourceManger.GetResourceString("R5M_MENU_HELP_3", "&About") };
+                oAboutBox.Click += oMIAboutRemoteProgrammer_Click;
+                oArguments.Add(InterfaceModifiers.AboutBox, oAboutBox);
+                using (CMagicPanelFrmPanelView oPanelView = new CMagicPanelFrmPanelView(m_oIni.IniReadValue("Installation", "LangId"), oAccount.PanelType, this))
+                {
+                    SetBusyStatus();
+                    if (oPanelView.bModify(InterfaceModifiers.Init, oArguments) && oPanelView.bModify(InterfaceModifiers.InitOver, null))
+                    {
+                        SetNormalStatus();
+                        oPanelView.ShowDialog();
+                    }
+                }
+            }
+            catch (Exception oException)
+            {
+                CErrorLog.GetInstance().ShowMessage(oException);
+            }
+            finally
+            {
+                SetNormalStatus();
+            }
         }
 
         private void ViewSelected()
@@ -609,7 +655,11 @@ namespace BRATEZA
                 oSearchDialog.ViewDataGrid.SetDataBinding(FindItems(sText), "");
                 oSearchDialog.SetOperations(oCurrentList.GetListOperations(ItemsSelected.OneItemSelected));
                 SearchItemsDialogResult eResult = oSearchDialog.DisplayDialog();
-                if (eResult == SearchItemsDialogResult.View || eResult == SearchItemsDialogResult.Open)
+                if (eResult == SearchItemsDialogResult.Open)
+                {
+                    OpenConfiguration(oSearchDialog.GetSelectedKey(oCurrentList.KeyName));
+                }
+                else if (eResult == SearchItemsDialogResult.View)
                 {
                     ViewRecord(CreateDataView(), oSearchDialog.GetSelectedKey(oCurrentList.KeyName));
                 }
