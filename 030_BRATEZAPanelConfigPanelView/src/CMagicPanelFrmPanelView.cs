@@ -86,6 +86,8 @@ namespace BRATEZA.PanelConfig.PanelView
                 new MenuItem("&Help", new[] { MenuEntry("&Help", MagicPanelSpecificButtonTags.Help) })
             });
             StartPosition = FormStartPosition.CenterScreen;
+            // Its size where no window manager maximizes it.
+            ClientSize = new System.Drawing.Size(1000, 700);
             WindowState = FormWindowState.Maximized;
             // The host window (the main program's callback) is hidden while the editor is open.
             Shown += (oSender, oArgs) => m_oCallBack?.HideMainApp(true);
