@@ -72,8 +72,20 @@ namespace BRATEZA.PanelConfig.Common
 		public string GetResource(int iResourceId)
 		{
 			var sId = iResourceId.ToString(System.Globalization.CultureInfo.InvariantCulture);
-			return m_oTranslation != null ? m_oTranslation.GetString(sId) : sId;
+			var sText = m_oTranslation != null ? m_oTranslation.GetString(sId) : sId;
+			return sText == sId && EnumerationTexts.TryGetValue(iResourceId, out var sValues) ? sId + ";" + sValues : sText;
 		}
+
+		/// <summary>
+		/// The enumerations whose display values the LSN rules read from the text of their resource
+		/// ("name;value,value,..."): where no text table gives the text, the values are the stored
+		/// values of the enumeration (the legacy option sets: the topologies and the LSN modes).
+		/// </summary>
+		private static readonly Dictionary<int, string> EnumerationTexts = new Dictionary<int, string>
+		{
+			{ 91006, "TOPOT_LOOP,TOPOT_STUB" },
+			{ 91085, "LSN_CLASSIC,LSN_EXTENDED,LSN_TTAP" }
+		};
 
 		/// <summary>
 		/// Texts of a resource file of the resource folder: an XML file whose elements carry the

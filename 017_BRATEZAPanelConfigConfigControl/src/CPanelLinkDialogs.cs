@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 using BRATEZA.PanelConfig.Common;
-using BRATEZA.PanelConfig.CommunicationCommon;
+using BRATEZA.PanelConfig.TransferToolMessages;
 using BRATEZA.PanelConfig.MagicPanelCommunication;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;
 

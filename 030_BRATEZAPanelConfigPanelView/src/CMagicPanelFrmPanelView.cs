@@ -87,8 +87,16 @@ namespace BRATEZA.PanelConfig.PanelView
                 new MenuItem("&Help", new[] { MenuEntry("&Help", MagicPanelSpecificButtonTags.Help) })
             });
             StartPosition = FormStartPosition.CenterScreen;
+            // Its size where no window manager maximizes it.
+            ClientSize = new System.Drawing.Size(1000, 700);
             WindowState = FormWindowState.Maximized;
-            FormClosed += (oSender, oArgs) => m_oNodeControl?.Dispose();
+            // The host window (the main program's callback) is hidden while the editor is open.
+            Shown += (oSender, oArgs) => m_oCallBack?.HideMainApp(true);
+            FormClosed += (oSender, oArgs) =>
+            {
+                m_oNodeControl?.Dispose();
+                m_oCallBack?.HideMainApp(false);
+            };
         }
 
         public int PanelType
@@ -161,8 +169,8 @@ namespace BRATEZA.PanelConfig.PanelView
         }
 
         /// <summary>
-        /// The environment of the configuration: its files and folders, the logged operator's
-        /// security level, the node definitions with the panel's node creator, and the objects
+        /// The environment of the configuration (made the current one): its files and folders, the
+        /// logged operator's security level, the account version of the panel type, the node definitions with the panel's node creator, and the objects
         /// the parts look up (the account, the callback, this window, its tree and the node control).
         /// </summary>
         private void CreateEnvironment()
@@ -183,6 +191,7 @@ namespace BRATEZA.PanelConfig.PanelView
             m_oEnv.m_sXMLSaveDirectory = Path.Combine(CGlobalSettings.GetDataBaseFolder(), m_oAccountData.Name);
             m_oEnv.m_sConfigurationXMLFileName = Path.Combine(m_oEnv.m_sXMLSaveDirectory, sDataFile);
             m_oEnv.OperatorSecurityLevel = CGlobalSettings.GetMaxSecurityLevel();
+            m_oEnv.GetCurrentAccountVersion = ServiceLocator.GetService<IFamilyAccountRelationApi>().FindRelation(m_iPanelType).AccountVersion;
             Directory.CreateDirectory(m_oEnv.m_sXMLSaveDirectory);
 
             m_oEnv.NodeCreator = new CMagicPanelNodeCreator(m_oEnv);
@@ -191,6 +200,8 @@ namespace BRATEZA.PanelConfig.PanelView
             {
                 m_oEnv.LoadDefaultNodes(sDefinitions);
             }
+            // The environment of the open configuration, for the rules and dialogs that look it up.
+            ((EnvironmentProvider)ServiceLocator.GetService<IEnvironmentProvider>()).SetCurrentEnvironment(m_oEnv);
 
             // The panel's tool-bar operations (it attaches itself; the node control takes it over).
             new CMagicPanelToolBarOperationsManager(m_oEnv);
@@ -200,10 +211,9 @@ namespace BRATEZA.PanelConfig.PanelView
         /// <summary>
         /// The node control of the tree: the panel's tree controller, which makes the panel's
         /// objects (addition, deletion, XML read/write, GUI manager, dependency manager) and attaches
-        /// itself and them to the environment. The panel's dependency manager reads the account
-        /// version of the configuration (the one of its panel type in the family catalogue) through
-        /// the current environment, and its rules the display texts of the enumerations (SI types),
-        /// so these are set first.
+        /// itself and them to the environment. The rules of the panel's dependency manager read the
+        /// display texts of the enumerations (SI types) from the environment, so these are attached
+        /// first (the account version and the current environment are set above).
         /// </summary>
         protected virtual CGenericNodeControl CreateNodeControl(IEnvironment oEnv)
         {
@@ -211,11 +221,6 @@ namespace BRATEZA.PanelConfig.PanelView
             {
                 oEnv.AttachObject(CEnvironmentClassKeys.SiTypes, new CSiTypes(oEnv));
             }
-            if (oEnv is CEnvironmentClass oEnvironment && oEnvironment.GetCurrentAccountVersion == null)
-            {
-                oEnvironment.GetCurrentAccountVersion = ServiceLocator.GetService<IFamilyAccountRelationApi>().FindRelation(m_iPanelType).AccountVersion;
-            }
-            (ServiceLocator.GetService<IEnvironmentProvider>() as EnvironmentProvider)?.SetCurrentEnvironment(oEnv);
             return new CCFPNodeControl(oEnv);
         }
 
