@@ -73,8 +73,22 @@ namespace BRATEZA.PanelConfig.Common
 		{
 			var sId = iResourceId.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			var sText = m_oTranslation != null ? m_oTranslation.GetString(sId) : sId;
-			return sText == sId && EnumerationTexts.TryGetValue(iResourceId, out var sValues) ? sId + ";" + sValues : sText;
+			if (sText != sId)
+			{
+				return sText;
+			}
+			return EnumerationTexts.TryGetValue(iResourceId, out var sValues) ? sId + ";" + sValues
+				: PropertyNameTexts.TryGetValue(iResourceId, out var sProperty) ? sProperty : sText;
 		}
+
+		/// <summary>
+		/// The properties the LSN rules address by resource id, where no text table gives their
+		/// name: the device property names the node definitions use for them.
+		/// </summary>
+		private static readonly Dictionary<int, string> PropertyNameTexts = new Dictionary<int, string>
+		{
+			{ 20082, "currentConsumption" }
+		};
 
 		/// <summary>
 		/// The enumerations whose display values the LSN rules read from the text of their resource

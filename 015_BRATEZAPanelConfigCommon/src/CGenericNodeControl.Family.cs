@@ -90,6 +90,103 @@ namespace BRATEZA.PanelConfig.Common
 		}
 
 		/// <summary>
+		/// A right click on a node of the tree selects it and shows its context menu (what the
+		/// panel family puts in it, AddDetailsToContextMenu).
+		/// </summary>
+		public void TreeViewMouseUp(MouseEventArgs oArgs)
+		{
+			if (oArgs.Button != MouseButtons.Right || m_tvTreeView == null)
+			{
+				return;
+			}
+			var oTreeNode = m_tvTreeView.GetNodeAt(oArgs.X, oArgs.Y);
+			if (oTreeNode == null)
+			{
+				return;
+			}
+			m_tvTreeView.SelectedNode = oTreeNode;
+			var oMenu = BuildContextMenu();
+			if (oMenu.MenuItems.Count > 0)
+			{
+				oMenu.Show(m_tvTreeView, new System.Drawing.Point(oArgs.X, oArgs.Y));
+			}
+		}
+
+		/// <summary>
+		/// The context menu of the node selected in the tree: the entries the panel family adds
+		/// (AddDetailsToContextMenu); choosing an entry (one without sub-entries) hands its text and
+		/// the entry to ProcessContextMenu.
+		/// </summary>
+		public ContextMenu BuildContextMenu()
+		{
+			TreeViewSingleClick();
+			var oMenu = new ContextMenu();
+			if (m_oEnv.m_oCurrentTreeNode != null)
+			{
+				AddDetailsToContextMenu(oMenu);
+				WireContextMenu(oMenu.MenuItems);
+			}
+			return oMenu;
+		}
+
+		private void WireContextMenu(Menu.MenuItemCollection oItems)
+		{
+			foreach (MenuItem oItem in oItems)
+			{
+				if (oItem.MenuItems.Count > 0)
+				{
+					WireContextMenu(oItem.MenuItems);
+				}
+				else if (oItem.Text != "-")
+				{
+					oItem.Click += (oSender, oArgs) => ProcessContextMenu(((MenuItem)oSender).Text, oSender);
+				}
+			}
+		}
+
+		/// <summary>
+		/// A node dragged in the tree is moved, or with Ctrl copied, where it is dropped.
+		/// </summary>
+		private void TreeViewItemDrag(ItemDragEventArgs oArgs)
+		{
+			if (oArgs.Item is TreeNode oTreeNode && IsMovable(oTreeNode, DragDropEffects.Move))
+			{
+				m_tvTreeView.DoDragDrop(oTreeNode, DragDropEffects.Move | DragDropEffects.Copy);
+			}
+		}
+
+		private void TreeViewDragOver(DragEventArgs oArgs)
+		{
+			var bCopy = (oArgs.KeyState & 8) != 0;
+			oArgs.Effect = oArgs.Data.GetDataPresent(typeof(TreeNode)) ? (bCopy ? DragDropEffects.Copy : DragDropEffects.Move)
+				: oArgs.Data.GetDataPresent(typeof(CDefaultNode)) || oArgs.Data.GetDataPresent(typeof(ListViewItem)) ? DragDropEffects.Copy : DragDropEffects.None;
+		}
+
+		/// <summary>
+		/// A drop on a node of the tree: a node of the tree is moved or copied there
+		/// (ProcessMoveOperation), a kind of node (a definition, or an item of the list of elements
+		/// that carries one) is added there (ProcessDragAndDrop).
+		/// </summary>
+		private void TreeViewDragDrop(DragEventArgs oArgs)
+		{
+			var oTarget = m_tvTreeView.GetNodeAt(m_tvTreeView.PointToClient(new System.Drawing.Point(oArgs.X, oArgs.Y)));
+			if (oTarget == null)
+			{
+				return;
+			}
+			if (oArgs.Data.GetData(typeof(TreeNode)) is TreeNode oDragged)
+			{
+				ProcessMoveOperation(oTarget, oDragged, oArgs.Effect == DragDropEffects.Copy ? DragDropEffects.Copy : DragDropEffects.Move, false, 1, false);
+				return;
+			}
+			var oDefault = oArgs.Data.GetData(typeof(CDefaultNode)) as IDefaultConfigurationNode ?? (oArgs.Data.GetData(typeof(ListViewItem)) as ListViewItem)?.Tag as IDefaultConfigurationNode;
+			if (oDefault != null)
+			{
+				ProcessDragAndDrop(oTarget, oDefault, 1);
+			}
+		}
+
+		/// <summary>
 		/// The insert dialog serves a node that can hold nodes the user may add.
 		/// </summary>
 		protected bool IsInsertDialogRequired(IConfigurationNode oParentNode)

@@ -398,7 +398,8 @@ namespace BRATEZA.PanelConfig.Common
 
 		/// <summary>
 		/// Adds an entry per kind of node that can be added below the current node (its tag is
-		/// the definition; choosing it goes to ProcessContextMenu). True when one was added.
+		/// the definition; choosing it goes to ProcessContextMenu, see BuildContextMenu). True when
+		/// one was added.
 		/// </summary>
 		public virtual bool AddDetailsToContextMenu(ContextMenu CurrentContextMenu)
 		{
@@ -412,13 +413,18 @@ namespace BRATEZA.PanelConfig.Common
 			var bAdded = false;
 			foreach (var oDefaultNode in oPossible.Where(oDefault => oDefault.IsUserAddPossible))
 			{
-				var oItem = new CExtendedMenuItem { Text = oDefaultNode.m_sDefaultDisplayName, Tag = oDefaultNode };
-				oItem.Click += (oSender, oArgs) => ProcessContextMenu(((MenuItem)oSender).Text, oSender);
+				var oItem = new CExtendedMenuItem { Text = oDefaultNode.m_sDefaultDisplayName, Tag = oDefaultNode, Modifier = AdditionViaContextMenu };
 				CurrentContextMenu.MenuItems.Add(oItem);
 				bAdded = true;
 			}
 			return bAdded;
 		}
+
+		/// <summary>
+		/// The modifier of the context menu's entries that add a kind of node (the panel family
+		/// hands such an entry back to ProcessContextMenu here).
+		/// </summary>
+		public const string AdditionViaContextMenu = "AdditionOperationViaContextMenu";
 
 		/// <summary>
 		/// A context-menu entry: an entry tagged with a definition adds one such node below the
@@ -439,7 +445,8 @@ namespace BRATEZA.PanelConfig.Common
 		}
 
 		/// <summary>
-		/// A key pressed in the tree view: Delete deletes the selected node, Return opens its dialog.
+		/// A key pressed in the tree view: Delete deletes the selected node, Return opens its dialog,
+		/// Insert opens the insert dialog beside it.
 		/// </summary>
 		public virtual bool ProcessKeyPress(Keys KeyPress)
 		{
@@ -456,6 +463,8 @@ namespace BRATEZA.PanelConfig.Common
 				case Keys.Return:
 					TreeViewDoubleClick(m_tvTreeView);
 					return true;
+				case Keys.Insert:
+					return oNode.m_oParent != null && ShowInsertDialog(oNode.m_oParent, oNode);
 				default:
 					return false;
 			}
@@ -481,7 +490,16 @@ namespace BRATEZA.PanelConfig.Common
 			var oResult = m_oGUIManager.ShowDialog(oNode, dlgResxfFileName, bIsAdvancedDlg, FormPanelView as CGenericFrmPanelView);
 			if (oResult == DialogResult.OK && !bIsAdvancedDlg)
 			{
-				UpdateEndProperties(oResult, oNode);
+				// A modal (base) dialog's edit is applied here; the panel family's UpdateEndProperties
+				// serves the dialogs its editor embeds (it shows the node's dialog again afterwards).
+				if (m_oEnv.IsBaseDialog)
+				{
+					ApplyEdit(oResult, oNode);
+				}
+				else
+				{
+					UpdateEndProperties(oResult, oNode);
+				}
 				OverrideAddress(oNode, sOldAddress);
 			}
 			return oResult;
@@ -499,6 +517,11 @@ namespace BRATEZA.PanelConfig.Common
 		/// the edit), its display name follows and its siblings are sorted again.
 		/// </summary>
 		public virtual void UpdateEndProperties(DialogResult Result, IConfigurationNode oNode)
+		{
+			ApplyEdit(Result, oNode);
+		}
+
+		private void ApplyEdit(DialogResult Result, IConfigurationNode oNode)
 		{
 			if (!UpdateEndPropertiesWithoutReloadUi(Result, oNode))
 			{

@@ -81,6 +81,8 @@ namespace BRATEZA.PanelConfig.Common
 			m_oEnv.AttachObject(CEnvironmentClassKeys.GUIManagerKey, m_oGUIManager);
 			m_oEnv.AttachObject(CEnvironmentClassKeys.DependencyManagerKey, m_oDependencyManager);
 			m_oEnv.AttachObject(CEnvironmentClassKeys.OperationsManagerKey, m_oToolBarOperationsManager);
+			// The status messages the reports and rules look up in the environment.
+			_ = DisplayMessagesObject;
 		}
 
 		#region state
@@ -225,6 +227,11 @@ namespace BRATEZA.PanelConfig.Common
 				m_tvTreeView.AfterSelect += (oSender, oArgs) => TreeViewSingleClick();
 				m_tvTreeView.DoubleClick += (oSender, oArgs) => TreeViewDoubleClick(oSender);
 				m_tvTreeView.KeyDown += (oSender, oArgs) => oArgs.Handled = ProcessKeyPress(oArgs.KeyCode);
+				m_tvTreeView.MouseUp += (oSender, oArgs) => TreeViewMouseUp(oArgs);
+				m_tvTreeView.AllowDrop = true;
+				m_tvTreeView.ItemDrag += (oSender, oArgs) => TreeViewItemDrag(oArgs);
+				m_tvTreeView.DragOver += (oSender, oArgs) => TreeViewDragOver(oArgs);
+				m_tvTreeView.DragDrop += (oSender, oArgs) => TreeViewDragDrop(oArgs);
 			}
 			m_tvTreeView.BeginUpdate();
 			m_tvTreeView.Nodes.Clear();

@@ -221,6 +221,8 @@ namespace BRATEZA.PanelConfig.PanelView
             {
                 oEnv.AttachObject(CEnvironmentClassKeys.SiTypes, new CSiTypes(oEnv));
             }
+            // This window shows the node dialogs as modal (base) dialogs, not embedded in a tab.
+            m_oEnv.IsBaseDialog = true;
             return new CCFPNodeControl(oEnv);
         }
 
