@@ -102,7 +102,8 @@ namespace BRATEZA.PanelConfig.Common
 		/// nodes, and the non-visible ones of the kinds that ask for it). Nodes checked in
 		/// groups are checked once per group (the nodes of the group's type within the scope
 		/// node that share the grouping property's value). The findings are kept in
-		/// ConsistencyCheckResults; the result is false when a finding is an error.
+		/// ConsistencyCheckResults and listed to the user (CConsistencyCheckDialog, whose result the
+		/// environment keeps); the result is false when a finding is an error.
 		/// </summary>
 		public bool PerformConsistencyCheck()
 		{
@@ -112,6 +113,15 @@ namespace BRATEZA.PanelConfig.Common
 			{
 				CheckBranch(oRoot, oDoneGroups);
 			}
+			var eResult = DialogResult.OK;
+			if (ConsistencyCheckResults.Count > 0)
+			{
+				using (var oDialog = new CConsistencyCheckDialog(m_oEnv, ConsistencyCheckResults))
+				{
+					eResult = oDialog.ShowDialog(m_oEnv.PanelView);
+				}
+			}
+			m_oEnv.AttachObject(CConsistencyCheckDialog.ResultKey, eResult);
 			return !ConsistencyCheckResults.OfType<CConsistencyCheckResult>().Any(oResult => oResult.HasErrors);
 		}
 

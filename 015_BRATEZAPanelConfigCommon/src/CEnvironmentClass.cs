@@ -82,11 +82,16 @@ namespace BRATEZA.PanelConfig.Common
 		}
 
 		/// <summary>
-		/// The properties the LSN rules address by resource id, where no text table gives their
-		/// name: the device property names the node definitions use for them.
+		/// The properties the rules and reports address by resource id (SI number, type and
+		/// sub-number, the LSN module's topology and current), where no text table gives their name:
+		/// the device property names the node definitions use for them.
 		/// </summary>
 		private static readonly Dictionary<int, string> PropertyNameTexts = new Dictionary<int, string>
 		{
+			{ 20005, "siNumber" },
+			{ 20010, "siType" },
+			{ 20012, "subNumber" },
+			{ 20045, "topology" },
 			{ 20082, "currentConsumption" }
 		};
 

@@ -38,14 +38,14 @@ namespace BRATEZA.PanelConfig.DiagramReports
 		}
 
 		/// <summary>
-		/// The node with its branch down to the modules (two levels below the panel); below them the
-		/// count of each kind of element.
+		/// The node with its branch down to the modules (the nodes below the panel); below each
+		/// module the count of each kind of element below it.
 		/// </summary>
 		private TreeNode ReportNode(IConfigurationNode oNode, int iDepthBelowPanel)
 		{
 			var oTreeNode = new TreeNode(oNode.m_sDisplayName);
 			var bPanel = oNode.GetNodeName() == "PANEL";
-			if (iDepthBelowPanel >= 2)
+			if (iDepthBelowPanel >= 1)
 			{
 				foreach (var oKind in Descendants(oNode).GroupBy(oSubNode => oSubNode.m_oDefaultNode?.m_sDefaultDisplayName ?? oSubNode.GetNodeName()))
 				{

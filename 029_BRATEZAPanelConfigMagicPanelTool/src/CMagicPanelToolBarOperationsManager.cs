@@ -69,6 +69,7 @@ namespace BRATEZA.PanelConfig.MagicPanelToolbar
             m_oObjects.Add(MagicPanelSpecificButtonTags.GeneralHelp, oHelp);
             m_oObjects.Add(MagicPanelSpecificButtonTags.PanelSpecificHelp, oHelp);
             m_oObjects.Add(MagicPanelSpecificButtonTags.Report, new CReport(Env));
+            m_oObjects.Add(MagicPanelSpecificButtonTags.ConsistencyCheck, new CConsistencyCheck(Env));
             m_oObjects.Add(MagicPanelSpecificButtonTags.Transform, new CTransformConfiguration(Env));
 
             m_oObjects.Add(MagicPanelSpecificButtonTags.Save, new CSaveConfig(Env));

@@ -81,17 +81,18 @@ namespace ConfigControl.Tests
         }
 
         /// <summary>
-        /// Runs the action on the next form of the kind that shows (a modal dialog the job opens).
+        /// Runs the action on each form of the kind that shows (the modal dialogs the job opens).
         /// </summary>
         private static Timer When<T>(Action<T> action, Func<T, bool> match = null) where T : Form
         {
             var timer = new Timer { Interval = 50 };
+            var handled = new System.Collections.Generic.HashSet<Form>();
             timer.Tick += (s, e) =>
             {
-                var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (match == null || match(f)));
+                var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && !handled.Contains(f) && (match == null || match(f)));
                 if (form != null)
                 {
-                    timer.Stop();
+                    handled.Add(form);
                     action(form);
                 }
             };
@@ -148,6 +149,134 @@ namespace ConfigControl.Tests
                 Control(view).ShowDialogFor(Panel(view), null, false);
 
                 Assert.Equal("Store", Panel(view).GetPropertyValue("label"));
+            }
+        }
+    
+        [Fact]
+        public void Dragging_a_device_onto_another_bus_moves_it_and_with_ctrl_copies_it()
+        {
+            using (var view = Open("DragJob"))
+            {
+                ContextMenu(view, Panel(view), item => (item as CExtendedMenuItem)?.Tag is IDefaultConfigurationNode d && d.m_sNodeName == "LSN1500_MODULE");
+                var otherBus = Panel(view).m_oSubNodes.Where(n => n.GetNodeName() == "LSN1500_MODULE").Last().GetNode("LSN_BUS");
+                var first = Bus(view).m_oSubNodes[0];
+
+                Assert.True(Control(view).ProcessMoveOperation(otherBus.LinkedTreeNode, first.LinkedTreeNode, DragDropEffects.Move, false, 1, false));
+                Assert.True(Control(view).ProcessMoveOperation(otherBus.LinkedTreeNode, Bus(view).m_oSubNodes[0].LinkedTreeNode, DragDropEffects.Copy, false, 1, false));
+
+                Assert.Equal(new[] { "B" }, Bus(view).m_oSubNodes.Select(n => n.GetPropertyValue("label")));
+                Assert.Equal(new[] { "A", "B" }, otherBus.m_oSubNodes.Select(n => n.GetPropertyValue("label")));
+                Assert.Same(first, otherBus.m_oSubNodes[0]);
+            }
+        }
+
+        [Fact]
+        public void Deleting_a_module_takes_its_branch_and_the_delete_key_on_the_panel_is_refused()
+        {
+            using (var view = Open("DeleteJob"))
+            {
+                var module = Panel(view).GetNode("LSN1500_MODULE");
+                ((TreeView)view.PanelTreeView).SelectedNode = module.LinkedTreeNode;
+
+                Assert.True(Control(view).ProcessKeyPress(Keys.Delete));
+                Assert.Null(Panel(view).GetNode("LSN1500_MODULE"));
+                Assert.Null(module.LinkedTreeNode);
+                Assert.True(view.Environment.m_bConfigFileChanged);
+            }
+        }
+
+        [Fact]
+        public void The_consistency_check_lists_its_findings_from_the_tool_bar_and_before_the_save_that_writes_the_file()
+        {
+            using (var view = Open("SaveJob"))
+            {
+                ContextMenu(view, Bus(view), item => (item as CExtendedMenuItem)?.Tag is IDefaultConfigurationNode d && d.m_sNodeName == "OT410I");
+                Panel(view).GetNode("LSN1500_MODULE").SetPropertyValue("topology", "TOPOT_LOOP");
+                string[] listed = null;
+                using (When<CConsistencyCheckDialog>(dialog =>
+                {
+                    listed = dialog.Results.Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text).ToArray();
+                    dialog.DialogResult = DialogResult.OK;
+                }))
+                {
+                    view.ToolBar.Items.Cast<ToolStripItem>().Single(b => (string)b.Tag == BRATEZA.PanelConfig.MagicPanelDependency.MagicPanelSpecificButtonTags.ConsistencyCheck).PerformClick();
+                    Assert.True(view.ProcessButton(BRATEZA.PanelConfig.MagicPanelDependency.MagicPanelSpecificButtonTags.Save));
+                }
+
+                // The loop of the module has devices but no last element (the message's text id).
+                Assert.Equal(new[] { "90267" }, listed);
+                Assert.Contains("<OT410I>", File.ReadAllText(view.Environment.m_sConfigurationXMLFileName));
+            }
+        }
+    
+        [Fact]
+        public void The_quick_report_of_a_bus_lists_its_devices()
+        {
+            using (var view = Open("ReportJob"))
+            {
+                string text = null;
+                using (When<BRATEZA.PanelConfig.MagicPanelReports.CQuickReport>(report =>
+                {
+                    var viewer = report.Controls.OfType<CrystalDecisions.Windows.Forms.CrystalReportViewer>().Single();
+                    var pdf = Path.Combine(Path.GetTempPath(), "quick-" + Guid.NewGuid().ToString("N") + ".pdf");
+                    ((CrystalDecisions.CrystalReports.Engine.ReportDocument)viewer.ReportSource).ExportToDisk(CrystalDecisions.Shared.ExportFormatType.PortableDocFormat, pdf);
+                    using (var process = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { RedirectStandardOutput = true, UseShellExecute = false }))
+                    {
+                        text = process.StandardOutput.ReadToEnd();
+                    }
+                    report.Close();
+                }))
+                {
+                    ((TreeView)view.PanelTreeView).SelectedNode = Bus(view).LinkedTreeNode;
+                    Control(view).ProcessContextMenu(view.Environment.GetResource(92810), new MenuItem(view.Environment.GetResource(92810)));
+                }
+
+                Assert.Contains("Optical detector", text);
+            }
+        }
+
+        [Fact]
+        public void A_template_is_listed_by_the_template_manager_and_adds_its_devices_below_the_bus()
+        {
+            using (var view = Open("TemplateJob"))
+            {
+                var xml = (CXMLReadWrite)view.Environment.GetObject(CEnvironmentClassKeys.XMLReadWrite);
+                ((CEnvironmentClass)view.Environment).TemplatesFullPath = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "templates-" + Guid.NewGuid().ToString("N"))).FullName;
+                SortedList all = null;
+                xml.AddNewTemplate("Pair", BRATEZA.PanelConfig.Common.ConfigurationTemplates.ApplicableFor.SPECIFIC_NODE, "LSN_BUS", "", "two detectors", Bus(view), Bus(view).m_oSubNodes.ToArray(), all);
+                string[] listed = null;
+                using (When<CManageTemplates>(manage =>
+                {
+                    listed = manage.Templates.Items.Cast<object>().Select(i => i.ToString()).ToArray();
+                    manage.Templates.SelectedIndex = 0;
+                    manage.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single(b => b.Text == "Add").PerformClick();
+                    manage.Close();
+                }))
+                {
+                    ((TreeView)view.PanelTreeView).SelectedNode = Bus(view).LinkedTreeNode;
+                    Control(view).ProcessContextMenu(view.Environment.GetResource(93571), new CExtendedMenuItem(view.Environment.GetResource(93571)) { Modifier = "AddFromTemplate", Tag = Bus(view) });
+                }
+
+                Assert.Equal(new[] { "Pair" }, listed);
+                Assert.Equal(new[] { "A", "B", "A", "B" }, Bus(view).m_oSubNodes.Select(n => n.GetPropertyValue("label")));
+            }
+        }
+
+        [Fact]
+        public void The_diagram_report_and_the_network_topology_open_with_the_configuration()
+        {
+            using (var view = Open("DiagramJob"))
+            {
+                ((TreeView)view.PanelTreeView).SelectedNode = Panel(view).LinkedTreeNode;
+                Control(view).ProcessContextMenu(view.Environment.GetResource(93875), new MenuItem(view.Environment.GetResource(93875)));
+                Control(view).ProcessContextMenu(view.Environment.GetResource(94510), new MenuItem(view.Environment.GetResource(94510)));
+
+                var report = Application.OpenForms.OfType<BRATEZA.PanelConfig.DiagramReports.CFrmDReport>().Single();
+                var topology = Application.OpenForms.OfType<BRATEZA.PanelConfig.DiagramReports.CNetworkTopologView>().Single();
+                Assert.Contains("Optical detector: 2", report.Report.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Select(n => n.Text));
+                Assert.Equal(new[] { view.Environment.m_oSubNodes[0] }, topology.Panels);
+                report.Close();
+                topology.Close();
             }
         }
     }
