@@ -153,12 +153,13 @@ namespace Launcher.Tests
                 GC.WaitForPendingFinalizers();
             }));
             Assert.True(oCleanup.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(30)), "the main window does not respond");
-            oDone.WaitOne(TimeSpan.FromSeconds(30));
+            bool bDone = oDone.WaitOne(TimeSpan.FromSeconds(30));
             oFailure = oFailure ?? sm_oDialogFailure;
             if (oFailure != null)
             {
                 throw new Exception("Job failed: " + oFailure.Message, oFailure);
             }
+            Assert.True(bDone, "the job did not end");
         }
 
         /// <summary>

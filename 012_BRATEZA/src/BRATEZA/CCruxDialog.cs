@@ -86,11 +86,11 @@ namespace BRATEZA
             string strElcomCafePath = CGlobalSettings.GetFolderValue(FolderType.ELCOMCafePath);
             if (bBackUpRestore)
             {
-                if ((Directory.Exists(CGlobalSettings.GetFolderValue(FolderType.ELCOMCafePath) + "\\"
-                    + "DatabaseBackup")))
+                if ((Directory.Exists(Path.Combine(CGlobalSettings.GetFolderValue(FolderType.ELCOMCafePath),
+                    "DatabaseBackup"))))
                 {
-                    strElcomCafePath = CGlobalSettings.GetFolderValue(FolderType.ELCOMCafePath) + "\\"
-                                + "DatabaseBackup";
+                    strElcomCafePath = Path.Combine(CGlobalSettings.GetFolderValue(FolderType.ELCOMCafePath),
+                                "DatabaseBackup");
                 }
                 else if (bCreateDirectory)
                 {
@@ -98,10 +98,10 @@ namespace BRATEZA
                     // the base folder is used instead.
                     try
                     {
-                        Directory.CreateDirectory(CGlobalSettings.GetFolderValue(FolderType.ELCOMCafePath) + "\\"
-                            + "DatabaseBackup");
-                        strElcomCafePath = CGlobalSettings.GetFolderValue(FolderType.ELCOMCafePath) + "\\"
-                            + "DatabaseBackup";
+                        Directory.CreateDirectory(Path.Combine(CGlobalSettings.GetFolderValue(FolderType.ELCOMCafePath),
+                            "DatabaseBackup"));
+                        strElcomCafePath = Path.Combine(CGlobalSettings.GetFolderValue(FolderType.ELCOMCafePath),
+                            "DatabaseBackup");
                     }
                     catch (Exception)
                     {
@@ -115,11 +115,11 @@ namespace BRATEZA
             }
             else
             {
-                if ((Directory.Exists(CGlobalSettings.GetFolderValue(FolderType.ELCOMCafePath) + "\\"
-                             + "ExportedConfigurations")))
+                if ((Directory.Exists(Path.Combine(CGlobalSettings.GetFolderValue(FolderType.ELCOMCafePath),
+                             "ExportedConfigurations"))))
                 {
-                    strElcomCafePath = CGlobalSettings.GetFolderValue(FolderType.ELCOMCafePath) + "\\"
-                                + "ExportedConfigurations";
+                    strElcomCafePath = Path.Combine(CGlobalSettings.GetFolderValue(FolderType.ELCOMCafePath),
+                                "ExportedConfigurations");
                 }
                 else if (bCreateDirectory)
                 {
@@ -127,10 +127,10 @@ namespace BRATEZA
                     // result.
                     try
                     {
-                        Directory.CreateDirectory(CGlobalSettings.GetFolderValue(FolderType.ELCOMCafePath) + "\\"
-                                 + "ExportedConfigurations");
-                        strElcomCafePath = CGlobalSettings.GetFolderValue(FolderType.ELCOMCafePath) + "\\"
-                                + "ExportedConfigurations";
+                        Directory.CreateDirectory(Path.Combine(CGlobalSettings.GetFolderValue(FolderType.ELCOMCafePath),
+                                 "ExportedConfigurations"));
+                        strElcomCafePath = Path.Combine(CGlobalSettings.GetFolderValue(FolderType.ELCOMCafePath),
+                                "ExportedConfigurations");
                     }
                     catch (Exception)
                     {

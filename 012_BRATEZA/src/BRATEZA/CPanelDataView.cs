@@ -114,7 +114,7 @@ namespace BRATEZA
             {
                 foreach (DataRow oRow in CDatabaseManager.DataRowCollection)
                 {
-                    cmbPanelType.Items.Add(new PanelTypeItem(Convert.ToInt16(oRow["PanelTypeID"]), oRow["Name"].ToString()));
+                    cmbPanelType.Items.Add(new PanelTypeItem(Convert.ToInt16(oRow["PanelTypeID"]), oRow["PanelTypeName"].ToString()));
                 }
             }
         }

@@ -121,13 +121,12 @@ namespace BRATEZA.RAMVControls
 		protected override bool ProcessKeyMessage(ref System.Windows.Forms.Message m)
 		{
             const int WM_KEYUP = 0x0101;
-            const int LPARAM = -1071841279;		//dunno why, but this value means ModifierKeys = Alt!
 
             // Re-selecting the current row after each key release keeps the highlight on the row
             // that keyboard navigation has just moved to.
             if (m.Msg == WM_KEYUP &&																		// Key is up
-			   ((Int64)m.LParam != LPARAM) &&																// Key is not ALT
-			   CurrentRowIndex >= 0)																		// something is selected!
+			   (ModifierKeys & Keys.Alt) != Keys.Alt &&													// Key is not ALT
+			   IsUnselectedRow(CurrentRowIndex))															// a row to select!
 			{
 				this.Select(this.CurrentRowIndex);
 			}
@@ -180,8 +179,8 @@ namespace BRATEZA.RAMVControls
                         }
                     }
 
-                    // select the current row here ...
-                    if (this.CurrentRowIndex >= 0)
+                    // select the current row here (selecting repaints the row, so only once) ...
+                    if (IsUnselectedRow(this.CurrentRowIndex))
                         this.Select(this.CurrentRowIndex);
                 }
                 base.OnPaint(e);
@@ -192,6 +191,14 @@ namespace BRATEZA.RAMVControls
                 // fails, or the control would be left blank.
                 base.OnPaint(e);
             }
+        }
+
+        /// <summary>
+        /// True when iRow is a row of the grid's list that is not selected yet.
+        /// </summary>
+        private bool IsUnselectedRow(int iRow)
+        {
+            return iRow >= 0 && ListManager != null && iRow < ListManager.Count && !IsSelected(iRow);
         }
 
         /// <summary>
