@@ -88,8 +88,18 @@ namespace Launcher.Tests
                 oGrid.CurrentRowIndex = 0;
                 Key(oGrid, Keys.Down);
                 Key(oGrid, Keys.Down);
-                DoEvents(200);
+                DoEvents(500);
                 Assert.Equal(new[] { 2 }, SelectedRows(oGrid));
+
+                // The last panel stays selected; the shorter operator list does not hold that row.
+                int iLast = ((DataView)oGrid.DataSource).Count - 1;
+                oGrid.CurrentRowIndex = iLast;
+                DoEvents(500);
+                Click(oMain, "&Lists", "&Operators");
+                Assert.True(((DataView)oGrid.DataSource).Count <= iLast);
+                Key(oGrid, Keys.Down);
+                DoEvents(500);
+                Assert.Equal(new[] { oGrid.CurrentRowIndex }, SelectedRows(oGrid));
             });
         }
 

@@ -194,6 +194,16 @@ namespace BRATEZA.RAMVControls
         }
 
         /// <summary>
+        /// Binds the grid to another list. The selection is dropped first: the rows selected in
+        /// the old list need not exist in the new one.
+        /// </summary>
+        public new void SetDataBinding(object dataSource, string dataMember)
+        {
+            ResetSelection();
+            base.SetDataBinding(dataSource, dataMember);
+        }
+
+        /// <summary>
         /// True when iRow is a row of the grid's list that is not selected yet.
         /// </summary>
         private bool IsUnselectedRow(int iRow)
