@@ -13,7 +13,7 @@ namespace BRATEZA.PanelConfig.Common
 	/// creates and attaches under CEnvironmentClassKeys.NodeControl); the parts derive their
 	/// panel-family controllers from it. It owns the objects that add, delete, read/write and
 	/// show nodes (the panel family makes its own in CreatePanelSpecificObjects; a tool-bar
-	/// operations manager already attached to the environment is taken over), keeps the tree
+	/// operations manager or GUI manager already attached to the environment is taken over), keeps the tree
 	/// view in step with the configuration and offers the hooks the panel families override.
 	/// </summary>
 	public partial class CGenericNodeControl
@@ -70,7 +70,7 @@ namespace BRATEZA.PanelConfig.Common
 			m_oAddition ??= new CAddition(m_oEnv);
 			m_oDeletion ??= new CDeletion(m_oEnv);
 			m_oXMLReadWrite ??= new CXMLReadWrite(m_oEnv);
-			m_oGUIManager ??= new CGUIManager(m_oEnv);
+			m_oGUIManager ??= m_oEnv.GetObject(CEnvironmentClassKeys.GUIManagerKey) as CGUIManager ?? new CGUIManager(m_oEnv);
 			m_oDependencyManager ??= new CDependencyManager(m_oEnv);
 			m_oToolBarOperationsManager ??= m_oEnv.GetObject(CEnvironmentClassKeys.OperationsManagerKey) as CToolBarOperationsManager ?? new CToolBarOperationsManager(m_oEnv);
 

@@ -1,8 +1,13 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using BRATEZA.PanelConfig.Common.Extension;
+using BRATEZA.PanelConfig.Common.UI.Dialog.Control;
 using Ixdalin.ST.RPS.CrossCutting.DI;
 using BRATEZA.PanelConfig.Common.Domain.Dependency;
 using BRATEZA.PanelConfig.Common.UI.Event;
@@ -50,6 +55,13 @@ namespace BRATEZA.PanelConfig.Common
 		/// </summary>
 		protected bool m_bIsLoad;
 		private DataGridView m_oPropertyGrid;
+
+		/// <summary>
+		/// The layout's controls that edit a node property: control name -> property name, and
+		/// control name -> control (what the node's rules check on OK).
+		/// </summary>
+		protected SortedList m_oControlPropertyMapping = new SortedList();
+		protected SortedList m_oLayoutControls = new SortedList();
 		private IUiDeviceConfigurationEventDispatcher m_oEventDispatcher;
 
 		public CNodeDialog(IEnvironment oEnv) : base(oEnv)
@@ -120,8 +132,9 @@ namespace BRATEZA.PanelConfig.Common
 		}
 
 		/// <summary>
-		/// Lays the dialog out: the generic dialog lists the node's properties that are not read
-		/// only, their values editable.
+		/// Lays the dialog out from the node's layout file (its controls show the node's values);
+		/// where the node has none, the generic dialog lists the node's properties that are not
+		/// read only, their values editable.
 		/// </summary>
 		protected virtual void CNodeDialog_Load(object sender, EventArgs e)
 		{
@@ -129,16 +142,271 @@ namespace BRATEZA.PanelConfig.Common
 			{
 				return;
 			}
+			m_bIsLoad = true;
 			if (btnOK == null)
 			{
-				CreatePropertyGrid();
+				if (LayOut())
+				{
+					LoadValues();
+				}
+				else
+				{
+					CreatePropertyGrid();
+				}
 			}
 			DispatchEvent(UiEventName.Create);
 			DispatchEvent(UiEventName.Load);
 		}
 
+		/// <summary>
+		/// The form of the panel family that holds the layout of the name (the layout file's name
+		/// without extension); none here.
+		/// </summary>
+		protected virtual Form GetLayoutForm(string sLayoutName)
+		{
+			return null;
+		}
+
+		/// <summary>
+		/// OK of a laid out dialog: stores the values and closes the dialog.
+		/// </summary>
+		protected virtual void cmdOK_Click(object sender, EventArgs e)
+		{
+			if (ApplyDialog())
+			{
+				DialogResult = DialogResult.OK;
+			}
+		}
+
+		/// <summary>
+		/// Takes the controls, texts, positions and sizes of the layout form of the node's layout
+		/// file: its text boxes, combo boxes, buttons and group boxes become the extended controls
+		/// the dialog rules work with (m_otxti_: a number box). A control m_o&lt;kind&gt;_&lt;name&gt;
+		/// other than a label, group box, picture or button edits the node property &lt;name&gt;;
+		/// "rrNNNNN" stands for the property whose display name is the text NNNNN.
+		/// </summary>
+		private bool LayOut()
+		{
+			string sLayoutFile = m_oTreeNode.UsedRESXfile;
+			Form oLayout = string.IsNullOrEmpty(sLayoutFile) ? null : GetLayoutForm(Path.GetFileNameWithoutExtension(sLayoutFile));
+			if (oLayout == null)
+			{
+				return false;
+			}
+			using (oLayout)
+			{
+				SuspendLayout();
+				AutoScaleMode = AutoScaleMode.None;
+				FormBorderStyle = FormBorderStyle.FixedDialog;
+				MaximizeBox = MinimizeBox = false;
+				StartPosition = FormStartPosition.CenterParent;
+				ClientSize = oLayout.ClientSize;
+				foreach (Control oControl in oLayout.Controls.Cast<Control>().ToArray())
+				{
+					Controls.Add(TakeOver(oControl));
+				}
+				ResumeLayout();
+			}
+			foreach (Control oControl in this.ControlsOf<Control>())
+			{
+				Match oMatch = Regex.Match(oControl.Name ?? string.Empty, @"^m_o(?<kind>[A-Za-z]+)_(?<name>.+)$");
+				if (!oMatch.Success)
+				{
+					continue;
+				}
+				string sKind = oMatch.Groups["kind"].Value;
+				if (sKind == "lbl" || sKind == "grp" || sKind == "btn" || sKind.StartsWith("pic", StringComparison.OrdinalIgnoreCase))
+				{
+					oControl.Text = ResolveLayoutText(oControl.Text);
+					continue;
+				}
+				string sProperty = PropertyOfLayoutName(oMatch.Groups["name"].Value);
+				if (sProperty != null && !m_oControlPropertyMapping.ContainsKey(oControl.Name))
+				{
+					m_oControlPropertyMapping.Add(oControl.Name, sProperty);
+					m_oLayoutControls.Add(oControl.Name, oControl);
+				}
+				if (oControl is CheckBox || oControl is RadioButton)
+				{
+					oControl.Text = ResolveLayoutText(oControl.Text);
+				}
+			}
+			btnOK = this.FirstControl<Button>("m_obtn_ok");
+			btnCancel = this.FirstControl<Button>("m_obtn_cancel");
+			if (btnOK is ButtonExtended oOK)
+			{
+				oOK.DialogResult = DialogResult.None;
+				oOK.Click += cmdOK_Click;
+			}
+			if (btnCancel != null)
+			{
+				btnCancel.DialogResult = DialogResult.Cancel;
+				CancelButton = btnCancel;
+			}
+			return true;
+		}
+
+		private static Control TakeOver(Control oSource)
+		{
+			Control oTarget = ExtendedControl(oSource) ?? oSource;
+			foreach (Control oChild in oSource.Controls.Cast<Control>().ToArray())
+			{
+				Control oNew = TakeOver(oChild);
+				if (oTarget != oSource)
+				{
+					oTarget.Controls.Add(oNew);
+				}
+				else if (oNew != oChild)
+				{
+					int iIndex = oSource.Controls.GetChildIndex(oChild);
+					oSource.Controls.Remove(oChild);
+					oSource.Controls.Add(oNew);
+					oSource.Controls.SetChildIndex(oNew, iIndex);
+				}
+			}
+			if (oTarget != oSource)
+			{
+				oTarget.Name = oSource.Name;
+				oTarget.Bounds = oSource.Bounds;
+				oTarget.Text = oSource.Text;
+				oTarget.TabIndex = oSource.TabIndex;
+				oTarget.Anchor = oSource.Anchor;
+				oTarget.Dock = oSource.Dock;
+				oTarget.Enabled = oSource.Enabled;
+				if (oSource is TextBoxBase oSourceText && oTarget is TextBoxBase oTargetText)
+				{
+					oTargetText.ReadOnly = oSourceText.ReadOnly || oSource.Name.StartsWith("m_otxtr_");
+				}
+				if (oSource is ComboBox oSourceCombo)
+				{
+					((ComboBox)oTarget).DropDownStyle = oSourceCombo.DropDownStyle;
+				}
+				if (oSource is Button oSourceButton)
+				{
+					((Button)oTarget).DialogResult = oSourceButton.DialogResult;
+				}
+				oSource.Dispose();
+			}
+			return oTarget;
+		}
+
+		private static Control ExtendedControl(Control oSource)
+		{
+			Type oType = oSource.GetType();
+			if (oType == typeof(TextBox))
+			{
+				return oSource.Name.StartsWith("m_otxti_") ? new UI.Dialog.Control.IntegerTextBox() : new TextBoxExtended();
+			}
+			if (oType == typeof(ComboBox))
+			{
+				return new ComboBoxExtended();
+			}
+			if (oType == typeof(Button))
+			{
+				return new ButtonExtended();
+			}
+			return oType == typeof(GroupBox) ? new GroupBoxExtended() : null;
+		}
+
+		/// <summary>
+		/// The node property a layout name stands for: "rrNNNNN" the property whose display name
+		/// is the text NNNNN (else the property named by that text), any other name the property
+		/// of that name or of its last part after '_'.
+		/// </summary>
+		private string PropertyOfLayoutName(string sName)
+		{
+			List<string> oProperties = m_oTreeNode.GetPropertyNames();
+			Match oMatch = Regex.Match(sName, @"^rr(?<id>\d+)$");
+			if (oMatch.Success)
+			{
+				int iId = int.Parse(oMatch.Groups["id"].Value);
+				CPropertyModifiers oModifiers = m_oTreeNode.m_oDefaultNode.m_oProperties.OfType<CPropertyModifiers>().FirstOrDefault(oProperty => oProperty.DisplayNameResource == iId);
+				sName = oModifiers?.PropertyName ?? m_oEnv.GetResource(iId);
+			}
+			string sLastPart = sName.Substring(sName.LastIndexOf('_') + 1);
+			return oProperties.Contains(sName) ? sName : oProperties.Contains(sLastPart) ? sLastPart : null;
+		}
+
+		/// <summary>
+		/// A layout text "rrNNNNN" (or "%rrNNNNN") is the text NNNNN; where no text of that number
+		/// is known, the name of the node property it names.
+		/// </summary>
+		private string ResolveLayoutText(string sText)
+		{
+			Match oMatch = Regex.Match(sText ?? string.Empty, @"^%?rr(?<id>\d+)$");
+			if (!oMatch.Success)
+			{
+				return sText;
+			}
+			string sId = oMatch.Groups["id"].Value;
+			string sResolved = m_oEnv.GetResource(int.Parse(sId));
+			return sResolved == sId ? PropertyOfLayoutName("rr" + sId) ?? sId : sResolved;
+		}
+
+		/// <summary>
+		/// Shows the node's values in the layout's controls: a combo box lists the property's
+		/// enumeration, a check box is checked for the yes value; read-only and disabled
+		/// properties can't be edited.
+		/// </summary>
+		private void LoadValues()
+		{
+			foreach (DictionaryEntry oEntry in m_oControlPropertyMapping)
+			{
+				var oControl = (Control)m_oLayoutControls[oEntry.Key];
+				var sProperty = (string)oEntry.Value;
+				string sValue = m_oTreeNode.GetPropertyValue(sProperty);
+				switch (oControl)
+				{
+					case ComboBox oCombo:
+						CPropertyModifiers oModifiers = m_oTreeNode.m_oDefaultNode.GetDefaultPropertyModifier(sProperty);
+						if (oModifiers != null && oModifiers.EnumSpecified)
+						{
+							new CEnumsTranslater(m_oEnv).PopulateComboBox(oCombo, oModifiers.Enum, oModifiers.SortedComboBox);
+						}
+						oCombo.SelectedItem = oCombo.Items.OfType<ComboBoxExtendedItem>().FirstOrDefault(oItem => Convert.ToString(oItem.Value) == sValue)
+							?? oCombo.Items.Cast<object>().FirstOrDefault(oItem => Convert.ToString(oItem) == sValue);
+						if (oCombo.SelectedIndex < 0 && oCombo.DropDownStyle != ComboBoxStyle.DropDownList)
+						{
+							oCombo.Text = sValue;
+						}
+						break;
+					case CheckBox oCheck:
+						oCheck.Checked = sValue == YesValue;
+						break;
+					default:
+						oControl.Text = sValue;
+						break;
+				}
+				if (m_oTreeNode.IsReadOnly(sProperty) || m_oTreeNode.IsDisabled(sProperty))
+				{
+					oControl.Enabled = false;
+				}
+			}
+		}
+
+		private static string YesValue => CheckBoxYesValue ?? DefaultPropertyValues.YES;
+
+		private static string NoValue => CheckBoxNoValue ?? DefaultPropertyValues.NO;
+
+		/// <summary>
+		/// The value a layout control holds for its property.
+		/// </summary>
+		private static string ValueOf(Control oControl)
+		{
+			switch (oControl)
+			{
+				case ComboBox oCombo:
+					return oCombo.SelectedItem is ComboBoxExtendedItem oItem ? Convert.ToString(oItem.Value) : oCombo.Text;
+				case CheckBox oCheck:
+					return oCheck.Checked ? YesValue : NoValue;
+				default:
+					return oControl.Text.Trim();
+			}
+		}
+
 		protected override void OnShown(EventArgs e)
 		{
+			m_bIsLoad = false;
 			base.OnShown(e);
 			if (m_oTreeNode != null)
 			{
@@ -157,8 +425,7 @@ namespace BRATEZA.PanelConfig.Common
 				DialogResult = DialogResult.None;
 				return false;
 			}
-			ApplyValues();
-			return true;
+			return ApplyValues();
 		}
 
 		private void CreatePropertyGrid()
@@ -187,12 +454,47 @@ namespace BRATEZA.PanelConfig.Common
 			CancelButton = btnCancel;
 		}
 
-		private void ApplyValues()
+		/// <summary>
+		/// Stores the layout's values on the node and lets the node's rules check them
+		/// (CheckForCorrectValues); where they find errors, the node keeps its values and the
+		/// errors (texts, or positions of the properties in error) are shown.
+		/// </summary>
+		private bool ApplyLayoutValues()
+		{
+			var oOldValues = (ArrayList)m_oTreeNode.PropertyList.Clone();
+			foreach (DictionaryEntry oEntry in m_oControlPropertyMapping)
+			{
+				var oControl = (Control)m_oLayoutControls[oEntry.Key];
+				if (oControl.Enabled)
+				{
+					m_oTreeNode.SetPropertyValue((string)oEntry.Value, ValueOf(oControl));
+				}
+			}
+			var oErrors = new ArrayList();
+			m_oEnv.DependencyManager?.GetDependencyObject(m_oTreeNode)?.CheckForCorrectValues(m_oTreeNode, null, oErrors, m_oControlPropertyMapping, m_oLayoutControls);
+			if (oErrors.Count == 0)
+			{
+				return true;
+			}
+			for (int iPosition = 0; iPosition < oOldValues.Count; iPosition++)
+			{
+				m_oTreeNode.SetPropertyValue(iPosition, Convert.ToString(oOldValues[iPosition]));
+			}
+			var oTexts = oErrors.Cast<object>().Select(oError => oError is int iPosition ? m_oTreeNode.GetPropertyNames().ElementAtOrDefault(iPosition) : Convert.ToString(oError));
+			MessageBox.Show(this, string.Join(Environment.NewLine, oTexts), m_oEnv.m_sGeneralCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			return false;
+		}
+
+		private bool ApplyValues()
 		{
 			if (m_oPropertyGrid == null)
 			{
+				if (!ApplyLayoutValues())
+				{
+					return false;
+				}
 				m_oDialogResult = DialogResult.OK;
-				return;
+				return true;
 			}
 			m_oPropertyGrid.EndEdit();
 			foreach (DataGridViewRow oRow in m_oPropertyGrid.Rows)
@@ -200,6 +502,7 @@ namespace BRATEZA.PanelConfig.Common
 				m_oTreeNode.SetPropertyValue((string)oRow.Tag, Convert.ToString(oRow.Cells[1].Value) ?? string.Empty);
 			}
 			m_oDialogResult = DialogResult.OK;
+			return true;
 		}
 
 		/// <summary>

@@ -48,9 +48,25 @@ namespace BRATEZA.PanelConfig.MagicPanelGUI
 		}
 
 		/// <summary>
+		/// The layouts of the family are the forms of the application resources (001), by class name;
+		/// a form whose layout resource is not shipped gives none.
+		/// </summary>
+		protected override Form GetLayoutForm(string sLayoutName)
+		{
+			try
+			{
+				return AppResources.CAppResourceDlgs.GetDialogObject(sLayoutName);
+			}
+			catch (System.Reflection.TargetInvocationException oException) when (oException.InnerException is System.Resources.MissingManifestResourceException)
+			{
+				return null;
+			}
+		}
+
+		/// <summary>
 		/// OK: stores the values (ApplyDialog) and closes the dialog unless the caller keeps it open.
 		/// </summary>
-		protected virtual void cmdOK_Click(object sender, EventArgs e)
+		protected override void cmdOK_Click(object sender, EventArgs e)
 		{
 			if (ApplyDialog() && !m_bDoNotCloseFormOnOK)
 			{

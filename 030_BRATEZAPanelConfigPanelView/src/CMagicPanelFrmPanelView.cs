@@ -169,6 +169,9 @@ namespace BRATEZA.PanelConfig.PanelView
             m_oEnv.AttachObject(InterfaceModifiers.CallbackRamVMain, m_oCallBack);
             m_oEnv.AttachObject(CEnvironmentClassKeys.PanelViewKey, this);
             m_oEnv.AttachObject(CEnvironmentClassKeys.TreeViewKey, m_oMainTreeView);
+            // The account version of the account's panel type; the configuration is the one open (the dialogs' rules read both).
+            m_oEnv.GetCurrentAccountVersion = System.Linq.Enumerable.FirstOrDefault(ServiceLocator.GetService<Ixdalin.BT.RPS.Service.Loader.IDomainData>().GetAll<Ixdalin.BT.RPS.Domain.Data.FamilyGenerationAccountVersion>(), a => a.PifId == m_oAccountData.PanelType)?.AccountVersion;
+            ((BRATEZA.PanelConfig.Common.Domain.Dependency.EnvironmentProvider)ServiceLocator.GetService<BRATEZA.PanelConfig.Common.Domain.Dependency.IEnvironmentProvider>()).SetCurrentEnvironment(m_oEnv);
 
             string sDataFile = string.IsNullOrEmpty(m_oAccountData.PifDataFile) ? m_oAccountData.Name + ".xml" : m_oAccountData.PifDataFile;
             m_oEnv.m_sGeneralCaption = m_oAccountData.Name;
@@ -191,6 +194,10 @@ namespace BRATEZA.PanelConfig.PanelView
 
             // The panel's tool-bar operations (it attaches itself; the node control takes it over).
             new CMagicPanelToolBarOperationsManager(m_oEnv);
+            // The panel's node dialogs, their check boxes storing ST_YES/ST_NO (the node control takes the GUI manager over).
+            CNodeDialog.CheckBoxYesValue = "ST_YES";
+            CNodeDialog.CheckBoxNoValue = "ST_NO";
+            m_oEnv.AttachObject(CEnvironmentClassKeys.GUIManagerKey, new BRATEZA.PanelConfig.MagicPanelGUI.CMagicPanelGUIManager(m_oEnv));
             m_oNodeControl = CreateNodeControl(m_oEnv);
         }
 

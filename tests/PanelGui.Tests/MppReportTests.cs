@@ -35,7 +35,7 @@ namespace PanelGui.Tests
             "<CUSTOMER_INFO><contractNumber>K-42</contractNumber><Name>ACME</Name><Address1>Main Street 1</Address1><City>Springfield</City><PostalCode>12345</PostalCode></CUSTOMER_INFO>" +
             "</CONFIG_NETWORK></CONFIGURATION>";
 
-        private static readonly Lazy<IContainer> Container = new Lazy<IContainer>(() =>
+        internal static readonly Lazy<IContainer> Container = new Lazy<IContainer>(() =>
         {
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "panelgui-tests-" + Guid.NewGuid().ToString("N"))).FullName);
             return ContainerBridge.Initialize(new IContainerRegister[]

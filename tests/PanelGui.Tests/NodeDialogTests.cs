@@ -1,0 +1,145 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using BRATEZA.DataStorage;
+using BRATEZA.PanelConfig.Common;
+using BRATEZA.PanelConfig.Common.Extension;
+using BRATEZA.PanelConfig.MagicPanelDependency;
+using BRATEZA.PanelConfig.MagicPanelGUI;
+using BRATEZA.PanelConfig.MagicPanelToolbar;
+using BRATEZA.PanelConfig.PanelView;
+using RAMV.GlobalSettings;
+using Xunit;
+
+namespace PanelGui.Tests
+{
+    /// <summary>
+    /// The node dialogs as the editor opens them on a double click: its GUI manager picks the
+    /// panel's dialog for the node, laid out from the layout its definition names.
+    /// </summary>
+    public class NodeDialogTests
+    {
+        private const string Configuration =
+            "<CONFIGURATION><NETWORK><PANEL><label>Hall</label>" +
+            "<Logical_Grouping><Zone><label>Stairs</label><siNumber>4</siNumber></Zone></Logical_Grouping>" +
+            "<LSN1500_MODULE><slotNumber>3</slotNumber><O500><siNumber>7</siNumber></O500><RELAY><label>Door</label></RELAY></LSN1500_MODULE>" +
+            "<RULE_STATE><CONDITION_STATE><conditionSiNumber>2</conditionSiNumber></CONDITION_STATE></RULE_STATE>" +
+            "</PANEL></NETWORK></CONFIGURATION>";
+
+        private static CMagicPanelFrmPanelView Open()
+        {
+            _ = MppReportTests.Container.Value;
+            var name = "Dialogs" + Guid.NewGuid().ToString("N");
+            var account = CAccountData.Create();
+            account.Name = name;
+            account.PifDataFile = name + ".xml";
+            account.PanelType = 14;
+            File.WriteAllText(Path.Combine(Directory.CreateDirectory(Path.Combine(CGlobalSettings.GetDataBaseFolder(), name)).FullName, name + ".xml"), Configuration);
+            var view = new CMagicPanelFrmPanelView("1033", 1, null);
+            Assert.True(view.bModify(InterfaceModifiers.Init, new SortedList { { InterfaceModifiers.AccountInformation, account }, { InterfaceModifiers.CallbackRamVMain, null }, { InterfaceModifiers.AboutBox, new MenuItem("About") } }));
+            Assert.True(view.bModify(InterfaceModifiers.InitOver, null));
+            return view;
+        }
+
+        /// <summary>
+        /// Double-clicks the node in the editor's tree; act works the dialog once it is shown.
+        /// </summary>
+        private static IConfigurationNode DoubleClick(CMagicPanelFrmPanelView view, string path, Action<CNodeDialog> act)
+        {
+            var node = path.Split('/').Aggregate(view.Environment.m_oSubNodes[0], (parent, name) => parent.GetNode(name));
+            var tree = (TreeView)view.PanelTreeView;
+            tree.SelectedNode = Nodes(tree.Nodes).Single(treeNode => treeNode.Tag == node);
+            Exception failure = null;
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<CNodeDialog>().FirstOrDefault(form => form.Visible);
+                    if (dialog == null)
+                    {
+                        return;
+                    }
+                    timer.Stop();
+                    try
+                    {
+                        act(dialog);
+                    }
+                    catch (Exception ex)
+                    {
+                        failure = ex;
+                    }
+                    if (dialog.Visible)
+                    {
+                        dialog.Close();
+                    }
+                };
+                timer.Start();
+                ((CGenericNodeControl)view.Environment.GetObject(CEnvironmentClassKeys.NodeControl)).TreeViewDoubleClick(tree);
+            }
+            Assert.Null(failure);
+            return node;
+        }
+
+        private static TreeNode[] Nodes(TreeNodeCollection nodes) =>
+            nodes.Cast<TreeNode>().SelectMany(node => new[] { node }.Concat(Nodes(node.Nodes))).ToArray();
+
+        [Theory]
+        [InlineData("PANEL", typeof(CNetworkPanelDialog), "m_ogrp_rr60500")]
+        [InlineData("PANEL/LSN1500_MODULE", typeof(CLSNModule), "m_otxti_rr20084")]
+        [InlineData("PANEL/LSN1500_MODULE/O500", typeof(CSpecialSensorType1Dialog), "m_ogrp_Alarm_verification")]
+        [InlineData("PANEL/LSN1500_MODULE/RELAY", typeof(CERelay), "m_ogrp_faultRelay")]
+        [InlineData("PANEL/Logical_Grouping/Zone", typeof(CZoneDialog), "m_ocmb_rr20059")]
+        [InlineData("PANEL/RULE_STATE/CONDITION_STATE", typeof(CConditionBaseDialog), "m_ogrp_SubjectDefinition")]
+        public void A_node_opens_its_own_dialog_laid_out_from_its_layout(string path, Type dialogType, string layoutControl)
+        {
+            using (var view = Open())
+            {
+                DoubleClick(view, path, dialog =>
+                {
+                    Assert.IsAssignableFrom(dialogType, dialog);
+                    var control = dialog.FirstControl<Control>(layoutControl);
+                    Assert.True(control.Width > 0 && dialog.ClientRectangle.Contains(control.FindForm().RectangleToClient(control.RectangleToScreen(control.ClientRectangle))));
+                    dialog.FirstControl<Button>("m_obtn_cancel").PerformClick();
+                });
+            }
+        }
+
+        [Fact]
+        public void A_value_changed_in_the_dialog_is_on_the_node_and_in_the_saved_file()
+        {
+            using (var view = Open())
+            {
+                var relay = DoubleClick(view, "PANEL/LSN1500_MODULE/RELAY", dialog =>
+                {
+                    dialog.FirstControl<TextBox>("m_otxt_rr20003").Text = "Gate";
+                    dialog.FirstControl<ComboBox>("m_ocmb_rr20010").SelectedIndex = 1;
+                    dialog.FirstControl<Button>("m_obtn_ok").PerformClick();
+                });
+
+                Assert.Equal(("Gate", "MP_SI_SOUNDER"), (relay.GetPropertyValue("label"), relay.GetPropertyValue("siType")));
+                Assert.True(new CSaveConfig(view.Environment).ProcessButton(MagicPanelSpecificButtonTags.Save, new SortedList()));
+                Assert.Contains("<label>Gate</label>", File.ReadAllText(view.Environment.m_sConfigurationXMLFileName));
+            }
+        }
+
+        [Fact]
+        public void An_address_out_of_range_is_refused_and_Cancel_leaves_the_node_unchanged()
+        {
+            using (var view = Open())
+            {
+                var detector = DoubleClick(view, "PANEL/LSN1500_MODULE/O500", dialog =>
+                {
+                    dialog.FirstControl<TextBox>("m_otxti_rr20005").Text = "60000";
+                    dialog.FirstControl<Button>("m_obtn_ok").PerformClick();
+                    Assert.True(dialog.Visible);
+                    dialog.FirstControl<TextBox>("m_otxt_rr20003").Text = "Kitchen";
+                    dialog.FirstControl<Button>("m_obtn_cancel").PerformClick();
+                });
+
+                Assert.Equal(("7", ""), (detector.GetPropertyValue("siNumber"), detector.GetPropertyValue("label")));
+            }
+        }
+    }
+}
