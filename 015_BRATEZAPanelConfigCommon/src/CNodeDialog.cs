@@ -62,6 +62,8 @@ namespace BRATEZA.PanelConfig.Common
 		/// </summary>
 		protected SortedList m_oControlPropertyMapping = new SortedList();
 		protected SortedList m_oLayoutControls = new SortedList();
+
+		private System.Drawing.Size m_oLayoutClientSize;
 		private IUiDeviceConfigurationEventDispatcher m_oEventDispatcher;
 
 		public CNodeDialog(IEnvironment oEnv) : base(oEnv)
@@ -200,7 +202,7 @@ namespace BRATEZA.PanelConfig.Common
 				FormBorderStyle = FormBorderStyle.FixedDialog;
 				MaximizeBox = MinimizeBox = false;
 				StartPosition = FormStartPosition.CenterParent;
-				ClientSize = oLayout.ClientSize;
+				ClientSize = m_oLayoutClientSize = oLayout.ClientSize;
 				foreach (Control oControl in oLayout.Controls.Cast<Control>().ToArray())
 				{
 					Controls.Add(TakeOver(oControl));
@@ -407,6 +409,11 @@ namespace BRATEZA.PanelConfig.Common
 		protected override void OnShown(EventArgs e)
 		{
 			m_bIsLoad = false;
+			// The window system may take the caption off the client area the layout asked for (Mono without a window manager).
+			if (!m_oLayoutClientSize.IsEmpty)
+			{
+				BeginInvoke((Action)(() => ClientSize = m_oLayoutClientSize));
+			}
 			base.OnShown(e);
 			if (m_oTreeNode != null)
 			{
