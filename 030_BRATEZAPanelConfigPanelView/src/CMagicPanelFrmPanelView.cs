@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using BRATEZA.DataStorage;
 using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.Common.Domain.Dependency;
+using BRATEZA.PanelConfig.ConfigControl;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;
 using BRATEZA.PanelConfig.MagicPanelDependency;
 using BRATEZA.PanelConfig.MagicPanelToolbar;
@@ -215,11 +216,19 @@ namespace BRATEZA.PanelConfig.PanelView
         }
 
         /// <summary>
-        /// The node control of the tree (it attaches itself and its objects to the environment).
+        /// The node control of the tree: the panel's tree controller, which makes the panel's
+        /// objects (addition, deletion, XML read/write, GUI manager, dependency manager) and attaches
+        /// itself and them to the environment. The rules of the panel's dependency manager read the
+        /// display texts of the enumerations (SI types) from the environment, so these are attached
+        /// first (the account version and the current environment are set above).
         /// </summary>
         protected virtual CGenericNodeControl CreateNodeControl(IEnvironment oEnv)
         {
-            return new CGenericNodeControl(oEnv);
+            if (oEnv.GetObject(CEnvironmentClassKeys.SiTypes) == null)
+            {
+                oEnv.AttachObject(CEnvironmentClassKeys.SiTypes, new CSiTypes(oEnv));
+            }
+            return new CCFPNodeControl(oEnv);
         }
 
         /// <summary>

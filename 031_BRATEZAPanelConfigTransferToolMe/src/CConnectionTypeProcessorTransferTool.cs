@@ -36,6 +36,7 @@ namespace BRATEZA.PanelConfig.TransferToolMessages
 			Add(MessageTypes.Abort, (oType) => new CAbortMessage(this, oType, m_oEnv));
 			Add(MessageTypes.SwitchImage, (oType) => new CSwitchImage(this, oType, m_oEnv));
 			Add(MessageTypes.ReportNodeStateChanges, (oType) => new CReportNodeStateChanges(this, oType, m_oEnv));
+			Add((MessageTypes)Common.Domain.TransferToolMessageType.StartRadioScan, (oType) => new StartRadioScanTransferToolMessageProcessor(this, oType, m_oEnv));
 		}
 
 		private void Add(MessageTypes eType, System.Func<CMessageType, CMessageProcessor> oCreate)
