@@ -6,5 +6,10 @@ namespace Ixdalin.BT.RPS.Domain
     public interface ISiTypeTranslator
     {
         string GetDisplayValue(string value);
+
+        /// <summary>
+        /// The display text of each SI type value (option set items read their texts from it).
+        /// </summary>
+        System.Collections.Generic.IReadOnlyDictionary<string, string> SiTypes { get; }
     }
 }

@@ -91,7 +91,10 @@ namespace BRATEZA.PanelConfig.Common
                 .RegisterType<UI.Domain.Device.Input2RelayVoltageMonitoringUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
                 .RegisterType<UI.Domain.Device.RelayOutputUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
                 .RegisterType<UI.Domain.Device.NacMonitoredUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
-                .RegisterType<UI.Domain.Device.WirelessGateway.WirelessGatewayDeviceUniqueRadioIdUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>();
+                .RegisterType<UI.Domain.Device.WirelessGateway.WirelessGatewayDeviceUniqueRadioIdUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
+                .RegisterType<UI.Domain.Module.Lsn.LsnConfigurationUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
+                .RegisterType<UI.Domain.Panel.PreventPanelChangeWithLimitsUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
+                .RegisterType<UI.Domain.Panel.PreventLicenceChangeWithLimitsUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>();
 
             // The node tree to the safety system overview export (048's mapper hands it on).
             container.RegisterType<Mapper.CTreeNodeToConfigurationNetworkHandler, Ixdalin.BT.RPS.Service.Mapper.IMapHandler>()

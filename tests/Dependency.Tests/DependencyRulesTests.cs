@@ -131,6 +131,8 @@ namespace Dependency.Tests
         private sealed class SiTypes : Ixdalin.BT.RPS.Domain.ISiTypeTranslator
         {
             public string GetDisplayValue(string value) => value;
+
+            IReadOnlyDictionary<string, string> Ixdalin.BT.RPS.Domain.ISiTypeTranslator.SiTypes => null;
         }
 
         [Fact]

@@ -65,6 +65,8 @@ namespace Reports.Tests
         private sealed class SiTypes : ISiTypeTranslator
         {
             public string GetDisplayValue(string value) => value == "MP_SI_OPTICAL" ? "Smoke sensor" : value == "MP_SI_MCP" ? "Push button" : "NOT_FOUND";
+
+            IReadOnlyDictionary<string, string> ISiTypeTranslator.SiTypes => null;
         }
 
         [Fact]

@@ -2,12 +2,15 @@ namespace Ixdalin.BT.RPS.Domain.Data
 {
     /// <summary>
     /// Catalogue data of one device kind: its node name, its commercial type number (CTN), its
-    /// description and the number of rail slots it takes.
+    /// description, the number of rail slots it takes and the LSN modes it works in.
     /// </summary>
     public sealed class DeviceMeta
     {
-        public DeviceMeta(DeviceNodeName deviceNodeName, string ctn, string description, int slotSize)
+        private readonly string[] _lsnModeCompatibility;
+
+        public DeviceMeta(DeviceNodeName deviceNodeName, string ctn, string description, int slotSize, params string[] lsnModeCompatibility)
         {
+            _lsnModeCompatibility = lsnModeCompatibility ?? new string[0];
             DeviceNodeName = deviceNodeName;
             Ctn = ctn;
             Description = description;
@@ -21,5 +24,10 @@ namespace Ixdalin.BT.RPS.Domain.Data
         public string Description { get; }
 
         public int SlotSize { get; }
+
+        /// <summary>
+        /// The LSN mode values (the LSN module's "mode" enumeration) the device works in; empty where it works in every mode.
+        /// </summary>
+        public string[] GetLsnModeCompatibility() => _lsnModeCompatibility;
     }
 }

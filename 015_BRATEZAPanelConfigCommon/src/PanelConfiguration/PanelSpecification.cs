@@ -2,8 +2,6 @@ namespace BRATEZA.PanelConfig.Common.PanelConfiguration;
 
 using Ixdalin.BT.RPS.Domain.Data;
 using Ixdalin.BT.RPS.Domain.Extension;
-using Ixdalin.BT.RPS.Service.Api;
-using Ixdalin.BT.RPS.Service.Api.Dto;
 using System;
 
 /// <summary>

@@ -22,6 +22,13 @@ namespace BRATEZA.PanelConfig.Common.UI.Dialog.Control
 
         public string ToolTipText { get; set; }
 
+        private ToolTipExtended _toolTip;
+
+        /// <summary>
+        /// The tool tip that shows ToolTipText (its icon and title).
+        /// </summary>
+        public ToolTipExtended ToolTip => _toolTip ??= new ToolTipExtended();
+
         public object Appendix { get; set; }
 
         /// <summary>

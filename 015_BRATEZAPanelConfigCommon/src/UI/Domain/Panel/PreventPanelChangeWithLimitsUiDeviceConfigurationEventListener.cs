@@ -46,7 +46,7 @@ namespace BRATEZA.PanelConfig.Common.UI.Domain.Panel
                 return;
             }
 
-            foreach (var comboBoxExtendedItem in panelType.Items)
+            foreach (ComboBoxExtendedItem comboBoxExtendedItem in panelType.Items)
             {
                 // Each item value is read as a panel node type string; the out text explains why
                 // the change is blocked and is shown as the item's tooltip.
