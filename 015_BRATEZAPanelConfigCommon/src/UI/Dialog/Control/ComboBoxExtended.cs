@@ -29,6 +29,23 @@ namespace BRATEZA.PanelConfig.Common.UI.Dialog.Control
         public bool SelectFirstEnabledItem { get; set; }
 
         /// <summary>
+        /// The drop-down list widens to its longest entry (no wider than AutoMaxDropDownWidth when that is above 0).
+        /// </summary>
+        public bool AutoDropDownWidth { get; set; }
+
+        public int AutoMaxDropDownWidth { get; set; }
+
+        /// <summary>
+        /// An object the dialog keeps with the box.
+        /// </summary>
+        public object Context { get; set; }
+
+        /// <summary>
+        /// The entry under the mouse in the open list shows its tool tip text.
+        /// </summary>
+        public bool ShowTooltip { get; set; }
+
+        /// <summary>
         /// Writes the chosen entry to the node when the dialog is applied.
         /// </summary>
         public Action<ComboBoxExtendedItem> OnPersistValue { get; set; }
@@ -95,9 +112,33 @@ namespace BRATEZA.PanelConfig.Common.UI.Dialog.Control
                 var enabled = !(item is ComboBoxExtendedItem extendedItem) || extendedItem.Enabled;
                 var color = !enabled ? SystemColors.GrayText : (e.State & DrawItemState.Selected) != 0 ? SystemColors.HighlightText : ForeColor;
                 TextRenderer.DrawText(e.Graphics, GetItemText(item), e.Font ?? Font, e.Bounds, color, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+                if (ShowTooltip && DroppedDown && (e.State & DrawItemState.Selected) != 0 && item is ComboBoxExtendedItem { ToolTipText: { Length: > 0 } } hovered)
+                {
+                    hovered.ToolTip.Show(hovered.ToolTipText, this, e.Bounds.Right, e.Bounds.Bottom + Height);
+                }
             }
             e.DrawFocusRectangle();
             base.OnDrawItem(e);
+        }
+
+        protected override void OnDropDown(EventArgs e)
+        {
+            if (AutoDropDownWidth)
+            {
+                var width = Items.Cast<object>().Select(item => TextRenderer.MeasureText(GetItemText(item), Font).Width).DefaultIfEmpty(0).Max() + SystemInformation.VerticalScrollBarWidth;
+                width = Math.Max(width, Width);
+                DropDownWidth = AutoMaxDropDownWidth > 0 ? Math.Min(width, AutoMaxDropDownWidth) : width;
+            }
+            base.OnDropDown(e);
+        }
+
+        protected override void OnDropDownClosed(EventArgs e)
+        {
+            foreach (var item in ItemsExtended())
+            {
+                item.ToolTip.Hide(this);
+            }
+            base.OnDropDownClosed(e);
         }
 
         protected override void OnSelectedIndexChanged(System.EventArgs e)

@@ -14,7 +14,9 @@ using BRATEZA.PanelConfig.Common.Domain.Dependency;
 using BRATEZA.PanelConfig.Common.Extension;
 using BRATEZA.PanelConfig.Common.Helper;
 using BRATEZA.PanelConfig.Common.UI.Dialog.Control;
+using Ixdalin.BT.RPS.Domain.Data;
 using Localization;
+using Message = Localization.Message;
 
 namespace BRATEZA.PanelConfig.Common.UI.Dialog.ImportExport
 {

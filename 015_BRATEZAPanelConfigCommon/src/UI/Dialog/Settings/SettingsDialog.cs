@@ -331,7 +331,7 @@ namespace BRATEZA.PanelConfig.Common.UI.Dialog.Settings
             ListBoxExtendedItem<ColorSetting> selectedItem = this.appearanceListBox.SelectedItem as ListBoxExtendedItem<ColorSetting>;
             // Colours are read from settings lazily, the first time an item is selected. Items the
             // user never selects keep a null Color.
-            selectedItem.UnboxedValue.Color = selectedItem.UnboxedValue.Color ?? Color.FromArgb(this._settings.Get(selectedItem.UnboxedValue.Name).ToInteger());
+            selectedItem.UnboxedValue.Color = selectedItem.UnboxedValue.Color ?? Color.FromArgb((int)this._settings.Get(selectedItem.UnboxedValue.Name).ToInteger());
 
             SetPreviewAppearanceColor(selectedItem.UnboxedValue);
         }
