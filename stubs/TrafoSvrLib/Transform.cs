@@ -49,6 +49,8 @@ namespace TrafoSvrLib
         Result GetResult();
 
         ReturnStatus Mpp2(string xmlPath, string destinationPath, string nodeList);
+
+        ReturnStatus TransformToBinary(int dllIndex, string xmlPath, string destinationPath, bool localConfig, byte netGroup, byte netNode);
     }
 
     public class TransformClass : Transform
@@ -141,6 +143,35 @@ namespace TrafoSvrLib
             string sMpp = Path.Combine(destinationPath, Path.GetFileNameWithoutExtension(xmlPath) + ".mpp");
             File.WriteAllLines(sMpp, nodeList.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries));
             return Finish(ReturnStatus.Success, Status.Success, "MPP written", sMpp, Operation.Mpp2);
+        }
+
+        /// <summary>
+        /// Conversion of a configuration to the panel's binary form with the listed DLL of that index: the stand-in
+        /// checks that the configuration is readable XML and writes &lt;name&gt;.dat (the configuration's bytes; not the
+        /// real format) and the job log &lt;name&gt;.log into the destination folder; the result's description is the
+        /// log's path. PathNotFound when the file, the folder or the DLL is missing.
+        /// </summary>
+        public ReturnStatus TransformToBinary(int dllIndex, string xmlPath, string destinationPath, bool localConfig, byte netGroup, byte netNode)
+        {
+            if (!File.Exists(xmlPath) || !Directory.Exists(destinationPath) || dllIndex < 0 || dllIndex >= m_oDlls.Count)
+            {
+                return Finish(ReturnStatus.PathNotFound, Status.FILE_NOT_FOUND, "Path not found", xmlPath, Operation.TRANSFORM_TO_BINARY);
+            }
+            string sName = Path.Combine(destinationPath, Path.GetFileNameWithoutExtension(xmlPath));
+            string sLog = sName + ".log";
+            try
+            {
+                new XmlDocument().Load(xmlPath);
+            }
+            catch (XmlException oException)
+            {
+                File.WriteAllText(sLog, "Error: " + oException.Message + Environment.NewLine);
+                return Finish(ReturnStatus.FAILURE, Status.Xml, "Unreadable configuration", sLog, Operation.TRANSFORM_TO_BINARY);
+            }
+            File.Copy(xmlPath, sName + ".dat", true);
+            File.WriteAllText(sLog, string.Format("{0} -> {1}.dat with {2} ({3}, net group {4}, node {5})" + Environment.NewLine,
+                xmlPath, sName, m_oDlls[dllIndex].filename, localConfig ? "local" : "network", netGroup, netNode));
+            return Finish(ReturnStatus.Success, Status.Success, "Binary written", sLog, Operation.TRANSFORM_TO_BINARY);
         }
 
         private ReturnStatus Finish(ReturnStatus eStatus, Status eResult, string sMessage, string sDescription, Operation eOperation = Operation.NOP)

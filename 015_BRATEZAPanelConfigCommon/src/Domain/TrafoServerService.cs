@@ -64,6 +64,39 @@ namespace BRATEZA.PanelConfig.Common.Domain
             return new TrafoInfo[] { };
         }
 
+        /// <summary>
+        /// Runs the registered handlers on the configuration (sanitizing it), then the conversion with the trafo of
+        /// the settings' index; the result (its description is the job log's path) goes to the success or failure action.
+        /// </summary>
+        public void TransformXmlToBinary(TransformToBinarySettings settings, Action<TransformResult> successAction = null, Action<TransformResult> failureAction = null, Action<TransformResult> processingAction = null)
+        {
+            foreach (var handler in _transformBinaryHandlers)
+            {
+                handler.Transform(settings, settings.XmlPath);
+            }
+
+            var transformer = new TransformClass();
+            var status = transformer.FindTrafoDLLs();
+            if (status == ReturnStatus.OK)
+            {
+                status = transformer.TransformToBinary(settings.TrafoIndex, settings.XmlPath, settings.DestinationPath,
+                    settings.TransformMode == TransformToBinaryMode.LocalConfig, settings.NetGroup, settings.NetNode);
+            }
+
+            var result = transformer.GetResult();
+            var transformResult = new TransformResult
+            {
+                Status = status == ReturnStatus.OK ? TransformStatus.Success : TransformStatus.Failure,
+                Operation = TransformOperation.TransformToBinary,
+                Message = result.message,
+                Description = result.description,
+                LogPath = result.description,
+                CountErrors = status == ReturnStatus.OK ? 0 : 1
+            };
+            _logger.Info($"Transform to binary of `{settings.XmlPath}`: {status:G} {result.message}");
+            (status == ReturnStatus.OK ? successAction : failureAction)?.Invoke(transformResult);
+        }
+
         public TrafoInfo FindSuitable()
         {
             return FindSuitable(0);
