@@ -47,6 +47,24 @@ namespace Common.Tests
         }
 
         [Fact]
+        public void A_label_longer_than_the_schema_of_the_account_allows_is_reported_and_the_repair_shortens_it()
+        {
+            var schemaFolder = Directory.CreateDirectory(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Resources", "Schema")).FullName;
+            File.WriteAllText(Path.Combine(schemaFolder, "4.5.xsd"), "<xs:schema xmlns:xs='http://www.w3.org/2001/XMLSchema'><xs:element name='PANEL'><xs:complexType><xs:sequence>" +
+                "<xs:element name='label'><xs:simpleType><xs:restriction base='xs:string'><xs:maxLength value='5' /></xs:restriction></xs:simpleType></xs:element>" +
+                "</xs:sequence></xs:complexType></xs:element></xs:schema>");
+            var environment = CommonContainer.CurrentEnvironment("<NodeDefinitions><PANEL><DEFAULT_PROPERTIES /><PropertyNames><label /></PropertyNames></PANEL></NodeDefinitions>", AccountVersion.Version4Iteration5);
+            var panel = environment.NodeCreator.CreateNode("PANEL");
+            panel.SetPropertyValue("label", " ( Main panel ) ");
+
+            var item = Assert.Single(CommonContainer.Resolve<ConsistencyCheckRunner>().Run(panel));
+
+            Assert.Equal((ConsistencyCheckOutputItem.ItemLevel.Error, panel), (item.Level, item.Node));
+            item.Fix(item.Node);
+            Assert.Equal("(Main", panel.GetPropertyValue("label"));
+        }
+
+        [Fact]
         public void A_long_intermediate_alarm_storage_on_a_monitored_line_is_warned_about()
         {
             var environment = CommonContainer.CurrentEnvironment("<NodeDefinitions><PANEL><DEFAULT_PROPERTIES SubNodesPossible='LSNI_CONV4' /></PANEL>" +

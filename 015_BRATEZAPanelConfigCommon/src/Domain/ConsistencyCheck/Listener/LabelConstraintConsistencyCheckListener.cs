@@ -93,7 +93,7 @@ namespace BRATEZA.PanelConfig.Common.Domain.ConsistencyCheck.Listener
             {
                 new ConsistencyCheckOutputItem(consistencyCheckSession,
                                                ConsistencyCheckOutputItem.ItemLevel.Error,
-                                               string.Format(Message.XTooLongAndExceedsYCharacters, Message.Label,
+                                               string.Format(Message.XTooLongAndExceedsYCharacters, Message.Label, label.Length,
                                                              maximumLabelLengthValue) + Environment.NewLine +
                                                string.Format(Message.AutoCorrectionWillUpdateXToY, Message.Label,
                                                              trimmedLabel), node, configurationNode =>
