@@ -94,7 +94,17 @@ namespace BRATEZA.PanelConfig.Common
                 .RegisterType<UI.Domain.Device.WirelessGateway.WirelessGatewayDeviceUniqueRadioIdUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
                 .RegisterType<UI.Domain.Module.Lsn.LsnConfigurationUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
                 .RegisterType<UI.Domain.Panel.PreventPanelChangeWithLimitsUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
-                .RegisterType<UI.Domain.Panel.PreventLicenceChangeWithLimitsUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>();
+                .RegisterType<UI.Domain.Panel.PreventLicenceChangeWithLimitsUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
+                .RegisterType<UI.Domain.Panel.PanelConfigurationUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>();
+
+            // The panel licence: its features, the licence change and the overview the panel dialog opens (resolved
+            // through the container, which hands itself to the panel dialog's licence rule).
+            container.RegisterInstance<IContainer>(container)
+                .RegisterType<Domain.Licence.LicenceFeatureBuildingManagementSystem, Domain.Licence.ILicenceFeature>()
+                .RegisterType<Domain.Licence.LicenceFeatureHierarchyPanel, Domain.Licence.ILicenceFeature>()
+                .RegisterType<Domain.Licence.LicenceFeatureVoiceAlarmSystem, Domain.Licence.ILicenceFeature>()
+                .RegisterType<Domain.Licence.LicenceFeatureLogic, Domain.Licence.ILicenceFeatureLogic>()
+                .RegisterType<UI.Dialog.PanelLicenceOverviewDialog>();
 
             // The node tree to the safety system overview export (048's mapper hands it on).
             container.RegisterType<Mapper.CTreeNodeToConfigurationNetworkHandler, Ixdalin.BT.RPS.Service.Mapper.IMapHandler>()

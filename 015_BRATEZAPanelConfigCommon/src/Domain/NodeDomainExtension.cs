@@ -83,5 +83,14 @@ namespace BRATEZA.PanelConfig.Common.Domain
         {
             return node.IsDevice(DeviceNodeName.Panel);
         }
+
+        /// <summary>
+        /// A node of a remote keypad's branch: its network node's "nodeType" is a remote keypad type.
+        /// </summary>
+        public static bool IsRemoteKeypad(this IConfigurationNode node)
+        {
+            var nodeType = BRATEZA.PanelConfig.Common.Extension.TreeNodeTraversalExtension.SelfOrFirstParent(node, DeviceNodeName.Network)?.GetPropertyRaw("nodeType");
+            return Ixdalin.BT.RPS.Domain.Panel.PanelNodeType.RemoteKeypads.Any(type => type.Name == nodeType);
+        }
     }
 }

@@ -56,11 +56,12 @@ namespace BRATEZA.PanelConfig.Common.UI.Domain.Panel
 
         public override void OnEvent(UiDeviceConfigurationEvent deviceConfigurationEvent)
         {
-            // Accounts below version 3.0.0, non-panel nodes and remote keypad nodes are left
-            // alone.
+            // Accounts below version 3.0.0, non-panel nodes, remote keypad nodes and dialogs without
+            // the licence list (the generic node dialog) are left alone.
             if (_domainContextProvider.GetDomainContext().AccountVersion.VersionNumber.CompareTo(_minimumVersion) < 0
                 || !deviceConfigurationEvent.Dialog.ConfigurationNode.IsDevice(DeviceNodeName.Panel)
-                || deviceConfigurationEvent.Dialog.ConfigurationNode.IsRemoteKeypad())
+                || deviceConfigurationEvent.Dialog.ConfigurationNode.IsRemoteKeypad()
+                || LicenceComboBox(deviceConfigurationEvent.Dialog) == null)
             {
                 return;
             }
@@ -216,7 +217,7 @@ namespace BRATEZA.PanelConfig.Common.UI.Domain.Panel
 
             var selectedComboBoxItem = (ComboBoxExtendedItem)comboBox.SelectedItem;
             PanelLicence selectedDomainLicence = selectedComboBoxItem.CastValueTo<PanelLicence>();
-            IConfigurationNode selectedNode = selectedComboBoxItem.AppendixAs<IConfigurationNode>();
+            CTreeNode selectedNode = selectedComboBoxItem.AppendixAs<CTreeNode>();
             // With no baseline licence, or when the new choice equals the baseline, there is
             // nothing to compare, so no prompt is shown.
             if (_previousLicenceSelected == null || _previousLicenceSelected.Equals(selectedDomainLicence))
