@@ -16,12 +16,16 @@ namespace BRATEZA.PanelConfig.Common
 			get { return m_oEnv?.GetObject(CEnvironmentClassKeys.NodeControl) as CGenericNodeControl; }
 		}
 
+		private CDependencyManager m_oAssignedDependencyManager;
+
 		/// <summary>
-		/// The dependency manager of the open configuration (under CEnvironmentClassKeys.DependencyManagerKey).
+		/// The dependency manager of the open configuration (under CEnvironmentClassKeys.DependencyManagerKey),
+		/// unless the form assigns one.
 		/// </summary>
 		protected CDependencyManager m_oDependencyManager
 		{
-			get { return m_oEnv?.GetObject(CEnvironmentClassKeys.DependencyManagerKey) as CDependencyManager; }
+			get { return m_oAssignedDependencyManager ?? m_oEnv?.GetObject(CEnvironmentClassKeys.DependencyManagerKey) as CDependencyManager; }
+			set { m_oAssignedDependencyManager = value; }
 		}
 	}
 }

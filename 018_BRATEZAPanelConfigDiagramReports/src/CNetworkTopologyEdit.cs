@@ -8,6 +8,7 @@ using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.MagicPanelConstants;
 using BRATEZA.UTIL;
 using BRATEZA.PanelConfig.Common.UI.Dialog.Control;
+using IntegerTextBox = BRATEZA.PanelConfig.Common.UI.Dialog.Control.IntegerTextBox;
 using Ixdalin.BT.RPS.Domain.Extension;
 using Ixdalin.BT.RPS.Domain.Data;
 using Ixdalin.BT.RPS.Domain;
@@ -141,8 +142,8 @@ namespace BRATEZA.PanelConfig.DiagramReports
             m_oConnectedPortsList = new List<CPort>();
             m_oCrossMarkLocList = new Dictionary<CPort, Point[]>();
             m_oEnv = oEnv;
-            m_oCanTopology = TopologyType.Linear;
-            m_oEthernetTopology = TopologyType.Linear;
+            m_oCanTopology = TopologyType.Bus;
+            m_oEthernetTopology = TopologyType.Bus;
             this.m_oDrawingSize = oDrawSize;
             // At the start, the previous and current topology structures are the same object.
             this.m_oPrevTopologyStructObj = oTopologyStruct;
