@@ -95,7 +95,8 @@ namespace BRATEZA.PanelConfig.Common
                 .RegisterType<UI.Domain.Module.Lsn.LsnConfigurationUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
                 .RegisterType<UI.Domain.Panel.PreventPanelChangeWithLimitsUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
                 .RegisterType<UI.Domain.Panel.PreventLicenceChangeWithLimitsUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
-                .RegisterType<UI.Domain.Panel.PanelConfigurationUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>();
+                .RegisterType<UI.Domain.Panel.PanelConfigurationUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>()
+                .RegisterType<UI.Domain.Module.ResetChildrenPortConfigurationUiDeviceConfigurationEventListener, IUiDeviceConfigurationEventListener>();
 
             // The panel licence: its features, the licence change and the overview the panel dialog opens (resolved
             // through the container, which hands itself to the panel dialog's licence rule).
