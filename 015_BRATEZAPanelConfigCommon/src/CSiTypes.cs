@@ -19,6 +19,16 @@ namespace BRATEZA.PanelConfig.Common
 			m_oEnv = oEnv;
 		}
 
+		/// <summary>The display text of every value the enumerations name.</summary>
+		public IReadOnlyDictionary<string, string> SiTypes
+		{
+			get
+			{
+				GetDisplayValue(string.Empty);
+				return m_oTexts;
+			}
+		}
+
 		public string GetDisplayValue(string value)
 		{
 			if (value == null)

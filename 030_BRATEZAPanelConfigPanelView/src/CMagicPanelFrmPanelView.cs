@@ -42,6 +42,8 @@ namespace BRATEZA.PanelConfig.PanelView
         private readonly ToolStrip m_oToolStrip = new ToolStrip();
         private readonly SplitContainer m_oSplitContainer = new SplitContainer { Dock = DockStyle.Fill, SplitterDistance = 300 };
         private readonly ListView m_oElementsListView = new ListView { Dock = DockStyle.Fill, View = View.List };
+        // The right pane: the configuration tab (the elements that can be added), renamed to the edited node.
+        private readonly TabControl m_oMainTabControl = new TabControl { Dock = DockStyle.Fill };
         private readonly StatusStrip m_oStatusStrip = new StatusStrip();
         private readonly ToolStripStatusLabel m_oStatusLabel = new ToolStripStatusLabel();
 
@@ -57,7 +59,10 @@ namespace BRATEZA.PanelConfig.PanelView
             m_oMainTreeView.HideSelection = false;
             m_oMainTreeView.AfterSelect += (oSender, oArgs) => RefreshListView();
             m_oSplitContainer.Panel1.Controls.Add(m_oMainTreeView);
-            m_oSplitContainer.Panel2.Controls.Add(m_oElementsListView);
+            TabPage oConfigPage = new TabPage { Name = "m_otabpage_configDlg" };
+            oConfigPage.Controls.Add(m_oElementsListView);
+            m_oMainTabControl.TabPages.Add(oConfigPage);
+            m_oSplitContainer.Panel2.Controls.Add(m_oMainTabControl);
 
             AddButton("Save", MagicPanelSpecificButtonTags.Save);
             AddButton("Find", MagicPanelSpecificButtonTags.FindNode);
@@ -180,9 +185,7 @@ namespace BRATEZA.PanelConfig.PanelView
             m_oEnv.AttachObject(InterfaceModifiers.CallbackRamVMain, m_oCallBack);
             m_oEnv.AttachObject(CEnvironmentClassKeys.PanelViewKey, this);
             m_oEnv.AttachObject(CEnvironmentClassKeys.TreeViewKey, m_oMainTreeView);
-            // The account version of the account's panel type; the configuration is the one open (the dialogs' rules read both).
-            m_oEnv.GetCurrentAccountVersion = System.Linq.Enumerable.FirstOrDefault(ServiceLocator.GetService<Ixdalin.BT.RPS.Service.Loader.IDomainData>().GetAll<Ixdalin.BT.RPS.Domain.Data.FamilyGenerationAccountVersion>(), a => a.PifId == m_oAccountData.PanelType)?.AccountVersion;
-            ((BRATEZA.PanelConfig.Common.Domain.Dependency.EnvironmentProvider)ServiceLocator.GetService<BRATEZA.PanelConfig.Common.Domain.Dependency.IEnvironmentProvider>()).SetCurrentEnvironment(m_oEnv);
+            m_oEnv.MainTabControl = m_oMainTabControl;
 
             string sDataFile = string.IsNullOrEmpty(m_oAccountData.PifDataFile) ? m_oAccountData.Name + ".xml" : m_oAccountData.PifDataFile;
             m_oEnv.m_sGeneralCaption = m_oAccountData.Name;
@@ -208,10 +211,9 @@ namespace BRATEZA.PanelConfig.PanelView
 
             // The panel's tool-bar operations (it attaches itself; the node control takes it over).
             new CMagicPanelToolBarOperationsManager(m_oEnv);
-            // The panel's node dialogs, their check boxes storing ST_YES/ST_NO (the node control takes the GUI manager over).
+            // The panel's node dialogs, their check boxes storing ST_YES/ST_NO (the node control makes the GUI manager).
             CNodeDialog.CheckBoxYesValue = "ST_YES";
             CNodeDialog.CheckBoxNoValue = "ST_NO";
-            m_oEnv.AttachObject(CEnvironmentClassKeys.GUIManagerKey, new BRATEZA.PanelConfig.MagicPanelGUI.CMagicPanelGUIManager(m_oEnv));
             m_oNodeControl = CreateNodeControl(m_oEnv);
         }
 
