@@ -968,7 +968,8 @@ namespace Ixdalin.HistoryViewer.UI
             if ( this.sFormatType == CPreference.PDFFORMAT )
             {
                 this.m_oObserver.LogFile("START - Exporting into PDF File");
-                Application.UseWaitCursor = true ;
+                // Set on the UI thread: Mono walks the open forms for it, while that thread closes this dialog.
+                this.m_oObserver.MainForm.Invoke ( (MethodInvoker) delegate { Application.UseWaitCursor = true ; } ) ;
 
                 //Status bar display
                 ( ( this.m_oObserver.MainStatusSrip.Items [ 0 ] as ToolStripLabel ).Text ) = string.Format("{0} {1}.{2}...({3} {4} {5})", this.m_oObserver.GetResource(10059), sxmlFileName, this.m_oObserver.GetResource(10160), 
@@ -1003,7 +1004,8 @@ namespace Ixdalin.HistoryViewer.UI
                 if ( this.sFormatType == CPreference.CSVFORMAT )
                 {
                     this.m_oObserver.LogFile("START - Exporting into CSV File");
-                    Application.UseWaitCursor = true ;
+                    // Set on the UI thread: Mono walks the open forms for it, while that thread closes this dialog.
+                    this.m_oObserver.MainForm.Invoke ( (MethodInvoker) delegate { Application.UseWaitCursor = true ; } ) ;
                     //Status bar display
                     ( ( this.m_oObserver.MainStatusSrip.Items [ 0 ] as ToolStripLabel ).Text ) = string.Format("{0} {1}.{2}...({3} {4} {5})", this.m_oObserver.GetResource(10059), sxmlFileName, this.m_oObserver.GetResource(10159), 
                         m_oObserver.MainDatagrid.RowCount, this.m_oObserver.GetResource(10056), this.m_oObserver.MainDataView.Table.Rows.Count);

@@ -201,6 +201,8 @@ namespace Ixdalin.HistoryViewer.UI
         private void ApplyLanguage()
         {
             MainGUIUpdate();
+            // Mono's grid does not repaint its column headers when only their texts change.
+            m_oDataGridView.Invalidate();
             oFind.Title = m_oObsr.GetResource(10026);
             oFilter.Title = m_oObsr.GetResource(10200);
             oPanelOverView.Title = m_oObsr.GetResource(10212);

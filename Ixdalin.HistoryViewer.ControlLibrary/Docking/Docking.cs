@@ -48,7 +48,14 @@ namespace Ixdalin.HistoryViewer.ControlLibrary.Docking
         }
 
         public Control Control { get; }
-        public string Title { get; set; }
+
+        /// <summary>The pane's title; a new title shows at once on a pane already made.</summary>
+        public string Title
+        {
+            get { return m_sTitle; }
+            set { m_sTitle = value; m_oWindow?.SetTitle(value); }
+        }
+        private string m_sTitle;
         public string FullTitle { get; set; }
         public ImageList ImageList { get; set; }
         public int ImageIndex { get; set; }
@@ -131,6 +138,15 @@ namespace Ixdalin.HistoryViewer.ControlLibrary.Docking
 
         /// <summary>Where this pane is shown.</summary>
         public State State { get; internal set; }
+
+        internal void SetTitle(string sTitle)
+        {
+            m_oTitle.Text = sTitle;
+            if (m_oFloatForm != null)
+            {
+                m_oFloatForm.Text = sTitle;
+            }
+        }
 
         internal void ShowIn(DockingManager oManager)
         {

@@ -65,9 +65,10 @@ namespace Ixdalin.HistoryViewer.ControlLibrary
 
         public CollapsibleGroupBox()
         {
-            m_oToggle = new Button { Size = new Size(16, 16), Location = new Point(2, 0), Text = "-", FlatStyle = FlatStyle.Flat, TabStop = false };
+            // The title button sits at the right end, clear of the title text.
+            m_oToggle = new Button { Size = new Size(16, 16), Location = new Point(Width - 20, 0), Anchor = AnchorStyles.Top | AnchorStyles.Right, Text = "-", FlatStyle = FlatStyle.Flat, TabStop = false };
             m_oToggle.Click += (s, e) => { if (m_bExpanded) Collapse(); else Expand(); };
-            m_oCheckBox = new CheckBox { Location = new Point(20, 0), AutoSize = true, Visible = false };
+            m_oCheckBox = new CheckBox { Location = new Point(6, 0), AutoSize = true, Visible = false };
             m_oCheckBox.CheckedChanged += (s, e) => GroupBoxBar?.RaiseCheckChanged(this);
             Controls.Add(m_oToggle);
             Controls.Add(m_oCheckBox);
@@ -106,12 +107,14 @@ namespace Ixdalin.HistoryViewer.ControlLibrary
             {
                 return;
             }
-            m_bExpanded = true;
+            // The height changes while Expanded still tells the old state: a Resize handler (the
+            // export dialog's) sizes its form for the state the box is leaving.
             m_oToggle.Text = "-";
             if (m_iExpandedHeight > CollapsedHeight)
             {
                 Height = m_iExpandedHeight;
             }
+            m_bExpanded = true;
             GroupBoxBar?.RaiseAfterExpand(this);
         }
 
@@ -121,10 +124,11 @@ namespace Ixdalin.HistoryViewer.ControlLibrary
             {
                 return;
             }
-            m_iExpandedHeight = Height;
-            m_bExpanded = false;
+            int iExpandedHeight = Height;
             m_oToggle.Text = "+";
             Height = CollapsedHeight;
+            m_bExpanded = false;
+            m_iExpandedHeight = iExpandedHeight;
             GroupBoxBar?.RaiseAfterCollapse(this);
         }
 

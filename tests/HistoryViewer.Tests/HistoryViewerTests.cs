@@ -249,6 +249,87 @@ namespace HistoryViewer.Tests
             });
         }
 
+        /// <summary>
+        /// Opens the PDF export dialog from the File menu, hands it to oOnDialog while it is shown,
+        /// and returns the text of the message box that follows (null if none came).
+        /// </summary>
+        private string ExportPdfFromTheMenu(string sDirectory, bool bMessageExpected, Action<CExportDlg> oOnDialog)
+        {
+            CExportPDFWindowSettings.GetInstance().Directory = sDirectory;
+            string sMessage = null;
+            bool bDialogSeen = false;
+            using (System.Windows.Forms.Timer oTimer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                oTimer.Tick += (s, e) =>
+                {
+                    foreach (Form oForm in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (oForm is CExportDlg oDialog && oDialog.Visible && !bDialogSeen)
+                        {
+                            bDialogSeen = true;
+                            oOnDialog(oDialog);
+                        }
+                        else if (oForm.GetType().Name == "MessageBoxForm" && sMessage == null)
+                        {
+                            // Mono's message box, shown by the export worker on its own thread.
+                            sMessage = (string)oForm.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(oForm);
+                            oForm.BeginInvoke((MethodInvoker)oForm.Close);
+                        }
+                    }
+                };
+                oTimer.Start();
+                ((ToolStripMenuItem)Field(m_oForm, "m_oPortableDocumentFormatPDF")).PerformClick();
+                Pump(() => sMessage != null, bMessageExpected ? 20000 : 0);
+            }
+            return sMessage;
+        }
+
+        [Fact]
+        public void ExportDialog_ShowsEveryControlInside()
+        {
+            Gui.Run(() =>
+            {
+                Start(null, Node12);
+                List<Control> oControls = null;
+                System.Drawing.Rectangle oClient = System.Drawing.Rectangle.Empty;
+                List<System.Drawing.Rectangle> oShown = null;
+                ExportPdfFromTheMenu(Path.GetTempPath(), false, oDialog =>
+                {
+                    Control oPanel = (Control)Field(oDialog, "panel1");
+                    Control oGroup = (Control)Field(oDialog, "m_ocgbExportCols");
+                    oClient = oPanel.ClientRectangle;
+                    // Of the column group's bar, only the collapsed group's title row shows.
+                    oShown = oPanel.Controls.Cast<Control>().Where(c => c.Visible)
+                        .Select(c => c == oGroup.Parent ? new System.Drawing.Rectangle(c.Location, new System.Drawing.Size(c.Width, oGroup.Height)) : c.Bounds).ToList();
+                    ((Button)Field(oDialog, "m_obtnCancel")).PerformClick();
+                });
+                Assert.Equal(9, oShown.Count);
+                Assert.All(oShown, r => Assert.True(oClient.Contains(r), r + " outside " + oClient));
+                Assert.All(oShown, r => Assert.Single(oShown, o => o.IntersectsWith(r)));
+            });
+        }
+
+        [Theory]
+        [InlineData("EN-US", false, "The PDF file was exported successfully.")]
+        [InlineData("DE", true, "Die PDF-Datei wurde erfolgreich exportiert.")]
+        public void ExportPdfFromTheMenu_WritesTheFileAndShowsTheSuccessText(string sLanguage, bool bFolder, string sExpected)
+        {
+            Gui.Run(() =>
+            {
+                m_oForm = new MainFormHistoryViewer(bFolder ? Path.Combine(Data, "panels") : string.Empty, bFolder ? string.Empty : Node12, sLanguage);
+                m_oForm.Show();
+                Pump(() => Grid.Rows.Count > 0 && Idle());
+                string sDirectory = Path.Combine(Path.GetTempPath(), "hv-" + Process.GetCurrentProcess().Id + "-" + sLanguage);
+                if (Directory.Exists(sDirectory))
+                    Directory.Delete(sDirectory, true);
+                string sMessage = ExportPdfFromTheMenu(sDirectory, true, oDialog => ((Button)Field(oDialog, "m_obtnOK")).PerformClick());
+                Assert.Equal(sExpected, sMessage);
+                // The name is the third part of the loaded file's name ("...-001216.045-...").
+                string sFile = Assert.Single(Directory.GetFiles(sDirectory));
+                Assert.Equal("%PDF", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(sFile), 0, 4));
+            });
+        }
+
         [Fact]
         public void MissingRecordField_IsReportedAndTheFileIsNotLoadedWhenRefused()
         {
@@ -285,11 +366,17 @@ namespace HistoryViewer.Tests
             Gui.Run(() =>
             {
                 Start(null, Node12);
+                Call(m_oForm, "ProcessButtonPress", "Find");
                 Call(m_oForm, "ProcessButtonPress", CLanguageId.DE);
                 Pump(() => Idle() && ((ToolStripMenuItem)Field(m_oForm, "m_oFileToolStripMenuItem")).Text == "&Datei");
                 Assert.Equal("&Datei", ((ToolStripMenuItem)Field(m_oForm, "m_oFileToolStripMenuItem")).Text);
                 Assert.Equal("Zeitstempel", Grid.Columns["timeDisplay"].HeaderText);
                 Assert.True(((ToolStripMenuItem)Field(m_oForm, "m_oDeutsch")).Checked);
+                // The find pane's shown title follows the language.
+                Func<Control, IEnumerable<Control>> oAll = null;
+                oAll = c => c.Controls.Cast<Control>().SelectMany(o => new[] { o }.Concat(oAll(o)));
+                Control oPane = ((Ixdalin.HistoryViewer.ControlLibrary.Docking.Content)Field(m_oForm, "oFind")).ParentWindowContent;
+                Assert.Contains(oAll(oPane), c => c is Label && c.Text == "Suchen");
             });
         }
 
