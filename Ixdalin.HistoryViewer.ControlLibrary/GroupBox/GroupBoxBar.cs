@@ -65,8 +65,8 @@ namespace Ixdalin.HistoryViewer.ControlLibrary
 
         public CollapsibleGroupBox()
         {
-            // The title button sits at the right end, clear of the title text.
-            m_oToggle = new Button { Size = new Size(16, 16), Location = new Point(Width - 20, 0), Anchor = AnchorStyles.Top | AnchorStyles.Right, Text = "-", FlatStyle = FlatStyle.Flat, TabStop = false };
+            // The title button sits at the right end (see OnSizeChanged), clear of the title text.
+            m_oToggle = new Button { Size = new Size(16, 16), Location = new Point(Width - 20, 0), Text = "-", FlatStyle = FlatStyle.Flat, TabStop = false };
             m_oToggle.Click += (s, e) => { if (m_bExpanded) Collapse(); else Expand(); };
             m_oCheckBox = new CheckBox { Location = new Point(6, 0), AutoSize = true, Visible = false };
             m_oCheckBox.CheckedChanged += (s, e) => GroupBoxBar?.RaiseCheckChanged(this);
@@ -134,6 +134,7 @@ namespace Ixdalin.HistoryViewer.ControlLibrary
 
         protected override void OnSizeChanged(EventArgs e)
         {
+            m_oToggle.Left = Width - 20;
             if (m_bExpanded)
             {
                 m_iExpandedHeight = Height;
