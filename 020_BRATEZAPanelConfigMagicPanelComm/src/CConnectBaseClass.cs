@@ -109,10 +109,13 @@ namespace BRATEZA.PanelConfig.MagicPanelCommunication
 			oConnection.InitPhysicalConnection(iPort, oAddress);
 			if (oConnection.ConnectionFailed)
 			{
+				PhysicalConnectionErrorCodes eStatus = oConnection.PhysicalConnectionStatus;
 				oHandler.StopCommunication();
-				ErrorDialog oError = new ErrorDialog(m_oEnv);
-				oError.SetErrorDetails(0, Text, (int)oConnection.PhysicalConnectionStatus, oConnection.PhysicalConnectionStatus.ToString());
-				oError.ShowDialog(this);
+				using (ErrorDialog oError = new ErrorDialog(m_oEnv))
+				{
+					oError.SetErrorDetails(0, Text, (int)eStatus, oAddress + ":" + iPort);
+					oError.ShowDialog(this);
+				}
 				return false;
 			}
 			oHandler.PanelConnectedTo = m_oPanel;

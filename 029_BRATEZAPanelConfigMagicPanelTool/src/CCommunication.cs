@@ -101,6 +101,10 @@ namespace BRATEZA.PanelConfig.MagicPanelToolbar
         public bool Connect(CTreeNodePanel oPanel)
         {
             CMagicPanelCommunicationHandler oHandler = Handler;
+            if (oHandler != null && oHandler.LoggedIn && oPanel.IsPhysicallyConnected)
+            {
+                return true;
+            }
             if (oHandler == null || oHandler.BeingDisposed)
             {
                 oHandler = new CMagicPanelCommunicationHandler(m_oEnv, 300, CEnvironmentClassKeys.CommunicationObject);
@@ -112,6 +116,7 @@ namespace BRATEZA.PanelConfig.MagicPanelToolbar
             }
             if (!oHandler.LoggedIn)
             {
+                oHandler.StopCommunication();
                 m_oEnv.RemoveObject(CEnvironmentClassKeys.CommunicationObject);
                 return false;
             }
@@ -130,24 +135,22 @@ namespace BRATEZA.PanelConfig.MagicPanelToolbar
             }
             CTreeNodePanel oPanel = oHandler.PanelConnectedTo as CTreeNodePanel;
             CLogoutMessage oLogout = Processor<CLogoutMessage>(MessageTypes.LogOut);
-            if (oHandler.LoggedIn && oLogout != null)
-            {
-                oLogout.SendLogOutMessage(oPanel);
-            }
-            else
-            {
-                CDisconnectMessage oDisconnect = Processor<CDisconnectMessage>(MessageTypes.Disconnect);
-                if (oDisconnect == null || !oDisconnect.UserDisconnect(true))
-                {
-                    oHandler.StopCommunication();
-                }
-            }
+            CDisconnectMessage oDisconnect = Processor<CDisconnectMessage>(MessageTypes.Disconnect);
+            m_oEnv.RemoveObject(CEnvironmentClassKeys.CommunicationObject);
             if (oPanel != null)
             {
-                oPanel.LoginReplyReceived = false;
                 oPanel.IsPhysicallyConnected = false;
             }
-            m_oEnv.RemoveObject(CEnvironmentClassKeys.CommunicationObject);
+            if (oHandler.LoggedIn && oLogout != null && oDisconnect != null)
+            {
+                oLogout.OnSuccessDelegate = (oSender, oData) => oDisconnect.UserDisconnect(true);
+                oLogout.OnErrorDelegate = (oSender, iStatus, oData) => oDisconnect.UserDisconnect(true);
+                oLogout.SendLogOutMessage(oPanel);
+            }
+            else if (oDisconnect == null || !oDisconnect.UserDisconnect(true))
+            {
+                oHandler.StopCommunication();
+            }
             return true;
         }
 
@@ -171,7 +174,14 @@ namespace BRATEZA.PanelConfig.MagicPanelToolbar
         /// <summary>Reads the configuration of the panel into a file of the temp folder</summary>
         public bool GetConfig(CTreeNodePanel oPanel)
         {
-            return false;
+            CUploadConfig oUpload = Processor<CUploadConfig>(MessageTypes.GetConfig);
+            if (oUpload == null)
+            {
+                return false;
+            }
+            byte iSequenceNumber = 0;
+            oUpload.SendDownloadMsg(oPanel, PanelFileName("Configuration", oPanel), ref iSequenceNumber);
+            return true;
         }
 
         public bool GetConfigEx(CTreeNodePanel oPanel)
@@ -308,18 +318,21 @@ namespace BRATEZA.PanelConfig.MagicPanelToolbar
                 uint iCount = (uint)((object[])oData)[1];
                 string sRequest = GetHistoryTags.From + "=1;" + GetHistoryTags.To + "=" + iCount + ";" + GetHistoryTags.Amount + "=" + iCount;
                 byte iHistorySequence = 0;
-                oHistory.SendGetHistoryInformation(oPanel, HistoryFileName(oPanel), sRequest, ref iHistorySequence);
+                oHistory.SendGetHistoryInformation(oPanel, PanelFileName("History", oPanel), sRequest, ref iHistorySequence);
             };
             byte iSequenceNumber = 0;
             oCount.SendGetNoOfHistoryEntries(oPanel, ref iSequenceNumber);
             return true;
         }
 
-        /// <summary>The file the panel's history goes to</summary>
-        public string HistoryFileName(CTreeNodePanel oPanel)
+        /// <summary>
+        /// The file of the temp folder that the panel's configuration ("Configuration") or history
+        /// ("History") is read into.
+        /// </summary>
+        public string PanelFileName(string sKind, CTreeNodePanel oPanel)
         {
             return Path.Combine(Handler?.TempPath ?? CMagicPanelCommunicationHandler.TempFolderName,
-                "History-" + oPanel.ConnectionNetworkNo + "-" + oPanel.ConnectionPanelNo + ".xml");
+                sKind + "-" + oPanel.ConnectionNetworkNo + "-" + oPanel.ConnectionPanelNo + ".xml");
         }
 
         public bool GetHistoryInformation_Network(IConfigurationNode oNode)

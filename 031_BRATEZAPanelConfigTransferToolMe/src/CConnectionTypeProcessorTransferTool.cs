@@ -22,6 +22,7 @@ namespace BRATEZA.PanelConfig.TransferToolMessages
 			Add(MessageTypes.Login, (oType) => new CLoginMessageProcessor(this, oType, m_oEnv));
 			Add(MessageTypes.LogOut, (oType) => new CLogoutMessage(this, oType, m_oEnv));
 			Add(MessageTypes.Notify, (oType) => new CDownloadConfig(this, oType, m_oEnv));
+			Add(MessageTypes.GetConfig, (oType) => new CUploadConfig(this, oType, m_oEnv));
 			Add(MessageTypes.Reset, (oType) => new CRebootMessage(this, oType, m_oEnv));
 			Add((MessageTypes)CMessageType.GETPANELINFO, (oType) => new CGetConfigInfo(this, oType, m_oEnv));
 			Add(MessageTypes.ParameterAndModules, (oType) => new CGetHistoryInformation(this, oType, m_oEnv));
