@@ -1,5 +1,4 @@
 using System.Collections;
-using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using BRATEZA.PanelConfig.Common;
@@ -8,7 +7,6 @@ using BRATEZA.PanelConfig.MagicPanelCommunication;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;
 using BRATEZA.PanelConfig.MagicPanelDependency;
 using BRATEZA.PanelConfig.TransferToolMessages;
-using BRATEZA.PanelConfig.TransferToolMessages.Contract;
 
 namespace BRATEZA.PanelConfig.MagicPanelToolbar
 {
@@ -212,6 +210,8 @@ namespace BRATEZA.PanelConfig.MagicPanelToolbar
 
         #region Firmware
 
+        // The firmware transfers (to and from the panel) have no message processor in the
+        // codebase (031 holds only the switch of the active image): they answer false.
         public bool GetFirmWare(CTreeNodePanel oPanel)
         {
             return false;
@@ -275,6 +275,8 @@ namespace BRATEZA.PanelConfig.MagicPanelToolbar
             return true;
         }
 
+        // The remote terminal and the panel time have no message processor in the codebase: they
+        // answer false.
         public bool RemortTerminal(CTreeNodePanel oPanel)
         {
             return false;
@@ -344,6 +346,10 @@ namespace BRATEZA.PanelConfig.MagicPanelToolbar
         #endregion
 
         #region Serial numbers, detection
+
+        // The serial number collection, the detection runs, the topology and the module list are
+        // not in the codebase (020's CollectSerialNoDlg and CAutoDetection hold only what the tree
+        // controller calls): these answer false.
 
         public bool StopSerialNo(CTreeNodePanel oPanel)
         {
