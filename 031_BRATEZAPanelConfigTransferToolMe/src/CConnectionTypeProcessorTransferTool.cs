@@ -37,6 +37,11 @@ namespace BRATEZA.PanelConfig.TransferToolMessages
 			Add(MessageTypes.Abort, (oType) => new CAbortMessage(this, oType, m_oEnv));
 			Add(MessageTypes.SwitchImage, (oType) => new CSwitchImage(this, oType, m_oEnv));
 			Add(MessageTypes.ReportNodeStateChanges, (oType) => new CReportNodeStateChanges(this, oType, m_oEnv));
+			// Sent by number from the tree's context menus (CMagicPanelCommunicationHandler.SendMessageOfType)
+			Add(MessageTypes.RESET_TO_NON_MASTER, (oType) => new CTransferToolMessageProcessor(this, oType, m_oEnv));
+			Add(MessageTypes.EXPORT_BD, (oType) => new CTransferToolMessageProcessor(this, oType, m_oEnv));
+			Add(MessageTypes.EXPORT_BD_SE, (oType) => new CTransferToolMessageProcessor(this, oType, m_oEnv));
+			Add(MessageTypes.EXPORT_BD_PE, (oType) => new CTransferToolMessageProcessor(this, oType, m_oEnv));
 		}
 
 		private void Add(MessageTypes eType, System.Func<CMessageType, CMessageProcessor> oCreate)
