@@ -164,8 +164,8 @@ namespace Communication.Tests
                 var file = new CCommunication(view.Environment).PanelFileName("Configuration", (CTreeNodePanel)PanelNode(view));
                 File.Delete(file);
                 Assert.True(Command(view, MagicPanelSpecificButtonTags.GetConfig));
-                WaitFor(() => File.Exists(file) && new FileInfo(file).Length > 0);
-                Assert.Equal(File.ReadAllBytes(view.Environment.m_sConfigurationXMLFileName), File.ReadAllBytes(file));
+                var sent = File.ReadAllBytes(view.Environment.m_sConfigurationXMLFileName);
+                WaitFor(() => File.Exists(file) && File.ReadAllBytes(file).SequenceEqual(sent));
             }
         }
 
@@ -181,7 +181,7 @@ namespace Communication.Tests
                 var file = communication.PanelFileName("History", node);
                 File.Delete(file);
                 Assert.True(communication.GetHistoryInformation(node));
-                WaitFor(() => File.Exists(file) && new FileInfo(file).Length > 0);
+                WaitFor(() => File.Exists(file) && File.ReadAllText(file).TrimEnd().EndsWith("</History>"));
 
                 var error = ValidationErrors.None;
                 new CHistoryFileReader().ReadHistoryFile(new List<string> { file }, ref error, new CObserver());
