@@ -5,9 +5,12 @@ using System.IO;
 using System.Windows.Forms;
 using BRATEZA.DataStorage;
 using BRATEZA.PanelConfig.Common;
+using BRATEZA.PanelConfig.Common.Domain.Dependency;
+using BRATEZA.PanelConfig.ConfigControl;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;
 using BRATEZA.PanelConfig.MagicPanelDependency;
 using BRATEZA.PanelConfig.MagicPanelToolbar;
+using Ixdalin.BT.RPS.Domain.Data;
 using Ixdalin.ST.RPS.CrossCutting.DI;
 using Ixdalin.ST.RPS.CrossCutting.l10n;
 using RAMV.GlobalSettings;
@@ -84,8 +87,16 @@ namespace BRATEZA.PanelConfig.PanelView
                 new MenuItem("&Help", new[] { MenuEntry("&Help", MagicPanelSpecificButtonTags.Help) })
             });
             StartPosition = FormStartPosition.CenterScreen;
+            // Its size where no window manager maximizes it.
+            ClientSize = new System.Drawing.Size(1000, 700);
             WindowState = FormWindowState.Maximized;
-            FormClosed += (oSender, oArgs) => m_oNodeControl?.Dispose();
+            // The host window (the main program's callback) is hidden while the editor is open.
+            Shown += (oSender, oArgs) => m_oCallBack?.HideMainApp(true);
+            FormClosed += (oSender, oArgs) =>
+            {
+                m_oNodeControl?.Dispose();
+                m_oCallBack?.HideMainApp(false);
+            };
         }
 
         public int PanelType
@@ -158,8 +169,8 @@ namespace BRATEZA.PanelConfig.PanelView
         }
 
         /// <summary>
-        /// The environment of the configuration: its files and folders, the logged operator's
-        /// security level, the node definitions with the panel's node creator, and the objects
+        /// The environment of the configuration (made the current one): its files and folders, the
+        /// logged operator's security level, the account version of the panel type, the node definitions with the panel's node creator, and the objects
         /// the parts look up (the account, the callback, this window, its tree and the node control).
         /// </summary>
         private void CreateEnvironment()
@@ -169,6 +180,9 @@ namespace BRATEZA.PanelConfig.PanelView
             m_oEnv.AttachObject(InterfaceModifiers.CallbackRamVMain, m_oCallBack);
             m_oEnv.AttachObject(CEnvironmentClassKeys.PanelViewKey, this);
             m_oEnv.AttachObject(CEnvironmentClassKeys.TreeViewKey, m_oMainTreeView);
+            // The account version of the account's panel type; the configuration is the one open (the dialogs' rules read both).
+            m_oEnv.GetCurrentAccountVersion = System.Linq.Enumerable.FirstOrDefault(ServiceLocator.GetService<Ixdalin.BT.RPS.Service.Loader.IDomainData>().GetAll<Ixdalin.BT.RPS.Domain.Data.FamilyGenerationAccountVersion>(), a => a.PifId == m_oAccountData.PanelType)?.AccountVersion;
+            ((BRATEZA.PanelConfig.Common.Domain.Dependency.EnvironmentProvider)ServiceLocator.GetService<BRATEZA.PanelConfig.Common.Domain.Dependency.IEnvironmentProvider>()).SetCurrentEnvironment(m_oEnv);
 
             string sDataFile = string.IsNullOrEmpty(m_oAccountData.PifDataFile) ? m_oAccountData.Name + ".xml" : m_oAccountData.PifDataFile;
             m_oEnv.m_sGeneralCaption = m_oAccountData.Name;
@@ -180,6 +194,7 @@ namespace BRATEZA.PanelConfig.PanelView
             m_oEnv.m_sXMLSaveDirectory = Path.Combine(CGlobalSettings.GetDataBaseFolder(), m_oAccountData.Name);
             m_oEnv.m_sConfigurationXMLFileName = Path.Combine(m_oEnv.m_sXMLSaveDirectory, sDataFile);
             m_oEnv.OperatorSecurityLevel = CGlobalSettings.GetMaxSecurityLevel();
+            m_oEnv.GetCurrentAccountVersion = ServiceLocator.GetService<IFamilyAccountRelationApi>().FindRelation(m_iPanelType).AccountVersion;
             Directory.CreateDirectory(m_oEnv.m_sXMLSaveDirectory);
 
             m_oEnv.NodeCreator = new CMagicPanelNodeCreator(m_oEnv);
@@ -188,18 +203,32 @@ namespace BRATEZA.PanelConfig.PanelView
             {
                 m_oEnv.LoadDefaultNodes(sDefinitions);
             }
+            // The environment of the open configuration, for the rules and dialogs that look it up.
+            ((EnvironmentProvider)ServiceLocator.GetService<IEnvironmentProvider>()).SetCurrentEnvironment(m_oEnv);
 
             // The panel's tool-bar operations (it attaches itself; the node control takes it over).
             new CMagicPanelToolBarOperationsManager(m_oEnv);
+            // The panel's node dialogs, their check boxes storing ST_YES/ST_NO (the node control takes the GUI manager over).
+            CNodeDialog.CheckBoxYesValue = "ST_YES";
+            CNodeDialog.CheckBoxNoValue = "ST_NO";
+            m_oEnv.AttachObject(CEnvironmentClassKeys.GUIManagerKey, new BRATEZA.PanelConfig.MagicPanelGUI.CMagicPanelGUIManager(m_oEnv));
             m_oNodeControl = CreateNodeControl(m_oEnv);
         }
 
         /// <summary>
-        /// The node control of the tree (it attaches itself and its objects to the environment).
+        /// The node control of the tree: the panel's tree controller, which makes the panel's
+        /// objects (addition, deletion, XML read/write, GUI manager, dependency manager) and attaches
+        /// itself and them to the environment. The rules of the panel's dependency manager read the
+        /// display texts of the enumerations (SI types) from the environment, so these are attached
+        /// first (the account version and the current environment are set above).
         /// </summary>
         protected virtual CGenericNodeControl CreateNodeControl(IEnvironment oEnv)
         {
-            return new CGenericNodeControl(oEnv);
+            if (oEnv.GetObject(CEnvironmentClassKeys.SiTypes) == null)
+            {
+                oEnv.AttachObject(CEnvironmentClassKeys.SiTypes, new CSiTypes(oEnv));
+            }
+            return new CCFPNodeControl(oEnv);
         }
 
         /// <summary>

@@ -26,6 +26,12 @@ namespace Ixdalin.BT.RPS.Domain.Data
         public int SlotSize { get; }
 
         /// <summary>
+        /// The device answers the panel's ID collection (the serial numbers of the devices below
+        /// it); the catalogue tells where a device does not.
+        /// </summary>
+        public bool SupportIdCollection { get; set; } = true;
+
+        /// <summary>
         /// The LSN mode values (the LSN module's "mode" enumeration) the device works in; empty where it works in every mode.
         /// </summary>
         public string[] GetLsnModeCompatibility() => _lsnModeCompatibility;
