@@ -19,30 +19,43 @@ namespace BRATEZA.PanelConfig.Common
 			m_oEnv = oEnv;
 		}
 
+		/// <summary>
+		/// The display text of each enumeration value.
+		/// </summary>
+		public IReadOnlyDictionary<string, string> SiTypes => Texts;
+
 		public string GetDisplayValue(string value)
 		{
 			if (value == null)
 			{
 				return string.Empty;
 			}
-			if (m_oTexts == null)
+			return Texts.TryGetValue(value, out var sText) ? sText : value;
+		}
+
+		private Dictionary<string, string> Texts
+		{
+			get
 			{
-				m_oTexts = new Dictionary<string, string>();
-				foreach (var oDefault in m_oEnv.m_oDefaultNodesTable.Values)
+				if (m_oTexts == null)
 				{
-					foreach (var sProperty in oDefault.m_oPropertyNames)
+					m_oTexts = new Dictionary<string, string>();
+					foreach (var oDefault in m_oEnv.m_oDefaultNodesTable.Values)
 					{
-						foreach (var oEntry in CEnumsTranslater.EnumerateEnumDefinition(oDefault.GetDefaultPropertyModifier(sProperty)?.Enum))
+						foreach (var sProperty in oDefault.m_oPropertyNames)
 						{
-							if (!m_oTexts.ContainsKey(oEntry.Item1))
+							foreach (var oEntry in CEnumsTranslater.EnumerateEnumDefinition(oDefault.GetDefaultPropertyModifier(sProperty)?.Enum))
 							{
-								m_oTexts[oEntry.Item1] = oEntry.Item2;
+								if (!m_oTexts.ContainsKey(oEntry.Item1))
+								{
+									m_oTexts[oEntry.Item1] = oEntry.Item2;
+								}
 							}
 						}
 					}
 				}
+				return m_oTexts;
 			}
-			return m_oTexts.TryGetValue(value, out var sText) ? sText : value;
 		}
 	}
 }
