@@ -148,7 +148,7 @@ namespace BRATEZA.PanelConfig.Common.Domain.ConsistencyCheck.Listener
                             .GetFirstLogicalAddressAvailable(treeNode);
                         // If no free address can be found, the node is left unchanged and the
                         // configuration is not marked as changed.
-                        if (answer.Result != LogicalAddressResponseResult.Success)
+                        if (answer.Result != LogicalAddressResult.Success)
                         {
                             return;
                         }
