@@ -8,7 +8,7 @@ namespace BRATEZA.PanelConfig.MagicPanelCommunication
 	/// CAutodetectionProgressDlg). Only the members the tree controller uses are here: the
 	/// detection run itself is not in the codebase.
 	/// </summary>
-	public class CAutoDetection : CGeneralForm
+	public class CAutoDetection : TransferToolMessages.CAutodetection
 	{
 		private readonly IConfigurationNode m_oPanel;
 		private readonly bool m_bStartPanelAndConfig;
@@ -34,6 +34,24 @@ namespace BRATEZA.PanelConfig.MagicPanelCommunication
 			m_bStartPanel = bStartPanel;
 			m_bWholeLsn = bWholeLsn;
 			m_bRedundantLsn = bRedundantLsn;
+		}
+
+		/// <summary>
+		/// Continue after a slot conflict: the run ends accepted.
+		/// </summary>
+		public override void CompleteAutodetection()
+		{
+			DialogResult = System.Windows.Forms.DialogResult.OK;
+			Close();
+		}
+
+		/// <summary>
+		/// Cancel: the run ends without taking anything over.
+		/// </summary>
+		public override void CancelAutodetection()
+		{
+			DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			Close();
 		}
 
 		/// <summary>The module, its LSN and the nodes to detect</summary>
