@@ -1,5 +1,4 @@
 using System.Collections;
-using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using BRATEZA.PanelConfig.Common;
@@ -8,7 +7,6 @@ using BRATEZA.PanelConfig.MagicPanelCommunication;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;
 using BRATEZA.PanelConfig.MagicPanelDependency;
 using BRATEZA.PanelConfig.TransferToolMessages;
-using BRATEZA.PanelConfig.TransferToolMessages.Contract;
 
 namespace BRATEZA.PanelConfig.MagicPanelToolbar
 {
@@ -101,6 +99,10 @@ namespace BRATEZA.PanelConfig.MagicPanelToolbar
         public bool Connect(CTreeNodePanel oPanel)
         {
             CMagicPanelCommunicationHandler oHandler = Handler;
+            if (oHandler != null && oHandler.LoggedIn && oPanel.IsPhysicallyConnected)
+            {
+                return true;
+            }
             if (oHandler == null || oHandler.BeingDisposed)
             {
                 oHandler = new CMagicPanelCommunicationHandler(m_oEnv, 300, CEnvironmentClassKeys.CommunicationObject);
@@ -112,6 +114,7 @@ namespace BRATEZA.PanelConfig.MagicPanelToolbar
             }
             if (!oHandler.LoggedIn)
             {
+                oHandler.StopCommunication();
                 m_oEnv.RemoveObject(CEnvironmentClassKeys.CommunicationObject);
                 return false;
             }
@@ -130,24 +133,22 @@ namespace BRATEZA.PanelConfig.MagicPanelToolbar
             }
             CTreeNodePanel oPanel = oHandler.PanelConnectedTo as CTreeNodePanel;
             CLogoutMessage oLogout = Processor<CLogoutMessage>(MessageTypes.LogOut);
-            if (oHandler.LoggedIn && oLogout != null)
-            {
-                oLogout.SendLogOutMessage(oPanel);
-            }
-            else
-            {
-                CDisconnectMessage oDisconnect = Processor<CDisconnectMessage>(MessageTypes.Disconnect);
-                if (oDisconnect == null || !oDisconnect.UserDisconnect(true))
-                {
-                    oHandler.StopCommunication();
-                }
-            }
+            CDisconnectMessage oDisconnect = Processor<CDisconnectMessage>(MessageTypes.Disconnect);
+            m_oEnv.RemoveObject(CEnvironmentClassKeys.CommunicationObject);
             if (oPanel != null)
             {
-                oPanel.LoginReplyReceived = false;
                 oPanel.IsPhysicallyConnected = false;
             }
-            m_oEnv.RemoveObject(CEnvironmentClassKeys.CommunicationObject);
+            if (oHandler.LoggedIn && oLogout != null && oDisconnect != null)
+            {
+                oLogout.OnSuccessDelegate = (oSender, oData) => oDisconnect.UserDisconnect(true);
+                oLogout.OnErrorDelegate = (oSender, iStatus, oData) => oDisconnect.UserDisconnect(true);
+                oLogout.SendLogOutMessage(oPanel);
+            }
+            else if (oDisconnect == null || !oDisconnect.UserDisconnect(true))
+            {
+                oHandler.StopCommunication();
+            }
             return true;
         }
 
@@ -171,7 +172,14 @@ namespace BRATEZA.PanelConfig.MagicPanelToolbar
         /// <summary>Reads the configuration of the panel into a file of the temp folder</summary>
         public bool GetConfig(CTreeNodePanel oPanel)
         {
-            return false;
+            CUploadConfig oUpload = Processor<CUploadConfig>(MessageTypes.GetConfig);
+            if (oUpload == null)
+            {
+                return false;
+            }
+            byte iSequenceNumber = 0;
+            oUpload.SendDownloadMsg(oPanel, PanelFileName("Configuration", oPanel), ref iSequenceNumber);
+            return true;
         }
 
         public bool GetConfigEx(CTreeNodePanel oPanel)
@@ -202,6 +210,8 @@ namespace BRATEZA.PanelConfig.MagicPanelToolbar
 
         #region Firmware
 
+        // The firmware transfers (to and from the panel) have no message processor in the
+        // codebase (031 holds only the switch of the active image): they answer false.
         public bool GetFirmWare(CTreeNodePanel oPanel)
         {
             return false;
@@ -265,6 +275,8 @@ namespace BRATEZA.PanelConfig.MagicPanelToolbar
             return true;
         }
 
+        // The remote terminal and the panel time have no message processor in the codebase: they
+        // answer false.
         public bool RemortTerminal(CTreeNodePanel oPanel)
         {
             return false;
@@ -308,18 +320,21 @@ namespace BRATEZA.PanelConfig.MagicPanelToolbar
                 uint iCount = (uint)((object[])oData)[1];
                 string sRequest = GetHistoryTags.From + "=1;" + GetHistoryTags.To + "=" + iCount + ";" + GetHistoryTags.Amount + "=" + iCount;
                 byte iHistorySequence = 0;
-                oHistory.SendGetHistoryInformation(oPanel, HistoryFileName(oPanel), sRequest, ref iHistorySequence);
+                oHistory.SendGetHistoryInformation(oPanel, PanelFileName("History", oPanel), sRequest, ref iHistorySequence);
             };
             byte iSequenceNumber = 0;
             oCount.SendGetNoOfHistoryEntries(oPanel, ref iSequenceNumber);
             return true;
         }
 
-        /// <summary>The file the panel's history goes to</summary>
-        public string HistoryFileName(CTreeNodePanel oPanel)
+        /// <summary>
+        /// The file of the temp folder that the panel's configuration ("Configuration") or history
+        /// ("History") is read into.
+        /// </summary>
+        public string PanelFileName(string sKind, CTreeNodePanel oPanel)
         {
             return Path.Combine(Handler?.TempPath ?? CMagicPanelCommunicationHandler.TempFolderName,
-                "History-" + oPanel.ConnectionNetworkNo + "-" + oPanel.ConnectionPanelNo + ".xml");
+                sKind + "-" + oPanel.ConnectionNetworkNo + "-" + oPanel.ConnectionPanelNo + ".xml");
         }
 
         public bool GetHistoryInformation_Network(IConfigurationNode oNode)
@@ -331,6 +346,10 @@ namespace BRATEZA.PanelConfig.MagicPanelToolbar
         #endregion
 
         #region Serial numbers, detection
+
+        // The serial number collection, the detection runs, the topology and the module list are
+        // not in the codebase (020's CollectSerialNoDlg and CAutoDetection hold only what the tree
+        // controller calls): these answer false.
 
         public bool StopSerialNo(CTreeNodePanel oPanel)
         {

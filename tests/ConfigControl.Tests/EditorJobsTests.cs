@@ -122,7 +122,7 @@ namespace ConfigControl.Tests
             using (When<CMagicPanelInsertDialog>(dialog =>
             {
                 var possible = (ListBox)dialog.Controls.Find("m_olstPossibleNodes", true).FirstOrDefault() ?? dialog.Controls.OfType<ListBox>().First();
-                possible.SelectedIndex = possible.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == "Multisensor detector");
+                possible.SelectedIndex = possible.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == "Ot410i");
                 dialog.Controls.OfType<Button>().Single(b => b.Text == ">").PerformClick();
                 dialog.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
             }))
@@ -231,7 +231,7 @@ namespace ConfigControl.Tests
                     Control(view).ProcessContextMenu(view.Environment.GetResource(92810), new MenuItem(view.Environment.GetResource(92810)));
                 }
 
-                Assert.Contains("Optical detector", text);
+                Assert.Contains("O410i", text);
             }
         }
 
@@ -273,7 +273,7 @@ namespace ConfigControl.Tests
 
                 var report = Application.OpenForms.OfType<BRATEZA.PanelConfig.DiagramReports.CFrmDReport>().Single();
                 var topology = Application.OpenForms.OfType<BRATEZA.PanelConfig.DiagramReports.CNetworkTopologView>().Single();
-                Assert.Contains("Optical detector: 2", report.Report.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Select(n => n.Text));
+                Assert.Contains("O410i: 2", report.Report.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Select(n => n.Text));
                 Assert.Equal(new[] { view.Environment.m_oSubNodes[0] }, topology.Panels);
                 report.Close();
                 topology.Close();
