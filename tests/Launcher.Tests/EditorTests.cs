@@ -93,8 +93,8 @@ namespace Launcher.Tests
                     oTree.SelectedNode = Panel(v).LinkedTreeNode;
                     OnDialog<CNodeDialog>(d =>
                     {
-                        DataGridView oGrid = d.Controls.OfType<DataGridView>().Single();
-                        oGrid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Tag == "label").Cells[1].Value = "Store";
+                        // The panel's dialog (its layout PanelDlg): the label is the text box of text 20003.
+                        d.Controls.Find("m_otxt_rr20003", true).Single().Text = "Store";
                         Find<Button>(d, "m_obtn_ok").PerformClick();
                     });
                     typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oTree, new object[] { EventArgs.Empty });
