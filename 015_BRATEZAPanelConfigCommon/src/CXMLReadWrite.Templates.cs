@@ -70,6 +70,15 @@ namespace BRATEZA.PanelConfig.Common
 		{
 			SortedList oAllTemplates = null;
 			GetAllTemplates(ref oAllTemplates);
+			RemoveTemplate(sRelativeFileName, oAllTemplates);
+		}
+
+		/// <summary>
+		/// Removes the template from the list of templates (by its upper-cased name) and from the
+		/// folder; the control file then lists the rest of the list.
+		/// </summary>
+		public void RemoveTemplate(string sRelativeFileName, SortedList oAllTemplates)
+		{
 			oAllTemplates.Remove(sRelativeFileName.ToUpper());
 			var sFile = TemplateFile(sRelativeFileName);
 			if (File.Exists(sFile))

@@ -8,6 +8,7 @@ using BRATEZA.PanelConfig.Common;
 using System.Runtime.Serialization.Formatters.Binary;
 using BRATEZA.UTIL;
 
+using CultureRelated = BRATEZA.PanelConfig.Common.CultureRelated;
 namespace BRATEZA.PanelConfig.ConfigControl
 {
 	/// <summary>

@@ -38,14 +38,14 @@ namespace ConfigControl.Tests
             });
         });
 
-        private static CMagicPanelFrmPanelView Open(string name)
+        private static CMagicPanelFrmPanelView Open(string name, string configuration = Configuration)
         {
             _ = Container.Value;
             var account = CAccountData.Create();
             account.Name = name;
             account.PifDataFile = name + ".xml";
             var folder = Directory.CreateDirectory(Path.Combine(CGlobalSettings.GetDataBaseFolder(), name)).FullName;
-            File.WriteAllText(Path.Combine(folder, name + ".xml"), Configuration);
+            File.WriteAllText(Path.Combine(folder, name + ".xml"), configuration);
             var view = new CMagicPanelFrmPanelView("1033", 1, null);
             Assert.True(view.bModify(InterfaceModifiers.Init, new SortedList { { InterfaceModifiers.AccountInformation, account }, { InterfaceModifiers.CallbackRamVMain, null }, { InterfaceModifiers.AboutBox, new MenuItem("About") } }));
             Assert.True(view.bModify(InterfaceModifiers.InitOver, null));
@@ -56,6 +56,8 @@ namespace ConfigControl.Tests
         private static CCFPNodeControl Control(CMagicPanelFrmPanelView view) => (CCFPNodeControl)view.Environment.GetObject(CEnvironmentClassKeys.NodeControl);
 
         private static IConfigurationNode Panel(CMagicPanelFrmPanelView view) => view.Environment.m_oSubNodes[0].GetNode("PANEL");
+
+        private static IConfigurationNode Zone(CMagicPanelFrmPanelView view) => Panel(view).GetNode("Logical_Grouping").GetNode("Zone");
 
         private static IConfigurationNode Bus(CMagicPanelFrmPanelView view) => Panel(view).GetNode("LSN1500_MODULE").GetNode("LSN_BUS");
 
@@ -236,15 +238,18 @@ namespace ConfigControl.Tests
         }
 
         [Fact]
-        public void A_template_is_listed_by_the_template_manager_and_adds_its_devices_below_the_bus()
+        public void A_rule_saved_as_template_is_listed_by_the_template_manager_and_added_again()
         {
-            using (var view = Open("TemplateJob"))
+            using (var view = Open("TemplateJob", Configuration.Replace("<label>Hall</label>", "<label>Hall</label><Logical_Grouping><Zone><RULE_STATE><label>R1</label></RULE_STATE></Zone></Logical_Grouping>")))
             {
-                var xml = (CXMLReadWrite)view.Environment.GetObject(CEnvironmentClassKeys.XMLReadWrite);
                 ((CEnvironmentClass)view.Environment).TemplatesFullPath = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "templates-" + Guid.NewGuid().ToString("N"))).FullName;
-                SortedList all = null;
-                xml.AddNewTemplate("Pair", BRATEZA.PanelConfig.Common.ConfigurationTemplates.ApplicableFor.SPECIFIC_NODE, "LSN_BUS", "", "two detectors", Bus(view), Bus(view).m_oSubNodes.ToArray(), all);
                 string[] listed = null;
+                using (When<CAddNewTemplate>(add =>
+                {
+                    add.Controls.Find("m_otxt_TemplateName", true).Single().Text = "Rules";
+                    ((RadioButton)add.Controls.Find("m_orad_NodeName", true).Single()).Checked = true;
+                    ((Button)add.Controls.Find("m_oOk", true).Single()).PerformClick();
+                }))
                 using (When<CManageTemplates>(manage =>
                 {
                     listed = manage.Templates.Items.Cast<object>().Select(i => i.ToString()).ToArray();
@@ -253,12 +258,12 @@ namespace ConfigControl.Tests
                     manage.Close();
                 }))
                 {
-                    ((TreeView)view.PanelTreeView).SelectedNode = Bus(view).LinkedTreeNode;
-                    Control(view).ProcessContextMenu(view.Environment.GetResource(93571), new CExtendedMenuItem(view.Environment.GetResource(93571)) { Modifier = "AddFromTemplate", Tag = Bus(view) });
+                    ContextMenu(view, Zone(view), item => (item as CExtendedMenuItem)?.Modifier == "AddNewTemplate");
+                    ContextMenu(view, Zone(view), item => (item as CExtendedMenuItem)?.Modifier == "AddFromTemplate");
                 }
 
-                Assert.Equal(new[] { "Pair" }, listed);
-                Assert.Equal(new[] { "A", "B", "A", "B" }, Bus(view).m_oSubNodes.Select(n => n.GetPropertyValue("label")));
+                Assert.Equal(new[] { "Rules" }, listed);
+                Assert.Equal(new[] { "R1", "R1" }, Zone(view).m_oSubNodes.Where(n => n.GetNodeName() == "RULE_STATE").Select(n => n.GetPropertyValue("label")));
             }
         }
 
@@ -277,6 +282,32 @@ namespace ConfigControl.Tests
                 Assert.Equal(new[] { view.Environment.m_oSubNodes[0] }, topology.Panels);
                 report.Close();
                 topology.Close();
+            }
+        }
+    
+        [Fact]
+        public void Connecting_to_the_panel_reports_the_failed_connection_and_leaves_no_panel_link()
+        {
+            using (var view = Open("ConnectJob"))
+            {
+                var reported = false;
+                using (When<BRATEZA.PanelConfig.CommunicationCommon.ErrorDialog>(error =>
+                {
+                    reported = true;
+                    error.Close();
+                }))
+                using (When<BRATEZA.PanelConfig.MagicPanelCommunication.CConnectBaseClass>(connect =>
+                {
+                    ((Button)connect.Controls.Find("m_obtnOK", true).Single()).PerformClick();
+                    connect.Close();
+                }))
+                {
+                    Control(view).ProcessContextMenu("Connect", new CExtendedMenuItem("Connect") { Modifier = "Connect", Tag = Panel(view) });
+                }
+
+                Assert.True(reported);
+                Assert.Null(view.Environment.GetObject(CEnvironmentClassKeys.CommunicationObject));
+                Assert.False(((BRATEZA.PanelConfig.MagicPanelDataObjects.CTreeNodePanel)Panel(view)).IsPhysicallyConnected);
             }
         }
     }
