@@ -58,6 +58,11 @@ namespace BRATEZA.PanelConfig.PanelView
             m_oMainTreeView.Dock = DockStyle.Fill;
             m_oMainTreeView.HideSelection = false;
             m_oMainTreeView.AfterSelect += (oSender, oArgs) => RefreshListView();
+            // An element of the list is added below the selected node (double-click, Enter, Insert),
+            // or dragged onto a node of the tree.
+            m_oElementsListView.ItemActivate += (oSender, oArgs) => AddSelectedElement();
+            m_oElementsListView.KeyDown += (oSender, oArgs) => oArgs.Handled = oArgs.KeyCode == Keys.Insert && AddSelectedElement();
+            m_oElementsListView.ItemDrag += (oSender, oArgs) => m_oElementsListView.DoDragDrop(oArgs.Item, DragDropEffects.Copy);
             m_oSplitContainer.Panel1.Controls.Add(m_oMainTreeView);
             TabPage oConfigPage = new TabPage { Name = "m_otabpage_configDlg" };
             oConfigPage.Controls.Add(m_oElementsListView);
@@ -233,6 +238,16 @@ namespace BRATEZA.PanelConfig.PanelView
             // This window shows the node dialogs as modal (base) dialogs, not embedded in a tab.
             m_oEnv.IsBaseDialog = true;
             return new CCFPNodeControl(oEnv);
+        }
+
+        /// <summary>
+        /// Adds the element selected in the list (a kind of node) below the node selected in the tree.
+        /// </summary>
+        private bool AddSelectedElement()
+        {
+            return m_oNodeControl != null && m_oMainTreeView.SelectedNode != null
+                && m_oElementsListView.SelectedItems.Count > 0 && m_oElementsListView.SelectedItems[0].Tag is IDefaultConfigurationNode oDefault
+                && m_oNodeControl.ProcessDragAndDrop(m_oMainTreeView.SelectedNode, oDefault, 1);
         }
 
         /// <summary>

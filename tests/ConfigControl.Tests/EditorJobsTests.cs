@@ -310,5 +310,32 @@ namespace ConfigControl.Tests
                 Assert.False(((BRATEZA.PanelConfig.MagicPanelDataObjects.CTreeNodePanel)Panel(view)).IsPhysicallyConnected);
             }
         }
+    
+        [Fact]
+        public void Double_clicking_an_element_of_the_list_adds_it_below_the_selected_node()
+        {
+            using (var view = Open("ListJob"))
+            {
+                ((TreeView)view.PanelTreeView).SelectedNode = Bus(view).LinkedTreeNode;
+                var list = AllControls(view).OfType<ListView>().First();
+                list.Items.Cast<ListViewItem>().Single(i => ((IDefaultConfigurationNode)i.Tag).m_sNodeName == "OT410I").Selected = true;
+
+                typeof(ListView).GetMethod("OnItemActivate", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(list, new object[] { EventArgs.Empty });
+
+                Assert.Equal(new[] { "O410I", "O410I", "OT410I" }, Bus(view).m_oSubNodes.Select(n => n.GetNodeName()));
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> AllControls(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (var grandChild in AllControls(child))
+                {
+                    yield return grandChild;
+                }
+            }
+        }
     }
 }
