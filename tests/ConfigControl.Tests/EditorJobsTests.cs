@@ -173,7 +173,7 @@ namespace ConfigControl.Tests
         }
 
         [Fact]
-        public void Deleting_a_module_takes_its_branch_and_the_delete_key_on_the_panel_is_refused()
+        public void Deleting_a_module_takes_its_branch_while_the_network_of_a_connected_panel_stays()
         {
             using (var view = Open("DeleteJob"))
             {
@@ -184,6 +184,22 @@ namespace ConfigControl.Tests
                 Assert.Null(Panel(view).GetNode("LSN1500_MODULE"));
                 Assert.Null(module.LinkedTreeNode);
                 Assert.True(view.Environment.m_bConfigFileChanged);
+
+                // In networked mode the network of a panel that is connected stays (the rule says why).
+                string said = null;
+                ((CEnvironmentClass)view.Environment).NetworkedMode = true;
+                ((BRATEZA.PanelConfig.MagicPanelDataObjects.CTreeNodePanel)Panel(view)).IsPhysicallyConnected = true;
+                using (When<Form>(box =>
+                {
+                    said = (string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(box);
+                    box.DialogResult = DialogResult.OK;
+                }, box => box.GetType().Name == "MessageBoxForm"))
+                {
+                    ((TreeView)view.PanelTreeView).SelectedNode = view.Environment.m_oSubNodes[0].LinkedTreeNode;
+                    Assert.False(Control(view).DeleteNode(view.Environment.m_oSubNodes[0], null));
+                }
+                Assert.Equal("10528", said);
+                Assert.Single(view.Environment.m_oSubNodes);
             }
         }
 
