@@ -1,18 +1,51 @@
 using System.Collections.Generic;
 using System.Linq;
 using BRATEZA.PanelConfig.Common;
+using BRATEZA.PanelConfig.Common.Domain.Data;
+using BRATEZA.PanelConfig.Common.Domain.Dependency;
+using BRATEZA.PanelConfig.Common.Extension;
+using BRATEZA.PanelConfig.MagicPanelConstants;
+using Ixdalin.BT.RPS.Domain.Schema;
 
 namespace BRATEZA.PanelConfig.MagicPanelDependency
 {
 	/// <summary>
 	/// The rules of the nodes that carry an SI (security item): the base of the device, module and logical-element rules.
 	/// </summary>
-	public class CGenericSIDependency : CNodeDependency
+	public class CGenericSIDependency : CNodeDependency, ILogicalAddressDependency
 	{
 		private CCommonlyUsedResources m_oCommonlyUsedResources;
 
 		public CGenericSIDependency(IEnvironment Env) : base(Env)
 		{
+		}
+
+		/// <summary>
+		/// The first free logical address of the node for its own SI type.
+		/// </summary>
+		public LogicalAddressResponse GetFirstLogicalAddressAvailable(IConfigurationNode configurationNode)
+		{
+			return GetFirstLogicalAddressAvailable(configurationNode, configurationNode.GetPropertyRaw(DevicePropertyName.SiType) ?? string.Empty);
+		}
+
+		/// <summary>
+		/// The first free logical address for the SI type: the lowest SI number that no other node of
+		/// that type in the configuration holds, with sub number 1 (our reading: the search is described
+		/// nowhere); ReachedMaximumConfiguredNodes when every SI number is taken.
+		/// </summary>
+		public LogicalAddressResponse GetFirstLogicalAddressAvailable(IConfigurationNode configurationNode, SecurityItemType siType)
+		{
+			var oUsed = new HashSet<int>(configurationNode.LastParent().Descendants()
+				.Where(oNode => oNode != configurationNode && siType.Equals(oNode.GetPropertyRaw(DevicePropertyName.SiType) ?? string.Empty, true))
+				.Select(oNode => oNode.GetPropertyValueAsInteger(DevicePropertyName.SiNumber)));
+			for (int iSiNumber = FileConstants.MIN_USED_SECURITY_ITEM_NUMBER; iSiNumber <= FileConstants.MAX_SECURITY_ITEM_NUMBER; iSiNumber++)
+			{
+				if (!oUsed.Contains(iSiNumber))
+				{
+					return new LogicalAddressResponse { Result = LogicalAddressResult.Success, SiNumber = iSiNumber, SubNumber = 1 };
+				}
+			}
+			return new LogicalAddressResponse { Result = LogicalAddressResult.ReachedMaximumConfiguredNodes };
 		}
 
 		/// <summary>

@@ -150,6 +150,24 @@ namespace Dependency.Tests
             Assert.Equal(new[] { "45", "45", "45" }, relays.Select(relay => relay.GetPropertyValue("feedbackDelay")));
         }
 
+        [Fact]
+        public void The_first_free_logical_address_skips_the_si_numbers_its_type_uses()
+        {
+            var (environment, network) = Open();
+            ((EnvironmentProvider)Container.Value.Resolve<IEnvironmentProvider>()).SetCurrentEnvironment(environment);
+            environment.m_sResourceManagerPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources");
+            environment.AttachObject(CEnvironmentClassKeys.SiTypes, new SiTypes());
+            environment.AttachObject(CEnvironmentClassKeys.DependencyManagerKey, new CMagicPanelDependencyManager(environment));
+            var sounder = environment.NodeCreator.CreateNode("FULLEON_BASE_U");
+            sounder.SetPropertyValue("siNumber", "1");
+            Assert.True(network.PanelNode.GetNode("LSN1500_MODULE").GetNode("LINE").AddNode(sounder, 0));
+            var group = network.PanelNode.GetNode("NAC_GROUP_MODULE");
+
+            var answer = Container.Value.Resolve<IDependencyProvider>().GetDependency<ILogicalAddressDependency>(group).GetFirstLogicalAddressAvailable(group);
+
+            Assert.Equal((LogicalAddressResult.Success, 2, 1), (answer.Result, answer.SiNumber, answer.SubNumber));
+        }
+
         [Theory]
         [InlineData("2", true)]
         [InlineData("3", false)]
