@@ -22,6 +22,7 @@ namespace BRATEZA.PanelConfig.TransferToolMessages
 			Add(MessageTypes.Login, (oType) => new CLoginMessageProcessor(this, oType, m_oEnv));
 			Add(MessageTypes.LogOut, (oType) => new CLogoutMessage(this, oType, m_oEnv));
 			Add(MessageTypes.Notify, (oType) => new CDownloadConfig(this, oType, m_oEnv));
+			Add(MessageTypes.GetConfig, (oType) => new CUploadConfig(this, oType, m_oEnv));
 			Add(MessageTypes.Reset, (oType) => new CRebootMessage(this, oType, m_oEnv));
 			Add((MessageTypes)CMessageType.GETPANELINFO, (oType) => new CGetConfigInfo(this, oType, m_oEnv));
 			Add(MessageTypes.ParameterAndModules, (oType) => new CGetHistoryInformation(this, oType, m_oEnv));
@@ -37,6 +38,11 @@ namespace BRATEZA.PanelConfig.TransferToolMessages
 			Add(MessageTypes.SwitchImage, (oType) => new CSwitchImage(this, oType, m_oEnv));
 			Add(MessageTypes.ReportNodeStateChanges, (oType) => new CReportNodeStateChanges(this, oType, m_oEnv));
 			Add((MessageTypes)Common.Domain.TransferToolMessageType.StartRadioScan, (oType) => new StartRadioScanTransferToolMessageProcessor(this, oType, m_oEnv));
+			// Sent by number from the tree's context menus (CMagicPanelCommunicationHandler.SendMessageOfType)
+			Add(MessageTypes.RESET_TO_NON_MASTER, (oType) => new CTransferToolMessageProcessor(this, oType, m_oEnv));
+			Add(MessageTypes.EXPORT_BD, (oType) => new CTransferToolMessageProcessor(this, oType, m_oEnv));
+			Add(MessageTypes.EXPORT_BD_SE, (oType) => new CTransferToolMessageProcessor(this, oType, m_oEnv));
+			Add(MessageTypes.EXPORT_BD_PE, (oType) => new CTransferToolMessageProcessor(this, oType, m_oEnv));
 		}
 
 		private void Add(MessageTypes eType, System.Func<CMessageType, CMessageProcessor> oCreate)
