@@ -310,9 +310,15 @@ namespace BRATEZA.PanelConfig.Common
 
 		/// <summary>
 		/// Opens the dialog of the selected node (the rules may hand another node or dialog file).
+		/// Without a sender it is the refresh a panel family runs after an edit: only a dialog
+		/// embedded in the editor (UX type) is shown again.
 		/// </summary>
 		public virtual void TreeViewDoubleClick(object sender)
 		{
+			if (sender == null && !m_oEnv.IsUXTypeDialog)
+			{
+				return;
+			}
 			TreeViewSingleClick();
 			var oNode = m_oEnv.m_oCurrentTreeNode;
 			if (oNode == null || oNode.m_oDefaultNode == null)

@@ -35,7 +35,6 @@ namespace PanelGui.Tests
             var account = CAccountData.Create();
             account.Name = name;
             account.PifDataFile = name + ".xml";
-            account.PanelType = 14;
             File.WriteAllText(Path.Combine(Directory.CreateDirectory(Path.Combine(CGlobalSettings.GetDataBaseFolder(), name)).FullName, name + ".xml"), Configuration);
             var view = new CMagicPanelFrmPanelView("1033", 1, null);
             Assert.True(view.bModify(InterfaceModifiers.Init, new SortedList { { InterfaceModifiers.AccountInformation, account }, { InterfaceModifiers.CallbackRamVMain, null }, { InterfaceModifiers.AboutBox, new MenuItem("About") } }));
@@ -54,6 +53,7 @@ namespace PanelGui.Tests
             Exception failure = null;
             using (var timer = new Timer { Interval = 100 })
             {
+                var acted = false;
                 timer.Tick += (s, e) =>
                 {
                     var dialog = Application.OpenForms.OfType<CNodeDialog>().FirstOrDefault(form => form.Visible);
@@ -61,9 +61,11 @@ namespace PanelGui.Tests
                     {
                         return;
                     }
-                    timer.Stop();
                     try
                     {
+                        // one dialog per double click: another one is a fault
+                        Assert.False(acted, "a second dialog opened");
+                        acted = true;
                         act(dialog);
                     }
                     catch (Exception ex)
