@@ -201,7 +201,7 @@ namespace BRATEZA.PanelConfig.Common
 				AutoScaleMode = AutoScaleMode.None;
 				FormBorderStyle = FormBorderStyle.FixedDialog;
 				MaximizeBox = MinimizeBox = false;
-				StartPosition = FormStartPosition.CenterParent;
+				StartPosition = FormStartPosition.CenterScreen;
 				ClientSize = m_oLayoutClientSize = oLayout.ClientSize;
 				foreach (Control oControl in oLayout.Controls.Cast<Control>().ToArray())
 				{
