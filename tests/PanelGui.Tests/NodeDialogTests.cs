@@ -127,7 +127,7 @@ namespace PanelGui.Tests
         }
 
         [Fact]
-        public void An_address_out_of_range_is_refused_and_Cancel_leaves_the_node_unchanged()
+        public void An_address_out_of_range_is_refused()
         {
             using (var view = Open())
             {
@@ -136,11 +136,24 @@ namespace PanelGui.Tests
                     dialog.FirstControl<TextBox>("m_otxti_rr20005").Text = "60000";
                     dialog.FirstControl<Button>("m_obtn_ok").PerformClick();
                     Assert.True(dialog.Visible);
+                });
+
+                Assert.Equal("7", detector.GetPropertyValue("siNumber"));
+            }
+        }
+
+        [Fact]
+        public void Cancel_leaves_the_node_unchanged()
+        {
+            using (var view = Open())
+            {
+                var zone = DoubleClick(view, "PANEL/Logical_Grouping/Zone", dialog =>
+                {
                     dialog.FirstControl<TextBox>("m_otxt_rr20003").Text = "Kitchen";
                     dialog.FirstControl<Button>("m_obtn_cancel").PerformClick();
                 });
 
-                Assert.Equal(("7", ""), (detector.GetPropertyValue("siNumber"), detector.GetPropertyValue("label")));
+                Assert.Equal("Stairs", zone.GetPropertyValue("label"));
             }
         }
     }
