@@ -412,7 +412,13 @@ namespace BRATEZA.PanelConfig.Common
 			// The window system may take the caption off the client area the layout asked for (Mono without a window manager).
 			if (!m_oLayoutClientSize.IsEmpty)
 			{
-				BeginInvoke((Action)(() => ClientSize = m_oLayoutClientSize));
+				BeginInvoke((Action)(() =>
+				{
+					if (!IsDisposed)
+					{
+						ClientSize = m_oLayoutClientSize;
+					}
+				}));
 			}
 			base.OnShown(e);
 			if (m_oTreeNode != null)

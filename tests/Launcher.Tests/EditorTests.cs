@@ -93,8 +93,7 @@ namespace Launcher.Tests
                     oTree.SelectedNode = Panel(v).LinkedTreeNode;
                     OnDialog<CNodeDialog>(d =>
                     {
-                        DataGridView oGrid = d.Controls.OfType<DataGridView>().Single();
-                        oGrid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Tag == "label").Cells[1].Value = "Store";
+                        Find<TextBox>(d, "m_otxt_rr20003").Text = "Store";
                         Find<Button>(d, "m_obtn_ok").PerformClick();
                     });
                     typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oTree, new object[] { EventArgs.Empty });
