@@ -13,7 +13,8 @@ namespace BRATEZA.PanelConfig.MagicPanelGUI
 	/// The voice alarm system dialog before account version 4 (its code is not in the codebase; written
 	/// from VoiceAlarmSystem40, which derives from it): the system is wired (Plena, slot 201) to the
 	/// element chosen under "connected with", or reached over IP (slot 138) with the user name,
-	/// password and the IP settings of its PRAESIDEO_SETTINGS sub node, edited in the advanced dialog.
+	/// password and the IP settings of its PRAESIDEO_SETTINGS sub node, edited in the advanced dialog. Our readings:
+	/// the elements it can be wired to (the panel's VAS_UART interfaces), the default port and the advanced layout.
 	/// </summary>
 	public class CVoiceAlarmSystem : CDefaultDialog
 	{
@@ -58,9 +59,21 @@ namespace BRATEZA.PanelConfig.MagicPanelGUI
 			m_otxt_Password = this.FirstControl<TextBox>("m_otxt_Password");
 			if (m_ocmb_ConnectedWith != null)
 			{
+				// Wired, the system hangs on a voice alarm interface (VAS_UART) of the panel; stored by its name.
 				m_ocmb_ConnectedWith.Items.Clear();
 				m_ocmb_ConnectedWith.Items.Add(m_oNotConnectedItem);
 				m_ocmb_ConnectedWith.SelectedItem = m_oNotConnectedItem;
+				string sConnectedWith = m_oTreeNode.GetPropertyValue(DevicePropertyName.ConnectedWith);
+				IConfigurationNode oPanel = m_oTreeNode.SelfOrFirstParent(DeviceNodeName.Panel) ?? m_oTreeNode.LastParent();
+				foreach (IConfigurationNode oInterface in oPanel.Descendants(oNode => oNode.GetNodeName() == "VAS_UART"))
+				{
+					var oItem = new CComboBoxItemsClass(oInterface.m_sDisplayName, oInterface);
+					m_ocmb_ConnectedWith.Items.Add(oItem);
+					if (oInterface.m_sDisplayName == sConnectedWith)
+					{
+						m_ocmb_ConnectedWith.SelectedItem = oItem;
+					}
+				}
 			}
 			if (m_obtn_IpSettings != null)
 			{
