@@ -421,12 +421,12 @@ namespace BRATEZA.DataBaseManager
             bool bCreateNewFile = true;
             try
             {
-                System.IO.FileInfo fInfo = new System.IO.FileInfo(CGlobalSettings.GetFolderValue(
-                    FolderType.Log) + "\\FSP_5000_RPS.log");
+                System.IO.FileInfo fInfo = new System.IO.FileInfo(System.IO.Path.Combine(CGlobalSettings.GetFolderValue(
+                    FolderType.Log), "FSP_5000_RPS.log"));
                 if (fInfo.Length > MaxSizeofLogFile)
                 {
-                    fInfo.CopyTo(CGlobalSettings.GetFolderValue(FolderType.Log)
-                        + "\\FSP_5000_RPSBackUp.log", true);
+                    fInfo.CopyTo(System.IO.Path.Combine(CGlobalSettings.GetFolderValue(FolderType.Log),
+                        "FSP_5000_RPSBackUp.log"), true);
                     bCreateNewFile = false;
                 }
             }
@@ -440,8 +440,8 @@ namespace BRATEZA.DataBaseManager
                 // The second argument is the append flag. It stays true, which appends or creates
                 // the file, unless the backup copy succeeded. In that case it is false and the log
                 // is truncated.
-                System.IO.StreamWriter sw = new System.IO.StreamWriter(CGlobalSettings.GetFolderValue(
-                    FolderType.Log) + "\\FSP_5000_RPS.log", bCreateNewFile, UnicodeEncoding.Unicode);
+                System.IO.StreamWriter sw = new System.IO.StreamWriter(System.IO.Path.Combine(CGlobalSettings.GetFolderValue(
+                    FolderType.Log), "FSP_5000_RPS.log"), bCreateNewFile, UnicodeEncoding.Unicode);
 
                 sw.WriteLine("###########################################################################");
                 sw.WriteLine("Error: " + DateTime.Now.ToString());
