@@ -139,10 +139,12 @@ namespace BRATEZA.PanelConfig.CommunicationCommon
 		{
 			byte[] oBuffer = new byte[4096];
 			CMessageObject oMessage = new CMessageObject();
+			// The stream read here: ClosePhysicalConnection clears m_oStream while a read waits.
+			System.IO.Stream oStream = m_oStream;
 			try
 			{
 				int iRead;
-				while((iRead = m_oStream.Read(oBuffer, 0, oBuffer.Length)) > 0)
+				while(oStream != null && (iRead = oStream.Read(oBuffer, 0, oBuffer.Length)) > 0)
 				{
 					for(int i = 0; i < iRead; i++)
 					{
