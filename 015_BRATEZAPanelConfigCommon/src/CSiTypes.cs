@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Ixdalin.BT.RPS.Domain;
 
 namespace BRATEZA.PanelConfig.Common
@@ -53,6 +54,14 @@ namespace BRATEZA.PanelConfig.Common
 				}
 			}
 			return m_oTexts.TryGetValue(value, out var sText) ? sText : value;
+		}
+
+		/// <summary>
+		/// The value whose display text the text is ("NOT_FOUND" when no enumeration names it).
+		/// </summary>
+		public string GetSiType(string sDisplayValue)
+		{
+			return SiTypes.FirstOrDefault(oEntry => oEntry.Value == sDisplayValue).Key ?? "NOT_FOUND";
 		}
 	}
 }

@@ -227,6 +227,22 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 		/// <summary>
 		/// Only imported printers have a node of their own (a network printer of the panel) to link with.
 		/// </summary>
+		/// <summary>
+		/// The parts of a global id (group.netNode.siType.address.subAddress); missing parts stay as they are.
+		/// </summary>
+		public void BreakUpGlobalId(string sGlobalId, ref string sGroup, ref string sNetNode, ref string sSiType, ref string sAddress, ref string sSubAddress)
+		{
+			string[] oParts = (sGlobalId ?? string.Empty).Split('.');
+			if (oParts.Length == 5)
+			{
+				sGroup = oParts[0];
+				sNetNode = oParts[1];
+				sSiType = oParts[2];
+				sAddress = oParts[3];
+				sSubAddress = oParts[4];
+			}
+		}
+
 		public bool CanSiTypeBeLinked(string sSiType)
 		{
 			return sSiType == "MP_SI_PRINTER";

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using BRATEZA.PanelConfig.MagicPanelLocalization;
 using BRATEZA.PanelConfig.MagicPanelDependency;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;
 using BRATEZA.PanelConfig.Common;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Ixdalin.BT.RPS.Domain.Data;
 using Ixdalin.BT.RPS.Domain.Extension;
 using Ixdalin.BT.RPS.Domain.Schema;
-using Ixdalin.BT.RPS.Service.Schema;
 
 using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.Common.Domain;

@@ -6,12 +6,8 @@ using System.Linq;
 using BRATEZA.PanelConfig.MagicPanelDependency;
 using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.Common.Helper;
-using BRATEZA.PanelConfig.Common.BaseClasses;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;
 using Ixdalin.BT.RPS.Domain.Data;
-using Ixdalin.BT.RPS.Domain.Data.Physical;
-using Ixdalin.RPS.MagicPanelConstants;
-using BRATEZA.PanelConfig.Common.Scheduling.Resources;
 
 namespace BRATEZA.PanelConfig.MagicPanelGUI
 {

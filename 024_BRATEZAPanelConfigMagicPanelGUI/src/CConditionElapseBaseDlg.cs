@@ -3,14 +3,12 @@ using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Ixdalin.BT.RPS.ECPlusDomain;
 using Ixdalin.BT.RPS.Service;
 using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.MagicPanelConstants;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;
 using BRATEZA.PanelConfig.MagicPanelDependency;
 using BRATEZA.UTIL;
-using static Ixdalin.BT.RPS.Service.GenericApiCalls;
 
 
 namespace BRATEZA.PanelConfig.MagicPanelGUI

@@ -40,6 +40,27 @@ namespace BRATEZA.PanelConfig.MagicPanelGUI
 		}
 
 		/// <summary>
+		/// The rules of the configuration (the environment's dependency manager).
+		/// </summary>
+		protected CDependencyManager DependencyManager => m_oEnv.DependencyManager;
+
+		/// <summary>
+		/// The node's property can be changed (it is neither read only nor disabled).
+		/// </summary>
+		protected bool CheckForWritePermission(string sProperty)
+		{
+			return !m_oTreeNode.IsReadOnly(sProperty) && !m_oTreeNode.IsDisabled(sProperty);
+		}
+
+		/// <summary>
+		/// The node's property can be shown (every property of a node can).
+		/// </summary>
+		protected bool CheckForReadPermission(string sProperty)
+		{
+			return true;
+		}
+
+		/// <summary>
 		/// The first control of the type with the layout name under the parent (null when the layout lacks it).
 		/// </summary>
 		protected static T FirstControl<T>(Control oParent, string sName, int iMaxDepth) where T : Control

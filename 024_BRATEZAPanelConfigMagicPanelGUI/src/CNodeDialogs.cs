@@ -11,6 +11,50 @@ namespace BRATEZA.PanelConfig.MagicPanelGUI
 		public CActivationAdministrationCommonDailog(IEnvironment oEnv) : base(oEnv)
 		{
 		}
+
+		/// <summary>
+		/// The activation the dialog edits, and the block it is in.
+		/// </summary>
+		public IConfigurationNode WorkNode => m_oTreeNode;
+
+		public IConfigurationNode ParentNode => m_oTreeNode?.m_oParent;
+
+		/// <summary>
+		/// Stores the dialog's values on the activation (the node's rules check them; false when they refuse).
+		/// </summary>
+		public bool SaveToWorkNode(bool bCheck, System.Collections.ArrayList oErrors)
+		{
+			return ApplyDialog();
+		}
+
+		/// <summary>
+		/// The other activations of the block that had the activation's previous action (and
+		/// direction) take its current ones, so they keep acting alike.
+		/// </summary>
+		public void UpdateActivationsInCurrentBlock(string sPreviousAction, string sPreviousDirection, IConfigurationNode oActivationNode, bool bForce)
+		{
+			if (oActivationNode?.m_oParent == null)
+			{
+				return;
+			}
+			string sAction = m_oEnv.GetResource(oActivationNode.GetNodeName() == "NAC_ACTION" ? 68601 : 20091);
+			string sDirection = Common.Domain.Data.DevicePropertyName.Direction;
+			var oHelper = new CExtendedHelperClass();
+			foreach (IConfigurationNode oOther in oActivationNode.m_oParent.m_oSubNodes)
+			{
+				if (oOther == oActivationNode || oOther.GetNodeName() != oActivationNode.GetNodeName()
+					|| (!bForce && (oHelper.GetSaveValue(sAction, oOther) != sPreviousAction
+						|| (sPreviousDirection != string.Empty && oHelper.GetSaveValue(sDirection, oOther) != sPreviousDirection))))
+				{
+					continue;
+				}
+				oOther.SetPropertyValue(sAction, oActivationNode.GetPropertyValue(sAction));
+				if (sPreviousDirection != string.Empty)
+				{
+					oOther.SetPropertyValue(sDirection, oActivationNode.GetPropertyValue(sDirection));
+				}
+			}
+		}
 	}
 
 	public class CActivityTextsDialog : CDefaultDialog
