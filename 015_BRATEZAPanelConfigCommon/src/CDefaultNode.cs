@@ -37,6 +37,7 @@ namespace BRATEZA.PanelConfig.Common
 			m_oCopies = new ArrayList();
 			m_oDefaultProperties = new Dictionary<string, string>();
 			m_oProperties = new ArrayList();
+			m_oModifiers = new ArrayList();
 			m_oSecuritySetting = new ArrayList();
 			m_oDisabledProperties = new SortedList();
 			m_bEnabled = true;
@@ -60,7 +61,7 @@ namespace BRATEZA.PanelConfig.Common
 
 		public IDefaultConfigurationNode CopiedFrom { get; private set; }
 
-		public int NoOfMultipleLevelProperties => m_oProperties.OfType<CPropertyModifiers>().Count(p => p.Multiple);
+		public int NoOfMultipleLevelProperties => m_oModifiers.OfType<CPropertyModifiers>().Count(p => p.Multiple);
 
 		public int NoOfCompProperties => m_oComputeProperties.Count;
 
@@ -99,9 +100,14 @@ namespace BRATEZA.PanelConfig.Common
 		public int m_iInsertMode { get; set; }
 		public Dictionary<string, string> m_oDefaultProperties { get; set; }
 		/// <summary>
-		/// The CPropertyModifiers of the properties, in the order of m_oPropertyNames.
+		/// The default values of the properties (as the callers read them), in the order of m_oPropertyNames.
 		/// </summary>
 		public ArrayList m_oProperties { get; set; }
+
+		/// <summary>
+		/// The CPropertyModifiers of the properties, in the order of m_oPropertyNames.
+		/// </summary>
+		private ArrayList m_oModifiers;
 		public string m_sDefaultSaveName { get; set; }
 		public string m_sDefaultDialogCaption { get; set; }
 		public ArrayList m_oSecuritySetting { get; set; }
@@ -331,7 +337,7 @@ namespace BRATEZA.PanelConfig.Common
 			{
 				for (int i = 0; i < m_oProperties.Count; i++)
 				{
-					SetInitialState(i, ((CPropertyModifiers)m_oProperties[i]).Disabled);
+					SetInitialState(i, ((CPropertyModifiers)m_oModifiers[i]).Disabled);
 				}
 			}
 		}
@@ -481,7 +487,7 @@ namespace BRATEZA.PanelConfig.Common
 
 		public void GetAllProperties(ArrayList oDefaultValues, ArrayList oAttributeList)
 		{
-			foreach (CPropertyModifiers oModifier in m_oProperties)
+			foreach (CPropertyModifiers oModifier in m_oModifiers)
 			{
 				oDefaultValues?.Add(oModifier.DefaultRawValue ?? oModifier.DefaultValue ?? string.Empty);
 				oAttributeList?.Add(oModifier);
@@ -493,11 +499,13 @@ namespace BRATEZA.PanelConfig.Common
 			var iPosition = GetPropertyPosition(m_oPropertyNames, oPropertyModifiers.PropertyName);
 			if (iPosition >= 0)
 			{
-				m_oProperties[iPosition] = oPropertyModifiers;
+				m_oModifiers[iPosition] = oPropertyModifiers;
+				m_oProperties[iPosition] = oPropertyModifiers.DefaultRawValue ?? oPropertyModifiers.DefaultValue ?? string.Empty;
 				return;
 			}
 			m_oPropertyNames.Add(oPropertyModifiers.PropertyName);
-			m_oProperties.Add(oPropertyModifiers);
+			m_oModifiers.Add(oPropertyModifiers);
+			m_oProperties.Add(oPropertyModifiers.DefaultRawValue ?? oPropertyModifiers.DefaultValue ?? string.Empty);
 		}
 
 		public void AddProperties(ArrayList oModifiers, bool bClearOldValues)
@@ -506,6 +514,7 @@ namespace BRATEZA.PanelConfig.Common
 			{
 				m_oPropertyNames.Clear();
 				m_oProperties.Clear();
+				m_oModifiers.Clear();
 			}
 			foreach (CPropertyModifiers oModifier in oModifiers)
 			{
@@ -520,7 +529,7 @@ namespace BRATEZA.PanelConfig.Common
 
 		public CPropertyModifiers GetDefaultPropertyModifier(int iPropertyIndex)
 		{
-			return iPropertyIndex >= 0 && iPropertyIndex < m_oProperties.Count ? (CPropertyModifiers)m_oProperties[iPropertyIndex] : null;
+			return iPropertyIndex >= 0 && iPropertyIndex < m_oModifiers.Count ? (CPropertyModifiers)m_oModifiers[iPropertyIndex] : null;
 		}
 
 		#endregion
@@ -565,6 +574,7 @@ namespace BRATEZA.PanelConfig.Common
 			oClone.m_oDefaultProperties = new Dictionary<string, string>(m_oDefaultProperties);
 			oClone.m_oPropertyNames = new List<string>(m_oPropertyNames);
 			oClone.m_oProperties = new ArrayList(m_oProperties);
+			oClone.m_oModifiers = new ArrayList(m_oModifiers);
 			oClone.m_oSpecialProperties = new SortedList(m_oSpecialProperties);
 			oClone.CopiedFrom = this;
 			m_oCopies.Add(oClone);

@@ -78,8 +78,21 @@ namespace BRATEZA.PanelConfig.Common
 				return sText;
 			}
 			return EnumerationTexts.TryGetValue(iResourceId, out var sValues) ? sId + ";" + sValues
-				: PropertyNameTexts.TryGetValue(iResourceId, out var sProperty) ? sProperty : sText;
+				: PropertyNameTexts.TryGetValue(iResourceId, out var sProperty) ? sProperty
+				: EnumerationDefinitions.TryGetValue(iResourceId, out var sDefinition) ? sDefinition : sText;
 		}
+
+		/// <summary>
+		/// The enumerations the condition dialog lists from the text of their resource ("value=text;..."),
+		/// where no text table gives it: the kinds of condition and the subject types of a condition.
+		/// </summary>
+		private static readonly Dictionary<int, string> EnumerationDefinitions = new Dictionary<int, string>
+		{
+			{ 91179, "CONDITION_STATE=State;CONDITION_COUNTER=Counter;CONDITION_USER=User;CONDITION_REMOTE=Remote" },
+			{ 91182, "MP_SI_POINT=Point;MP_SI_ZONE=Zone;MP_SI_CONTROL=Control" },
+			{ 91223, "MP_SI_POINT=Point;MP_SI_ZONE=Zone;MP_SI_CONTROL=Control" },
+			{ 91331, "MP_SI_POINT=Point;MP_SI_ZONE=Zone;MP_SI_CONTROL=Control" }
+		};
 
 		/// <summary>
 		/// The properties the rules and reports address by resource id (SI number, type and
@@ -92,7 +105,12 @@ namespace BRATEZA.PanelConfig.Common
 			{ 20010, "siType" },
 			{ 20012, "subNumber" },
 			{ 20045, "topology" },
-			{ 20082, "currentConsumption" }
+			{ 20082, "currentConsumption" },
+			{ 64604, "conditionSubjectType" },
+			{ 64607, "conditionSiNumber" },
+			{ 64608, "conditionSubNumber" },
+			{ 64610, "compoundState" },
+			{ 64611, "conditionComparator" }
 		};
 
 		/// <summary>

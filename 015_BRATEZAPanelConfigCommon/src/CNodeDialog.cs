@@ -322,7 +322,7 @@ namespace BRATEZA.PanelConfig.Common
 			if (oMatch.Success)
 			{
 				int iId = int.Parse(oMatch.Groups["id"].Value);
-				CPropertyModifiers oModifiers = m_oTreeNode.m_oDefaultNode.m_oProperties.OfType<CPropertyModifiers>().FirstOrDefault(oProperty => oProperty.DisplayNameResource == iId);
+				CPropertyModifiers oModifiers = m_oTreeNode.m_oDefaultNode.m_oPropertyNames.Select(sName => m_oTreeNode.m_oDefaultNode.GetDefaultPropertyModifier(sName)).FirstOrDefault(oProperty => oProperty.DisplayNameResource == iId);
 				sName = oModifiers?.PropertyName ?? m_oEnv.GetResource(iId);
 			}
 			string sLastPart = sName.Substring(sName.LastIndexOf('_') + 1);

@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Linq;
 using BRATEZA.PanelConfig.Common;
 
 namespace BRATEZA.PanelConfig.MagicPanelDependency
@@ -19,7 +20,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 			{
 				return;
 			}
-			foreach (CPropertyModifiers oProperty in oDefaultNode.m_oProperties)
+			foreach (CPropertyModifiers oProperty in oDefaultNode.m_oPropertyNames.Select(sName => oDefaultNode.GetDefaultPropertyModifier(sName)))
 			{
 				oPropVsDispName[oProperty.PropertyName] = oProperty.HasDisplayName ? oEnv.GetResource(oProperty.DisplayNameResource) : "";
 			}

@@ -71,6 +71,14 @@ namespace BRATEZA.PanelConfig.MagicPanelGUI
 
 		private TreeView MainTreeView => (TreeView)((CGenericFrmPanelView)m_oEnv.GetObject(CEnvironmentClassKeys.PanelViewKey)).PanelTreeView;
 
+		/// <summary>
+		/// The controls the pieces use are those of the Condition_Elapse layout, whatever layout the node names.
+		/// </summary>
+		protected override Form GetLayoutForm(string sLayoutName)
+		{
+			return base.GetLayoutForm("Condition_Elapse");
+		}
+
 		protected override void CNodeDialog_Load(object sender, EventArgs e)
 		{
 			base.CNodeDialog_Load(sender, e);

@@ -156,5 +156,25 @@ namespace PanelGui.Tests
                 Assert.Equal("Stairs", zone.GetPropertyValue("label"));
             }
         }
+
+        [Fact]
+        public void A_networked_rule_condition_opens_the_elapse_dialog_and_a_delay_offers_its_time()
+        {
+            using (var view = Open())
+            {
+                ((CEnvironmentClass)view.Environment).NetworkedMode = true;
+                DoubleClick(view, "PANEL/RULE_STATE/CONDITION_STATE", dialog =>
+                {
+                    Assert.IsType<CConditionElapseBaseDlg>(dialog);
+                    Assert.Equal("2", dialog.FirstControl<TextBox>("m_otxti_Number").Text);
+                    Assert.True(dialog.FirstControl<RadioButton>("m_orad_Steady").Checked);
+                    dialog.FirstControl<RadioButton>("m_orad_Steady_Delay").Checked = true;
+                    Assert.Equal((true, "10", true), (dialog.FirstControl<TextBox>("m_otxti_Steady_Delayed").Enabled, dialog.FirstControl<TextBox>("m_otxti_Steady_Delayed").Text, dialog.FirstControl<CheckBox>("m_ochk_Restart").Visible));
+                    dialog.FirstControl<Button>("m_obtn_cancel").PerformClick();
+                });
+
+                Assert.Equal("CONDITION_STATE", view.Environment.m_oSubNodes[0].GetNode("PANEL").GetNode("RULE_STATE").m_oSubNodes.Single().GetNodeName());
+            }
+        }
     }
 }
