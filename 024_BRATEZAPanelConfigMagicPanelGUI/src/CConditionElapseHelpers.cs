@@ -152,8 +152,9 @@ namespace BRATEZA.PanelConfig.MagicPanelGUI
 
 		public void UpdateComboBoxForOperator(ref string sLogical, bool bToOperator)
 		{
-			string sOn = ((Ixdalin.BT.RPS.Domain.ISiTypeTranslator)m_oEnv.GetObject(CEnvironmentClassKeys.SiTypes))?.GetDisplayValue("MP_ET_ON");
-			string sOff = ((Ixdalin.BT.RPS.Domain.ISiTypeTranslator)m_oEnv.GetObject(CEnvironmentClassKeys.SiTypes))?.GetDisplayValue("MP_ET_OFF");
+			var oSiTypes = m_oEnv.GetObject(CEnvironmentClassKeys.SiTypes) as Ixdalin.BT.RPS.Domain.ISiTypeTranslator;
+			string sOn = oSiTypes?.GetDisplayValue("MP_ET_ON");
+			string sOff = oSiTypes?.GetDisplayValue("MP_ET_OFF");
 			if (bToOperator && sLogical == sOn)
 			{
 				sLogical = m_oEnv.GetResource(87663);
