@@ -11,7 +11,7 @@ namespace BRATEZA.PanelConfig.Common
 			CPropertyModifiers oModifier = oNode?.m_oDefaultNode?.GetDefaultPropertyModifier(sPropertyName);
 			if (oModifier != null && oModifier.EnumSpecified)
 			{
-				return new CEnumsTranslater(oNode.m_oDefaultNode.m_oEnv).TranslateEnums(sSaveValue, oModifier.Enum, false);
+				return new CEnumsTranslater(oNode.m_oDefaultNode.m_oEnv).TranslateEnums(sSaveValue, oModifier.Enum, true);
 			}
 			return sSaveValue;
 		}
@@ -25,7 +25,7 @@ namespace BRATEZA.PanelConfig.Common
 			CPropertyModifiers oModifier = oNode?.m_oDefaultNode?.GetDefaultPropertyModifier(sPropertyName);
 			if (oModifier != null && oModifier.EnumSpecified)
 			{
-				return new CEnumsTranslater(oNode.m_oDefaultNode.m_oEnv).TranslateEnums(sDisplayValue, oModifier.Enum, true);
+				return new CEnumsTranslater(oNode.m_oDefaultNode.m_oEnv).TranslateEnums(sDisplayValue, oModifier.Enum, false);
 			}
 			return sDisplayValue;
 		}

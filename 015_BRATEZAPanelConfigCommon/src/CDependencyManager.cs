@@ -39,11 +39,14 @@ namespace BRATEZA.PanelConfig.Common
 
 		/// <summary>
 		/// The rules of the node's kind: registered under its node name (a variant name
-		/// "NAME.VARIANT" falls back to NAME), else the rules that let everything go on.
+		/// "NAME.VARIANT" falls back to NAME), else under the first of its types that has rules
+		/// (e.g. CONDITIONS), else the rules that let everything go on.
 		/// </summary>
 		public CNodeDependency GetDependencyObject(IConfigurationNode oNode)
 		{
-			return oNode == null ? m_oDefaultDependency : GetDependencyObject(oNode.GetNodeName());
+			var oDependency = oNode == null ? m_oDefaultDependency : GetDependencyObject(oNode.GetNodeName());
+			return oDependency != m_oDefaultDependency || oNode?.m_oDefaultNode == null ? oDependency
+				: oNode.m_oDefaultNode.GetAllTypes().Select(GetDependencyObject).FirstOrDefault(oByType => oByType != m_oDefaultDependency) ?? m_oDefaultDependency;
 		}
 
 		public CNodeDependency GetDependencyObject(string sNodeName)

@@ -7,7 +7,7 @@ namespace BRATEZA.PanelConfig.Common
 		/// </summary>
 		public string TranslateEnums(string sValue, string sEnumDefinition)
 		{
-			return TranslateEnums(sValue, sEnumDefinition, true);
+			return TranslateEnums(sValue, sEnumDefinition, false);
 		}
 	}
 }

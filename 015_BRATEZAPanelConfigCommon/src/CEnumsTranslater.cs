@@ -55,9 +55,13 @@ namespace BRATEZA.PanelConfig.Common
 			return sValue;
 		}
 
-		public string TranslateEnums(string sValue, string sEnumDefinition, bool bTextToValue)
+		/// <summary>
+		/// The display text of a stored value, or without bValueToText the stored value of a
+		/// display text (the other way round from TranslateEnumeration, as the callers use it).
+		/// </summary>
+		public string TranslateEnums(string sValue, string sEnumDefinition, bool bValueToText)
 		{
-			return TranslateEnumeration(sValue, sEnumDefinition, bTextToValue);
+			return TranslateEnumeration(sValue, sEnumDefinition, !bValueToText);
 		}
 
 		/// <summary>
@@ -85,7 +89,8 @@ namespace BRATEZA.PanelConfig.Common
 		}
 
 		/// <summary>
-		/// Fills the combo box with the entries of the definition (stored value, display text).
+		/// Fills the combo box with the entries of the definition (stored value, display text), each
+		/// found by its display text too (ComboBoxExtendedItem.Equals).
 		/// </summary>
 		public void PopulateComboBox(ComboBox oComboBox, string sEnumDefinition, bool bSorted)
 		{

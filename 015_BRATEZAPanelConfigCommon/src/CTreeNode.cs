@@ -709,7 +709,7 @@ namespace BRATEZA.PanelConfig.Common
 			var sValue = GetPropertyValue(propertyModifier.PropertyName);
 			if (propertyModifier.EnumSpecified && enumerationTranslator != null)
 			{
-				sValue = enumerationTranslator.TranslateEnums(sValue, propertyModifier.Enum, false);
+				sValue = enumerationTranslator.TranslateEnums(sValue, propertyModifier.Enum, true);
 			}
 			return new DeviceProperty(propertyModifier.PropertyName, sValue);
 		}

@@ -68,6 +68,14 @@ namespace BRATEZA.PanelConfig.Common.UI.Dialog.Control
         {
             return Text;
         }
+
+        /// <summary>
+        /// An entry is found by its text too: the callers of CEnumsTranslater.PopulateComboBox that
+        /// select, find or remove display texts (SelectedItem = text, Items.IndexOf(text)).
+        /// </summary>
+        public override bool Equals(object obj) => obj is string text ? text == Text : base.Equals(obj);
+
+        public override int GetHashCode() => base.GetHashCode();
     }
 
     /// <summary>
