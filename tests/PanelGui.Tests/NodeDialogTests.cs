@@ -166,14 +166,16 @@ namespace PanelGui.Tests
                 DoubleClick(view, "PANEL/RULE_STATE/CONDITION_STATE", dialog =>
                 {
                     Assert.IsType<CConditionElapseBaseDlg>(dialog);
-                    Assert.Equal("2", dialog.FirstControl<TextBox>("m_otxti_Number").Text);
+                    Assert.Equal(("2", "State", "Equal"), (dialog.FirstControl<TextBox>("m_otxti_Number").Text, dialog.FirstControl<ComboBox>("m_ocmb_NodeType").Text, dialog.FirstControl<ComboBox>("m_ocmb_Comperator").Text));
                     Assert.True(dialog.FirstControl<RadioButton>("m_orad_Steady").Checked);
                     dialog.FirstControl<RadioButton>("m_orad_Steady_Delay").Checked = true;
                     Assert.Equal((true, "10", true), (dialog.FirstControl<TextBox>("m_otxti_Steady_Delayed").Enabled, dialog.FirstControl<TextBox>("m_otxti_Steady_Delayed").Text, dialog.FirstControl<CheckBox>("m_ochk_Restart").Visible));
                     dialog.FirstControl<Button>("m_obtn_cancel").PerformClick();
                 });
 
-                Assert.Equal("CONDITION_STATE", view.Environment.m_oSubNodes[0].GetNode("PANEL").GetNode("RULE_STATE").m_oSubNodes.Single().GetNodeName());
+                var condition = view.Environment.m_oSubNodes[0].GetNode("PANEL").GetNode("RULE_STATE").m_oSubNodes.Single();
+                Assert.Equal("CONDITION_STATE", condition.GetNodeName());
+                Assert.IsType<CAllConditionsDependency>(view.Environment.DependencyManager.GetDependencyObject(condition));
             }
         }
     }
