@@ -65,8 +65,8 @@ namespace BRATEZA.PanelConfig.Common
 		}
 
 		/// <summary>
-		/// Fills the combo box with the display texts of the definition, keeping the selected
-		/// text where the new list still holds it.
+		/// Fills the combo box with the entries of the definition, as PopulateComboBox, keeping the
+		/// selected text where the new list still holds it.
 		/// </summary>
 		public void ReplaceComboBoxItems(ComboBox oComboBox, string sEnumDefinition, bool bSorted)
 		{
@@ -75,15 +75,7 @@ namespace BRATEZA.PanelConfig.Common
 				return;
 			}
 			var sSelected = oComboBox.Text;
-			IEnumerable<string> oTexts = EnumerateEnumDefinition(sEnumDefinition).Select(oEntry => oEntry.Item2);
-			if (bSorted)
-			{
-				oTexts = oTexts.OrderBy(sText => sText, StringComparer.CurrentCulture);
-			}
-			oComboBox.BeginUpdate();
-			oComboBox.Items.Clear();
-			oComboBox.Items.AddRange(oTexts.Cast<object>().ToArray());
-			oComboBox.EndUpdate();
+			PopulateComboBox(oComboBox, sEnumDefinition, bSorted);
 			var iIndex = oComboBox.Items.IndexOf(sSelected);
 			oComboBox.SelectedIndex = iIndex >= 0 ? iIndex : (oComboBox.Items.Count > 0 ? 0 : -1);
 		}
