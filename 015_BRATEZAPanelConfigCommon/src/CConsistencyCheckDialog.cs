@@ -1,5 +1,6 @@
 using System.Collections;
 using System.Windows.Forms;
+using BRATEZA.PanelConfig.Common.Extension;
 
 namespace BRATEZA.PanelConfig.Common
 {
@@ -34,15 +35,8 @@ namespace BRATEZA.PanelConfig.Common
 					m_olstResults.Items.Add(new ListViewItem(new[] { oError.Node?.m_sDisplayName ?? string.Empty, oError.Result.ToString(), oError.Message ?? string.Empty }) { Tag = oError });
 				}
 			}
-			var oButtons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 36 };
-			var oCancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel };
-			var oOk = new Button { Text = "OK", DialogResult = DialogResult.OK };
-			oButtons.Controls.Add(oCancel);
-			oButtons.Controls.Add(oOk);
 			Controls.Add(m_olstResults);
-			Controls.Add(oButtons);
-			AcceptButton = oOk;
-			CancelButton = oCancel;
+			this.AddOkCancelButtons();
 		}
 
 		public ListView Results => m_olstResults;

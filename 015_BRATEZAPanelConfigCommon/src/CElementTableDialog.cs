@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using BRATEZA.PanelConfig.Common.Extension;
 
 namespace BRATEZA.PanelConfig.Common
 {
@@ -41,16 +42,9 @@ namespace BRATEZA.PanelConfig.Common
 				m_oTable.Rows.Add(oRow);
 			}
 			m_oGrid.DataSource = m_oTable;
-			var oButtons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 36 };
-			var oCancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel };
-			var oOk = new Button { Text = "OK", DialogResult = DialogResult.OK };
-			oOk.Click += (oSender, oArgs) => Apply();
-			oButtons.Controls.Add(oCancel);
-			oButtons.Controls.Add(oOk);
 			Controls.Add(m_oGrid);
-			Controls.Add(oButtons);
-			AcceptButton = oOk;
-			CancelButton = oCancel;
+			var oOk = this.AddOkCancelButtons();
+			oOk.Click += (oSender, oArgs) => Apply();
 		}
 
 		public DataTable Table => m_oTable;

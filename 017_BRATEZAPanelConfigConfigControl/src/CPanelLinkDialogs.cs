@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using BRATEZA.PanelConfig.Common.Extension;
 using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.TransferToolMessages;
 using BRATEZA.PanelConfig.MagicPanelCommunication;
@@ -24,17 +25,10 @@ namespace BRATEZA.PanelConfig.ConfigControl
 			Width = 360;
 			Height = 170;
 			StartPosition = FormStartPosition.CenterParent;
-			var oButtons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 36 };
-			var oCancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel };
-			var oOk = new Button { Text = "OK", DialogResult = DialogResult.OK };
-			oOk.Click += (oSender, oArgs) => Login();
-			oButtons.Controls.Add(oCancel);
-			oButtons.Controls.Add(oOk);
 			Controls.Add(m_otxtPassword);
 			Controls.Add(m_otxtLogin);
-			Controls.Add(oButtons);
-			AcceptButton = oOk;
-			CancelButton = oCancel;
+			var oOk = this.AddOkCancelButtons();
+			oOk.Click += (oSender, oArgs) => Login();
 		}
 
 		private void Login()

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using BRATEZA.PanelConfig.Common.Extension;
 using BRATEZA.PanelConfig.Common.Domain.Device;
 using BRATEZA.PanelConfig.Common.Helper;
 using Ixdalin.ST.RPS.CrossCutting.DI;
@@ -30,15 +31,8 @@ namespace BRATEZA.PanelConfig.Common.UI.Dialog
 			StartPosition = FormStartPosition.CenterParent;
 			m_oList.Columns.Add("Radio ID", 200);
 			m_oList.Columns.Add("State", 150);
-			var oButtons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 36 };
-			var oCancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel };
-			var oOk = new Button { Text = "OK", DialogResult = DialogResult.OK };
-			oButtons.Controls.Add(oCancel);
-			oButtons.Controls.Add(oOk);
 			Controls.Add(m_oList);
-			Controls.Add(oButtons);
-			AcceptButton = oOk;
-			CancelButton = oCancel;
+			this.AddOkCancelButtons();
 		}
 
 		public string GatewayName
