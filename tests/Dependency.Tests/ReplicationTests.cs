@@ -5,7 +5,6 @@ using System.Linq;
 using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;
 using BRATEZA.PanelConfig.MagicPanelDependency;
-using Ixdalin.ST.RPS.CrossCutting.l10n;
 using Xunit;
 
 namespace Dependency.Tests
@@ -32,14 +31,6 @@ namespace Dependency.Tests
         private static string Network(int group, int node, string cityTies) =>
             $"<CONFIG_NETWORK><netGroup>{group}</netGroup><netNode>{node}</netNode><PANEL>{cityTies}</PANEL><REPLICATED_SIS /><USED_SIS /></CONFIG_NETWORK>";
 
-        /// <summary>The panels' property texts: the global id of a replicated SI is text 70027.</summary>
-        private class Texts : ITranslation
-        {
-            public string GetString(string source, params object[] args) => source == "70027" ? "globalId" : source;
-
-            public string GetString(ITranslatable source, params object[] args) => source?.ToString();
-        }
-
         private static List<CTreeNodeNetwork> Open(int secondGroup)
         {
             var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "replication-" + Guid.NewGuid().ToString("N"))).FullName;
@@ -47,7 +38,7 @@ namespace Dependency.Tests
             File.WriteAllText(Path.Combine(folder, "configuration.xml"), "<CONFIGURATION>"
                 + Network(1, 1, "<CITYTIE><siNumber>5</siNumber><label>Fire brigade</label></CITYTIE>")
                 + Network(secondGroup, 2, "<CITYTIE><siNumber>1</siNumber></CITYTIE>") + "</CONFIGURATION>");
-            var environment = new CEnvironmentClass(new Texts());
+            var environment = new CEnvironmentClass(new Texts(new() { ["70027"] = "globalId" }));
             environment.NodeCreator = new CMagicPanelNodeCreator(environment);
             environment.LoadDefaultNodes(Path.Combine(folder, "definitions.xml"));
             environment.AttachObject(CEnvironmentClassKeys.AdditionObject, new CAddition(environment));

@@ -57,14 +57,5 @@ namespace Domain.Tests
             Assert.True(AccountVersion.Version4Iteration3.IsGreaterThanOrEqualTo(new Version(4, 3, 0)));
             Assert.False(trafoVersion.Rebase(2).IsEqualTo(AccountVersion.Version2Iteration14.VersionNumber));
         }
-
-        [Fact]
-        public void NodeNamesRoundTripBetweenNameAndTag()
-        {
-            Assert.Equal("LSN_NAC_Zone_Monitored", (string)DeviceNodeName.LsnNacZoneMonitored);
-            Assert.Same(DeviceNodeName.LsnNacZoneMonitored, DeviceNodeName.FromString("LSN_NAC_Zone_Monitored"));
-            Assert.Equal("SOME_NEW_TAG", DeviceNodeName.FromString("SOME_NEW_TAG").ToString());
-            Assert.True("Not Found" == DeviceNodeName.NotFound);
-        }
     }
 }

@@ -11,7 +11,6 @@ using BRATEZA.PanelConfig.MagicPanelMPP;
 using Ixdalin.BT.RPS.Domain.Data;
 using Ixdalin.ST.RPS.CrossCutting.DI;
 using Ixdalin.ST.RPS.CrossCutting.FeatureFlag;
-using Ixdalin.ST.RPS.CrossCutting.l10n;
 using Xunit;
 
 namespace PanelGui.Tests
@@ -53,23 +52,13 @@ namespace PanelGui.Tests
             var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "panelgui-" + Guid.NewGuid().ToString("N"))).FullName;
             File.WriteAllText(Path.Combine(folder, "definitions.xml"), Definitions);
             File.WriteAllText(Path.Combine(folder, "configuration.xml"), Configuration);
-            var environment = new CEnvironmentClass(new Texts()) { GetCurrentAccountVersion = AccountVersion.Version4Iteration3 };
+            var environment = new CEnvironmentClass(new Texts(new() { ["60251"] = "contractNumber" })) { GetCurrentAccountVersion = AccountVersion.Version4Iteration3 };
             environment.NodeCreator = new CMagicPanelNodeCreator(environment);
             environment.LoadDefaultNodes(Path.Combine(folder, "definitions.xml"));
             var nodes = new List<IConfigurationNode>();
             Assert.True(new CXMLReadWrite(environment).ReadConfigurationXMLFile(nodes, Path.Combine(folder, "configuration.xml"), false));
             environment.m_oSubNodes.AddRange(nodes);
             return (environment, folder);
-        }
-
-        /// <summary>
-        /// The language: resource 60251 names the contract number's property; other texts are their numbers.
-        /// </summary>
-        private sealed class Texts : ITranslation
-        {
-            public string GetString(string source, params object[] args) => source == "60251" ? "contractNumber" : source;
-
-            public string GetString(ITranslatable source, params object[] args) => source.ToString();
         }
 
         [Fact]

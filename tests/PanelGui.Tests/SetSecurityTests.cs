@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.MagicPanelSetSecurity;
-using Ixdalin.ST.RPS.CrossCutting.l10n;
 using Xunit;
 
 namespace PanelGui.Tests
@@ -21,23 +20,12 @@ namespace PanelGui.Tests
             "<NodeDefinitions><GLTPORT><DEFAULT_PROPERTIES DisplayName='GLT port' />" +
             "<PropertyNames><Address /><Resistance /></PropertyNames></GLTPORT></NodeDefinitions>";
 
-        /// <summary>
-        /// The language: 20005 and 62470 (the layouts' controls) name the port's properties.
-        /// </summary>
-        private sealed class Texts : ITranslation
-        {
-            public string GetString(string source, params object[] args) =>
-                source == "20005" ? "Address" : source == "62470" ? "Resistance" : source;
-
-            public string GetString(ITranslatable source, params object[] args) => source.ToString();
-        }
-
         [Fact]
         public void A_level_set_for_an_option_of_the_advanced_layout_is_saved()
         {
             var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "setsecurity-" + Guid.NewGuid().ToString("N"))).FullName;
             File.WriteAllText(Path.Combine(folder, "definitions.xml"), Definitions);
-            var environment = new CEnvironmentClass(new Texts()) { m_sResourceManagerPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources") };
+            var environment = new CEnvironmentClass(new Texts(new() { ["20005"] = "Address", ["62470"] = "Resistance" })) { m_sResourceManagerPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources") };
             environment.LoadDefaultNodes(Path.Combine(folder, "definitions.xml"));
             IConfigurationNode port = environment.NodeCreator.CreateNode("GLTPORT");
             port.UsedRESXfile = "GltPortDlg.resx";

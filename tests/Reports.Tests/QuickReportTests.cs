@@ -9,7 +9,6 @@ using BRATEZA.PanelConfig.MagicPanelReports;
 using Ixdalin.BT.RPS.Domain;
 using Ixdalin.ST.RPS.CrossCutting.DI;
 using Ixdalin.ST.RPS.CrossCutting.FeatureFlag;
-using Ixdalin.ST.RPS.CrossCutting.l10n;
 using Xunit;
 
 namespace Reports.Tests
@@ -49,17 +48,6 @@ namespace Reports.Tests
         });
 
         /// <summary>
-        /// The language: resources 20010, 20005 and 20012 name the SI type, number and sub-number properties.
-        /// </summary>
-        private sealed class Texts : ITranslation
-        {
-            public string GetString(string source, params object[] args) =>
-                source == "20010" ? "siType" : source == "20005" ? "siNumber" : source == "20012" ? "subNumber" : source;
-
-            public string GetString(ITranslatable source, params object[] args) => source.ToString();
-        }
-
-        /// <summary>
         /// The SI type texts of the enumerations (the editor attaches them under SI_TYPES).
         /// </summary>
         private sealed class SiTypes : ISiTypeTranslator
@@ -76,7 +64,7 @@ namespace Reports.Tests
             var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "quickreport-" + Guid.NewGuid().ToString("N"))).FullName;
             File.WriteAllText(Path.Combine(folder, "definitions.xml"), Definitions);
             File.WriteAllText(Path.Combine(folder, "configuration.xml"), Configuration);
-            var environment = new CEnvironmentClass(new Texts()) { m_sInstallationPath = AppDomain.CurrentDomain.BaseDirectory };
+            var environment = new CEnvironmentClass(null) { m_sInstallationPath = AppDomain.CurrentDomain.BaseDirectory };
             environment.NodeCreator = new CMagicPanelNodeCreator(environment);
             environment.LoadDefaultNodes(Path.Combine(folder, "definitions.xml"));
             var nodes = new List<IConfigurationNode>();

@@ -193,7 +193,7 @@ namespace BRATEZA
             ClientSize = new Size(800, 500);
             StartPosition = FormStartPosition.CenterScreen;
             Name = "CCruxDialog";
-            Text = "FSP-5000-RPS";
+            Text = Localization.Message.Fsp5000Rps;
             Load += CCruxDialog_Load;
         }
 
@@ -260,7 +260,7 @@ namespace BRATEZA
                     oView.Sort = oCurrentList.SortBy;
                 }
                 dgList.SetDataBinding(oView, "");
-                Text = "FSP-5000-RPS - " + m_oResourceManger.GetResourceString(oCurrentList.TitleText, eList.ToString());
+                Text = Localization.Message.Fsp5000Rps + " - " + m_oResourceManger.GetResourceString(oCurrentList.TitleText, eList.ToString());
                 sbStatus.Text = oTable.Rows.Count.ToString();
                 UpdateMenus();
             }

@@ -19,7 +19,9 @@ namespace BRATEZA
         private static CPanelList sm_oPanelList = null;
         private Hashtable m_oAccountsOrg;
 
-        private CPanelList() : base("PanelTable", "U", "Panel")
+        private CPanelList() : base("PanelTable", "U", "Panel", TableType.PanelAccount, "R5M_LIST_REPORT_5", "R5M_HELP_61", "R5M_HELP_76",
+            SecuredOperations.Lists_Panels_New, SecuredOperations.Lists_Panels_ViewOrEdit, SecuredOperations.Lists_Panels_Delete,
+            eActivityTypesID.Acct_New, eActivityTypesID.Acct_Change, eActivityTypesID.Acct_Delete)
         {
         }
 
@@ -35,41 +37,6 @@ namespace BRATEZA
             sm_oPanelList.m_oAccountsOrg = oAccountsOrg;
             return sm_oPanelList;
         }
-
-        public override Hashtable GetListOperations(ItemsSelected oItemsSelected)
-        {
-            CSecuritySettings oSecurity = CSecuritySettings.GetInstance();
-            bool bOne = oItemsSelected == ItemsSelected.OneItemSelected;
-            SetOperations(oItemsSelected,
-                oSecurity.OperationAllowed(SecuredOperations.Lists_Panels_New),
-                bOne && oSecurity.OperationAllowed(SecuredOperations.Lists_Panels_ViewOrEdit),
-                oItemsSelected != ItemsSelected.NoItemSelected && oSecurity.OperationAllowed(SecuredOperations.Lists_Panels_Delete));
-            return m_oListOperationSecurity;
-        }
-
-        public override string TitleText
-        {
-            get { return "R5M_LIST_REPORT_5"; }
-        }
-
-        public override string DeleteHelpString
-        {
-            get { return CResourceManger.GetInstance().GetResourceString("R5M_HELP_61", ""); }
-        }
-
-        public override string ListReportDialogString
-        {
-            get { return CResourceManger.GetInstance().GetResourceString("R5M_HELP_76", ""); }
-        }
-
-        protected override TableType ListTableType
-        {
-            get { return TableType.PanelAccount; }
-        }
-
-        protected override eActivityTypesID NewActivity { get { return eActivityTypesID.Acct_New; } }
-        protected override eActivityTypesID ChangeActivity { get { return eActivityTypesID.Acct_Change; } }
-        protected override eActivityTypesID DeleteActivity { get { return eActivityTypesID.Acct_Delete; } }
     }
 
     /// <summary>
@@ -79,7 +46,9 @@ namespace BRATEZA
     {
         private static CTemplateList sm_oTemplateList = null;
 
-        private CTemplateList() : base("TemplateTable", "T", "Template")
+        private CTemplateList() : base("TemplateTable", "T", "Template", TableType.TemplateAccount, "R5M_LIST_REPORT_6", "R5M_HELP_62", "R5M_HELP_77",
+            SecuredOperations.Lists_Templates_New, SecuredOperations.Lists_Templates_View, SecuredOperations.Lists_Templates_Delete,
+            eActivityTypesID.Template_New, eActivityTypesID.Template_Change, eActivityTypesID.Template_Delete)
         {
         }
 
@@ -91,41 +60,6 @@ namespace BRATEZA
             }
             return sm_oTemplateList;
         }
-
-        public override Hashtable GetListOperations(ItemsSelected oItemsSelected)
-        {
-            CSecuritySettings oSecurity = CSecuritySettings.GetInstance();
-            bool bOne = oItemsSelected == ItemsSelected.OneItemSelected;
-            SetOperations(oItemsSelected,
-                oSecurity.OperationAllowed(SecuredOperations.Lists_Templates_New),
-                bOne && oSecurity.OperationAllowed(SecuredOperations.Lists_Templates_View),
-                oItemsSelected != ItemsSelected.NoItemSelected && oSecurity.OperationAllowed(SecuredOperations.Lists_Templates_Delete));
-            return m_oListOperationSecurity;
-        }
-
-        public override string TitleText
-        {
-            get { return "R5M_LIST_REPORT_6"; }
-        }
-
-        public override string DeleteHelpString
-        {
-            get { return CResourceManger.GetInstance().GetResourceString("R5M_HELP_62", ""); }
-        }
-
-        public override string ListReportDialogString
-        {
-            get { return CResourceManger.GetInstance().GetResourceString("R5M_HELP_77", ""); }
-        }
-
-        protected override TableType ListTableType
-        {
-            get { return TableType.TemplateAccount; }
-        }
-
-        protected override eActivityTypesID NewActivity { get { return eActivityTypesID.Template_New; } }
-        protected override eActivityTypesID ChangeActivity { get { return eActivityTypesID.Template_Change; } }
-        protected override eActivityTypesID DeleteActivity { get { return eActivityTypesID.Template_Delete; } }
     }
 
     /// <summary>
@@ -135,10 +69,32 @@ namespace BRATEZA
     public abstract class CAccountList : CRecordList
     {
         private readonly string m_sCategory;
+        private readonly TableType m_eTableType;
+        private readonly string m_sTitleText;
+        private readonly string m_sDeleteHelpId;
+        private readonly string m_sListReportHelpId;
+        private readonly SecuredOperations m_eNew;
+        private readonly SecuredOperations m_eView;
+        private readonly SecuredOperations m_eDelete;
+        private readonly eActivityTypesID m_eNewActivity;
+        private readonly eActivityTypesID m_eChangeActivity;
+        private readonly eActivityTypesID m_eDeleteActivity;
 
-        protected CAccountList(string sTableName, string sCategory, string sListName) : base(sTableName, sListName)
+        protected CAccountList(string sTableName, string sCategory, string sListName, TableType eTableType, string sTitleText, string sDeleteHelpId, string sListReportHelpId,
+            SecuredOperations eNew, SecuredOperations eView, SecuredOperations eDelete,
+            eActivityTypesID eNewActivity, eActivityTypesID eChangeActivity, eActivityTypesID eDeleteActivity) : base(sTableName, sListName)
         {
             m_sCategory = sCategory;
+            m_eTableType = eTableType;
+            m_sTitleText = sTitleText;
+            m_sDeleteHelpId = sDeleteHelpId;
+            m_sListReportHelpId = sListReportHelpId;
+            m_eNew = eNew;
+            m_eView = eView;
+            m_eDelete = eDelete;
+            m_eNewActivity = eNewActivity;
+            m_eChangeActivity = eChangeActivity;
+            m_eDeleteActivity = eDeleteActivity;
             AddColumn("KeyValue", "R5M_FIELD_NAME_1", false);
             AddColumn("Name", "R5M_PANEL_LIST_FIELD_NAME_1", true);
             AddColumn("PanelType", "R5M_PANEL_LIST_FIELD_NAME_2", true);
@@ -158,21 +114,34 @@ namespace BRATEZA
             m_oListDetails.Add(oDetails);
         }
 
-        protected abstract TableType ListTableType { get; }
-        protected abstract eActivityTypesID NewActivity { get; }
-        protected abstract eActivityTypesID ChangeActivity { get; }
-        protected abstract eActivityTypesID DeleteActivity { get; }
-
-        protected void SetOperations(ItemsSelected oItemsSelected, bool bNew, bool bView, bool bDelete)
+        public override Hashtable GetListOperations(ItemsSelected oItemsSelected)
         {
+            CSecuritySettings oSecurity = CSecuritySettings.GetInstance();
             bool bOne = oItemsSelected == ItemsSelected.OneItemSelected;
-            m_oListOperationSecurity[ToolBarItems.New] = bNew;
+            m_oListOperationSecurity[ToolBarItems.New] = oSecurity.OperationAllowed(m_eNew);
+            bool bView = bOne && oSecurity.OperationAllowed(m_eView);
             m_oListOperationSecurity[ToolBarItems.Open] = bView;
             m_oListOperationSecurity[ToolBarItems.View] = bView;
             m_oListOperationSecurity[ToolBarItems.Edit] = bView;
-            m_oListOperationSecurity[ToolBarItems.Delete] = bDelete;
+            m_oListOperationSecurity[ToolBarItems.Delete] = oItemsSelected != ItemsSelected.NoItemSelected && oSecurity.OperationAllowed(m_eDelete);
             m_oListOperationSecurity[ToolBarItems.Locate] = bOne;
             m_oListOperationSecurity[ToolBarItems.ListReport] = true;
+            return m_oListOperationSecurity;
+        }
+
+        public override string TitleText
+        {
+            get { return m_sTitleText; }
+        }
+
+        public override string DeleteHelpString
+        {
+            get { return CResourceManger.GetInstance().GetResourceString(m_sDeleteHelpId, ""); }
+        }
+
+        public override string ListReportDialogString
+        {
+            get { return CResourceManger.GetInstance().GetResourceString(m_sListReportHelpId, ""); }
         }
 
         public override object Select(object oKey)
@@ -195,7 +164,7 @@ namespace BRATEZA
                 oAccount.PifDataFile = oAccount.Name + ".xml";
             }
             CDatabaseManager.GetInstance().InsertRecord(DataType.Account, oAccount);
-            WriteActivity(NewActivity, oAccount.Name);
+            WriteActivity(m_eNewActivity, oAccount.Name);
             return oAccount.GUID;
         }
 
@@ -204,7 +173,7 @@ namespace BRATEZA
             CAccountData oAccount = (CAccountData)oObjectData;
             oAccount.LastModified = DateTime.Now;
             CDatabaseManager.GetInstance().SetRecord(DataType.Account, oAccount);
-            WriteActivity(ChangeActivity, oAccount.Name);
+            WriteActivity(m_eChangeActivity, oAccount.Name);
         }
 
         public override void Delete(ArrayList oKeys)
@@ -227,7 +196,7 @@ namespace BRATEZA
                 CDatabaseManager.GetInstance().DeleteRecord(DataType.Account, oKeys);
                 foreach (string sName in oNames)
                 {
-                    WriteActivity(DeleteActivity, sName);
+                    WriteActivity(m_eDeleteActivity, sName);
                 }
             }
             catch (Exception ex)
@@ -249,7 +218,7 @@ namespace BRATEZA
 
         public override DataTable TableData
         {
-            get { return CreateDataTable(CDatabaseManager.GetInstance().GetDataTable(ListTableType).Rows); }
+            get { return CreateDataTable(CDatabaseManager.GetInstance().GetDataTable(m_eTableType).Rows); }
         }
 
     }
