@@ -65,6 +65,23 @@ namespace Launcher.Tests
             });
         }
 
+        /// <summary>
+        /// Views the row (its dialog's text box shows sShown), then deletes it from the list.
+        /// </summary>
+        private static void ViewThenDelete<TDialog>(CCruxDialog oMain, string sColumn, string sValue, string sTextBox, string sCancel, string sShown) where TDialog : Form
+        {
+            string sSeen = null;
+            Select(oMain, sColumn, sValue);
+            OnDialog<TDialog>(d => { sSeen = Find<TextBox>(d, sTextBox).Text; Press(d, sCancel); });
+            Click(oMain, "&File", "&View");
+            Assert.Equal(sShown, sSeen);
+
+            Select(oMain, sColumn, sValue);
+            OnMessageBox(DialogResult.Yes);
+            Click(oMain, "&File", "&Delete");
+            Assert.False(GridHas(oMain, sColumn, sValue));
+        }
+
         [Fact]
         public void Operator_CreateViewDelete()
         {
@@ -82,16 +99,7 @@ namespace Launcher.Tests
                 Click(oMain, "&File", "&New");
                 Assert.True(GridHas(oMain, "UserName", "JOE"));
 
-                string sSeen = null;
-                Select(oMain, "UserName", "JOE");
-                OnDialog<COperatorDataView>(d => { sSeen = Find<TextBox>(d, "txtFullName").Text; Press(d, "btnCancel"); });
-                Click(oMain, "&File", "&View");
-                Assert.Equal("Joe", sSeen);
-
-                Select(oMain, "UserName", "JOE");
-                OnMessageBox(DialogResult.Yes);
-                Click(oMain, "&File", "&Delete");
-                Assert.False(GridHas(oMain, "UserName", "JOE"));
+                ViewThenDelete<COperatorDataView>(oMain, "UserName", "JOE", "txtFullName", "btnCancel", "Joe");
             });
         }
 
@@ -109,16 +117,7 @@ namespace Launcher.Tests
                 Click(oMain, "&File", "&New");
                 Assert.True(GridHas(oMain, "Name", "NIGHT"));
 
-                string sSeen = null;
-                Select(oMain, "Name", "NIGHT");
-                OnDialog<CTimeWindowDataViewDialog>(d => { sSeen = Find<TextBox>(d, "txtName").Text; Press(d, "cmdCancel"); });
-                Click(oMain, "&File", "&View");
-                Assert.Equal("NIGHT", sSeen);
-
-                Select(oMain, "Name", "NIGHT");
-                OnMessageBox(DialogResult.Yes);
-                Click(oMain, "&File", "&Delete");
-                Assert.False(GridHas(oMain, "Name", "NIGHT"));
+                ViewThenDelete<CTimeWindowDataViewDialog>(oMain, "Name", "NIGHT", "txtName", "cmdCancel", "NIGHT");
             });
         }
 
