@@ -328,6 +328,28 @@ namespace ConfigControl.Tests
         }
     
         [Fact]
+        public void Split_of_a_loop_bus_moves_the_devices_after_the_one_picked_in_its_dialog_onto_a_new_bus()
+        {
+            using (var view = Open("SplitJob"))
+            using (When<CPickSplitNode>(pick =>
+            {
+                var devices = pick.Controls.OfType<ComboBox>().Single();
+                devices.SelectedIndex = 0;
+                pick.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+            }))
+            {
+                var module = Panel(view).GetNode("LSN1500_MODULE");
+                module.SetPropertyValue("topology", "TOPOT_LOOP");
+                ContextMenu(view, Bus(view), item => item.Text == view.Environment.GetResource(90338));
+
+                var buses = module.m_oSubNodes.Where(n => n.GetNodeName() == "LSN_BUS").ToList();
+                Assert.Equal("TOPOT_STUB", module.GetPropertyValue("topology"));
+                Assert.Equal(new[] { "A" }, buses[0].m_oSubNodes.Select(n => n.GetPropertyValue("label")));
+                Assert.Equal(new[] { "B" }, buses[1].m_oSubNodes.Select(n => n.GetPropertyValue("label")));
+            }
+        }
+
+        [Fact]
         public void Double_clicking_an_element_of_the_list_adds_it_below_the_selected_node()
         {
             using (var view = Open("ListJob"))
