@@ -157,7 +157,7 @@ namespace BRATEZA.PanelConfig.Common
 
 		private void TreeViewDragOver(DragEventArgs oArgs)
 		{
-			var bCopy = (oArgs.KeyState & 8) != 0;
+			var bCopy = (oArgs.KeyState & 8) != 0 || (Control.ModifierKeys & Keys.Control) != 0;
 			oArgs.Effect = oArgs.Data.GetDataPresent(typeof(TreeNode)) ? (bCopy ? DragDropEffects.Copy : DragDropEffects.Move)
 				: oArgs.Data.GetDataPresent(typeof(CDefaultNode)) || oArgs.Data.GetDataPresent(typeof(ListViewItem)) ? DragDropEffects.Copy : DragDropEffects.None;
 		}

@@ -1,8 +1,11 @@
 using System;
 using System.Data;
+using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using BRATEZA;
 using BRATEZA.PanelConfig.Common;
@@ -87,6 +90,7 @@ namespace Launcher.Tests
             {
                 Seed.Row("&Panels", "EDIT-DIALOG");
                 string sLabel = null;
+                bool bRefused = false;
                 Open(oMain, "EDIT-DIALOG", v =>
                 {
                     TreeView oTree = (TreeView)v.PanelTreeView;
@@ -94,12 +98,87 @@ namespace Launcher.Tests
                     OnDialog<CNodeDialog>(d =>
                     {
                         Find<TextBox>(d, "m_otxt_rr20003").Text = "Store";
+                        Button oOk = Find<Button>(d, "m_obtn_ok");
+                        Find<TextBox>(d, "m_otxti_rr20005").Text = "99999";
+                        bRefused = !oOk.Enabled;
+                        Find<TextBox>(d, "m_otxti_rr20005").Text = "7";
+                        // The mouse finds OK where it shows (no other button on it).
+                        ((Button)d.GetChildAtPoint(new Point(oOk.Left + oOk.Width / 2, oOk.Top + oOk.Height / 2))).PerformClick();
+                    });
+                    DoubleClick(oTree);
+                    sLabel = Panel(v).GetPropertyValue("label") + "/" + Panel(v).GetPropertyValue("netNode");
+                });
+                Assert.True(bRefused, "OK took a net node number past the limit");
+                Assert.Equal("Store/7", sLabel);
+            });
+        }
+
+        private static void DoubleClick(TreeView oTree)
+        {
+            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oTree, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>A new panel account whose configuration holds one detector labelled A on an LSN bus.</summary>
+        private static void SeedDetector(string sName)
+        {
+            Seed.Row("&Panels", sName);
+            string sFolder = Directory.CreateDirectory(Path.Combine(RAMV.GlobalSettings.CGlobalSettings.GetDataBaseFolder(), sName)).FullName;
+            File.WriteAllText(Path.Combine(sFolder, sName + ".xml"), "<CONFIGURATION><NETWORK><PANEL><LSN1500_MODULE><LSN_BUS><O410I><label>A</label></O410I></LSN_BUS></LSN1500_MODULE></PANEL></NETWORK></CONFIGURATION>");
+        }
+
+        private static IConfigurationNode Bus(CMagicPanelFrmPanelView oView)
+        {
+            return Panel(oView).GetNode("LSN1500_MODULE").GetNode("LSN_BUS");
+        }
+
+        [Fact]
+        public void DetectorDialog_Ok_KeepsTheLabel()
+        {
+            Run(oMain =>
+            {
+                SeedDetector("EDIT-LABEL");
+                string sLabel = null;
+                Open(oMain, "EDIT-LABEL", v =>
+                {
+                    ((TreeView)v.PanelTreeView).SelectedNode = Bus(v).m_oSubNodes[0].LinkedTreeNode;
+                    OnDialog<CNodeDialog>(d =>
+                    {
+                        Find<TextBox>(d, "m_otxt_rr20003").Text = "Door";
                         Find<Button>(d, "m_obtn_ok").PerformClick();
                     });
-                    typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oTree, new object[] { EventArgs.Empty });
-                    sLabel = Panel(v).GetPropertyValue("label");
+                    DoubleClick((TreeView)v.PanelTreeView);
+                    sLabel = Bus(v).m_oSubNodes[0].GetPropertyValue("label");
                 });
-                Assert.Equal("Store", sLabel);
+                Assert.Equal("Door", sLabel);
+            });
+        }
+
+        [Fact]
+        public void CtrlDrag_CopiesTheDevice()
+        {
+            Run(oMain =>
+            {
+                SeedDetector("EDIT-COPY");
+                string[] aLabels = null;
+                Open(oMain, "EDIT-COPY", v =>
+                {
+                    TreeView oTree = (TreeView)v.PanelTreeView;
+                    IConfigurationNode oBus = Bus(v);
+                    oBus.m_oSubNodes[0].LinkedTreeNode.EnsureVisible();
+                    Point oFrom = oTree.PointToScreen(oBus.m_oSubNodes[0].LinkedTreeNode.Bounds.Location + new Size(8, 6));
+                    Point oTo = oTree.PointToScreen(oBus.LinkedTreeNode.Bounds.Location + new Size(8, 6));
+                    // A real drag with Ctrl held: Mono's X11 drag hands the drop no key state.
+                    using (Process oDrag = Process.Start("xdotool", $"mousemove {oFrom.X} {oFrom.Y} keydown ctrl sleep 0.2 mousedown 1 mousemove {oFrom.X + 4} {oFrom.Y - 2} sleep 0.2 mousemove {oFrom.X + 8} {oFrom.Y - 4} sleep 0.2 mousemove {oTo.X} {oTo.Y} sleep 0.3 mousemove {oTo.X + 2} {oTo.Y} sleep 0.3 mouseup 1 keyup ctrl"))
+                    {
+                        for (DateTime dtEnd = DateTime.Now.AddSeconds(15); !oDrag.HasExited && DateTime.Now < dtEnd; Thread.Sleep(20))
+                        {
+                            Application.DoEvents();
+                        }
+                    }
+                    Application.DoEvents();
+                    aLabels = oBus.m_oSubNodes.Select(n => n.GetPropertyValue("label")).ToArray();
+                });
+                Assert.Equal(new[] { "A", "A" }, aLabels);
             });
         }
     }
