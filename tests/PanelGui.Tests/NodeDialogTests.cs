@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using BRATEZA.DataStorage;
 using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.Common.Extension;
+using BRATEZA.PanelConfig.Common.UI.Dialog.Control;
 using BRATEZA.PanelConfig.MagicPanelDependency;
 using BRATEZA.PanelConfig.MagicPanelGUI;
 using BRATEZA.PanelConfig.MagicPanelToolbar;
@@ -24,7 +25,8 @@ namespace PanelGui.Tests
         private const string Configuration =
             "<CONFIGURATION><NETWORK><PANEL><label>Hall</label>" +
             "<Logical_Grouping><Zone><label>Stairs</label><siNumber>4</siNumber></Zone></Logical_Grouping>" +
-            "<LSN1500_MODULE><slotNumber>3</slotNumber><O500><siNumber>7</siNumber></O500><RELAY><label>Door</label></RELAY></LSN1500_MODULE>" +
+            "<LSN1500_MODULE><slotNumber>3</slotNumber><O500><siNumber>7</siNumber></O500><RELAY><label>Door</label></RELAY><LSNI_IN2_PORT /></LSN1500_MODULE>" +
+            "<BATTERY /><FPE8000_BCM_MODULE><BATTERY /></FPE8000_BCM_MODULE>" +
             "<RULE_STATE><CONDITION_STATE><conditionSiNumber>2</conditionSiNumber></CONDITION_STATE></RULE_STATE>" +
             "</PANEL></NETWORK></CONFIGURATION>";
 
@@ -176,6 +178,35 @@ namespace PanelGui.Tests
                 var condition = view.Environment.m_oSubNodes[0].GetNode("PANEL").GetNode("RULE_STATE").m_oSubNodes.Single();
                 Assert.Equal("CONDITION_STATE", condition.GetNodeName());
                 Assert.IsType<CAllConditionsDependency>(view.Environment.DependencyManager.GetDependencyObject(condition));
+            }
+        }
+
+        [Theory]
+        [InlineData("PANEL/BATTERY", false)]
+        [InlineData("PANEL/FPE8000_BCM_MODULE/BATTERY", true)]
+        public void The_battery_capacity_is_hidden_unless_a_battery_controller_module_holds_the_battery(string path, bool shown)
+        {
+            using (var view = Open())
+            {
+                DoubleClick(view, path, dialog => Assert.Equal(shown, dialog.FirstControl<Control>("m_otxti_rr20102").Visible));
+            }
+        }
+
+        [Fact]
+        public void A_low_voltage_threshold_not_below_the_high_one_is_flagged_until_the_pair_is_valid()
+        {
+            using (var view = Open())
+            {
+                DoubleClick(view, "PANEL/LSN1500_MODULE/LSNI_IN2_PORT", dialog =>
+                {
+                    var low = dialog.FirstControl<ComboBoxExtended>("m_ocmb_rr30168");
+                    low.SelectedIndex = 3;
+                    Assert.NotEmpty(low.Error);
+
+                    low.SelectedIndex = 0;
+                    Assert.Empty(low.Error);
+                    Assert.False(((ComboBoxExtendedItem)dialog.FirstControl<ComboBoxExtended>("m_ocmb_rr30169").Items[0]).Enabled);
+                });
             }
         }
     }
