@@ -14,8 +14,7 @@ namespace ConfigControl.Tests
     public class LayoutResourceTests
     {
         // 001's node-dialog layouts: a missing one gives the generic property grid (024 CDefaultDialog).
-        // CBlankMessage reads an image list, for which no plain stand-in ships yet.
-        private static readonly string[] Open = { "AppResources.", "BRATEZA.PanelConfig.Common.CBlankMessage" };
+        private static readonly string[] Open = { "AppResources." };
 
         [Fact]
         public void Every_layout_a_form_reads_is_embedded()
