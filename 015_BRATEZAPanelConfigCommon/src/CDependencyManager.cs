@@ -104,7 +104,8 @@ namespace BRATEZA.PanelConfig.Common
 		/// Runs the consistency check of every rule over the whole configuration (the visible
 		/// nodes, and the non-visible ones of the kinds that ask for it). Nodes checked in
 		/// groups are checked once per group (the nodes of the group's type within the scope
-		/// node that share the grouping property's value). The findings are kept in
+		/// node that share the grouping property's value); the rule registered under
+		/// CKeys.ConsistencyCheck checks each configuration as a whole. The findings are kept in
 		/// ConsistencyCheckResults and listed to the user (CConsistencyCheckDialog, whose result the
 		/// environment keeps); the result is false when a finding is an error.
 		/// </summary>
@@ -115,6 +116,10 @@ namespace BRATEZA.PanelConfig.Common
 			foreach (var oRoot in m_oEnv.m_oSubNodes.ToList())
 			{
 				CheckBranch(oRoot, oDoneGroups);
+				if (m_oDependencyObject.TryGetValue(CKeys.ConsistencyCheck, out var oWholeCheck))
+				{
+					Add(oWholeCheck.ExecuteConsistencyCheck(true, oRoot, new List<IConfigurationNode>(), string.Empty, string.Empty, ConsistencyCheckResults, null));
+				}
 			}
 			var eResult = DialogResult.OK;
 			if (ConsistencyCheckResults.Count > 0)

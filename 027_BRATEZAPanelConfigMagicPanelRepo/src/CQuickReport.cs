@@ -169,7 +169,7 @@ namespace BRATEZA.PanelConfig.MagicPanelReports
                     FillDataForIOModules(item, oPropVsDispNamePair, oTable);
                     continue;
                 }
-                else if (item.m_oParent.GetNodeName() == "NODES")
+                else if (item.m_oParent?.GetNodeName() == "NODES")
                 {
                     FillDataForNetworkCollection(item, oPropVsDispNamePair, oTable);
                     continue;

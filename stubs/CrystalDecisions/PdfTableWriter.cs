@@ -2,7 +2,6 @@
 // on A4 pages with PDFsharp, using the TrueType fonts found on this machine.
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.IO;
 using System.Linq;
 using PdfSharp;
@@ -16,16 +15,15 @@ namespace CrystalDecisions.CrystalReports.Engine
     {
         private static readonly object s_oLock = new object();
 
-        internal static void Write(string sFileName, bool bLandscape, string sTitle, List<string> oCaptions, DataTable oData)
+        internal static void Write(string sFileName, ReportDocument oReport)
         {
             lock (s_oLock)
             {
                 LocalFontResolver.Register();
-                int iColumns = oData == null ? 0 : oData.Columns.Count;
-                List<int> oShown = Enumerable.Range(0, iColumns)
-                    .Where(i => i >= oCaptions.Count || !string.IsNullOrEmpty(oCaptions[i]))
-                    .Where(i => oData.Rows.Cast<DataRow>().Any(r => !(r[i] is DBNull)) || (i < oCaptions.Count && !string.IsNullOrEmpty(oCaptions[i])))
-                    .ToList();
+                bool bLandscape = oReport.Landscape;
+                string sTitle = oReport.Title;
+                List<string[]> oTable = oReport.PrintedRows();
+                string[] oHeaders = oTable[0];
 
                 using (PdfDocument oDocument = new PdfDocument())
                 {
@@ -37,7 +35,7 @@ namespace CrystalDecisions.CrystalReports.Engine
                     PdfPage oPage = null;
                     XGraphics oGfx = null;
                     double dY = 0, dColWidth = 0;
-                    int iRow = 0, iRows = oData == null ? 0 : oData.Rows.Count;
+                    int iRow = 0, iRows = oTable.Count - 1;
                     do
                     {
                         if (oPage == null || dY > oPage.Height.Point - dMargin - dLine)
@@ -51,11 +49,10 @@ namespace CrystalDecisions.CrystalReports.Engine
                             oGfx.DrawString(sTitle ?? string.Empty, oTitleFont, XBrushes.Black, new XPoint(dMargin, dY + 12));
                             oGfx.DrawString(DateTime.Now.ToString(), oFont, XBrushes.Black, new XPoint(oPage.Width.Point - dMargin - 100, dY + 12));
                             dY += 24;
-                            dColWidth = oShown.Count == 0 ? 0 : (oPage.Width.Point - 2 * dMargin) / oShown.Count;
-                            for (int c = 0; c < oShown.Count; c++)
+                            dColWidth = oHeaders.Length == 0 ? 0 : (oPage.Width.Point - 2 * dMargin) / oHeaders.Length;
+                            for (int c = 0; c < oHeaders.Length; c++)
                             {
-                                string sCaption = oShown[c] < oCaptions.Count ? oCaptions[oShown[c]] : oData.Columns[oShown[c]].ColumnName;
-                                DrawCell(oGfx, sCaption, oHeadFont, dMargin + c * dColWidth, dY, dColWidth);
+                                DrawCell(oGfx, oHeaders[c], oHeadFont, dMargin + c * dColWidth, dY, dColWidth);
                             }
                             dY += dLine;
                             oGfx.DrawLine(XPens.Black, dMargin, dY, oPage.Width.Point - dMargin, dY);
@@ -63,10 +60,10 @@ namespace CrystalDecisions.CrystalReports.Engine
                         }
                         if (iRow < iRows)
                         {
-                            DataRow oRow = oData.Rows[iRow];
-                            for (int c = 0; c < oShown.Count; c++)
+                            string[] oRow = oTable[iRow + 1];
+                            for (int c = 0; c < oRow.Length; c++)
                             {
-                                DrawCell(oGfx, Convert.ToString(oRow[oShown[c]]), oFont, dMargin + c * dColWidth, dY, dColWidth);
+                                DrawCell(oGfx, oRow[c], oFont, dMargin + c * dColWidth, dY, dColWidth);
                             }
                             dY += dLine;
                         }

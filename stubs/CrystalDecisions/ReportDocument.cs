@@ -80,15 +80,33 @@ namespace CrystalDecisions.CrystalReports.Engine
             {
                 throw new NotSupportedException("Only PDF export is supported by this stand-in.");
             }
-            bool bLandscape = !m_oTemplate.TryGetValue("Orientation", out string sOrientation)
-                || sOrientation.Equals("Landscape", StringComparison.OrdinalIgnoreCase);
-            string sTitle = m_oParameters.TryGetValue("Title", out object oTitle) ? Convert.ToString(oTitle) : string.Empty;
+            PdfTableWriter.Write(fileName, this);
+        }
+
+        internal bool Landscape => !m_oTemplate.TryGetValue("Orientation", out string sOrientation)
+            || sOrientation.Equals("Landscape", StringComparison.OrdinalIgnoreCase);
+
+        internal string Title => m_oParameters.TryGetValue("Title", out object oTitle) ? Convert.ToString(oTitle) : string.Empty;
+
+        /// <summary>
+        /// The columns the report prints (those with a caption or a value), each with its caption (parameter
+        /// ColumnN, else the column name), and the rows' texts in them: the export and the viewer show these.
+        /// </summary>
+        internal List<string[]> PrintedRows()
+        {
             List<string> oCaptions = new List<string>();
             for (int i = 1; m_oParameters.ContainsKey("Column" + i); i++)
             {
                 oCaptions.Add(Convert.ToString(m_oParameters["Column" + i]));
             }
-            PdfTableWriter.Write(fileName, bLandscape, sTitle, oCaptions, m_oData);
+            DataTable oData = m_oData ?? new DataTable();
+            List<int> oShown = Enumerable.Range(0, oData.Columns.Count)
+                .Where(i => i >= oCaptions.Count || !string.IsNullOrEmpty(oCaptions[i]))
+                .Where(i => oData.Rows.Cast<DataRow>().Any(r => !(r[i] is DBNull)) || (i < oCaptions.Count && !string.IsNullOrEmpty(oCaptions[i])))
+                .ToList();
+            List<string[]> oRows = new List<string[]> { oShown.Select(i => i < oCaptions.Count ? oCaptions[i] : oData.Columns[i].ColumnName).ToArray() };
+            oRows.AddRange(oData.Rows.Cast<DataRow>().Select(r => oShown.Select(i => Convert.ToString(r[i])).ToArray()));
+            return oRows;
         }
 
         public virtual void Close()

@@ -39,6 +39,16 @@ namespace Launcher.Tests
             Assert.True(oMain.Visible, "the main window is not back");
         }
 
+        /// <summary>A new panel account whose configuration file holds a panel with two O410i on an LSN bus.</summary>
+        private static void Account(string sName, string sFirstAddress, string sSecondAddress)
+        {
+            Seed.Row("&Panels", sName);
+            string sDevice = "<O410I><label>{0}</label><siNumber>{1}</siNumber><subNumber>{2}</subNumber></O410I>";
+            string sFolder = Directory.CreateDirectory(Path.Combine(RAMV.GlobalSettings.CGlobalSettings.GetDataBaseFolder(), sName)).FullName;
+            File.WriteAllText(Path.Combine(sFolder, sName + ".xml"), "<CONFIGURATION><NETWORK><PANEL><LSN1500_MODULE><slotNumber>3</slotNumber><LSN_BUS>"
+                + string.Format(sDevice, "A", 5, sFirstAddress) + string.Format(sDevice, "B", 5, sSecondAddress) + "</LSN_BUS></LSN1500_MODULE></PANEL></NETWORK></CONFIGURATION>");
+        }
+
         private static IConfigurationNode Panel(CMagicPanelFrmPanelView oView)
         {
             return oView.Environment.m_oSubNodes.Single().GetNode("PANEL");
@@ -100,6 +110,54 @@ namespace Launcher.Tests
                     sLabel = Panel(v).GetPropertyValue("label");
                 });
                 Assert.Equal("Store", sLabel);
+            });
+        }
+
+        [Theory]
+        [InlineData("1", new[] { "Logical address 5-1 can not be used on multiple devices at the same time!" })]
+        [InlineData("2", new string[0])]
+        public void ConsistencyCheck_ListsDevicesSharingAnAddress(string sSecondAddress, string[] aExpected)
+        {
+            Run(oMain =>
+            {
+                Account("EDIT-CHECK" + sSecondAddress, "1", sSecondAddress);
+                string[] aListed = new string[0];
+                Open(oMain, "EDIT-CHECK" + sSecondAddress, v =>
+                {
+                    OnDialog<CConsistencyCheckDialog>(d =>
+                    {
+                        aListed = d.Results.Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text).Distinct().ToArray();
+                        d.DialogResult = DialogResult.OK;
+                    });
+                    v.ToolBar.Items.Cast<ToolStripItem>().Single(b => (string)b.Tag == BRATEZA.PanelConfig.MagicPanelDependency.MagicPanelSpecificButtonTags.ConsistencyCheck).PerformClick();
+                });
+                Assert.Equal(aExpected, aListed);
+            });
+        }
+
+        [Fact]
+        public void QuickReport_ShowsTheDevicesOfTheSelectedBus()
+        {
+            Run(oMain =>
+            {
+                Account("EDIT-REPORT", "1", "2");
+                string[] aShown = null;
+                Open(oMain, "EDIT-REPORT", v =>
+                {
+                    ((TreeView)v.PanelTreeView).SelectedNode = Panel(v).GetNode("LSN1500_MODULE").GetNode("LSN_BUS").LinkedTreeNode;
+                    OnDialog<BRATEZA.PanelConfig.MagicPanelReports.CReportManager>(m =>
+                    {
+                        OnDialog<BRATEZA.PanelConfig.MagicPanelReports.CQuickReport>(r =>
+                        {
+                            aShown = r.Controls.Find("m_oQRViewer", true).Single().Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text + i.SubItems[3].Text).ToArray();
+                            r.Close();
+                        });
+                        Find<Button>(m, "m_obtnOpen").PerformClick();
+                        m.Close();
+                    });
+                    v.ToolBar.Items.Cast<ToolStripItem>().Single(b => (string)b.Tag == BRATEZA.PanelConfig.MagicPanelDependency.MagicPanelSpecificButtonTags.Report).PerformClick();
+                });
+                Assert.Equal(new[] { "O410i : 1", "O410i : 2" }, aShown);
             });
         }
     }
