@@ -16,6 +16,7 @@ namespace BRATEZA.DataStorage
             { Languages.French, OperatorLanguage.French },
             { Languages.German, OperatorLanguage.German },
             { Languages.Italian, OperatorLanguage.Italian },
+            { Languages.Greek, OperatorLanguage.Greek },
             { Languages.Polish, OperatorLanguage.Polish },
             { Languages.Portuguese, OperatorLanguage.Portuguese },
             { Languages.Russian, OperatorLanguage.Russian },

@@ -62,6 +62,13 @@ namespace BRATEZA
 		Italian = 1040,
 
 		/// <summary>
+		/// Greek - Language id=1032
+		/// </summary>
+		[Sortable(7)]
+		[Description("R5M_LANGUAGE_8")]
+		Greek = 1032,
+
+		/// <summary>
 		/// Polish - Language id=1045
 		/// </summary>
 		[Sortable(10)]

@@ -8,6 +8,8 @@ using System.Windows.Forms;
 using BRATEZA;
 using BRATEZA.Archive;
 using BRATEZA.DataBaseManager;
+using Ixdalin.BT.RPS.Service.Configuration;
+using Ixdalin.ST.RPS.CrossCutting.DI;
 using RAMV.GlobalSettings;
 using Xunit;
 using static Launcher.Tests.ClassicStart;
@@ -79,6 +81,8 @@ namespace Launcher.Tests
                     DataGrid oFound = Find<DataGrid>(d, "dgSearchItems");
                     Key(oFound, Keys.Enter);
                     Key(oFound, Keys.Down);
+                    Key(oFound, Keys.Home);
+                    Key(oFound, Keys.End);
                     Assert.Empty(SelectedRows(oFound));
                     d.DialogResult = DialogResult.Cancel;
                 });
@@ -90,6 +94,9 @@ namespace Launcher.Tests
                 Key(oGrid, Keys.Down);
                 DoEvents(500);
                 Assert.Equal(new[] { 2 }, SelectedRows(oGrid));
+                Key(oGrid, Keys.Home | Keys.Control);
+                DoEvents(500);
+                Assert.Equal(new[] { 0 }, SelectedRows(oGrid));
 
                 // The last panel stays selected; the shorter operator list does not hold that row.
                 int iLast = ((DataView)oGrid.DataSource).Count - 1;
@@ -100,6 +107,25 @@ namespace Launcher.Tests
                 Key(oGrid, Keys.Down);
                 DoEvents(500);
                 Assert.Equal(new[] { oGrid.CurrentRowIndex }, SelectedRows(oGrid));
+            });
+        }
+
+        [Fact]
+        public void LanguageMenu_KeepsItsEntriesAcrossSwitches_AndEachSwitches()
+        {
+            Run(oMain =>
+            {
+                Menu oLanguage = oMain.Menu.MenuItems.Cast<MenuItem>().Single(m => m.Text == "&Configuration").MenuItems.Cast<MenuItem>().Single(m => m.Text == "L&anguage");
+                Func<string[]> oShown = () => oLanguage.MenuItems.Cast<MenuItem>().Where(m => m.Visible).Select(m => m.Text).ToArray();
+                string[] aFirst = oShown();
+                Assert.Contains("Gree&k", aFirst);
+                Assert.DoesNotContain("&Danish", aFirst);
+                foreach (var oSwitch in new[] { Tuple.Create("&German", "1031"), Tuple.Create("Gree&k", "1032"), Tuple.Create("&English", "9") })
+                {
+                    Click(oMain, "&Configuration", "L&anguage", oSwitch.Item1);
+                    Assert.Equal(oSwitch.Item2, new CIni(CGlobalSettings.IniFileName).IniReadValue("Installation", "LangId"));
+                    Assert.Equal(aFirst, oShown());
+                }
             });
         }
 
@@ -149,6 +175,8 @@ namespace Launcher.Tests
                 Assert.Equal("All the required fields are not entered.", sRefused);
                 DataRowView oRow = ((DataView)Grid(oMain).DataSource).Cast<DataRowView>().Single(r => r["Name"].ToString() == sName);
                 Assert.Equal("MagicPanel", oRow["PanelType"].ToString());
+                // The improved interface's service lists the panel accounts too.
+                Assert.Equal(sList == "&Panels", Container.Instance.Resolve<IConfigurationService>().GetConfigurations().Any(c => c.ConfigurationName == sName));
             });
         }
 

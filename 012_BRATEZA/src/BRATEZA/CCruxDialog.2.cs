@@ -995,6 +995,13 @@ namespace BRATEZA
             this.SetNormalStatus();
 
         }
+        private void oMIGreek_Click(object sender, EventArgs e)
+        {
+            this.SetBusyStatus();
+            this.SetLanguageParameters(Languages.Greek);
+            oMIGreek.Enabled = false;
+            this.SetNormalStatus();
+        }
         private void oMIHungarian_Click(object sender, EventArgs e)
         {
          

@@ -117,13 +117,13 @@ namespace BRATEZA
             oMIFrench = Item("&French", oMIFrench_Click); oMIFrench.Select += oMIFrench_Select;
             oMIGerman = Item("&German", oMIGerman_Click); oMIGerman.Select += oMIGerman_Select;
             oMIItalian = Item("&Italian", oMIItalian_Click); oMIItalian.Select += oMIItalian_Select;
-            oMIGreek = Item("Gree&k", null); oMIGreek.Visible = false;
+            oMIGreek = Item("Gree&k", oMIGreek_Click);
             oMIRussian = Item("&Russian", oMIRussian_Click);
             oMIPolish = Item("P&olish", oMIPolish_Click);
             oMIPortuguese = Item("Por&tuguese", oMIPortuguese_Click);
             oMIRomanian = Item("Ro&manian", oMIRomanian_Click); oMIRomanian.Select += oMIRomanian_Select;
             oMICzech = Item("C&zech", oMICzech_Click);
-            oMIDanish = Item("&Danish", oMIDanish_Click);
+            oMIDanish = Item("&Danish", oMIDanish_Click); oMIDanish.Visible = false;
             oMIDutch = Item("Dut&ch", oMIDutch_Click);
             oMITurkish = Item("T&urkish", oMITurkish_Click);
             oMIHungarian = Item("&Hungarian", oMIHungarian_Click);

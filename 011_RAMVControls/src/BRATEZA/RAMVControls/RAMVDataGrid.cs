@@ -134,6 +134,25 @@ namespace BRATEZA.RAMVControls
 			return base.ProcessKeyMessage(ref m);
 		}
 
+        /// <summary>
+        /// With no rows there is no cell to move to: the navigation keys (Home, End, pages, arrows,
+        /// Tab) do not reach the base grid, which would scroll to a row that does not exist.
+        /// </summary>
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            switch (keyData & Keys.KeyCode)
+            {
+                case Keys.Home: case Keys.End: case Keys.PageUp: case Keys.PageDown:
+                case Keys.Up: case Keys.Down: case Keys.Left: case Keys.Right: case Keys.Tab:
+                    if (ListManager == null || ListManager.Count == 0)
+                    {
+                        return false;
+                    }
+                    break;
+            }
+            return base.ProcessDialogKey(keyData);
+        }
+
 		
 		/// <summary>
 		/// This function emulates a disabled RowHeader (LHS) when not visible.
