@@ -675,8 +675,8 @@ namespace Ixdalin.HistoryViewer.UI
         #region Undo Search
 
         /// <summary>
-        /// Runs on the worker thread. It drops the FIND entry and the colour sequence, then brings
-        /// back the row filter that was in place before the search.
+        /// Runs on the UI thread (the find worker hands it over). It drops the FIND entry and the
+        /// colour sequence, then brings back the row filter that was in place before the search.
         /// </summary>
         private void UndoSearch()
         {
@@ -1751,8 +1751,8 @@ namespace Ixdalin.HistoryViewer.UI
                     }
                     else if (m_oObsr.Operation == (CurrentOperations.UNDO_SEARCH))
                     {
-                        //Undo operations selcted
-                        UndoSearch();
+                        //Undo operations selcted: on the UI thread, which paints the grid of the view it changes
+                        m_oObsr.MainDatagrid.Invoke((MethodInvoker)UndoSearch);
                     }                    
                 }
                 #endregion Select

@@ -89,7 +89,8 @@ namespace Ixdalin.HistoryViewer.Operations
                 }
                 string sFilter;
                 m_oObs.PreviousOperation.TryGetValue("FILTER", out sFilter);
-                oView.RowFilter = string.IsNullOrEmpty(sFilter) ? sFind : "(" + sFilter + ") AND (" + sFind + ")";
+                // The grid paints this view on the UI thread: the filter changes there.
+                OnGrid(m_oObs.MainDatagrid, () => oView.RowFilter = string.IsNullOrEmpty(sFilter) ? sFind : "(" + sFilter + ") AND (" + sFind + ")");
                 Dictionary<int, List<int>> oShown = new Dictionary<int, List<int>>();
                 List<List<int>> oCellLists = oResult.Values.ToList();
                 for (int i = 0; i < oView.Count && i < oCellLists.Count; i++)
@@ -116,7 +117,7 @@ namespace Ixdalin.HistoryViewer.Operations
 
         private static void OnGrid(Control oGrid, MethodInvoker oAction)
         {
-            if (oGrid.InvokeRequired)
+            if (oGrid != null && oGrid.InvokeRequired)
                 oGrid.Invoke(oAction);
             else
                 oAction();

@@ -341,6 +341,8 @@ namespace Ixdalin.HistoryViewer.Data {
         FindPrevious,
         FindNavigator,
         FindClear,
+        /// <summary>Remove highlighting: the find dialog's name for the main form's FindClear work</summary>
+        IDLE_REMLT = FindClear,
         Highlight,
         ClearHighlight,
         Matching,
@@ -354,7 +356,6 @@ namespace Ixdalin.HistoryViewer.Data {
         IDLE_NEXT,
         IDLE_HLGT,
         IDLE_MATCH,
-        IDLE_REMLT,
         IDLE_CNCL,
         Nothing
     }

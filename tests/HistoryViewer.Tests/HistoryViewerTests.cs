@@ -158,15 +158,22 @@ namespace HistoryViewer.Tests
             });
         }
 
+        /// <summary>Opens Node12's history and the find pane with this search text.</summary>
+        private CFindDialog StartFind(string sText)
+        {
+            Start(null, Node12);
+            CFindDialog oFind = (CFindDialog)Field(m_oForm, "oFindDlg");
+            Call(m_oForm, "ProcessButtonPress", "Find");
+            ((Control)Field(oFind, "m_ocmbFind")).Text = sText;
+            return oFind;
+        }
+
         [Fact]
         public void Find_StepsThroughTheHits()
         {
             Gui.Run(() =>
             {
-                Start(null, Node12);
-                CFindDialog oFind = (CFindDialog)Field(m_oForm, "oFindDlg");
-                Call(m_oForm, "ProcessButtonPress", "Find");
-                ((Control)Field(oFind, "m_ocmbFind")).Text = "fire";
+                CFindDialog oFind = StartFind("fire");
                 List<System.Drawing.Point> oVisited = new List<System.Drawing.Point>();
                 for (int i = 0; i < 4; i++)
                 {
@@ -177,6 +184,30 @@ namespace HistoryViewer.Tests
                 Assert.Equal(3, Obs.SearchResultKeyList.Count);
                 // Rows 0, 5 and 7 hold FIRE_ALARM in the type column (5); the fourth step wraps around.
                 Assert.Equal(new[] { new System.Drawing.Point(0, 5), new System.Drawing.Point(5, 5), new System.Drawing.Point(7, 5), new System.Drawing.Point(0, 5) }, oVisited);
+            });
+        }
+
+        [Fact]
+        public void Find_ShowMatchingUndoAndRemoveHighlighting_TenTimesOver()
+        {
+            Gui.Run(() =>
+            {
+                CFindDialog oFind = StartFind("fire");
+                for (int i = 0; i < 10; i++)
+                {
+                    oFind.m_obtnShowMatching_Click(null, EventArgs.Empty);
+                    Pump(() => Idle() && oFind.Enabled);
+                    Assert.Equal(3, Grid.Rows.Count);
+                    oFind.m_obtnUndoSearch_Click(null, EventArgs.Empty);
+                    Pump(() => Idle() && oFind.Enabled);
+                    Assert.Equal(8, Grid.Rows.Count);
+                    oFind.m_obtnHighlightAll_Click(null, EventArgs.Empty);
+                    Pump(() => Idle() && oFind.Enabled);
+                    Assert.Equal(3, Obs.SearchResultKeyList.Count);
+                    Call(oFind, "m_obtnRemoveHighlighting_Click", null, EventArgs.Empty);
+                    Pump(() => Idle() && oFind.Enabled);
+                    Assert.Empty(Obs.SearchResultKeyList);
+                }
             });
         }
 
