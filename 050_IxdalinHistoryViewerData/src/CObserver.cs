@@ -286,6 +286,13 @@ namespace Ixdalin.HistoryViewer.Data
 
         public void ClearFindHighlighting(int iRow, int iColumn, Font oFont)
         {
+            // The main form's worker clears the highlighting: the cells change (and are repainted)
+            // on the grid's thread.
+            if (MainDatagrid != null && MainDatagrid.InvokeRequired)
+            {
+                MainDatagrid.Invoke((MethodInvoker)(() => ClearFindHighlighting(iRow, iColumn, oFont)));
+                return;
+            }
             DataGridViewCell oCell = CellAt(iRow, iColumn);
             if (oCell != null)
             {
@@ -293,6 +300,7 @@ namespace Ixdalin.HistoryViewer.Data
                 oCell.Style.ForeColor = Color.Empty;
                 oCell.Style.SelectionBackColor = Color.Empty;
                 oCell.Style.Font = oFont;
+                MainDatagrid.InvalidateCell(oCell);
             }
         }
 
