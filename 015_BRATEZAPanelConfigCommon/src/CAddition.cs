@@ -22,9 +22,17 @@ namespace BRATEZA.PanelConfig.Common
 
 		protected readonly IEnvironment m_oEnv;
 
+		/// <summary>
+		/// The first addition of an environment is its addition object from the start: the rules
+		/// the panel family's dependency manager makes next read it in their constructors.
+		/// </summary>
 		public CAddition(IEnvironment oEnv)
 		{
 			m_oEnv = oEnv;
+			if (m_oEnv != null && m_oEnv.GetObject(CEnvironmentClassKeys.AdditionObject) == null)
+			{
+				m_oEnv.AttachObject(CEnvironmentClassKeys.AdditionObject, this);
+			}
 		}
 
 		public IConfigurationNode LastAddedCtreeNode { get; private set; }
@@ -282,11 +290,10 @@ namespace BRATEZA.PanelConfig.Common
 			}
 			if (bRefreshTree && oParent.LinkedTreeNode != null)
 			{
+				// The tree-view nodes move with their branches (their sub-nodes keep theirs).
+				var aTreeNodes = oParent.m_oSubNodes.Select(oNode => oNode.LinkedTreeNode).Where(oTreeNode => oTreeNode != null).ToArray();
 				oParent.LinkedTreeNode.Nodes.Clear();
-				foreach (var oNode in oParent.m_oSubNodes)
-				{
-					oNode.LinkedTreeNode = null;
-				}
+				oParent.LinkedTreeNode.Nodes.AddRange(aTreeNodes);
 				oParent.LoadTreeBranch();
 			}
 		}

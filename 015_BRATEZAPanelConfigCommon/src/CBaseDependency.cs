@@ -103,9 +103,9 @@ namespace BRATEZA.PanelConfig.Common
 
 		/// <summary>
 		/// Checks the values a node dialog is about to store; oErrors gets the positions of the
-		/// properties in error.
+		/// properties in error. True when an error was found (the rules of the parts read it so).
 		/// </summary>
-		public virtual bool CheckForCorrectValues(IConfigurationNode oCurrentNode, TreeNode oCurrentTreeNode, ArrayList oErrors, SortedList oControlPropertyMapping, SortedList oControlList) => true;
+		public virtual bool CheckForCorrectValues(IConfigurationNode oCurrentNode, TreeNode oCurrentTreeNode, ArrayList oErrors, SortedList oControlPropertyMapping, SortedList oControlList) => false;
 
 		public virtual bool ExecuteComputeDependency(IConfigurationNode oTreeNode, string sModifier) => ExecuteOnAdditionOnDeletionOnUpdationDependency(oTreeNode, sModifier);
 

@@ -12,9 +12,16 @@ namespace BRATEZA.PanelConfig.Common
 	{
 		protected readonly IEnvironment m_oEnv;
 
+		/// <summary>
+		/// The first deletion of an environment is its deletion object from the start (see CAddition).
+		/// </summary>
 		public CDeletion(IEnvironment oEnv)
 		{
 			m_oEnv = oEnv;
+			if (m_oEnv != null && m_oEnv.GetObject(CEnvironmentClassKeys.DeletionObject) == null)
+			{
+				m_oEnv.AttachObject(CEnvironmentClassKeys.DeletionObject, this);
+			}
 		}
 
 		/// <summary>

@@ -96,16 +96,21 @@ namespace BRATEZA.PanelConfig.Common
 
 		/// <summary>
 		/// The properties the rules and reports address by resource id (SI number, type and
-		/// sub-number, the LSN module's topology and current), where no text table gives their name:
+		/// sub-number, the LSN module's slot, mode, redundant module, 5 V switch, topology and current),
+		/// where no text table gives their name:
 		/// the device property names the node definitions use for them.
 		/// </summary>
 		private static readonly Dictionary<int, string> PropertyNameTexts = new Dictionary<int, string>
 		{
 			{ 20005, "siNumber" },
 			{ 20010, "siType" },
+			{ 20008, "slotNumber" },
 			{ 20012, "subNumber" },
 			{ 20045, "topology" },
+			{ 20080, "mode" },
+			{ 20081, "redundantModule" },
 			{ 20082, "currentConsumption" },
+			{ 60552, "switch5V" },
 			{ 64604, "conditionSubjectType" },
 			{ 64607, "conditionSiNumber" },
 			{ 64608, "conditionSubNumber" },

@@ -66,6 +66,9 @@ namespace BRATEZA.PanelConfig.Common
 		public CGenericNodeControl(IEnvironment Env)
 		{
 			m_oEnv = Env;
+			// The rules the panel family's dependency manager makes read the node control, the addition,
+			// deletion and XML read/write objects (which attach themselves when made) in their constructors.
+			m_oEnv.AttachObject(CEnvironmentClassKeys.NodeControl, this);
 			CreatePanelSpecificObjects();
 			m_oAddition ??= new CAddition(m_oEnv);
 			m_oDeletion ??= new CDeletion(m_oEnv);
@@ -74,7 +77,6 @@ namespace BRATEZA.PanelConfig.Common
 			m_oDependencyManager ??= new CDependencyManager(m_oEnv);
 			m_oToolBarOperationsManager ??= m_oEnv.GetObject(CEnvironmentClassKeys.OperationsManagerKey) as CToolBarOperationsManager ?? new CToolBarOperationsManager(m_oEnv);
 
-			m_oEnv.AttachObject(CEnvironmentClassKeys.NodeControl, this);
 			m_oEnv.AttachObject(CEnvironmentClassKeys.AdditionObject, m_oAddition);
 			m_oEnv.AttachObject(CEnvironmentClassKeys.DeletionObject, m_oDeletion);
 			m_oEnv.AttachObject(CEnvironmentClassKeys.XMLReadWrite, m_oXMLReadWrite);

@@ -33,9 +33,16 @@ namespace BRATEZA.PanelConfig.Common
 
 		protected StreamWriter m_oWriter;
 
+		/// <summary>
+		/// The first reader/writer of an environment is its XMLReadWrite object from the start (see CAddition).
+		/// </summary>
 		public CXMLReadWrite(IEnvironment Env)
 		{
 			m_oEnv = Env;
+			if (m_oEnv != null && m_oEnv.GetObject(CEnvironmentClassKeys.XMLReadWrite) == null)
+			{
+				m_oEnv.AttachObject(CEnvironmentClassKeys.XMLReadWrite, this);
+			}
 		}
 
 		/// <summary>

@@ -39,6 +39,28 @@ namespace Launcher.Tests
             Assert.True(oMain.Visible, "the main window is not back");
         }
 
+        /// <summary>
+        /// Selects oBelow in the tree and double-clicks the element of the list with this node name.
+        /// </summary>
+        private static IConfigurationNode AddElement(CMagicPanelFrmPanelView oView, IConfigurationNode oBelow, string sName)
+        {
+            ((TreeView)oView.PanelTreeView).SelectedNode = oBelow.LinkedTreeNode;
+            ListView oList = Find<TabPage>(oView, "m_otabpage_configDlg").Controls.OfType<ListView>().Single();
+            oList.Items.Cast<ListViewItem>().Single(i => ((IDefaultConfigurationNode)i.Tag).m_sNodeName == sName).Selected = true;
+            typeof(ListView).GetMethod("OnItemActivate", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oList, new object[] { EventArgs.Empty });
+            return oBelow.m_oSubNodes.Last(n => n.GetNodeName() == sName);
+        }
+
+        /// <summary>
+        /// Opens the node's dialog with a double-click on its tree node.
+        /// </summary>
+        private static void DoubleClick(CMagicPanelFrmPanelView oView, IConfigurationNode oNode)
+        {
+            TreeView oTree = (TreeView)oView.PanelTreeView;
+            oTree.SelectedNode = oNode.LinkedTreeNode;
+            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oTree, new object[] { EventArgs.Empty });
+        }
+
         private static IConfigurationNode Panel(CMagicPanelFrmPanelView oView)
         {
             return oView.Environment.m_oSubNodes.Single().GetNode("PANEL");
@@ -77,6 +99,58 @@ namespace Launcher.Tests
                 string sLabel = null;
                 Open(oMain, "EDIT-AGAIN", v => sLabel = Panel(v).GetPropertyValue("label"));
                 Assert.Equal("Hall", sLabel);
+            });
+        }
+
+        [Fact]
+        public void ElementList_AddsAPrinterWithItsDefaultRules()
+        {
+            Run(oMain =>
+            {
+                Seed.Row("&Panels", "EDIT-PRINTER");
+                IConfigurationNode oPrinter = null;
+                Open(oMain, "EDIT-PRINTER", v => oPrinter = AddElement(v, Panel(v), "PRINTER"));
+                Assert.NotNull(oPrinter);
+                Assert.Equal(8, oPrinter.m_oSubNodes.Count(n => n.GetNodeName() == "RULE_EVENT" && n.m_iNoOfSubNodes == 1));
+            });
+        }
+
+        [Fact]
+        public void LsnModuleDialog_Ok_KeepsAChangedValue_AndRefusesTheModuleAsItsOwnRedundantModule()
+        {
+            Run(oMain =>
+            {
+                Seed.Row("&Panels", "EDIT-LSN");
+                string sLabel = null, sRedundant = null, sSaid = null;
+                bool bStayedOpen = false;
+                int iBranch = 0;
+                Open(oMain, "EDIT-LSN", v =>
+                {
+                    IConfigurationNode oModule = AddElement(v, Panel(v), "LSN1500_MODULE");
+                    OnDialog<CNodeDialog>(d =>
+                    {
+                        Find<TextBox>(d, "m_otxt_rr20003").Text = "Loop A";
+                        Find<Button>(d, "m_obtn_ok").PerformClick();
+                    });
+                    DoubleClick(v, oModule);
+                    iBranch = oModule.LinkedTreeNode.Nodes.Count;
+                    OnDialog<CNodeDialog>(d =>
+                    {
+                        Find<TextBox>(d, "m_otxti_rr20081").Text = oModule.GetPropertyValue("slotNumber");
+                        OnMessageBox(DialogResult.OK, sText => sSaid = sText);
+                        Find<Button>(d, "m_obtn_ok").PerformClick();
+                        bStayedOpen = d.Visible;
+                        Find<Button>(d, "m_obtn_cancel").PerformClick();
+                    });
+                    DoubleClick(v, oModule);
+                    sLabel = oModule.GetPropertyValue("label");
+                    sRedundant = oModule.GetPropertyValue("redundantModule");
+                });
+                Assert.Equal("Loop A", sLabel);
+                Assert.Equal(3, iBranch);
+                Assert.True(bStayedOpen, "the dialog closed on a wrong value");
+                Assert.Contains("10283", sSaid);
+                Assert.Equal("0", sRedundant);
             });
         }
 
