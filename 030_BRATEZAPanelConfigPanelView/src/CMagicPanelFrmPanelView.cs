@@ -107,9 +107,6 @@ namespace BRATEZA.PanelConfig.PanelView
                 m_oNodeControl?.Dispose();
                 m_oCallBack?.HideMainApp(false);
             };
-            // An exception out of an editor operation ends its modal loop (Mono) without closing the form:
-            // the host comes back when the editor is disposed.
-            Disposed += (oSender, oArgs) => m_oCallBack?.HideMainApp(false);
         }
 
         public int PanelType
