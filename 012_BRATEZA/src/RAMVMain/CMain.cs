@@ -50,6 +50,14 @@ namespace BRATEZA
             logger.Info("Classic interface started as " + BuiltInOperator);
             oSplash.Dismiss();
 
+            // As the improved interface does with its dispatcher's unhandled exceptions: an exception out of an
+            // event handler is logged and shown, and the program goes on (Mono's default ends the message loops,
+            // which closed the editor and the hidden main window while the process ran on).
+            Application.ThreadException += (oSender, oArgs) =>
+            {
+                logger.Error(oArgs.Exception, "Unhandled exception");
+                CErrorLog.GetInstance().ShowMessage(oArgs.Exception);
+            };
             Application.Run(oMainWindow);
 
             oActivity.WriteToActivity(eActivityTypesID.Logout, BuiltInOperator, "Operator logged out ( Name = " + BuiltInOperator + " )");
