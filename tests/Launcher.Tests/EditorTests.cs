@@ -42,14 +42,37 @@ namespace Launcher.Tests
             Assert.True(oMain.Visible, "the main window is not back");
         }
 
-        /// <summary>A new panel account whose configuration file holds a panel with two O410i on an LSN bus.</summary>
-        private static void Account(string sName, string sFirstAddress, string sSecondAddress)
+        /// <summary>A new panel account whose configuration file holds a panel with an O410i on an LSN bus for each
+        /// given sub-number (SI number 5), labelled A, B, ...</summary>
+        private static void Account(string sName, params string[] aSubNumbers)
         {
             Seed.Row("&Panels", sName);
-            string sDevice = "<O410I><label>{0}</label><siNumber>{1}</siNumber><subNumber>{2}</subNumber></O410I>";
+            string sDevices = string.Concat(aSubNumbers.Select((s, i) => $"<O410I><label>{(char)('A' + i)}</label><siNumber>5</siNumber><subNumber>{s}</subNumber></O410I>"));
             string sFolder = Directory.CreateDirectory(Path.Combine(RAMV.GlobalSettings.CGlobalSettings.GetDataBaseFolder(), sName)).FullName;
             File.WriteAllText(Path.Combine(sFolder, sName + ".xml"), "<CONFIGURATION><NETWORK><PANEL><LSN1500_MODULE><slotNumber>3</slotNumber><LSN_BUS>"
-                + string.Format(sDevice, "A", 5, sFirstAddress) + string.Format(sDevice, "B", 5, sSecondAddress) + "</LSN_BUS></LSN1500_MODULE></PANEL></NETWORK></CONFIGURATION>");
+                + sDevices + "</LSN_BUS></LSN1500_MODULE></PANEL></NETWORK></CONFIGURATION>");
+        }
+
+        /// <summary>
+        /// Selects oBelow in the tree and double-clicks the element of the list with this node name.
+        /// </summary>
+        private static IConfigurationNode AddElement(CMagicPanelFrmPanelView oView, IConfigurationNode oBelow, string sName)
+        {
+            ((TreeView)oView.PanelTreeView).SelectedNode = oBelow.LinkedTreeNode;
+            ListView oList = Find<TabPage>(oView, "m_otabpage_configDlg").Controls.OfType<ListView>().Single();
+            oList.Items.Cast<ListViewItem>().Single(i => ((IDefaultConfigurationNode)i.Tag).m_sNodeName == sName).Selected = true;
+            typeof(ListView).GetMethod("OnItemActivate", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oList, new object[] { EventArgs.Empty });
+            return oBelow.m_oSubNodes.Last(n => n.GetNodeName() == sName);
+        }
+
+        /// <summary>
+        /// Opens the node's dialog with a double-click on its tree node.
+        /// </summary>
+        private static void DoubleClick(CMagicPanelFrmPanelView oView, IConfigurationNode oNode)
+        {
+            TreeView oTree = (TreeView)oView.PanelTreeView;
+            oTree.SelectedNode = oNode.LinkedTreeNode;
+            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oTree, new object[] { EventArgs.Empty });
         }
 
         private static IConfigurationNode Panel(CMagicPanelFrmPanelView oView)
@@ -94,6 +117,58 @@ namespace Launcher.Tests
         }
 
         [Fact]
+        public void ElementList_AddsAPrinterWithItsDefaultRules()
+        {
+            Run(oMain =>
+            {
+                Seed.Row("&Panels", "EDIT-PRINTER");
+                IConfigurationNode oPrinter = null;
+                Open(oMain, "EDIT-PRINTER", v => oPrinter = AddElement(v, Panel(v), "PRINTER"));
+                Assert.NotNull(oPrinter);
+                Assert.Equal(8, oPrinter.m_oSubNodes.Count(n => n.GetNodeName() == "RULE_EVENT" && n.m_iNoOfSubNodes == 1));
+            });
+        }
+
+        [Fact]
+        public void LsnModuleDialog_Ok_KeepsAChangedValue_AndRefusesTheModuleAsItsOwnRedundantModule()
+        {
+            Run(oMain =>
+            {
+                Seed.Row("&Panels", "EDIT-LSN");
+                string sLabel = null, sRedundant = null, sSaid = null;
+                bool bStayedOpen = false;
+                int iBranch = 0;
+                Open(oMain, "EDIT-LSN", v =>
+                {
+                    IConfigurationNode oModule = AddElement(v, Panel(v), "LSN1500_MODULE");
+                    OnDialog<CNodeDialog>(d =>
+                    {
+                        Find<TextBox>(d, "m_otxt_rr20003").Text = "Loop A";
+                        Find<Button>(d, "m_obtn_ok").PerformClick();
+                    });
+                    DoubleClick(v, oModule);
+                    iBranch = oModule.LinkedTreeNode.Nodes.Count;
+                    OnDialog<CNodeDialog>(d =>
+                    {
+                        Find<TextBox>(d, "m_otxti_rr20081").Text = oModule.GetPropertyValue("slotNumber");
+                        OnMessageBox(DialogResult.OK, sText => sSaid = sText);
+                        Find<Button>(d, "m_obtn_ok").PerformClick();
+                        bStayedOpen = d.Visible;
+                        Find<Button>(d, "m_obtn_cancel").PerformClick();
+                    });
+                    DoubleClick(v, oModule);
+                    sLabel = oModule.GetPropertyValue("label");
+                    sRedundant = oModule.GetPropertyValue("redundantModule");
+                });
+                Assert.Equal("Loop A", sLabel);
+                Assert.Equal(3, iBranch);
+                Assert.True(bStayedOpen, "the dialog closed on a wrong value");
+                Assert.Contains("10283", sSaid);
+                Assert.Equal("0", sRedundant);
+            });
+        }
+
+        [Fact]
         public void NodeDialog_Ok_KeepsTheChangedValue()
         {
             Run(oMain =>
@@ -103,8 +178,6 @@ namespace Launcher.Tests
                 bool bRefused = false;
                 Open(oMain, "EDIT-DIALOG", v =>
                 {
-                    TreeView oTree = (TreeView)v.PanelTreeView;
-                    oTree.SelectedNode = Panel(v).LinkedTreeNode;
                     OnDialog<CNodeDialog>(d =>
                     {
                         Find<TextBox>(d, "m_otxt_rr20003").Text = "Store";
@@ -115,25 +188,12 @@ namespace Launcher.Tests
                         // The mouse finds OK where it shows (no other button on it).
                         ((Button)d.GetChildAtPoint(new Point(oOk.Left + oOk.Width / 2, oOk.Top + oOk.Height / 2))).PerformClick();
                     });
-                    DoubleClick(oTree);
+                    DoubleClick(v, Panel(v));
                     sLabel = Panel(v).GetPropertyValue("label") + "/" + Panel(v).GetPropertyValue("netNode");
                 });
                 Assert.True(bRefused, "OK took a net node number past the limit");
                 Assert.Equal("Store/7", sLabel);
             });
-        }
-
-        private static void DoubleClick(TreeView oTree)
-        {
-            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oTree, new object[] { EventArgs.Empty });
-        }
-
-        /// <summary>A new panel account whose configuration holds one detector labelled A on an LSN bus.</summary>
-        private static void SeedDetector(string sName)
-        {
-            Seed.Row("&Panels", sName);
-            string sFolder = Directory.CreateDirectory(Path.Combine(RAMV.GlobalSettings.CGlobalSettings.GetDataBaseFolder(), sName)).FullName;
-            File.WriteAllText(Path.Combine(sFolder, sName + ".xml"), "<CONFIGURATION><NETWORK><PANEL><LSN1500_MODULE><LSN_BUS><O410I><label>A</label></O410I></LSN_BUS></LSN1500_MODULE></PANEL></NETWORK></CONFIGURATION>");
         }
 
         private static IConfigurationNode Bus(CMagicPanelFrmPanelView oView)
@@ -146,17 +206,16 @@ namespace Launcher.Tests
         {
             Run(oMain =>
             {
-                SeedDetector("EDIT-LABEL");
+                Account("EDIT-LABEL", "1");
                 string sLabel = null;
                 Open(oMain, "EDIT-LABEL", v =>
                 {
-                    ((TreeView)v.PanelTreeView).SelectedNode = Bus(v).m_oSubNodes[0].LinkedTreeNode;
                     OnDialog<CNodeDialog>(d =>
                     {
                         Find<TextBox>(d, "m_otxt_rr20003").Text = "Door";
                         Find<Button>(d, "m_obtn_ok").PerformClick();
                     });
-                    DoubleClick((TreeView)v.PanelTreeView);
+                    DoubleClick(v, Bus(v).m_oSubNodes[0]);
                     sLabel = Bus(v).m_oSubNodes[0].GetPropertyValue("label");
                 });
                 Assert.Equal("Door", sLabel);
@@ -168,7 +227,7 @@ namespace Launcher.Tests
         {
             Run(oMain =>
             {
-                SeedDetector("EDIT-COPY");
+                Account("EDIT-COPY", "1");
                 string[] aLabels = null;
                 Open(oMain, "EDIT-COPY", v =>
                 {
@@ -223,7 +282,7 @@ namespace Launcher.Tests
                 string[] aShown = null;
                 Open(oMain, "EDIT-REPORT", v =>
                 {
-                    ((TreeView)v.PanelTreeView).SelectedNode = Panel(v).GetNode("LSN1500_MODULE").GetNode("LSN_BUS").LinkedTreeNode;
+                    ((TreeView)v.PanelTreeView).SelectedNode = Bus(v).LinkedTreeNode;
                     OnDialog<BRATEZA.PanelConfig.MagicPanelReports.CReportManager>(m =>
                     {
                         OnDialog<BRATEZA.PanelConfig.MagicPanelReports.CQuickReport>(r =>
