@@ -165,19 +165,32 @@ namespace BRATEZA.PanelConfig.CommunicationCommon
 			}
 			if(GetErrorString(ref sErrorString, ref bShowError, iStatus) && bShowError && m_bShowErrors && m_bDisplayMessageOnError)
 			{
-				ErrorDialog oErrorDialog = new ErrorDialog(m_oEnv);
-				oErrorDialog.SetErrorDetails(oMessageRules.MessageObject.MessageHeader.SequenceNumber, ToString(), iStatus, sErrorString);
-				m_oOpenDialogs.Add(oErrorDialog);
-				if(m_oPanelView != null)
+				MethodInvoker oShow = () =>
 				{
-					oErrorDialog.ShowDialog(m_oPanelView);
+					ErrorDialog oErrorDialog = new ErrorDialog(m_oEnv);
+					oErrorDialog.SetErrorDetails(oMessageRules.MessageObject.MessageHeader.SequenceNumber, ToString(), iStatus, sErrorString);
+					m_oOpenDialogs.Add(oErrorDialog);
+					if(m_oPanelView != null)
+					{
+						oErrorDialog.ShowDialog(m_oPanelView);
+					}
+					else
+					{
+						oErrorDialog.ShowDialog();
+					}
+					m_oOpenDialogs.Remove(oErrorDialog);
+					ProcessWindowClosed(oMessageRules);
+				};
+				// A reply comes on the link's thread: the error dialog shows on the editor window's.
+				Control oView = m_oConnectionTypeProcessor.GenericFrmPanelView;
+				if(oView != null && oView.InvokeRequired)
+				{
+					oView.BeginInvoke(oShow);
 				}
 				else
 				{
-					oErrorDialog.ShowDialog();
+					oShow();
 				}
-				m_oOpenDialogs.Remove(oErrorDialog);
-				ProcessWindowClosed(oMessageRules);
 			}
 			return iStatus;
 		}

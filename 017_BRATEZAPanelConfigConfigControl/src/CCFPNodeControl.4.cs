@@ -447,6 +447,17 @@ namespace BRATEZA.PanelConfig.ConfigControl
 		/// exists and the panel is either physically connected and logged in, or logically
 		/// connected. Any exception is shown to the user instead of being thrown.
 		/// </summary>
+		private static readonly Dictionary<string, MessageTypes> NetworkNodeCommands = new Dictionary<string, MessageTypes>
+		{
+			{ MessageTypes.NETWORK_KNOTEN_LOGIN.ToString(), MessageTypes.Login },
+			{ MessageTypes.NETWORK_KNOTEN_LOGIN_EX.ToString(), MessageTypes.Login },
+			{ MessageTypes.NETWORK_KNOTEN_LOGOUT.ToString(), MessageTypes.LogOut },
+			{ MessageTypes.NETWORK_KNOTEN_UPLOAD.ToString(), MessageTypes.GetConfig },
+			{ MessageTypes.VALIDATE_CONFIG.ToString(), MessageTypes.Notify },
+			{ MessageTypes.NETWORK_KNOTEN_HISTORY.ToString(), MessageTypes.ParameterAndModules },
+			{ MessageTypes.SERVERNODE_RESTART_ALL_PANELS.ToString(), MessageTypes.Reset }
+		};
+
 		private void ProcessContextMenuForPanel(CExtendedMenuItem oObject)
 		{
 			CTreeNodePanel oPanel = null;
@@ -466,6 +477,11 @@ namespace BRATEZA.PanelConfig.ConfigControl
 			try
 			{
 				oPanel = (CTreeNodePanel)oObject.Tag;
+				// The network node's entries carry the network node's message names; they run as the panel's commands.
+				if (NetworkNodeCommands.TryGetValue(oObject.Modifier ?? "", out MessageTypes ePanelCommand))
+				{
+					oObject.Modifier = ePanelCommand.ToString();
+				}
 
 				CTreeNodePanel oPanelConnectedTo = null;
 				if (oCommunication != null)

@@ -79,6 +79,8 @@ namespace BRATEZA.PanelConfig.MagicPanelCommunication
 				.GetMessageProcessor(((byte)MessageTypes.Login).ToString()) as CLoginMessageProcessor;
 			oLogin.OnSuccessDelegate = (oSender, oData) => InvokeOnDialog(LoggedIn);
 			oLogin.OnErrorDelegate = (oSender, iStatus, oData) => InvokeOnDialog(() => LoginRefused(oSender, iStatus));
+			// This dialog shows a refused login itself.
+			oLogin.ShowErrors = false;
 			m_obtnOK.Enabled = false;
 			if (!oLogin.SendLoginMessage(m_oPanel))
 			{
@@ -119,6 +121,8 @@ namespace BRATEZA.PanelConfig.MagicPanelCommunication
 				return false;
 			}
 			oHandler.PanelConnectedTo = m_oPanel;
+			// The panel the link reaches directly (in networked mode its login is kept on the panel).
+			m_oPanel.IsPhysicallyConnected = true;
 			return true;
 		}
 

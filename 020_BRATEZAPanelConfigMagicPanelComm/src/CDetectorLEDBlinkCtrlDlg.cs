@@ -32,6 +32,11 @@ namespace BRATEZA.PanelConfig.MagicPanelCommunication
 			{
 				return false;
 			}
+			// The panel's answer sets the device's LED state, which the tree's menu offers to switch.
+			oProcessor.OnSuccessDelegate = (oSender, oData) => m_oPanel.ActivateLedNodes[oNode] = new CTreeNodePanel.ActivateLedContext
+			{
+				CurrentState = bActivate ? CTreeNodePanel.ActivateLedState.Active : CTreeNodePanel.ActivateLedState.Inactive
+			};
 			oProcessor.SendActivateLed(m_oPanel, bActivate, new List<ActivateLedItem> { oNode.ToActivateLedItem() });
 			return true;
 		}

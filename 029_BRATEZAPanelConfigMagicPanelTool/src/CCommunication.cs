@@ -99,7 +99,7 @@ namespace BRATEZA.PanelConfig.MagicPanelToolbar
         public bool Connect(CTreeNodePanel oPanel)
         {
             CMagicPanelCommunicationHandler oHandler = Handler;
-            if (oHandler != null && oHandler.LoggedIn && oPanel.IsPhysicallyConnected)
+            if (oHandler != null && (oHandler.LoggedIn || oPanel.IsLoggedIn) && oPanel.IsPhysicallyConnected)
             {
                 return true;
             }
@@ -112,8 +112,9 @@ namespace BRATEZA.PanelConfig.MagicPanelToolbar
             {
                 oDialog.ShowDialog();
             }
-            if (!oHandler.LoggedIn)
+            if (!oHandler.LoggedIn && !oPanel.IsLoggedIn)
             {
+                oPanel.IsPhysicallyConnected = false;
                 oHandler.StopCommunication();
                 m_oEnv.RemoveObject(CEnvironmentClassKeys.CommunicationObject);
                 return false;
@@ -139,7 +140,7 @@ namespace BRATEZA.PanelConfig.MagicPanelToolbar
             {
                 oPanel.IsPhysicallyConnected = false;
             }
-            if (oHandler.LoggedIn && oLogout != null && oDisconnect != null)
+            if ((oHandler.LoggedIn || oPanel?.IsLoggedIn == true) && oLogout != null && oDisconnect != null)
             {
                 oLogout.OnSuccessDelegate = (oSender, oData) => oDisconnect.UserDisconnect(true);
                 oLogout.OnErrorDelegate = (oSender, iStatus, oData) => oDisconnect.UserDisconnect(true);
@@ -258,7 +259,9 @@ namespace BRATEZA.PanelConfig.MagicPanelToolbar
                 {
                     return false;
                 }
-                oReboot.SendRebootMessage(oPanel, oDialog.TimeOutValue);
+                // The overload that sends the timeout to networked panels from 2.8 on.
+                byte iSequenceNumber = 0;
+                oReboot.SendRebootMessage(oPanel, oDialog.TimeOutValue, ref iSequenceNumber);
             }
             return true;
         }

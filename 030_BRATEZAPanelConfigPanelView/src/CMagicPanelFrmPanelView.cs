@@ -3,6 +3,8 @@ using System.Collections;
 using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
+using System.Xml;
+using System.Xml.Linq;
 using BRATEZA.DataStorage;
 using BRATEZA.PanelConfig.Common;
 using BRATEZA.PanelConfig.Common.Domain.Dependency;
@@ -203,6 +205,7 @@ namespace BRATEZA.PanelConfig.PanelView
             m_oEnv.m_sConfigurationXMLFileName = Path.Combine(m_oEnv.m_sXMLSaveDirectory, sDataFile);
             m_oEnv.OperatorSecurityLevel = CGlobalSettings.GetMaxSecurityLevel();
             m_oEnv.GetCurrentAccountVersion = ServiceLocator.GetService<IFamilyAccountRelationApi>().FindRelation(m_iPanelType).AccountVersion;
+            SetModes();
             Directory.CreateDirectory(m_oEnv.m_sXMLSaveDirectory);
 
             m_oEnv.NodeCreator = new CMagicPanelNodeCreator(m_oEnv);
@@ -220,6 +223,28 @@ namespace BRATEZA.PanelConfig.PanelView
             CNodeDialog.CheckBoxYesValue = "ST_YES";
             CNodeDialog.CheckBoxNoValue = "ST_NO";
             m_oNodeControl = CreateNodeControl(m_oEnv);
+        }
+
+        /// <summary>
+        /// The modes of what is opened: a template account (category T) is edited in template mode;
+        /// a configuration of network nodes (each panel in a NETWORK node, as the node definitions and
+        /// a new configuration have it) is networked, one without is a single panel; the link to the
+        /// panel goes over IP where the account names an IP address.
+        /// </summary>
+        private void SetModes()
+        {
+            m_oEnv.IsInTemplateMode = m_oAccountData.Category == InterfaceModifiers.Template;
+            bool bNetwork = true;
+            try
+            {
+                bNetwork = !File.Exists(m_oEnv.m_sConfigurationXMLFileName) || XDocument.Load(m_oEnv.m_sConfigurationXMLFileName).Root.Element("NETWORK") != null;
+            }
+            catch (XmlException)
+            {
+            }
+            m_oEnv.NetworkedMode = bNetwork;
+            m_oEnv.SinglePanelMode = !bNetwork;
+            m_oEnv.IPConnectionMode = !string.IsNullOrEmpty(m_oAccountData.IPAddress);
         }
 
         /// <summary>

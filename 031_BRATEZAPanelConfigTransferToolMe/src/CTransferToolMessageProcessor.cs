@@ -49,6 +49,16 @@ namespace BRATEZA.PanelConfig.TransferToolMessages
 		}
 
 		/// <summary>
+		/// A refusal of the panel is shown (the base's error dialog) with the name of its status.
+		/// </summary>
+		public override bool GetErrorString(ref string sErrorString, ref bool bShowError, byte iStatus)
+		{
+			sErrorString = ((StatusTypeEnums)iStatus).ToString();
+			bShowError = true;
+			return true;
+		}
+
+		/// <summary>
 		/// The panel of the configuration with this panel and network number, null for none.
 		/// </summary>
 		protected CTreeNodePanel GetPanel(byte iPanel, byte iNetwork)

@@ -54,19 +54,22 @@ namespace TransferToolPanel
 
         public int Reboots { get; private set; }
 
+        /// <summary>The timeout (seconds) of the last reboot</summary>
+        public int RebootTimeout { get; private set; }
+
         public int Disconnects { get; private set; }
 
         /// <summary>Devices whose locate LED is on, as "type.number.sub"</summary>
         public HashSet<string> LedsOn { get; } = new HashSet<string>();
 
         /// <param name="oOperators">login id -> passcode</param>
-        /// <param name="sHistoryFile">history XML of the panel (the history viewer's format), null for none</param>
+        /// <param name="sHistoryFile">history XML of the panel (the history viewer's format: every element with an entry number is an entry), null for none</param>
         public PanelStandIn(int iPort, byte iPanel, byte iNetwork, Dictionary<string, string> oOperators, string sHistoryFile)
         {
             m_iPanel = iPanel;
             m_iNetwork = iNetwork;
             m_oOperators = oOperators;
-            m_oHistory = sHistoryFile == null ? new List<XElement>() : XDocument.Load(sHistoryFile).Root.Elements(HistoryNamespace + "EventData").ToList();
+            m_oHistory = sHistoryFile == null ? new List<XElement>() : XDocument.Load(sHistoryFile).Root.Elements().Where(e => e.Element(HistoryNamespace + "entryNumber") != null).ToList();
             m_oListener = new TcpListener(IPAddress.Loopback, iPort);
             m_oListener.Start();
             m_oThread = new Thread(Serve) { IsBackground = true };
@@ -167,6 +170,7 @@ namespace TransferToolPanel
                         break;
                     case Reboot:
                         Reboots++;
+                        RebootTimeout = (Byte(oBody, ref iPos) << 8) | Byte(oBody, ref iPos);
                         m_bLoggedIn = false;
                         oReply.Add(StatusOk);
                         break;

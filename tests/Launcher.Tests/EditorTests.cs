@@ -22,9 +22,9 @@ namespace Launcher.Tests
         /// Opens the panel account in the editor through File/Open, runs oJob in the open editor
         /// (the main window hidden meanwhile), closes it through its File/Exit; the main window is back.
         /// </summary>
-        private static void Open(CCruxDialog oMain, string sName, Action<CMagicPanelFrmPanelView> oJob)
+        private static void Open(CCruxDialog oMain, string sName, Action<CMagicPanelFrmPanelView> oJob, string sList = "&Panels")
         {
-            Click(oMain, "&Lists", "&Panels");
+            Click(oMain, "&Lists", sList);
             DataView oView = (DataView)Grid(oMain).DataSource;
             Grid(oMain).CurrentRowIndex = oView.Cast<DataRowView>().ToList().FindIndex(r => r["Name"].ToString() == sName);
             bool bHidden = false;
@@ -77,6 +77,27 @@ namespace Launcher.Tests
                 string sLabel = null;
                 Open(oMain, "EDIT-AGAIN", v => sLabel = Panel(v).GetPropertyValue("label"));
                 Assert.Equal("Hall", sLabel);
+            });
+        }
+
+        [Fact]
+        public void Open_Template_EditsInTemplateMode_NoPanelConnectionOffered()
+        {
+            Run(oMain =>
+            {
+                Seed.Row("&Templates", "EDIT-TEMPLATE");
+                string[] oEntries = null;
+                bool bTemplateMode = false;
+                Open(oMain, "EDIT-TEMPLATE", v =>
+                {
+                    bTemplateMode = v.Environment.IsInTemplateMode;
+                    ((TreeView)v.PanelTreeView).SelectedNode = ((TreeView)v.PanelTreeView).Nodes[0];
+                    var oControl = (CGenericNodeControl)v.Environment.GetObject(CEnvironmentClassKeys.NodeControl);
+                    oEntries = oControl.BuildContextMenu().MenuItems.Cast<MenuItem>().Select(m => m.Text).ToArray();
+                }, "&Templates");
+                Assert.True(bTemplateMode);
+                Assert.NotEmpty(oEntries);
+                Assert.DoesNotContain("Login", oEntries);
             });
         }
 
