@@ -1031,9 +1031,9 @@ namespace BRATEZA.PanelConfig.ConfigControl
 
                 CNetworkPanelDependency dependenObject = null;
 
-                // The search for NODES passes false, the same way as the fallback NETWORK search,
-                // and the loop assumes a match is found.
-                foreach (IConfigurationNode node in networkNodeCnt.m_oSubNodes)
+                // The network nodes are those of the NODES container, or the configuration's own
+                // where it has none (each panel in a network node at the top).
+                foreach (IConfigurationNode node in networkNodeCnt?.m_oSubNodes ?? m_oEnv.m_oSubNodes)
                 {
                     SetSyncRequiredProperty(node);
 
