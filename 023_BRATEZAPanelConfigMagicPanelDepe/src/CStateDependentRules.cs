@@ -257,8 +257,9 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency {
       // method.
       IDefaultConfigurationNode oDefAct = (IDefaultConfigurationNode) m_oEnv.m_oDefaultNodesTable [CConditionsConstants.ConditionState];
 
-      if (m_oEnv.NetworkedMode) {
-        IDefaultConfigurationNode oActivationNodeOfNewAddedCtrlRule = this.GetDefaultNodeOfActivationNode(oNewAddedNode);
+      IDefaultConfigurationNode oActivationNodeOfNewAddedCtrlRule = this.GetDefaultNodeOfActivationNode(oNewAddedNode);
+      // As in OnBeforeAddition, a rule without an activation default takes the default path.
+      if (m_oEnv.NetworkedMode && oActivationNodeOfNewAddedCtrlRule != null) {
         if (oActivationNodeOfNewAddedCtrlRule != null) {
           // Set backup default node value
           oActivationNodeOfNewAddedCtrlRule.m_oDefaultProperties.AddOrUpdate(DefaultProperties.ppDefault, m_sDefault);
@@ -275,8 +276,6 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency {
         if (sSrc == "ST_YES") {
           sTargetNodeName = "GENERAL_ADMINISTRATION";
         } else {
-          // This dereference assumes a non-null activation default. With a null one it throws
-          // before the try block further down.
           sTargetNodeName = oActivationNodeOfNewAddedCtrlRule.m_sNodeName;
         }
 

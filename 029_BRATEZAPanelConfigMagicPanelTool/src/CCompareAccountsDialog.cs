@@ -144,9 +144,13 @@ namespace BRATEZA.PanelConfig.MagicPanelToolbar
 			CompareLists(SubNodes(oNode1), SubNodes(oNode2));
 		}
 
+		/// <summary>
+		/// The nodes the tree shows: the hidden ones of the open configuration are its rules' own (the
+		/// system counters, nodes moved on load), which the picked account, read without the rules, lacks.
+		/// </summary>
 		private static IEnumerable<IConfigurationNode> SubNodes(IConfigurationNode oNode)
 		{
-			return (oNode.m_oSubNodes ?? new List<IConfigurationNode>()).Concat(oNode.m_oNonVisibleSubNodes ?? new List<IConfigurationNode>());
+			return oNode.m_oSubNodes ?? new List<IConfigurationNode>();
 		}
 
 		private static string Value(IConfigurationNode oNode, string sName)

@@ -94,6 +94,8 @@ namespace BRATEZA.PanelConfig.PanelView
                     MenuEntry("&Consistency check", MagicPanelSpecificButtonTags.ConsistencyCheck),
                     MenuEntry("C&ompare...", MagicPanelSpecificButtonTags.Compare),
                     MenuEntry("&History", MagicPanelSpecificButtonTags.ViewHistory),
+                    MenuEntry("Locate LED o&n", MagicPanelSpecificButtonTags.LEDBlinkPromotionMsg),
+                    MenuEntry("Locate LED o&ff", MagicPanelSpecificButtonTags.StopLEDBlink),
                     MenuEntry("&Reports...", MagicPanelSpecificButtonTags.Report)
                 }),
                 new MenuItem("&Help", new[] { MenuEntry("&Help", MagicPanelSpecificButtonTags.Help) })
@@ -205,6 +207,8 @@ namespace BRATEZA.PanelConfig.PanelView
             m_oEnv.m_sConfigurationXMLFileName = Path.Combine(m_oEnv.m_sXMLSaveDirectory, sDataFile);
             m_oEnv.OperatorSecurityLevel = CGlobalSettings.GetMaxSecurityLevel();
             m_oEnv.GetCurrentAccountVersion = ServiceLocator.GetService<IFamilyAccountRelationApi>().FindRelation(m_iPanelType).AccountVersion;
+            // The version checks of the parts (IsPanel_2_8_And_Above, ...) read the panel's version: the account's.
+            m_oEnv.PanelFirmwareVersion = m_oEnv.GetCurrentAccountVersion.VersionNumber;
             SetModes();
             Directory.CreateDirectory(m_oEnv.m_sXMLSaveDirectory);
 

@@ -183,15 +183,16 @@ namespace Communication.Tests
             }
         }
 
-        [Fact(Skip = "open (h25): the network node's history entry does not yet bring the file")]
+        [Fact]
         public void The_panel_history_is_read_into_a_file_the_history_viewer_opens_with_all_entries()
         {
             using (var panel = Panel())
             using (var view = Open(panel.Port))
             {
+                Assert.True(Connect(view));
                 var file = new CCommunication(view.Environment).PanelFileName("History", (CTreeNodePanel)PanelNode(view));
                 File.Delete(file);
-                LoggedIn(view, view.Environment.m_oSubNodes[0], 94247);
+                Menu(view, view.Environment.m_oSubNodes[0], 94247);
                 WaitFor(() => File.Exists(file) && File.ReadAllText(file).TrimEnd().EndsWith("</History>"));
 
                 var error = ValidationErrors.None;
@@ -201,22 +202,24 @@ namespace Communication.Tests
             }
         }
 
-        [Fact(Skip = "open (h25): the detector's LED entry is not yet in its menu")]
-        public void The_locate_LED_of_a_detector_goes_on_and_off_from_its_menu()
+        [Fact]
+        public void The_locate_LED_of_the_selected_detector_goes_on_and_off_from_the_tools_menu()
         {
             using (var panel = Panel())
             using (var view = Open(panel.Port))
             {
-                var detector = PanelNode(view).GetNode("LSN1500_MODULE").GetNode("LSN_BUS").GetNode("O410I");
-                LoggedIn(view, detector, 94761);
+                Assert.True(Connect(view));
+                ((TreeView)view.PanelTreeView).SelectedNode = PanelNode(view).GetNode("LSN1500_MODULE").GetNode("LSN_BUS").GetNode("O410I").LinkedTreeNode;
+                MenuItem Tools(string text) => view.Menu.MenuItems.Cast<MenuItem>().Single(m => m.Text == "&Tools").MenuItems.Cast<MenuItem>().Single(m => m.Text == text);
+                Tools("Locate LED o&n").PerformClick();
                 WaitFor(() => panel.LedsOn.Count == 1);
                 Assert.EndsWith(".7.1", panel.LedsOn.Single());
-                Menu(view, detector, 94765);
+                Tools("Locate LED o&ff").PerformClick();
                 WaitFor(() => panel.LedsOn.Count == 0);
             }
         }
 
-        [Fact(Skip = "open (h25): the timeout reaches the panel as 0")]
+        [Fact]
         public void Restart_reboots_the_panel_after_the_timeout_and_a_command_it_then_refuses_says_so()
         {
             using (var panel = Panel())

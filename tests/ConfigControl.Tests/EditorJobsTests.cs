@@ -143,8 +143,7 @@ namespace ConfigControl.Tests
             using (var view = Open("DialogJob"))
             using (When<CNodeDialog>(dialog =>
             {
-                var grid = dialog.Controls.OfType<DataGridView>().Single();
-                grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Tag == "label").Cells[1].Value = "Store";
+                dialog.Controls.Find("m_otxt_rr20003", true).Single().Text = "Store";
                 dialog.Controls.Find("m_obtn_ok", true).Cast<Button>().Single().PerformClick();
             }))
             {
@@ -185,9 +184,8 @@ namespace ConfigControl.Tests
                 Assert.Null(module.LinkedTreeNode);
                 Assert.True(view.Environment.m_bConfigFileChanged);
 
-                // In networked mode the network of a panel that is connected stays (the rule says why).
+                // The configuration opens networked: the network of a panel that is connected stays (the rule says why).
                 string said = null;
-                ((CEnvironmentClass)view.Environment).NetworkedMode = true;
                 ((BRATEZA.PanelConfig.MagicPanelDataObjects.CTreeNodePanel)Panel(view)).IsPhysicallyConnected = true;
                 using (When<Form>(box =>
                 {

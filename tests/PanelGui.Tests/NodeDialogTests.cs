@@ -93,7 +93,6 @@ namespace PanelGui.Tests
         [InlineData("PANEL/LSN1500_MODULE/O500", typeof(CSpecialSensorType1Dialog), "m_ogrp_Alarm_verification")]
         [InlineData("PANEL/LSN1500_MODULE/RELAY", typeof(CERelay), "m_ogrp_faultRelay")]
         [InlineData("PANEL/Logical_Grouping/Zone", typeof(CZoneDialog), "m_ocmb_rr20059")]
-        [InlineData("PANEL/RULE_STATE/CONDITION_STATE", typeof(CConditionBaseDialog), "m_ogrp_SubjectDefinition")]
         public void A_node_opens_its_own_dialog_laid_out_from_its_layout(string path, Type dialogType, string layoutControl)
         {
             using (var view = Open())
@@ -162,7 +161,6 @@ namespace PanelGui.Tests
         {
             using (var view = Open())
             {
-                ((CEnvironmentClass)view.Environment).NetworkedMode = true;
                 DoubleClick(view, "PANEL/RULE_STATE/CONDITION_STATE", dialog =>
                 {
                     Assert.IsType<CConditionElapseBaseDlg>(dialog);
