@@ -267,6 +267,8 @@ namespace BRATEZA.PanelConfig.Common
 		/// </summary>
 		private void WriteNode(IConfigurationNode oNode, int iDepth)
 		{
+			// The node's rule readies it for the file first (the counter rule takes out the system counters it adds on load).
+			m_oDependencyManager?.GetDependencyObject(oNode)?.OnSave(oNode, oNode.LinkedTreeNode);
 			var sIndent = new string('\t', iDepth);
 			var sLine = sIndent + "<" + oNode.m_sSaveName;
 			FormOpeningLine(oNode, ref sLine);

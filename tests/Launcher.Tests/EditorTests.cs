@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -60,6 +61,8 @@ namespace Launcher.Tests
                 });
                 Assert.Equal("Network", sRoot);
                 Assert.True(File.Exists(sFile), "nothing saved");
+                // The system counters the counter rule adds on load are not written
+                Assert.DoesNotContain("FIRE_LOCAL", File.ReadAllText(sFile));
             });
         }
 
@@ -87,17 +90,22 @@ namespace Launcher.Tests
             {
                 Seed.Row("&Templates", "EDIT-TEMPLATE");
                 string[] oEntries = null;
+                string sSend = null;
                 bool bTemplateMode = false;
                 Open(oMain, "EDIT-TEMPLATE", v =>
                 {
                     bTemplateMode = v.Environment.IsInTemplateMode;
                     ((TreeView)v.PanelTreeView).SelectedNode = ((TreeView)v.PanelTreeView).Nodes[0];
                     var oControl = (CGenericNodeControl)v.Environment.GetObject(CEnvironmentClassKeys.NodeControl);
-                    oEntries = oControl.BuildContextMenu().MenuItems.Cast<MenuItem>().Select(m => m.Text).ToArray();
+                    IEnumerable<MenuItem> Entries(Menu.MenuItemCollection oItems) => oItems.Cast<MenuItem>().SelectMany(m => new[] { m }.Concat(Entries(m.MenuItems)));
+                    oEntries = Entries(oControl.BuildContextMenu().MenuItems).Select(m => m.Text).ToArray();
+                    sSend = v.Environment.GetResource(92063);
                 }, "&Templates");
                 Assert.True(bTemplateMode);
                 Assert.NotEmpty(oEntries);
+                // Neither the login nor the configuration's transfer to the panel (as a panel account's network node offers)
                 Assert.DoesNotContain("Login", oEntries);
+                Assert.DoesNotContain(sSend, oEntries);
             });
         }
 
