@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.Drawing;
@@ -25,9 +26,9 @@ namespace Launcher.Tests
         /// Opens the panel account in the editor through File/Open, runs oJob in the open editor
         /// (the main window hidden meanwhile), closes it through its File/Exit; the main window is back.
         /// </summary>
-        private static void Open(CCruxDialog oMain, string sName, Action<CMagicPanelFrmPanelView> oJob)
+        private static void Open(CCruxDialog oMain, string sName, Action<CMagicPanelFrmPanelView> oJob, string sList = "&Panels")
         {
-            Click(oMain, "&Lists", "&Panels");
+            Click(oMain, "&Lists", sList);
             DataView oView = (DataView)Grid(oMain).DataSource;
             Grid(oMain).CurrentRowIndex = oView.Cast<DataRowView>().ToList().FindIndex(r => r["Name"].ToString() == sName);
             bool bHidden = false;
@@ -96,6 +97,8 @@ namespace Launcher.Tests
                 });
                 Assert.Equal("Network", sRoot);
                 Assert.True(File.Exists(sFile), "nothing saved");
+                // The system counters the counter rule adds on load are not written
+                Assert.DoesNotContain("FIRE_LOCAL", File.ReadAllText(sFile));
             });
         }
 
@@ -165,6 +168,32 @@ namespace Launcher.Tests
                 Assert.True(bStayedOpen, "the dialog closed on a wrong value");
                 Assert.Contains("10283", sSaid);
                 Assert.Equal("0", sRedundant);
+            });
+        }
+
+        [Fact]
+        public void Open_Template_EditsInTemplateMode_NoPanelConnectionOffered()
+        {
+            Run(oMain =>
+            {
+                Seed.Row("&Templates", "EDIT-TEMPLATE");
+                string[] oEntries = null;
+                string sSend = null;
+                bool bTemplateMode = false;
+                Open(oMain, "EDIT-TEMPLATE", v =>
+                {
+                    bTemplateMode = v.Environment.IsInTemplateMode;
+                    ((TreeView)v.PanelTreeView).SelectedNode = ((TreeView)v.PanelTreeView).Nodes[0];
+                    var oControl = (CGenericNodeControl)v.Environment.GetObject(CEnvironmentClassKeys.NodeControl);
+                    IEnumerable<MenuItem> Entries(Menu.MenuItemCollection oItems) => oItems.Cast<MenuItem>().SelectMany(m => new[] { m }.Concat(Entries(m.MenuItems)));
+                    oEntries = Entries(oControl.BuildContextMenu().MenuItems).Select(m => m.Text).ToArray();
+                    sSend = v.Environment.GetResource(92063);
+                }, "&Templates");
+                Assert.True(bTemplateMode);
+                Assert.NotEmpty(oEntries);
+                // Neither the login nor the configuration's transfer to the panel (as a panel account's network node offers)
+                Assert.DoesNotContain("Login", oEntries);
+                Assert.DoesNotContain(sSend, oEntries);
             });
         }
 
