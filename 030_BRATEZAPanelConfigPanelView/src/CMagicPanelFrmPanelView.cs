@@ -7,6 +7,7 @@ using System.Xml;
 using System.Xml.Linq;
 using BRATEZA.DataStorage;
 using BRATEZA.PanelConfig.Common;
+using BRATEZA.PanelConfig.Common.Configuration;
 using BRATEZA.PanelConfig.Common.Domain.Dependency;
 using BRATEZA.PanelConfig.ConfigControl;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;
@@ -94,8 +95,6 @@ namespace BRATEZA.PanelConfig.PanelView
                     MenuEntry("&Consistency check", MagicPanelSpecificButtonTags.ConsistencyCheck),
                     MenuEntry("C&ompare...", MagicPanelSpecificButtonTags.Compare),
                     MenuEntry("&History", MagicPanelSpecificButtonTags.ViewHistory),
-                    MenuEntry("Locate LED o&n", MagicPanelSpecificButtonTags.LEDBlinkPromotionMsg),
-                    MenuEntry("Locate LED o&ff", MagicPanelSpecificButtonTags.StopLEDBlink),
                     MenuEntry("&Reports...", MagicPanelSpecificButtonTags.Report)
                 }),
                 new MenuItem("&Help", new[] { MenuEntry("&Help", MagicPanelSpecificButtonTags.Help) })
@@ -207,8 +206,10 @@ namespace BRATEZA.PanelConfig.PanelView
             m_oEnv.m_sConfigurationXMLFileName = Path.Combine(m_oEnv.m_sXMLSaveDirectory, sDataFile);
             m_oEnv.OperatorSecurityLevel = CGlobalSettings.GetMaxSecurityLevel();
             m_oEnv.GetCurrentAccountVersion = ServiceLocator.GetService<IFamilyAccountRelationApi>().FindRelation(m_iPanelType).AccountVersion;
-            // The version checks of the parts (IsPanel_2_8_And_Above, ...) read the panel's version: the account's.
+            // The version checks of the parts (IsPanel_2_8_And_Above, ...) read the panel's version: the account's;
+            // the compact checks (IsCompactFirePanel_2_9_And_Above, ...) its family too.
             m_oEnv.PanelFirmwareVersion = m_oEnv.GetCurrentAccountVersion.VersionNumber;
+            m_oEnv.IsCompactFirePanel = AccountType.AccountTypes1200.Contains(m_iPanelType);
             SetModes();
             Directory.CreateDirectory(m_oEnv.m_sXMLSaveDirectory);
 

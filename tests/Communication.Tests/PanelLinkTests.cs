@@ -203,18 +203,18 @@ namespace Communication.Tests
         }
 
         [Fact]
-        public void The_locate_LED_of_the_selected_detector_goes_on_and_off_from_the_tools_menu()
+        public void The_locate_LED_of_a_detector_goes_on_and_off_from_its_context_menu()
         {
             using (var panel = Panel())
             using (var view = Open(panel.Port))
             {
-                Assert.True(Connect(view));
-                ((TreeView)view.PanelTreeView).SelectedNode = PanelNode(view).GetNode("LSN1500_MODULE").GetNode("LSN_BUS").GetNode("O410I").LinkedTreeNode;
-                MenuItem Tools(string text) => view.Menu.MenuItems.Cast<MenuItem>().Single(m => m.Text == "&Tools").MenuItems.Cast<MenuItem>().Single(m => m.Text == text);
-                Tools("Locate LED o&n").PerformClick();
+                // A compact account (4.0 on) logs in only with the session key, which does not ship: this 2.13 account is made compact
+                ((CEnvironmentClass)view.Environment).IsCompactFirePanel = true;
+                var detector = PanelNode(view).GetNode("LSN1500_MODULE").GetNode("LSN_BUS").GetNode("O410I");
+                LoggedIn(view, detector, 94761);
                 WaitFor(() => panel.LedsOn.Count == 1);
                 Assert.EndsWith(".7.1", panel.LedsOn.Single());
-                Tools("Locate LED o&ff").PerformClick();
+                Menu(view, detector, 94765);
                 WaitFor(() => panel.LedsOn.Count == 0);
             }
         }
