@@ -1,6 +1,7 @@
 using System.Collections;
 using System.Linq;
 using System.Windows.Forms;
+using BRATEZA.PanelConfig.Common.Extension;
 
 namespace BRATEZA.PanelConfig.Common
 {
@@ -29,10 +30,7 @@ namespace BRATEZA.PanelConfig.Common
 		public CAddition(IEnvironment oEnv)
 		{
 			m_oEnv = oEnv;
-			if (m_oEnv != null && m_oEnv.GetObject(CEnvironmentClassKeys.AdditionObject) == null)
-			{
-				m_oEnv.AttachObject(CEnvironmentClassKeys.AdditionObject, this);
-			}
+			m_oEnv.AttachIfNone(CEnvironmentClassKeys.AdditionObject, this);
 		}
 
 		public IConfigurationNode LastAddedCtreeNode { get; private set; }

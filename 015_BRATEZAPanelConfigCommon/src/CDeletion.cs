@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
+using BRATEZA.PanelConfig.Common.Extension;
 
 namespace BRATEZA.PanelConfig.Common
 {
@@ -18,10 +19,7 @@ namespace BRATEZA.PanelConfig.Common
 		public CDeletion(IEnvironment oEnv)
 		{
 			m_oEnv = oEnv;
-			if (m_oEnv != null && m_oEnv.GetObject(CEnvironmentClassKeys.DeletionObject) == null)
-			{
-				m_oEnv.AttachObject(CEnvironmentClassKeys.DeletionObject, this);
-			}
+			m_oEnv.AttachIfNone(CEnvironmentClassKeys.DeletionObject, this);
 		}
 
 		/// <summary>

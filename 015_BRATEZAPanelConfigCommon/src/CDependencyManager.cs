@@ -2,6 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using BRATEZA.PanelConfig.Common.Extension;
 
 namespace BRATEZA.PanelConfig.Common
 {
@@ -26,10 +27,7 @@ namespace BRATEZA.PanelConfig.Common
 			// The rules a panel's manager creates look up the rules registered before them through the
 			// environment while the manager is still being built: the first manager of an
 			// environment is its manager from the start.
-			if (m_oEnv != null && m_oEnv.GetObject(CEnvironmentClassKeys.DependencyManagerKey) == null)
-			{
-				m_oEnv.AttachObject(CEnvironmentClassKeys.DependencyManagerKey, this);
-			}
+			m_oEnv.AttachIfNone(CEnvironmentClassKeys.DependencyManagerKey, this);
 		}
 
 		/// <summary>

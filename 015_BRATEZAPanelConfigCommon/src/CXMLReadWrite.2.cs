@@ -6,6 +6,7 @@ using System.Linq;
 using System.Security;
 using System.Text;
 using System.Xml;
+using BRATEZA.PanelConfig.Common.Extension;
 
 namespace BRATEZA.PanelConfig.Common
 {
@@ -39,10 +40,7 @@ namespace BRATEZA.PanelConfig.Common
 		public CXMLReadWrite(IEnvironment Env)
 		{
 			m_oEnv = Env;
-			if (m_oEnv != null && m_oEnv.GetObject(CEnvironmentClassKeys.XMLReadWrite) == null)
-			{
-				m_oEnv.AttachObject(CEnvironmentClassKeys.XMLReadWrite, this);
-			}
+			m_oEnv.AttachIfNone(CEnvironmentClassKeys.XMLReadWrite, this);
 		}
 
 		/// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using BRATEZA.PanelConfig.Common.Extension;
 
 namespace BRATEZA.PanelConfig.Common
 {
@@ -66,17 +67,9 @@ namespace BRATEZA.PanelConfig.Common
 
 		private void RunOnUi(Action oAction)
 		{
-			if (IsDisposed)
+			if (!IsDisposed)
 			{
-				return;
-			}
-			if (InvokeRequired)
-			{
-				BeginInvoke(oAction);
-			}
-			else
-			{
-				oAction();
+				this.InvokeIfRequired(oAction, false);
 			}
 		}
 	}

@@ -4,6 +4,7 @@ using System.Net;
 using System.Windows.Forms;
 using BRATEZA.DataStorage;
 using BRATEZA.PanelConfig.Common;
+using BRATEZA.PanelConfig.Common.Extension;
 using BRATEZA.PanelConfig.CommunicationCommon;
 using BRATEZA.PanelConfig.MagicPanelDataObjects;
 using BRATEZA.PanelConfig.TransferToolMessages;
@@ -139,19 +140,11 @@ namespace BRATEZA.PanelConfig.MagicPanelCommunication
 			m_obtnOK.Enabled = true;
 		}
 
-		private void InvokeOnDialog(MethodInvoker oAction)
+		private void InvokeOnDialog(Action oAction)
 		{
-			if (IsDisposed)
+			if (!IsDisposed)
 			{
-				return;
-			}
-			if (InvokeRequired)
-			{
-				BeginInvoke(oAction);
-			}
-			else
-			{
-				oAction();
+				this.InvokeIfRequired(oAction, false);
 			}
 		}
 	}
