@@ -260,10 +260,8 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency {
       IDefaultConfigurationNode oActivationNodeOfNewAddedCtrlRule = this.GetDefaultNodeOfActivationNode(oNewAddedNode);
       // As in OnBeforeAddition, a rule without an activation default takes the default path.
       if (m_oEnv.NetworkedMode && oActivationNodeOfNewAddedCtrlRule != null) {
-        if (oActivationNodeOfNewAddedCtrlRule != null) {
-          // Set backup default node value
-          oActivationNodeOfNewAddedCtrlRule.m_oDefaultProperties.AddOrUpdate(DefaultProperties.ppDefault, m_sDefault);
-        }
+        // Set backup default node value
+        oActivationNodeOfNewAddedCtrlRule.m_oDefaultProperties.AddOrUpdate(DefaultProperties.ppDefault, m_sDefault);
 
         string SELementId = oNewAddedNode.m_oParent.GetPropertyValue(m_oEnv.GetResource(64662));
         string sTargetNodeName = "";
