@@ -441,12 +441,6 @@ namespace BRATEZA.PanelConfig.ConfigControl
 		}
 		#endregion ConnectToPanelIfRequired
 
-		/// <summary>
-		/// Dispatches a panel context-menu command by its Modifier, falling back to the menu text
-		/// for expand and collapse. Most commands connect, then log in, and act only if a handler
-		/// exists and the panel is either physically connected and logged in, or logically
-		/// connected. Any exception is shown to the user instead of being thrown.
-		/// </summary>
 		private static readonly Dictionary<string, MessageTypes> NetworkNodeCommands = new Dictionary<string, MessageTypes>
 		{
 			{ MessageTypes.NETWORK_KNOTEN_LOGIN.ToString(), MessageTypes.Login },
@@ -458,6 +452,12 @@ namespace BRATEZA.PanelConfig.ConfigControl
 			{ MessageTypes.SERVERNODE_RESTART_ALL_PANELS.ToString(), MessageTypes.Reset }
 		};
 
+		/// <summary>
+		/// Dispatches a panel context-menu command by its Modifier, falling back to the menu text
+		/// for expand and collapse. Most commands connect, then log in, and act only if a handler
+		/// exists and the panel is either physically connected and logged in, or logically
+		/// connected. Any exception is shown to the user instead of being thrown.
+		/// </summary>
 		private void ProcessContextMenuForPanel(CExtendedMenuItem oObject)
 		{
 			CTreeNodePanel oPanel = null;

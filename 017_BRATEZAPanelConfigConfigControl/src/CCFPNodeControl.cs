@@ -217,8 +217,6 @@ namespace BRATEZA.PanelConfig.ConfigControl
 			m_oDeletion = new CMagicPanelDeletion(m_oEnv);
 			// Create a Magic Panel specific instance of the CXMLReadWrite class.
             m_oXMLReadWrite = new CMagicPanelXMLReadWrite_Panel_2_1(m_oEnv);
-			// The rules the dependency manager makes below read it from the environment (counters in networked mode).
-			m_oEnv.AttachObject(CEnvironmentClassKeys.XMLReadWrite, m_oXMLReadWrite);
 			// Create a Magic Panel specific instance of the CGUIManager class.
 			m_oGUIManager = new CMagicPanelGUIManager(m_oEnv);
 			// Create a Magic Panel specific instance of the CDependencyManager class.

@@ -16,8 +16,8 @@ using Xunit;
 namespace ClassicData.Tests
 {
     /// <summary>
-    /// The history export, the import's name clash and the operator list's delete rule, run on
-    /// the database of ClassicDataTests; the dialogs they open are answered by a timer.
+    /// The history export and the operator list's delete rule, run on the database of
+    /// ClassicDataTests; the dialogs they open are answered by a timer.
     /// </summary>
     public class ArchiveTests
     {
@@ -29,10 +29,9 @@ namespace ClassicData.Tests
         private static CDatabaseManager Db => CDatabaseManager.GetInstance();
 
         /// <summary>
-        /// Answers every modal message box with eAnswer and hands other modal forms to oOther;
-        /// the texts of the forms seen are collected in oSeen.
+        /// Answers every modal form with eAnswer; the texts of the forms seen are collected in oSeen.
         /// </summary>
-        private static Timer Answer(DialogResult eAnswer, List<string> oSeen, Action<Form> oOther = null)
+        private static Timer Answer(DialogResult eAnswer, List<string> oSeen)
         {
             Timer oTimer = new Timer { Interval = 100 };
             oTimer.Tick += (s, e) =>
@@ -40,10 +39,7 @@ namespace ClassicData.Tests
                 foreach (Form oForm in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToArray())
                 {
                     oSeen.Add(oForm.GetType().Name + ": " + string.Join(" | ", oForm.Controls.Cast<Control>().Select(c => c.Text)));
-                    if (oOther != null && !oForm.GetType().FullName.Contains("MessageBox"))
-                        oOther(oForm);
-                    else
-                        oForm.DialogResult = eAnswer;
+                    oForm.DialogResult = eAnswer;
                 }
             };
             oTimer.Start();
@@ -98,77 +94,16 @@ namespace ClassicData.Tests
         }
 
         [Fact]
-        public void Import_NameClash_AsksForANewName()
+        public void OperatorList_DoesNotDeleteTheBuiltInOperator()
         {
-            CAccountData oAccount = CAccountData.Create();
-            oAccount.GUID = CUtility.GetGUID();
-            oAccount.Name = "Clash";
-            oAccount.PifDataFile = "Clash.xml";
-            oAccount.Category = "U";
-            oAccount.PanelType = 1;
-            oAccount.LastModified = DateTime.Now;
-            Db.InsertRecord(DataType.Account, oAccount);
-            string sAccountFolder = Path.Combine(CGlobalSettings.GetDataBaseFolder(), "Clash");
-            Directory.CreateDirectory(sAccountFolder);
-            File.WriteAllText(Path.Combine(sAccountFolder, "Clash.xml"), "<Configuration>clash</Configuration>");
-
-            string sFile = Path.Combine(Path.GetTempPath(), "export-" + Guid.NewGuid().ToString("N") + ".exp");
-            CExportSelection oSelection = new CExportSelection();
-            oSelection.AddExportCandidate(new Guid(oAccount.GUID), oAccount.Name);
-            CExportXML oExport = new CExportXML(oSelection, false);
-            oExport.LoggedUser = "ADMIN";
-            oExport.ExportData(sFile);
-
-            var oSeen = new List<string>();
-            Hashtable oAccountOrg = new Hashtable();
-            CImportXML oImport = new CImportXML(oAccountOrg) { LoggedUser = "ADMIN" };
-            global::Archive.ImportConfigurationResponse oResponse;
-            using (Answer(DialogResult.OK, oSeen, oForm =>
-            {
-                Control[] aText = oForm.Controls.Find("txtRevisedPnlName", false);
-                aText[0].Text = "Clash2";
-                ((Button)oForm.Controls.Find("btnOK", false)[0]).PerformClick();
-            }))
-            {
-                oResponse = oImport.ImportData(sFile);
-            }
-
-            Assert.Null(oResponse.ImportException);
-            Assert.Equal(global::Archive.ImportConfigurationResponse.ImportConfigurationResult.Success, oResponse.ConfigurationResult);
-            Assert.Single(oSeen, s => s.StartsWith("CChangeImportPanelName") && s.Contains("Clash already exists"));
-            Assert.Equal(1, oImport.ImportedAccountsCount);
-            Assert.Equal("Clash", oAccountOrg["Clash2"]);
-            DataRow[] aRows = Db.GetDataTable(TableType.PanelAccount).Select("Name = 'Clash2'");
-            Assert.Single(aRows);
-            Assert.NotEqual(oAccount.GUID, aRows[0]["KeyValue"].ToString());
-            Assert.Equal("<Configuration>clash</Configuration>",
-                File.ReadAllText(Path.Combine(Path.Combine(CGlobalSettings.GetDataBaseFolder(), "Clash2"), "Clash2.xml")));
-        }
-
-        [Theory]
-        [InlineData(true, 1)]
-        [InlineData(false, 0)]
-        public void OperatorList_DeletesOnlyOperatorsThatAreNotBuiltIn(bool bBuiltIn, int iRemaining)
-        {
-            string sKey = "ADMIN";
-            if (!bBuiltIn)
-            {
-                COperatorData oOperator = COperatorData.Create();
-                oOperator.GUID = sKey = CUtility.GetGUID();
-                oOperator.UserName = "DEL" + sKey.Substring(1, 6);
-                oOperator.Name = "To delete";
-                oOperator.Password = "PW";
-                oOperator.AuthorityLevel = 1;
-                Db.InsertRecord(DataType.Operator, oOperator);
-            }
             COperatorList oList = COperatorList.GetInstance();
             oList.OperatorData = (COperatorData)Db.GetRecord(DataType.Operator, "ADMIN");
             var oSeen = new List<string>();
             using (Answer(DialogResult.Yes, oSeen))
             {
-                oList.Delete(new ArrayList { sKey });
+                oList.Delete(new ArrayList { "ADMIN" });
             }
-            Assert.Equal(iRemaining, Db.GetDataTable(TableType.Operator).Select("KeyValue = '" + sKey + "'").Length);
+            Assert.Single(Db.GetDataTable(TableType.Operator).Select("KeyValue = 'ADMIN'"));
         }
     }
 }

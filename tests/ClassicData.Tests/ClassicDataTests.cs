@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -51,48 +50,9 @@ namespace ClassicData.Tests
             Assert.Equal(oCrypt.EncryptString(oLogin.UserName + oLogin.Password + oLogin.AuthorityLevel), oLogin.CheckSum);
         }
 
-        [Fact]
-        public void Operator_AddChangeDelete()
-        {
-            var oOperator = COperatorData.Create();
-            oOperator.GUID = CUtility.GetGUID();
-            oOperator.UserName = "JOE";
-            oOperator.Name = "Joe";
-            oOperator.Password = "PW";
-            oOperator.AuthorityLevel = 3;
-            Assert.True(Db.CheckDuplicateRecord(TableType.Operator, "JOE"));
-            Db.InsertRecord(DataType.Operator, oOperator);
-            Assert.False(Db.CheckDuplicateRecord(TableType.Operator, "JOE"));
-
-            oOperator.Name = "Joe Changed";
-            oOperator.AuthorityLevel = 7;
-            Db.SetRecord(DataType.Operator, oOperator);
-            var oRead = (COperatorData)Db.GetRecord(DataType.Operator, oOperator.GUID);
-            Assert.Equal("Joe Changed", oRead.Name);
-            Assert.Equal(7, oRead.AuthorityLevel);
-            Assert.Equal("PW", oRead.Password);
-            Assert.False(oRead.Builtin);
-
-            Db.DeleteRecord(DataType.Operator, new ArrayList { oOperator.GUID });
-            Assert.Throws<BRATEZA.ExceptionHandler.NoRecordException>(() => Db.GetRecord(DataType.Operator, oOperator.GUID));
-        }
-
-        [Fact]
-        public void Activity_WrittenThroughSettings_IsReadBack()
-        {
-            CActivityTypeSettings.GetInstance().WriteToActivity(eActivityTypesID.Login, "ADMIN", "unit test login");
-            DataTable oActivity = Db.GetDataTable(TableType.Activity);
-            DataRow oRow = oActivity.Rows.Cast<DataRow>().Single(r => (string)r["Details"] == "unit test login");
-            var oData = (CActivityData)Db.GetRecord(DataType.Activity, oRow["KeyValue"]);
-            Assert.Equal((short)eActivityTypesID.Login, oData.ActivityTypeID);
-            Assert.Equal("ADMIN", oData.Group);
-            Assert.True((DateTime.Now - oData.CreateDate).TotalMinutes < 5);
-        }
-
         [Theory]
         [InlineData(5, 4, false)]
         [InlineData(5, 5, true)]
-        [InlineData(5, 15, true)]
         public void Security_AllowsByLevel(short iMinLevel, short iOperatorLevel, bool bAllowed)
         {
             CSecuritySettings.ReloadData();

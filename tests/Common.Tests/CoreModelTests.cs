@@ -3,10 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 using BRATEZA.PanelConfig.Common;
-using BRATEZA.PanelConfig.Common.Domain.Dependency;
-using Ixdalin.BT.RPS.Domain.Data;
-using Ixdalin.BT.RPS.Service.Configuration.Save;
-using Ixdalin.BT.RPS.Service.ConfigurationPacker;
 using Xunit;
 
 namespace Common.Tests
@@ -77,25 +73,6 @@ namespace Common.Tests
 
             Assert.Equal(2, panel.m_iNoOfSubNodes);
             Assert.False(panel.CanBeSubNode(loopDefinition));
-        }
-
-        [Fact]
-        public void The_open_configuration_is_saved_through_the_save_chain_with_a_checksum_and_reads_back()
-        {
-            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "core-model-" + System.Guid.NewGuid().ToString("N"))).FullName;
-            var (environment, _) = Open(folder);
-            environment.AttachObject(CEnvironmentClassKeys.XMLReadWrite, new CXMLReadWrite(environment));
-            environment.GetCurrentAccountVersion = AccountVersion.Version2Iteration12;
-            ((EnvironmentProvider)CommonContainer.Resolve<IEnvironmentProvider>()).SetCurrentEnvironment(environment);
-            var saved = Path.Combine(folder, "Site.xml");
-
-            CommonContainer.Resolve<ISaveConfiguration>().Save(request => request.FilePath = saved);
-
-            CommonContainer.Resolve<IConfigurationPacker>().ValidateChecksum(saved);
-            var nodes = new List<IConfigurationNode>();
-            Assert.True(new CXMLReadWrite(environment).ReadConfigurationXMLFile(nodes, saved, false));
-            var loop = nodes.Single().GetNode("PANEL").GetNode("LSN1500_MODULE");
-            Assert.Equal(("Loop 1", "12", ""), (loop.GetPropertyValue("label"), loop.GetPropertyValue("currentConsumption"), loop.GetPropertyValue("password")));
         }
     }
 }

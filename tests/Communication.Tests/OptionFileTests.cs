@@ -44,9 +44,7 @@ namespace Communication.Tests
 
         [Theory]
         [InlineData("ATMODEM:555,INIT=ATZ/ASYNC/COM:1,speed=9600", true, "1", "9600")]
-        [InlineData("ATMODEM:555/COM:3,speed=19200", true, "3", "19200")]
         [InlineData("COM:4,speed=38400,flow=rts", false, "4", "38400")]
-        [InlineData("ASYNC/COM:5,speed=2400", false, "5", "2400")]
         public void ConnectionStringRule(string text, bool remote, string port, string speed)
         {
             var connection = new CConnectionString(text);

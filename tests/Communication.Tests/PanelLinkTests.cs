@@ -53,7 +53,7 @@ namespace Communication.Tests
         private static PanelStandIn Panel() =>
             new PanelStandIn(0, 2, 1, new Dictionary<string, string> { ["ADMIN"] = "1234" }, Path.Combine("Data", "history.xml"));
 
-        private static CMagicPanelFrmPanelView Open(int port)
+        private static CMagicPanelFrmPanelView Open(int port, int panelType = 8)
         {
             _ = Container.Value;
             string name = "Link" + Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -65,8 +65,8 @@ namespace Communication.Tests
             account.Category = InterfaceModifiers.Panel;
             var folder = Directory.CreateDirectory(Path.Combine(CGlobalSettings.GetDataBaseFolder(), name)).FullName;
             File.WriteAllText(Path.Combine(folder, name + ".xml"), Configuration);
-            // A 2.13 panel (type 8): its devices' locate LEDs can be switched
-            var view = new CMagicPanelFrmPanelView("1033", 8, null);
+            // A 2.13 panel (type 8) unless given
+            var view = new CMagicPanelFrmPanelView("1033", panelType, null);
             Assert.True(view.bModify(InterfaceModifiers.Init, new SortedList { { InterfaceModifiers.AccountInformation, account }, { InterfaceModifiers.CallbackRamVMain, null } }));
             Assert.True(view.bModify(InterfaceModifiers.InitOver, null));
             view.Show();
@@ -203,19 +203,29 @@ namespace Communication.Tests
         }
 
         [Fact]
-        public void The_locate_LED_of_a_detector_goes_on_and_off_from_its_context_menu()
+        public void The_locate_LED_entry_of_a_detector_of_a_compact_account_stops_at_the_login_the_session_key_guards()
         {
             using (var panel = Panel())
-            using (var view = Open(panel.Port))
+            using (var view = Open(panel.Port, 113))
             {
-                // A compact account (4.0 on) logs in only with the session key, which does not ship: this 2.13 account is made compact
-                ((CEnvironmentClass)view.Environment).IsCompactFirePanel = true;
+                // A compact account (4.0 on, type 113) logs in only with the session key, which does not ship: the login is not sent
                 var detector = PanelNode(view).GetNode("LSN1500_MODULE").GetNode("LSN_BUS").GetNode("O410I");
-                LoggedIn(view, detector, 94761);
-                WaitFor(() => panel.LedsOn.Count == 1);
-                Assert.EndsWith(".7.1", panel.LedsOn.Single());
-                Menu(view, detector, 94765);
-                WaitFor(() => panel.LedsOn.Count == 0);
+                bool refused = false;
+                Answering<Form>(() => { Menu(view, detector, 94761); return true; }, form =>
+                {
+                    if (form is CConnectBaseClass dialog)
+                    {
+                        Login(dialog, "1234");
+                        refused = dialog.Visible && dialog.Controls["m_obtnOK"].Enabled;
+                    }
+                    if (form != view)
+                    {
+                        form.Close();
+                    }
+                });
+                Assert.True(refused);
+                Assert.False(((CTreeNodePanel)PanelNode(view)).IsLoggedIn);
+                Assert.Empty(panel.LedsOn);
             }
         }
 
@@ -284,6 +294,7 @@ namespace Communication.Tests
                 }));
                 Assert.Equal(((int)PhysicalConnectionErrorCodes.SocketError).ToString(), error);
                 Assert.Null(Link(view));
+                Assert.False(((CTreeNodePanel)PanelNode(view)).IsPhysicallyConnected);
             }
         }
     }

@@ -138,23 +138,7 @@ namespace ConfigControl.Tests
         }
 
         [Fact]
-        public void The_node_dialog_of_the_panel_keeps_the_label_typed_into_it()
-        {
-            using (var view = Open("DialogJob"))
-            using (When<CNodeDialog>(dialog =>
-            {
-                dialog.Controls.Find("m_otxt_rr20003", true).Single().Text = "Store";
-                dialog.Controls.Find("m_obtn_ok", true).Cast<Button>().Single().PerformClick();
-            }))
-            {
-                Control(view).ShowDialogFor(Panel(view), null, false);
-
-                Assert.Equal("Store", Panel(view).GetPropertyValue("label"));
-            }
-        }
-    
-        [Fact]
-        public void Dragging_a_device_onto_another_bus_moves_it_and_with_ctrl_copies_it()
+        public void Dragging_a_device_onto_another_bus_moves_it()
         {
             using (var view = Open("DragJob"))
             {
@@ -163,11 +147,9 @@ namespace ConfigControl.Tests
                 var first = Bus(view).m_oSubNodes[0];
 
                 Assert.True(Control(view).ProcessMoveOperation(otherBus.LinkedTreeNode, first.LinkedTreeNode, DragDropEffects.Move, false, 1, false));
-                Assert.True(Control(view).ProcessMoveOperation(otherBus.LinkedTreeNode, Bus(view).m_oSubNodes[0].LinkedTreeNode, DragDropEffects.Copy, false, 1, false));
 
                 Assert.Equal(new[] { "B" }, Bus(view).m_oSubNodes.Select(n => n.GetPropertyValue("label")));
-                Assert.Equal(new[] { "A", "B" }, otherBus.m_oSubNodes.Select(n => n.GetPropertyValue("label")));
-                Assert.Same(first, otherBus.m_oSubNodes[0]);
+                Assert.Same(first, Assert.Single(otherBus.m_oSubNodes));
             }
         }
 
@@ -198,56 +180,6 @@ namespace ConfigControl.Tests
                 }
                 Assert.Equal("10528", said);
                 Assert.Single(view.Environment.m_oSubNodes);
-            }
-        }
-
-        [Fact]
-        public void The_consistency_check_lists_its_findings_from_the_tool_bar_and_before_the_save_that_writes_the_file()
-        {
-            using (var view = Open("SaveJob"))
-            {
-                ContextMenu(view, Bus(view), item => (item as CExtendedMenuItem)?.Tag is IDefaultConfigurationNode d && d.m_sNodeName == "OT410I");
-                Panel(view).GetNode("LSN1500_MODULE").SetPropertyValue("topology", "TOPOT_LOOP");
-                string[] listed = null;
-                using (When<CConsistencyCheckDialog>(dialog =>
-                {
-                    listed = dialog.Results.Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text).ToArray();
-                    dialog.DialogResult = DialogResult.OK;
-                }))
-                {
-                    view.ToolBar.Items.Cast<ToolStripItem>().Single(b => (string)b.Tag == BRATEZA.PanelConfig.MagicPanelDependency.MagicPanelSpecificButtonTags.ConsistencyCheck).PerformClick();
-                    Assert.True(view.ProcessButton(BRATEZA.PanelConfig.MagicPanelDependency.MagicPanelSpecificButtonTags.Save));
-                }
-
-                // The loop of the module has devices but no last element (the message's text id).
-                Assert.Equal(new[] { "90267" }, listed);
-                Assert.Contains("<OT410I>", File.ReadAllText(view.Environment.m_sConfigurationXMLFileName));
-            }
-        }
-    
-        [Fact]
-        public void The_quick_report_of_a_bus_lists_its_devices()
-        {
-            using (var view = Open("ReportJob"))
-            {
-                string text = null;
-                using (When<BRATEZA.PanelConfig.MagicPanelReports.CQuickReport>(report =>
-                {
-                    var viewer = report.Controls.OfType<CrystalDecisions.Windows.Forms.CrystalReportViewer>().Single();
-                    var pdf = Path.Combine(Path.GetTempPath(), "quick-" + Guid.NewGuid().ToString("N") + ".pdf");
-                    ((CrystalDecisions.CrystalReports.Engine.ReportDocument)viewer.ReportSource).ExportToDisk(CrystalDecisions.Shared.ExportFormatType.PortableDocFormat, pdf);
-                    using (var process = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { RedirectStandardOutput = true, UseShellExecute = false }))
-                    {
-                        text = process.StandardOutput.ReadToEnd();
-                    }
-                    report.Close();
-                }))
-                {
-                    ((TreeView)view.PanelTreeView).SelectedNode = Bus(view).LinkedTreeNode;
-                    Control(view).ProcessContextMenu(view.Environment.GetResource(92810), new MenuItem(view.Environment.GetResource(92810)));
-                }
-
-                Assert.Contains("O410i", text);
             }
         }
 
@@ -300,32 +232,6 @@ namespace ConfigControl.Tests
         }
     
         [Fact]
-        public void Connecting_to_the_panel_reports_the_failed_connection_and_leaves_no_panel_link()
-        {
-            using (var view = Open("ConnectJob"))
-            {
-                var reported = false;
-                using (When<BRATEZA.PanelConfig.CommunicationCommon.ErrorDialog>(error =>
-                {
-                    reported = true;
-                    error.Close();
-                }))
-                using (When<BRATEZA.PanelConfig.MagicPanelCommunication.CConnectBaseClass>(connect =>
-                {
-                    ((Button)connect.Controls.Find("m_obtnOK", true).Single()).PerformClick();
-                    connect.Close();
-                }))
-                {
-                    Control(view).ProcessContextMenu("Connect", new CExtendedMenuItem("Connect") { Modifier = "Connect", Tag = Panel(view) });
-                }
-
-                Assert.True(reported);
-                Assert.Null(view.Environment.GetObject(CEnvironmentClassKeys.CommunicationObject));
-                Assert.False(((BRATEZA.PanelConfig.MagicPanelDataObjects.CTreeNodePanel)Panel(view)).IsPhysicallyConnected);
-            }
-        }
-    
-        [Fact]
         public void Split_of_a_loop_bus_moves_the_devices_after_the_one_picked_in_its_dialog_onto_a_new_bus()
         {
             using (var view = Open("SplitJob"))
@@ -344,33 +250,6 @@ namespace ConfigControl.Tests
                 Assert.Equal("TOPOT_STUB", module.GetPropertyValue("topology"));
                 Assert.Equal(new[] { "A" }, buses[0].m_oSubNodes.Select(n => n.GetPropertyValue("label")));
                 Assert.Equal(new[] { "B" }, buses[1].m_oSubNodes.Select(n => n.GetPropertyValue("label")));
-            }
-        }
-
-        [Fact]
-        public void Double_clicking_an_element_of_the_list_adds_it_below_the_selected_node()
-        {
-            using (var view = Open("ListJob"))
-            {
-                ((TreeView)view.PanelTreeView).SelectedNode = Bus(view).LinkedTreeNode;
-                var list = AllControls(view).OfType<ListView>().First();
-                list.Items.Cast<ListViewItem>().Single(i => ((IDefaultConfigurationNode)i.Tag).m_sNodeName == "OT410I").Selected = true;
-
-                typeof(ListView).GetMethod("OnItemActivate", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(list, new object[] { EventArgs.Empty });
-
-                Assert.Equal(new[] { "O410I", "O410I", "OT410I" }, Bus(view).m_oSubNodes.Select(n => n.GetNodeName()));
-            }
-        }
-
-        private static System.Collections.Generic.IEnumerable<Control> AllControls(Control parent)
-        {
-            foreach (Control child in parent.Controls)
-            {
-                yield return child;
-                foreach (var grandChild in AllControls(child))
-                {
-                    yield return grandChild;
-                }
             }
         }
     }

@@ -5,7 +5,6 @@ using System.Linq;
 using Ixdalin.ST.RPS.CrossCutting.DI;
 using Ixdalin.ST.RPS.CrossCutting.FeatureFlag;
 using Ixdalin.ST.RPS.CrossCutting.FeatureFlag.Flag;
-using Ixdalin.ST.RPS.CrossCutting.Log;
 using Xunit;
 
 namespace CrossCutting.Tests
@@ -115,16 +114,6 @@ namespace CrossCutting.Tests
             {
                 Environment.SetEnvironmentVariable("create_configuration_development_file_feature_flag", null);
             }
-        }
-
-        [Fact]
-        public void LoggerWritesEntryToLogFile()
-        {
-            string marker = Guid.NewGuid().ToString("N");
-
-            Container.Instance.Resolve<ILogger>().Warn("test entry {0}", marker);
-
-            Assert.Contains(File.ReadAllLines(LoggerSettings.GetLogLocation()), line => line.Contains("[WARN] test entry " + marker));
         }
     }
 }

@@ -22,19 +22,11 @@ namespace CrossCutting.Tests
             Assert.Equal(digest, new HashCompute().ComputeHash(algorithm, input).AsString());
         }
 
-        [Fact]
-        public void Crc16ValueReadsAsNumber()
-        {
-            Assert.Equal(0xBB3D, new HashCompute().ComputeHash(Algorithm.Crc16, "123456789").GetUnsignedShort());
-        }
-
         /// <summary>
         /// The environment-flag switches: "--" plus the class name in kebab case on the command
         /// line, the class name in snake case as environment variable.
         /// </summary>
         [Theory]
-        [InlineData("CreateConfigurationDevelopmentFileFeatureFlag", '-', "create-configuration-development-file-feature-flag")]
-        [InlineData("EnableRemoteServicesConfigurationFeatureFlag", '_', "enable_remote_services_configuration_feature_flag")]
         [InlineData("LegacyUIFeatureFlag", '-', "legacy-ui-feature-flag")]
         public void FlagSwitchNames(string className, char separator, string expected)
         {

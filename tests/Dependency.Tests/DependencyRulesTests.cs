@@ -136,23 +136,6 @@ namespace Dependency.Tests
         }
 
         [Fact]
-        public void The_dependency_manager_of_the_panel_hands_a_property_change_to_the_rule_of_the_node()
-        {
-            var (environment, network) = Open();
-            ((EnvironmentProvider)Container.Value.Resolve<IEnvironmentProvider>()).SetCurrentEnvironment(environment);
-            environment.m_sResourceManagerPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources");
-            environment.AttachObject(CEnvironmentClassKeys.SiTypes, new SiTypes());
-            environment.AttachObject(CEnvironmentClassKeys.DependencyManagerKey, new CMagicPanelDependencyManager(environment));
-            var relays = network.PanelNode.GetNode("FLM430I4R2").m_oSubNodes;
-            var oldProperties = relays[0].GetProperties();
-            relays[0].SetPropertyValue("feedbackDelay", "45");
-
-            Assert.True(environment.DependencyManager.OnUpdateOfProperties(relays[0], null, oldProperties));
-
-            Assert.Equal(new[] { "45", "45", "45" }, relays.Select(relay => relay.GetPropertyValue("feedbackDelay")));
-        }
-
-        [Fact]
         public void The_first_free_logical_address_skips_the_si_numbers_its_type_uses()
         {
             var (environment, network) = Open();

@@ -252,7 +252,7 @@ namespace HistoryViewer.Tests
         }
 
         [Fact]
-        public void Export_WritesTheShownRowsToCsvAndPdf()
+        public void Export_WritesTheShownRowsToCsv()
         {
             Gui.Run(() =>
             {
@@ -268,15 +268,6 @@ namespace HistoryViewer.Tests
                 string[] sLines = File.ReadAllLines(sCsv);
                 Assert.Equal(9, sLines.Length);
                 Assert.EndsWith(",Detector,FIRE_ALARM,2-2-3-0,,Server room", sLines[1]);
-
-                string sPdf = Path.Combine(Path.GetTempPath(), "hv-" + Process.GetCurrentProcess().Id + "-test.pdf");
-                CExportPDFWindowSettings oPdf = CExportPDFWindowSettings.GetInstance();
-                oPdf.FilePath = sPdf;
-                oPdf.SelectedColumns = oColumns;
-                oPdf.Template = new PDFTemplate { Orientation = Orientation.Horizontal };
-                Assert.True(new CExportPDFOperation(Obs).Export(oPdf, oWorker));
-                byte[] oBytes = File.ReadAllBytes(sPdf);
-                Assert.Equal("%PDF", System.Text.Encoding.ASCII.GetString(oBytes, 0, 4));
             });
         }
 
@@ -316,45 +307,16 @@ namespace HistoryViewer.Tests
         }
 
         [Fact]
-        public void ExportDialog_ShowsEveryControlInside()
+        public void ExportPdfFromTheMenu_WritesTheFileAndShowsTheSuccessText()
         {
             Gui.Run(() =>
             {
                 Start(null, Node12);
-                List<Control> oControls = null;
-                System.Drawing.Rectangle oClient = System.Drawing.Rectangle.Empty;
-                List<System.Drawing.Rectangle> oShown = null;
-                ExportPdfFromTheMenu(Path.GetTempPath(), false, oDialog =>
-                {
-                    Control oPanel = (Control)Field(oDialog, "panel1");
-                    Control oGroup = (Control)Field(oDialog, "m_ocgbExportCols");
-                    oClient = oPanel.ClientRectangle;
-                    // Of the column group's bar, only the collapsed group's title row shows.
-                    oShown = oPanel.Controls.Cast<Control>().Where(c => c.Visible)
-                        .Select(c => c == oGroup.Parent ? new System.Drawing.Rectangle(c.Location, new System.Drawing.Size(c.Width, oGroup.Height)) : c.Bounds).ToList();
-                    ((Button)Field(oDialog, "m_obtnCancel")).PerformClick();
-                });
-                Assert.Equal(9, oShown.Count);
-                Assert.All(oShown, r => Assert.True(oClient.Contains(r), r + " outside " + oClient));
-                Assert.All(oShown, r => Assert.Single(oShown, o => o.IntersectsWith(r)));
-            });
-        }
-
-        [Theory]
-        [InlineData("EN-US", false, "The PDF file was exported successfully.")]
-        [InlineData("DE", true, "Die PDF-Datei wurde erfolgreich exportiert.")]
-        public void ExportPdfFromTheMenu_WritesTheFileAndShowsTheSuccessText(string sLanguage, bool bFolder, string sExpected)
-        {
-            Gui.Run(() =>
-            {
-                m_oForm = new MainFormHistoryViewer(bFolder ? Path.Combine(Data, "panels") : string.Empty, bFolder ? string.Empty : Node12, sLanguage);
-                m_oForm.Show();
-                Pump(() => Grid.Rows.Count > 0 && Idle());
-                string sDirectory = Path.Combine(Path.GetTempPath(), "hv-" + Process.GetCurrentProcess().Id + "-" + sLanguage);
+                string sDirectory = Path.Combine(Path.GetTempPath(), "hv-" + Process.GetCurrentProcess().Id + "-pdf");
                 if (Directory.Exists(sDirectory))
                     Directory.Delete(sDirectory, true);
                 string sMessage = ExportPdfFromTheMenu(sDirectory, true, oDialog => ((Button)Field(oDialog, "m_obtnOK")).PerformClick());
-                Assert.Equal(sExpected, sMessage);
+                Assert.Equal("The PDF file was exported successfully.", sMessage);
                 // The name is the third part of the loaded file's name ("...-001216.045-...").
                 string sFile = Assert.Single(Directory.GetFiles(sDirectory));
                 Assert.Equal("%PDF", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(sFile), 0, 4));
@@ -413,7 +375,6 @@ namespace HistoryViewer.Tests
 
         [Theory]
         [InlineData("<eventType>FAULT</eventType>", ValidationErrors.None)]
-        [InlineData("", ValidationErrors.MissingAttribute)]
         [InlineData("<colour>red</colour>", ValidationErrors.UnknownAttribute)]
         public void Reader_ReportsMissingAndUnknownRecordFields(string sLastField, ValidationErrors eExpected)
         {

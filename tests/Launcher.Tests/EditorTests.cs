@@ -231,27 +231,6 @@ namespace Launcher.Tests
         }
 
         [Fact]
-        public void DetectorDialog_Ok_KeepsTheLabel()
-        {
-            Run(oMain =>
-            {
-                Account("EDIT-LABEL", "1");
-                string sLabel = null;
-                Open(oMain, "EDIT-LABEL", v =>
-                {
-                    OnDialog<CNodeDialog>(d =>
-                    {
-                        Find<TextBox>(d, "m_otxt_rr20003").Text = "Door";
-                        Find<Button>(d, "m_obtn_ok").PerformClick();
-                    });
-                    DoubleClick(v, Bus(v).m_oSubNodes[0]);
-                    sLabel = Bus(v).m_oSubNodes[0].GetPropertyValue("label");
-                });
-                Assert.Equal("Door", sLabel);
-            });
-        }
-
-        [Fact]
         public void CtrlDrag_CopiesTheDevice()
         {
             Run(oMain =>

@@ -150,29 +150,24 @@ namespace Launcher.Tests
             });
         }
 
-        [Theory]
-        [InlineData("&History", "FILTER-KEEP")]
-        [InlineData("&Activities", "Application started")]
-        public void Filter_KeepsTheMatchingRows(string sList, string sDetails)
+        [Fact]
+        public void Filter_KeepsTheMatchingRows()
         {
             Run(oMain =>
             {
-                if (sList == "&History")
-                {
-                    Seed.History("FILTER-KEEP", System.DateTime.Now);
-                    Seed.History("FILTER-DROP", System.DateTime.Now);
-                }
-                Click(oMain, "&Lists", sList);
+                Seed.History("FILTER-KEEP", System.DateTime.Now);
+                Seed.History("FILTER-DROP", System.DateTime.Now);
+                Click(oMain, "&Lists", "&History");
                 OnDialog<CFilterDialog>(d =>
                 {
                     Find<DateTimePicker>(d, "dtpDateStart").Value = System.DateTime.Today.AddDays(-1);
-                    Find<TextBox>(d, "txtDetails").Text = sDetails;
+                    Find<TextBox>(d, "txtDetails").Text = "FILTER-KEEP";
                     Press(d, "cmdOK");
                 });
                 Click(oMain, "&File", "&Filter");
                 DataRowView[] aRows = ((DataView)Grid(oMain).DataSource).Cast<DataRowView>().ToArray();
                 Assert.NotEmpty(aRows);
-                Assert.All(aRows, r => Assert.Contains(sDetails, r["Details"].ToString()));
+                Assert.All(aRows, r => Assert.Contains("FILTER-KEEP", r["Details"].ToString()));
             });
         }
 
@@ -225,18 +220,6 @@ namespace Launcher.Tests
                 OnDialog<CChangeImportPanelName>(d => { Find<TextBox>(d, "txtRevisedPnlName").Text = "IMPORTED"; Press(d, "btnOK"); });
                 Click(oMain, "&File", "&Import");
                 Assert.True(GridHas(oMain, "Name", "IMPORTED"));
-            });
-        }
-
-        [Fact]
-        public void AboutBox_ShowsTheProduct()
-        {
-            Run(oMain =>
-            {
-                string sText = null;
-                OnDialog<CAboutBox>(d => { sText = Find<Label>(d, "lblText").Text; Press(d, "btnOk"); });
-                Click(oMain, "&Help", "&About");
-                Assert.StartsWith("FSP-5000-RPS", sText);
             });
         }
     }

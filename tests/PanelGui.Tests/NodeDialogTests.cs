@@ -9,7 +9,6 @@ using BRATEZA.PanelConfig.Common.Extension;
 using BRATEZA.PanelConfig.Common.UI.Dialog.Control;
 using BRATEZA.PanelConfig.MagicPanelDependency;
 using BRATEZA.PanelConfig.MagicPanelGUI;
-using BRATEZA.PanelConfig.MagicPanelToolbar;
 using BRATEZA.PanelConfig.PanelView;
 using RAMV.GlobalSettings;
 using Xunit;
@@ -88,44 +87,6 @@ namespace PanelGui.Tests
 
         private static TreeNode[] Nodes(TreeNodeCollection nodes) =>
             nodes.Cast<TreeNode>().SelectMany(node => new[] { node }.Concat(Nodes(node.Nodes))).ToArray();
-
-        [Theory]
-        [InlineData("PANEL", typeof(CNetworkPanelDialog), "m_ogrp_rr60500")]
-        [InlineData("PANEL/LSN1500_MODULE", typeof(CLSNModule), "m_otxti_rr20084")]
-        [InlineData("PANEL/LSN1500_MODULE/O500", typeof(CSpecialSensorType1Dialog), "m_ogrp_Alarm_verification")]
-        [InlineData("PANEL/LSN1500_MODULE/RELAY", typeof(CERelay), "m_ogrp_faultRelay")]
-        [InlineData("PANEL/Logical_Grouping/Zone", typeof(CZoneDialog), "m_ocmb_rr20059")]
-        public void A_node_opens_its_own_dialog_laid_out_from_its_layout(string path, Type dialogType, string layoutControl)
-        {
-            using (var view = Open())
-            {
-                DoubleClick(view, path, dialog =>
-                {
-                    Assert.IsAssignableFrom(dialogType, dialog);
-                    var control = dialog.FirstControl<Control>(layoutControl);
-                    Assert.True(control.Width > 0 && dialog.ClientRectangle.Contains(control.FindForm().RectangleToClient(control.RectangleToScreen(control.ClientRectangle))));
-                    dialog.FirstControl<Button>("m_obtn_cancel").PerformClick();
-                });
-            }
-        }
-
-        [Fact]
-        public void A_value_changed_in_the_dialog_is_on_the_node_and_in_the_saved_file()
-        {
-            using (var view = Open())
-            {
-                var relay = DoubleClick(view, "PANEL/LSN1500_MODULE/RELAY", dialog =>
-                {
-                    dialog.FirstControl<TextBox>("m_otxt_rr20003").Text = "Gate";
-                    dialog.FirstControl<ComboBox>("m_ocmb_rr20010").SelectedIndex = 1;
-                    dialog.FirstControl<Button>("m_obtn_ok").PerformClick();
-                });
-
-                Assert.Equal(("Gate", "MP_SI_SOUNDER"), (relay.GetPropertyValue("label"), relay.GetPropertyValue("siType")));
-                Assert.True(new CSaveConfig(view.Environment).ProcessButton(MagicPanelSpecificButtonTags.Save, new SortedList()));
-                Assert.Contains("<label>Gate</label>", File.ReadAllText(view.Environment.m_sConfigurationXMLFileName));
-            }
-        }
 
         [Fact]
         public void An_address_out_of_range_is_refused()

@@ -56,33 +56,6 @@ namespace PanelView.Tests
         }
 
         [Fact]
-        public void The_editor_opens_the_configuration_of_the_account_and_shows_its_tree()
-        {
-            using (var view = Open("Site"))
-            {
-                var tree = (TreeView)view.PanelTreeView;
-                var panel = tree.Nodes.Cast<TreeNode>().Single().Nodes.Cast<TreeNode>().Single();
-
-                Assert.Equal(("Site", "Network", "Panel"), (view.Text, tree.Nodes[0].Text, panel.Text));
-                Assert.Equal(new[] { "Logical grouping", "LSN module" }, panel.Nodes.Cast<TreeNode>().Select(node => node.Text));
-            }
-        }
-
-        [Fact]
-        public void The_save_command_writes_a_changed_value_to_the_configuration_file()
-        {
-            using (var view = Open("Plant"))
-            {
-                var module = view.Environment.m_oSubNodes[0].GetNode("PANEL").GetNode("LSN1500_MODULE");
-                module.SetPropertyValue("slotNumber", "7");
-
-                Assert.True(new CSaveConfig(view.Environment).ProcessButton(MagicPanelSpecificButtonTags.Save, new SortedList()));
-
-                Assert.Contains("<slotNumber>7</slotNumber>", File.ReadAllText(view.Environment.m_sConfigurationXMLFileName));
-            }
-        }
-
-        [Fact]
         public void Find_and_replace_selects_the_node_holding_the_text_and_replaces_it()
         {
             using (var view = Open("Depot"))

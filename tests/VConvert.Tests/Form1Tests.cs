@@ -65,19 +65,11 @@ public class Form1Tests : IDisposable
     }
 
     [Fact]
-    public void OpenShowsTheVersionFound()
-    {
-        Open(WriteFile("plant.xml", "<config><version>2.9.1</version></config>"));
-
-        Assert.Equal("2.9.1", Field<TextBox>("fromVersion").Text);
-        Assert.True(Field<Button>("ConvertBtn").Enabled);
-    }
-
-    [Fact]
     public void ConvertToWritesIntoASubdirectoryNamedAfterTheFile()
     {
         string sPath = WriteFile("plant.xml", "<config><version>2.8.4</version></config>");
         Open(sPath);
+        Assert.Equal("2.8.4", Field<TextBox>("fromVersion").Text);
         Field<ComboBox>("comboBoxTo").SelectedItem = "2.9.2";
 
         Field<Button>("ConvertToBtn").PerformClick();
