@@ -481,7 +481,15 @@ namespace BRATEZA.PanelConfig.Common
 			return GetPropertyValue(GetPropertyPosition(PropertyName));
 		}
 
+		/// <summary>
+		/// The value of the property; "NOT_FOUND" (General.PropertyNotFound) when the node has no such property.
+		/// </summary>
 		public string GetPropertyValue(int propertyIndex)
+		{
+			return NameAt(propertyIndex) == null ? General.PropertyNotFound : ValueAt(propertyIndex);
+		}
+
+		private string ValueAt(int propertyIndex)
 		{
 			var sRaw = GetRawAt(propertyIndex);
 			// "null" stands for an empty value (see CPropertyModifiers.DefaultRawValue).
@@ -621,7 +629,7 @@ namespace BRATEZA.PanelConfig.Common
 
 		public int CompareProperties(int iPropertyPosition, string sCompareWith, bool bIgnoreCase)
 		{
-			return string.Compare(GetPropertyValue(iPropertyPosition), sCompareWith, bIgnoreCase ? StringComparison.CurrentCultureIgnoreCase : StringComparison.CurrentCulture);
+			return string.Compare(ValueAt(iPropertyPosition), sCompareWith, bIgnoreCase ? StringComparison.CurrentCultureIgnoreCase : StringComparison.CurrentCulture);
 		}
 
 		public bool IsEqualTo(int iPropertyPosition, string sCurrentValue, string sCompareWith, bool bIgnoreCase)
@@ -683,7 +691,7 @@ namespace BRATEZA.PanelConfig.Common
 
 		public bool IsPropertyEmpty(DevicePropertyName propertyName)
 		{
-			return string.IsNullOrEmpty(GetPropertyValue(propertyName));
+			return string.IsNullOrEmpty(GetPropertyValue(propertyName, string.Empty));
 		}
 
 		public bool IsPropertyEmptyOrNonExistent(DevicePropertyName propertyName)
@@ -706,7 +714,7 @@ namespace BRATEZA.PanelConfig.Common
 		/// </summary>
 		public DeviceProperty GetProperty(CPropertyModifiers propertyModifier, CEnumsTranslater enumerationTranslator)
 		{
-			var sValue = GetPropertyValue(propertyModifier.PropertyName);
+			var sValue = ValueAt(GetPropertyPosition(propertyModifier.PropertyName));
 			if (propertyModifier.EnumSpecified && enumerationTranslator != null)
 			{
 				sValue = enumerationTranslator.TranslateEnums(sValue, propertyModifier.Enum, true);
@@ -733,7 +741,7 @@ namespace BRATEZA.PanelConfig.Common
 
 		public StandardType? GetPropertyValueAsStandardType(DevicePropertyName propertyName)
 		{
-			var sValue = GetPropertyValue(propertyName);
+			var sValue = GetPropertyValue(propertyName, string.Empty);
 			return string.IsNullOrEmpty(sValue) ? (StandardType?)null : new StandardType(sValue);
 		}
 
@@ -769,7 +777,7 @@ namespace BRATEZA.PanelConfig.Common
 
 		public string GetPropertyValueAsString(DevicePropertyName propertyName)
 		{
-			return GetPropertyValue(propertyName);
+			return GetPropertyValue(propertyName, string.Empty);
 		}
 
 		public string GetPropertyValueAsString(DevicePropertyName propertyName, string fallbackValue)

@@ -168,7 +168,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 				for (var i = 0; i < oPropertyNumbers.Count && bPicks; i++)
 				{
 					var sValue = oNode.GetPropertyValue((string)oPropertyNumbers[i]);
-					bPicks = sValue == oOldSiData[i]?.ToString() || (i == 2 && sValue == string.Empty);
+					bPicks = sValue == oOldSiData[i]?.ToString() || (i == 2 && (sValue == string.Empty || sValue == "NOT_FOUND"));
 				}
 				if (!bPicks)
 				{

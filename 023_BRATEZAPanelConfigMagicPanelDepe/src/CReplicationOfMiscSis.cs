@@ -204,7 +204,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 			}
 			var sGlobalId = oExported.GetPropertyValue(GlobalIdProperty);
 			return oAdmin.m_oSubNodes.OfType<CImportedSi>().FirstOrDefault(oImported => oImported.ImportedFrom == null
-				&& !string.IsNullOrEmpty(sGlobalId) && oImported.GetPropertyValue(GlobalIdProperty) == sGlobalId);
+				&& !string.IsNullOrEmpty(sGlobalId) && sGlobalId != "NOT_FOUND" && oImported.GetPropertyValue(GlobalIdProperty) == sGlobalId);
 		}
 
 		/// <summary>
@@ -321,7 +321,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 			oExported.SetPropertyValue(m_oResources.SiNumber, sSiNumber);
 			oExported.SetPropertyValue(m_oResources.Label, oSi.GetPropertyValue(m_oResources.Label));
 			oExported.SetPropertyValue(GlobalIdProperty, oNetwork.NetGroup + "." + oNetwork.NetNode + "." + sSiType + "." + sSiNumber + "."
-				+ (string.IsNullOrEmpty(sSubNumber) ? "0" : sSubNumber));
+				+ (string.IsNullOrEmpty(sSubNumber) || sSubNumber == "NOT_FOUND" ? "0" : sSubNumber));
 			if (bUpdateDisplay)
 			{
 				m_oEnv.DependencyManager?.UpdateDisplayNameOfNode(oExported, oExported.LinkedTreeNode);

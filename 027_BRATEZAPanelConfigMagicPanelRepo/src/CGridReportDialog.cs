@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using BRATEZA.PanelConfig.Common;
 
@@ -77,7 +78,7 @@ namespace BRATEZA.PanelConfig.MagicPanelReports
 
 	/// <summary>
 	/// The summary of the elements below the selected node: how many there are of each name (their
-	/// display name without numbers), of each kind of node, or on each LSN bus.
+	/// display name without its running number at the end), of each kind of node, or on each LSN bus.
 	/// </summary>
 	public class CSummaryDialog : CGridReportDialog
 	{
@@ -95,7 +96,7 @@ namespace BRATEZA.PanelConfig.MagicPanelReports
 					oGroups = oElements.Where(oNode => oNode.m_oParent?.GetNodeName() == "LSN_BUS").GroupBy(oNode => oNode.m_oParent.m_sDisplayName);
 					break;
 				default:
-					oGroups = oElements.GroupBy(oNode => new string((oNode.m_sDisplayName ?? string.Empty).Where(c => !char.IsDigit(c)).ToArray()).Trim());
+					oGroups = oElements.GroupBy(oNode => Regex.Replace(oNode.m_sDisplayName ?? string.Empty, @"\s+\d+$", string.Empty).Trim());
 					break;
 			}
 			foreach (var oGroup in oGroups.OrderBy(oGroup => oGroup.Key))

@@ -76,6 +76,15 @@ namespace Launcher.Tests
             typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oTree, new object[] { EventArgs.Empty });
         }
 
+        /// <summary>
+        /// The entries (with those of its sub-menus) of the context menu the tree shows for the selected node.
+        /// </summary>
+        private static IEnumerable<MenuItem> ContextMenu(CMagicPanelFrmPanelView oView)
+        {
+            IEnumerable<MenuItem> Entries(Menu.MenuItemCollection oItems) => oItems.Cast<MenuItem>().SelectMany(m => new[] { m }.Concat(Entries(m.MenuItems)));
+            return Entries(((CGenericNodeControl)oView.Environment.GetObject(CEnvironmentClassKeys.NodeControl)).BuildContextMenu().MenuItems).ToList();
+        }
+
         private static IConfigurationNode Panel(CMagicPanelFrmPanelView oView)
         {
             return oView.Environment.m_oSubNodes.Single().GetNode("PANEL");
@@ -184,9 +193,7 @@ namespace Launcher.Tests
                 {
                     bTemplateMode = v.Environment.IsInTemplateMode;
                     ((TreeView)v.PanelTreeView).SelectedNode = ((TreeView)v.PanelTreeView).Nodes[0];
-                    var oControl = (CGenericNodeControl)v.Environment.GetObject(CEnvironmentClassKeys.NodeControl);
-                    IEnumerable<MenuItem> Entries(Menu.MenuItemCollection oItems) => oItems.Cast<MenuItem>().SelectMany(m => new[] { m }.Concat(Entries(m.MenuItems)));
-                    oEntries = Entries(oControl.BuildContextMenu().MenuItems).Select(m => m.Text).ToArray();
+                    oEntries = ContextMenu(v).Select(m => m.Text).ToArray();
                     sSend = v.Environment.GetResource(92063);
                 }, "&Templates");
                 Assert.True(bTemplateMode);
@@ -303,7 +310,7 @@ namespace Launcher.Tests
         }
 
         [Fact]
-        public void QuickReport_ShowsTheDevicesOfTheSelectedBus()
+        public void QuickReport_OfTheLsnModule_ListsOnlyTheNodesWithAnSiType()
         {
             Run(oMain =>
             {
@@ -311,7 +318,7 @@ namespace Launcher.Tests
                 string[] aShown = null;
                 Open(oMain, "EDIT-REPORT", v =>
                 {
-                    ((TreeView)v.PanelTreeView).SelectedNode = Bus(v).LinkedTreeNode;
+                    ((TreeView)v.PanelTreeView).SelectedNode = Panel(v).GetNode("LSN1500_MODULE").LinkedTreeNode;
                     OnDialog<BRATEZA.PanelConfig.MagicPanelReports.CReportManager>(m =>
                     {
                         OnDialog<BRATEZA.PanelConfig.MagicPanelReports.CQuickReport>(r =>
@@ -325,6 +332,28 @@ namespace Launcher.Tests
                     v.ToolBar.Items.Cast<ToolStripItem>().Single(b => (string)b.Tag == BRATEZA.PanelConfig.MagicPanelDependency.MagicPanelSpecificButtonTags.Report).PerformClick();
                 });
                 Assert.Equal(new[] { "O410i : 1", "O410i : 2" }, aShown);
+            });
+        }
+
+        [Fact]
+        public void SummaryByName_OfABus_ListsEachDeviceName()
+        {
+            Run(oMain =>
+            {
+                Account("EDIT-SUMMARY", "1");
+                string[] aNames = null;
+                Open(oMain, "EDIT-SUMMARY", v =>
+                {
+                    AddElement(v, Bus(v), "OT410I");
+                    ((TreeView)v.PanelTreeView).SelectedNode = Bus(v).LinkedTreeNode;
+                    OnDialog<BRATEZA.PanelConfig.MagicPanelReports.CSummaryDialog>(d =>
+                    {
+                        aNames = d.Table.Rows.Cast<DataRow>().Select(r => r["Element"].ToString()).ToArray();
+                        d.Close();
+                    });
+                    ContextMenu(v).OfType<BRATEZA.UTIL.CExtendedMenuItem>().Single(m => m.Modifier == "SummaryForLSNBUSByName").PerformClick();
+                });
+                Assert.Equal(new[] { "O410i", "Ot410i" }, aNames);
             });
         }
     }

@@ -27,7 +27,7 @@ namespace BRATEZA.PanelConfig.Common.Domain.Device
 
             public IConfigurationNode Node { get; }
 
-            public string RadioId => Node.GetPropertyValue(DevicePropertyName.RadioId);
+            public string RadioId => Node.GetPropertyValue(DevicePropertyName.RadioId, string.Empty);
 
             public DeviceSerialNumber RadioIdValue => new DeviceSerialNumber(RadioId);
         }
