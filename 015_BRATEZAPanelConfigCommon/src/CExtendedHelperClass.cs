@@ -35,20 +35,11 @@ namespace BRATEZA.PanelConfig.Common
 		}
 
 		/// <summary>
-		/// Places the node below the parent at the position, and its tree-view node below the
-		/// parent's tree-view node when the parent is shown.
+		/// Places the node below the parent at the position (its callers show it with AddToTree).
 		/// </summary>
 		public static bool AddNode(IConfigurationNode oParent, IConfigurationNode oNode, int iPosition)
 		{
-			if (oParent == null || oNode == null || !oParent.AddNode(oNode, iPosition))
-			{
-				return false;
-			}
-			if (oParent.LinkedTreeNode != null && oNode.Visible)
-			{
-				AddToTree(oParent.LinkedTreeNode, oNode, oParent.m_oSubNodes.IndexOf(oNode));
-			}
-			return true;
+			return oParent != null && oNode != null && oParent.AddNode(oNode, iPosition);
 		}
 
 		/// <summary>

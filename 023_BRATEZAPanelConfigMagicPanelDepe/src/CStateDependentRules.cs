@@ -332,7 +332,8 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency {
         CExtendedHelperClass.AddToTree (oNewAddedNode.m_oParent.LinkedTreeNode, oNewDefaultRuleNode, oNewDefaultRuleNode.m_iIndex);
         DependencyManager.UpdateDisplayNameOfNode (oNewDefaultRuleNode, oNewDefaultRuleNode.LinkedTreeNode);
 
-        if (m_oEnv.NetworkedMode) {
+        // As above, a rule without an activation default takes the default path.
+        if (m_oEnv.NetworkedMode && oActivationNodeOfNewAddedCtrlRule != null) {
           string SVolume = oNewAddedNode.m_oParent.GetPropertyValue (m_oEnv.GetResource(64504));
           string STargetNodeName = "";
           string sSrc = oNewAddedNode.m_oParent.GetPropertyValue (m_oEnv.GetResource(64506));
@@ -343,7 +344,6 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency {
           if (sSrc == "ST_YES") {
             STargetNodeName = "GENERAL_ADMINISTRATION";
           } else {
-            // This relies on a non-null activation default, the same as the earlier lookup.
             STargetNodeName = this.GetDefaultNodeOfActivationNode(oNewAddedNode).m_sNodeName;
           }
 
@@ -386,15 +386,14 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency {
           // set activation state
           oAddObject.AddSubNodes (oNewDefaultRuleNode, oNewDefaultRuleNode.LinkedTreeNode);
           // In local mode, an administration subnode takes property 20092. Otherwise the
-          // activation subnode takes 68601 for NAC_ACTION or 20091 for any other node, and
-          // oActivationNode is dereferenced here without a null check.
+          // activation subnode takes 68601 for NAC_ACTION or 20091 for any other node.
           oActivationNode = oNewDefaultRuleNode.GetNodeByType("ADMINISTRATION_TYPE");
           if (oActivationNode != null) {
             sResource = m_oEnv.GetResource (20092);
           } else {
             oActivationNode = oNewDefaultRuleNode.GetNodeByType("ACTIVATION_TYPE");
             bOutputFlag = true;
-            if (oActivationNode.GetNodeName() == CBaseLiteConstants.NAC_ACTION) {
+            if (oActivationNode?.GetNodeName() == CBaseLiteConstants.NAC_ACTION) {
               sResource = m_oEnv.GetResource(68601);
             } else {
               sResource = m_oEnv.GetResource (20091);

@@ -204,6 +204,8 @@ namespace BRATEZA.PanelConfig.PanelView
             m_oEnv.m_sDatabaseDirectory = CGlobalSettings.GetDataBaseFolder();
             m_oEnv.m_sXMLSaveDirectory = Path.Combine(CGlobalSettings.GetDataBaseFolder(), m_oAccountData.Name);
             m_oEnv.m_sConfigurationXMLFileName = Path.Combine(m_oEnv.m_sXMLSaveDirectory, sDataFile);
+            // The configuration templates (015's template files and their control file), in the program's data folder.
+            m_oEnv.TemplatesFullPath = Directory.CreateDirectory(Path.Combine(CGlobalSettings.GetFolderValue(FolderType.ELCOMCafePath), "Templates")).FullName + Path.DirectorySeparatorChar;
             m_oEnv.OperatorSecurityLevel = CGlobalSettings.GetMaxSecurityLevel();
             m_oEnv.GetCurrentAccountVersion = ServiceLocator.GetService<IFamilyAccountRelationApi>().FindRelation(m_iPanelType).AccountVersion;
             // The version checks of the parts (IsPanel_2_8_And_Above, ...) read the panel's version: the account's;

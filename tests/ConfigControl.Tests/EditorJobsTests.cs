@@ -256,7 +256,6 @@ namespace ConfigControl.Tests
         {
             using (var view = Open("TemplateJob", Configuration.Replace("<label>Hall</label>", "<label>Hall</label><Logical_Grouping><Zone><RULE_STATE><label>R1</label></RULE_STATE></Zone></Logical_Grouping>")))
             {
-                ((CEnvironmentClass)view.Environment).TemplatesFullPath = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "templates-" + Guid.NewGuid().ToString("N"))).FullName;
                 string[] listed = null;
                 using (When<CAddNewTemplate>(add =>
                 {
@@ -277,6 +276,8 @@ namespace ConfigControl.Tests
                 }
 
                 Assert.Equal(new[] { "Rules" }, listed);
+                // The template file and the control file, in the templates folder of the program's data
+                Assert.Equal(new[] { "Rules.xml", "TemplateControl.xml" }, Directory.GetFiles(Path.Combine(CGlobalSettings.GetFolderValue(FolderType.ELCOMCafePath), "Templates")).Select(Path.GetFileName).OrderBy(f => f));
                 Assert.Equal(new[] { "R1", "R1" }, Zone(view).m_oSubNodes.Where(n => n.GetNodeName() == "RULE_STATE").Select(n => n.GetPropertyValue("label")));
             }
         }

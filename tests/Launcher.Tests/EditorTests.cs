@@ -120,6 +120,35 @@ namespace Launcher.Tests
         }
 
         [Fact]
+        public void ContextMenu_AddsARuleUnderAZoneAndThePanel_KeptOnReopen()
+        {
+            Run(oMain =>
+            {
+                Seed.Row("&Panels", "EDIT-RULES");
+                string sFolder = Directory.CreateDirectory(Path.Combine(RAMV.GlobalSettings.CGlobalSettings.GetDataBaseFolder(), "EDIT-RULES")).FullName;
+                File.WriteAllText(Path.Combine(sFolder, "EDIT-RULES.xml"), "<CONFIGURATION><NETWORK><PANEL><Logical_Grouping><Zone /></Logical_Grouping></PANEL></NETWORK></CONFIGURATION>");
+                IConfigurationNode Zone(CMagicPanelFrmPanelView v) => Panel(v).GetNode("Logical_Grouping").GetNode("Zone");
+                int[] aShown = null;
+                Open(oMain, "EDIT-RULES", v =>
+                {
+                    var oControl = (CGenericNodeControl)v.Environment.GetObject(CEnvironmentClassKeys.NodeControl);
+                    foreach (IConfigurationNode oNode in new[] { Zone(v), Panel(v) })
+                    {
+                        ((TreeView)v.PanelTreeView).SelectedNode = oNode.LinkedTreeNode;
+                        oControl.BuildContextMenu().MenuItems.OfType<BRATEZA.UTIL.CExtendedMenuItem>().Single(m => (m.Tag as IDefaultConfigurationNode)?.m_sNodeName == "RULE_STATE").PerformClick();
+                    }
+                    // The rule and its default rule, each shown once
+                    aShown = new[] { Zone(v), Panel(v) }.Select(n => n.LinkedTreeNode.Nodes.Cast<TreeNode>().Count(t => ((IConfigurationNode)t.Tag).GetNodeName() == "RULE_STATE")).ToArray();
+                    Click(v, "&File", "&Save");
+                });
+                int[] aRules = null;
+                Open(oMain, "EDIT-RULES", v => aRules = new[] { Zone(v), Panel(v) }.Select(n => n.m_oSubNodes.Count(r => r.GetNodeName() == "RULE_STATE")).ToArray());
+                Assert.Equal(new[] { 2, 2 }, aShown);
+                Assert.Equal(new[] { 2, 2 }, aRules);
+            });
+        }
+
+        [Fact]
         public void ElementList_AddsAPrinterWithItsDefaultRules()
         {
             Run(oMain =>
