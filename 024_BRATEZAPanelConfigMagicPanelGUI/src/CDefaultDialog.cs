@@ -86,12 +86,15 @@ namespace BRATEZA.PanelConfig.MagicPanelGUI
 
 		/// <summary>
 		/// OK: stores the values (ApplyDialog) and closes the dialog unless the caller keeps it open.
+		/// The dialog result ends the modal dialog: Mono ignores Close() on a modal form while
+		/// another modal form is the active one (the editor, without a window manager, once it
+		/// had the keyboard focus).
 		/// </summary>
 		protected override void cmdOK_Click(object sender, EventArgs e)
 		{
 			if (ApplyDialog() && !m_bDoNotCloseFormOnOK)
 			{
-				Close();
+				DialogResult = DialogResult.OK;
 			}
 		}
 	}

@@ -286,7 +286,7 @@ public class RelayOutputDialog : CDefaultDialog
             }
             if (!m_oEnv.IsUXTypeDialog)
             {
-                Close();
+                DialogResult = DialogResult.OK;
             }
             else
             {

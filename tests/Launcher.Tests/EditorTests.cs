@@ -81,6 +81,21 @@ namespace Launcher.Tests
             return oView.Environment.m_oSubNodes.Single().GetNode("PANEL");
         }
 
+        /// <summary>
+        /// Runs xdotool (the real pointer and keyboard) with these arguments, this thread's messages handled meanwhile.
+        /// </summary>
+        private static void Xdotool(string sArguments)
+        {
+            using (Process oProcess = Process.Start("xdotool", sArguments))
+            {
+                for (DateTime dtEnd = DateTime.Now.AddSeconds(15); !oProcess.HasExited && DateTime.Now < dtEnd; Thread.Sleep(20))
+                {
+                    Application.DoEvents();
+                }
+            }
+            Application.DoEvents();
+        }
+
         [Fact]
         public void Open_ShowsANewConfiguration_SaveWritesItsFile()
         {
@@ -204,7 +219,7 @@ namespace Launcher.Tests
             {
                 Seed.Row("&Panels", "EDIT-DIALOG");
                 string sLabel = null;
-                bool bRefused = false;
+                bool bRefused = false, bOnScreen = false;
                 Open(oMain, "EDIT-DIALOG", v =>
                 {
                     OnDialog<CNodeDialog>(d =>
@@ -214,13 +229,16 @@ namespace Launcher.Tests
                         Find<TextBox>(d, "m_otxti_rr20005").Text = "99999";
                         bRefused = !oOk.Enabled;
                         Find<TextBox>(d, "m_otxti_rr20005").Text = "7";
-                        // The mouse finds OK where it shows (no other button on it).
-                        ((Button)d.GetChildAtPoint(new Point(oOk.Left + oOk.Width / 2, oOk.Top + oOk.Height / 2))).PerformClick();
+                        bOnScreen = Screen.PrimaryScreen.Bounds.Contains(d.Bounds);
+                        // The mouse clicks OK where it shows.
+                        Point oAt = oOk.PointToScreen(new Point(oOk.Width / 2, oOk.Height / 2));
+                        Xdotool($"mousemove {oAt.X} {oAt.Y} click 1");
                     });
                     DoubleClick(v, Panel(v));
                     sLabel = Panel(v).GetPropertyValue("label") + "/" + Panel(v).GetPropertyValue("netNode");
                 });
                 Assert.True(bRefused, "OK took a net node number past the limit");
+                Assert.True(bOnScreen, "the panel's dialog is not on the screen");
                 Assert.Equal("Store/7", sLabel);
             });
         }
@@ -231,23 +249,33 @@ namespace Launcher.Tests
         }
 
         [Fact]
-        public void DetectorDialog_Ok_KeepsTheLabel()
+        public void NodeDialogs_Ok_CloseOneAfterAnother_KeepingTheirValues()
         {
             Run(oMain =>
             {
                 Account("EDIT-LABEL", "1");
-                string sLabel = null;
+                string[] aLabels = null;
                 Open(oMain, "EDIT-LABEL", v =>
                 {
-                    OnDialog<CNodeDialog>(d =>
+                    IConfigurationNode[] aNodes = { Panel(v), Panel(v).GetNode("LSN1500_MODULE"), Bus(v).m_oSubNodes[0] };
+                    foreach (IConfigurationNode oNode in aNodes)
                     {
-                        Find<TextBox>(d, "m_otxt_rr20003").Text = "Door";
-                        Find<Button>(d, "m_obtn_ok").PerformClick();
-                    });
-                    DoubleClick(v, Bus(v).m_oSubNodes[0]);
-                    sLabel = Bus(v).m_oSubNodes[0].GetPropertyValue("label");
+                        OnDialog<CNodeDialog>(d =>
+                        {
+                            Find<TextBox>(d, "m_otxt_rr20003").Text = oNode.GetNodeName();
+                            Find<Button>(d, "m_obtn_ok").PerformClick();
+                        });
+                        // Keys go to the focused window (there is no window manager): the editor is focused, Enter opens the selected node's dialog;
+                        // the editor stays the active form meanwhile.
+                        ((TreeView)v.PanelTreeView).SelectedNode = oNode.LinkedTreeNode;
+                        ((TreeView)v.PanelTreeView).Focus();
+                        Xdotool($"windowfocus {v.Handle} key Return");
+                    }
+                    // The keyboard follows the pointer again, as on the X server's start.
+                    Xdotool("windowfocus 1");
+                    aLabels = aNodes.Select(n => n.GetPropertyValue("label")).ToArray();
                 });
-                Assert.Equal("Door", sLabel);
+                Assert.Equal(new[] { "PANEL", "LSN1500_MODULE", "O410I" }, aLabels);
             });
         }
 
@@ -266,14 +294,7 @@ namespace Launcher.Tests
                     Point oFrom = oTree.PointToScreen(oBus.m_oSubNodes[0].LinkedTreeNode.Bounds.Location + new Size(8, 6));
                     Point oTo = oTree.PointToScreen(oBus.LinkedTreeNode.Bounds.Location + new Size(8, 6));
                     // A real drag with Ctrl held: Mono's X11 drag hands the drop no key state.
-                    using (Process oDrag = Process.Start("xdotool", $"mousemove {oFrom.X} {oFrom.Y} keydown ctrl sleep 0.2 mousedown 1 mousemove {oFrom.X + 4} {oFrom.Y - 2} sleep 0.2 mousemove {oFrom.X + 8} {oFrom.Y - 4} sleep 0.2 mousemove {oTo.X} {oTo.Y} sleep 0.3 mousemove {oTo.X + 2} {oTo.Y} sleep 0.3 mouseup 1 keyup ctrl"))
-                    {
-                        for (DateTime dtEnd = DateTime.Now.AddSeconds(15); !oDrag.HasExited && DateTime.Now < dtEnd; Thread.Sleep(20))
-                        {
-                            Application.DoEvents();
-                        }
-                    }
-                    Application.DoEvents();
+                    Xdotool($"mousemove {oFrom.X} {oFrom.Y} keydown ctrl sleep 0.2 mousedown 1 mousemove {oFrom.X + 4} {oFrom.Y - 2} sleep 0.2 mousemove {oFrom.X + 8} {oFrom.Y - 4} sleep 0.2 mousemove {oTo.X} {oTo.Y} sleep 0.3 mousemove {oTo.X + 2} {oTo.Y} sleep 0.3 mouseup 1 keyup ctrl");
                     aLabels = oBus.m_oSubNodes.Select(n => n.GetPropertyValue("label")).ToArray();
                 });
                 Assert.Equal(new[] { "A", "A" }, aLabels);
