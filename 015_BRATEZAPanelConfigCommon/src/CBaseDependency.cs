@@ -40,7 +40,14 @@ namespace BRATEZA.PanelConfig.Common
 
 		public virtual bool OnBeforeAddition(IConfigurationNode oNewAddedNode) => true;
 
-		public virtual bool OnAddition(IConfigurationNode oNewAddedNode, TreeNode oNewAddedTreeNode) => true;
+		/// <summary>
+		/// The added node is numbered by the auto-increment rules of its definition.
+		/// </summary>
+		public virtual bool OnAddition(IConfigurationNode oNewAddedNode, TreeNode oNewAddedTreeNode)
+		{
+			ExecuteAutoIncrDependency(oNewAddedNode);
+			return true;
+		}
 
 		public virtual bool OnAfterAddition(IConfigurationNode oNewAddedNode, TreeNode oNewAddedTreeNode, DragDropEffects oDragDropEffects) => true;
 
@@ -111,7 +118,58 @@ namespace BRATEZA.PanelConfig.Common
 
 		protected virtual bool ExecuteOnAdditionOnDeletionOnUpdationDependency(IConfigurationNode oCurrentNode, string sModifier) => true;
 
-		protected virtual bool ExecuteAutoIncrDependency(IConfigurationNode oCurrentNode) => true;
+		/// <summary>
+		/// While set (the default), the automatic numbering of a rule looks at the visible nodes of
+		/// its scope only; a rule clears it to number across the hidden nodes too.
+		/// </summary>
+		protected bool LocalScopeForAutoIncrement { get; set; } = true;
+
+		/// <summary>
+		/// Numbers the node by the auto-increment rules of its definition: each rule's property gets,
+		/// from StartsWith to EndsWith, the first value (FillUpWithFirstAvailable) or the value after
+		/// the highest one that the other nodes of the node's name (UniqueForNTM: of the type the
+		/// definition key UniqueFor names) below the node ScopeOfUniqueness above it hold. A rule
+		/// suppressed on the definition (SupressExecution) or taken over by
+		/// OverRideDefaultAutoIncrFunctionality is left out; nothing is numbered while the manager
+		/// leaves the numbering out. True when the definition has a rule.
+		/// </summary>
+		protected virtual bool ExecuteAutoIncrDependency(IConfigurationNode oCurrentNode)
+		{
+			var oDefaultNode = oCurrentNode.m_oDefaultNode;
+			if (oDefaultNode == null || DependencyManager?.m_bLeaveOutAutoIncrDependency == true)
+			{
+				return false;
+			}
+			var oHelper = CBasicHelperClass.Instance;
+			for (int iCounter = 0; iCounter < oDefaultNode.NoOfAutoIncrProperties; iCounter++)
+			{
+				var oRule = oDefaultNode.GetAutoIncrProperty(iCounter);
+				if (!oDefaultNode.IsExecutionPermitted(oRule.Key)
+					|| OverRideDefaultAutoIncrFunctionality(oCurrentNode, oRule.PropertyName, oRule.StartsWith, oRule.EndsWith, oRule.UniqueFor, oRule.ScopeOfUniqueness))
+				{
+					continue;
+				}
+				var oScopeNode = CExtendedHelperClass.SetSelectedTreeNode(oCurrentNode, oRule.ScopeOfUniqueness, true);
+				var oAllNodes = new List<IConfigurationNode>();
+				if (oRule.UniqueForNTM)
+				{
+					CBasicHelperClass.GetAllOfSpecificType(oAllNodes, oScopeNode, oDefaultNode.GetType(oRule.UniqueFor), true, !LocalScopeForAutoIncrement);
+				}
+				else
+				{
+					oHelper.GetAllOfSpecificName(oAllNodes, oScopeNode, oCurrentNode.GetNodeName(), true, !LocalScopeForAutoIncrement);
+				}
+				if (oRule.FillUpWithFirstAvailable)
+				{
+					oHelper.FillUpWithFirstAvailable(oCurrentNode, oAllNodes, oRule.PropertyName, oRule.EndsWith, oRule.StartsWith);
+				}
+				else
+				{
+					oHelper.FillUpWithNextAvailable(oCurrentNode, oAllNodes, oRule.PropertyName, oRule.EndsWith, oRule.StartsWith);
+				}
+			}
+			return oDefaultNode.NoOfAutoIncrProperties > 0;
+		}
 
 		protected virtual bool OverRideDefaultAutoIncrFunctionality(IConfigurationNode oCurrentNode, string sPropertyName, int iStartsWith, int iEndsWith, string sUniqueFor, string sScopeOfUniqueness) => false;
 

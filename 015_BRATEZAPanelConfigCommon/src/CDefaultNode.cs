@@ -416,7 +416,7 @@ namespace BRATEZA.PanelConfig.Common
 
 		public CPropertyHolder_AutoIncr GetAutoIncrProperty(string sKey)
 		{
-			return m_oAutoIncrProperties.FirstOrDefault(o => o.PropertyName == sKey);
+			return m_oAutoIncrProperties.FirstOrDefault(o => o.Key == sKey);
 		}
 
 		public CPropertyHolder_UpAddDel GetUpAddDelProperty(int iPosition)
@@ -429,7 +429,7 @@ namespace BRATEZA.PanelConfig.Common
 			var oHolder = GetAutoIncrProperty(sKey);
 			if (oHolder == null)
 			{
-				oHolder = new CPropertyHolder_AutoIncr { PropertyName = sKey };
+				oHolder = new CPropertyHolder_AutoIncr { Key = sKey };
 				m_oAutoIncrProperties.Add(oHolder);
 			}
 			return oHolder;

@@ -246,6 +246,10 @@ namespace BRATEZA.PanelConfig.Common
 						oDefaultNode.m_oDisabledProperties[oProperty.Name] = true;
 					}
 				}
+				foreach (XmlElement oRule in oNodeElement.ChildNodes.OfType<XmlElement>().Where(oChild => oChild.Name.StartsWith(DefaultProperties.ppAutoIncr + "_rr", StringComparison.Ordinal)))
+				{
+					ReadAutoIncr(oDefaultNode.SetAutoIncrProperty(oRule.Name), oRule);
+				}
 				oDefaultNode.Init(true);
 				m_oDefaultNodesTable[oDefaultNode.m_sNodeName] = oDefaultNode;
 			}
@@ -259,6 +263,22 @@ namespace BRATEZA.PanelConfig.Common
 					}
 				}
 			}
+		}
+
+		/// <summary>
+		/// An auto-increment rule: its key Auto_INCR_rr&lt;number&gt; names the property by the resource
+		/// number of its name; the attributes Start, End, UniqueFor (NN: the node name, NTM: the type
+		/// the definition key NTM gives), ScopeOfUniqueness and FillUpWithFirstAvailable.
+		/// </summary>
+		private void ReadAutoIncr(CPropertyHolder_AutoIncr oHolder, XmlElement oRule)
+		{
+			oHolder.PropertyName = GetResource(CBasicHelperClass.ConvertToInt(oRule.Name.Substring(DefaultProperties.ppAutoIncr.Length + 3)));
+			oHolder.StartsWith = CBasicHelperClass.ConvertToInt(oRule.GetAttribute(DefaultProperties.StartKeyword));
+			oHolder.EndsWith = CBasicHelperClass.ConvertToInt(oRule.GetAttribute(DefaultProperties.EndKeyword));
+			oHolder.UniqueFor = oRule.GetAttribute(DefaultProperties.UniqueForKeyword);
+			oHolder.UniqueForNTM = oHolder.UniqueFor == DefaultProperties.NTM;
+			oHolder.ScopeOfUniqueness = oRule.GetAttribute(DefaultProperties.ScopeOfUniquenessKeyword);
+			oHolder.FillUpWithFirstAvailable = oRule.GetAttribute(DefaultProperties.FillUpWithFirstAvailable) == DefaultPropertyValues.YES;
 		}
 
 		private static CPropertyModifiers ReadModifiers(XmlElement oProperty)

@@ -71,11 +71,6 @@ namespace BRATEZA.PanelConfig.Common
 		public static bool SurpressBeginEndUpdateCalls { get; set; }
 
 		protected IBaseFrmPanelView PanelView => m_oEnv?.GetObject(CEnvironmentClassKeys.PanelViewKey) as IBaseFrmPanelView;
-			/// <summary>
-		/// While set (the default), the automatic numbering of a rule looks at the visible nodes of
-		/// its scope only; a rule clears it to number across the hidden nodes too.
-		/// </summary>
-		protected bool LocalScopeForAutoIncrement { get; set; } = true;
 
 		/// <summary>
 		/// The number of sub-nodes of the node, with bIncludeNonVisible its hidden ones too.

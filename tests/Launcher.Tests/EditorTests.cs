@@ -172,6 +172,40 @@ namespace Launcher.Tests
         }
 
         [Fact]
+        public void NewModulesAndDetectors_GetTheirOwnNumbers_BothModuleDialogsConfirm()
+        {
+            Run(oMain =>
+            {
+                Seed.Row("&Panels", "EDIT-NUMBERS");
+                string[] aSlots = null, aAddresses = null;
+                string sSaid = null;
+                Open(oMain, "EDIT-NUMBERS", v =>
+                {
+                    IConfigurationNode[] aModules = { AddElement(v, Panel(v), "LSN1500_MODULE"), AddElement(v, Panel(v), "LSN1500_MODULE") };
+                    IConfigurationNode oBus = aModules[1].GetNode("LSN_BUS");
+                    AddElement(v, oBus, "O410I");
+                    AddElement(v, oBus, "O410I");
+                    foreach (IConfigurationNode oModule in aModules)
+                    {
+                        OnDialog<CNodeDialog>(d =>
+                        {
+                            Find<TextBox>(d, "m_otxt_rr20003").Text = "Loop " + oModule.GetPropertyValue("slotNumber");
+                            OnMessageBox(DialogResult.OK, sText => sSaid = sText);
+                            Find<Button>(d, "m_obtn_ok").PerformClick();
+                        });
+                        DoubleClick(v, oModule);
+                    }
+                    aSlots = aModules.Select(m => m.GetPropertyValue("slotNumber") + " " + m.GetPropertyValue("label")).ToArray();
+                    aAddresses = oBus.m_oSubNodes.Select(n => n.GetPropertyValue("siNumber") + "-" + n.GetPropertyValue("subNumber")).ToArray();
+                });
+                // An LSN module takes two slots
+                Assert.Equal(new[] { "1 Loop 1", "3 Loop 3" }, aSlots);
+                Assert.Equal(new[] { "1-1", "2-2" }, aAddresses);
+                Assert.Null(sSaid);
+            });
+        }
+
+        [Fact]
         public void Open_Template_EditsInTemplateMode_NoPanelConnectionOffered()
         {
             Run(oMain =>
@@ -274,9 +308,10 @@ namespace Launcher.Tests
                         }
                     }
                     Application.DoEvents();
-                    aLabels = oBus.m_oSubNodes.Select(n => n.GetPropertyValue("label")).ToArray();
+                    aLabels = oBus.m_oSubNodes.Select(n => n.GetPropertyValue("label") + " " + n.GetPropertyValue("siNumber") + "-" + n.GetPropertyValue("subNumber")).ToArray();
                 });
-                Assert.Equal(new[] { "A", "A" }, aLabels);
+                // The copy gets the next address
+                Assert.Equal(new[] { "A 5-1", "A 6-2" }, aLabels);
             });
         }
 
