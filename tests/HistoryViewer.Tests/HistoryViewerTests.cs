@@ -211,6 +211,24 @@ namespace HistoryViewer.Tests
             });
         }
 
+        [Fact]
+        public void Find_ShowMatchingNoRow_FindToolBarUndoesIt()
+        {
+            Gui.Run(() =>
+            {
+                CFindDialog oFind = StartFind("Zebra");
+                oFind.m_obtnShowMatching_Click(null, EventArgs.Empty);
+                Pump(() => Idle() && Grid.Rows.Count == 0);
+                Assert.Equal(0, Grid.Rows.Count);
+                // The find tool bar is the way back: it shows inside its panel.
+                ToolStrip oBar = (ToolStrip)Field(m_oForm, "m_oFindToolStrip");
+                Assert.True(oBar.Parent.ClientRectangle.Contains(oBar.Bounds));
+                ((ToolStripButton)Field(m_oForm, "m_oToggleSearchResultToolStripButton")).PerformClick();
+                Pump(() => Idle() && Grid.Rows.Count == 8);
+                Assert.Equal(8, Grid.Rows.Count);
+            });
+        }
+
         [Theory]
         [InlineData("type", 3)]
         [InlineData("time", 4)]

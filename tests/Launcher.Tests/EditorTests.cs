@@ -198,6 +198,32 @@ namespace Launcher.Tests
         }
 
         [Fact]
+        public void ToolsHistory_ListsOnlyTheOpenAccountsRows()
+        {
+            Run(oMain =>
+            {
+                Seed.Row("&Panels", "EDIT-HIST");
+                Seed.Row("&Panels", "EDIT-HIST 2");
+                Seed.History("EDIT-HIST-ROW", DateTime.Now, "EDIT-HIST");
+                Seed.History("EDIT-HIST 2-ROW", DateTime.Now, "EDIT-HIST 2");
+                foreach (string sName in new[] { "EDIT-HIST", "EDIT-HIST 2" })
+                {
+                    string[] aShown = null;
+                    Open(oMain, sName, v =>
+                    {
+                        OnDialog<CUnitHistory>(d =>
+                        {
+                            aShown = ((DataView)Find<DataGrid>(d, "dgList").DataSource).Cast<DataRowView>().Select(r => r["Details"].ToString()).ToArray();
+                            d.Close();
+                        });
+                        Click(v, "&Tools", "&History");
+                    });
+                    Assert.Equal(new[] { sName + "-ROW" }, aShown);
+                }
+            });
+        }
+
+        [Fact]
         public void NodeDialog_Ok_KeepsTheChangedValue()
         {
             Run(oMain =>

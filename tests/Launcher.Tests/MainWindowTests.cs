@@ -84,6 +84,10 @@ namespace Launcher.Tests
                     Key(oFound, Keys.Home);
                     Key(oFound, Keys.End);
                     Assert.Empty(SelectedRows(oFound));
+                    // Tab moves on from the empty grid.
+                    oFound.Focus();
+                    Key(oFound, Keys.Tab);
+                    Assert.NotSame(oFound, d.ActiveControl);
                     d.DialogResult = DialogResult.Cancel;
                 });
                 Click(oMain, "&File", "&Locate");

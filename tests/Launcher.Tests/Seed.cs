@@ -34,7 +34,7 @@ namespace Launcher.Tests
             }
         }
 
-        public static void History(string sDetails, DateTime dtEvent)
+        public static void History(string sDetails, DateTime dtEvent, string sPanel = "P1")
         {
             // The shipped database holds no history event groups yet: one test event.
             CDatabaseManager.GetInstance().ExecuteNonQuery("INSERT OR IGNORE INTO tblHistoryGroupEvents (EventID, GroupID) VALUES (1, 1)");
@@ -44,7 +44,7 @@ namespace Launcher.Tests
             oHistory.EventDate = dtEvent;
             oHistory.CreateDate = dtEvent;
             oHistory.PanelGUID = "0";
-            oHistory.PanelName = "P1";
+            oHistory.PanelName = sPanel;
             oHistory.Details = sDetails;
             CDatabaseManager.GetInstance().InsertRecord(DataType.History, oHistory);
         }

@@ -131,7 +131,8 @@ namespace BRATEZA
 
     /// <summary>
     /// What the history and activity lists share: read-only event rows shown newest last,
-    /// narrowed by a CFilterData (dates, account, area, details, panel name and type, groups).
+    /// narrowed by a CFilterData (dates, account, area, details, panel name and type, groups; one
+    /// account's panel).
     /// </summary>
     public abstract class CEventList : CRecordList
     {
@@ -215,7 +216,13 @@ namespace BRATEZA
             }
             if (!Contains(oRow, "AccountNum", oFilter.AcctNo) || !Contains(oRow, "AreaNum", oFilter.AreaNo)
                 || !Contains(oRow, "Details", oFilter.Details) || !Contains(oRow, "PanelName", oFilter.PanelName)
-                || !Contains(oRow, "PanelType", oFilter.PanelType) || !Contains(oRow, "PanelGUID", oFilter.PanelGUID))
+                || !Contains(oRow, "PanelType", oFilter.PanelType))
+            {
+                return false;
+            }
+            // One account's rows (CUnitHistory names its panel's GUID and name): the rows carry no
+            // panel GUID, so their panel name must be the account's, whole.
+            if (!string.IsNullOrEmpty(oFilter.PanelGUID) && oRow["PanelName"].ToString() != oFilter.PanelName)
             {
                 return false;
             }

@@ -65,6 +65,7 @@ namespace BRATEZA
             // PanelID must be set before DisplayDialog. Otherwise the filter runs with the empty
             // default.
             oData.PanelGUID = m_sPanelID;
+            oData.PanelName = m_sPanelName;
             Histories.Filter(oData);
             DataView dv = new DataView(Histories.TableData);
             // The grid is view-only. Users cannot add, edit or delete rows through the bound view.

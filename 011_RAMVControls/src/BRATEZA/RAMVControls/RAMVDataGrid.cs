@@ -135,18 +135,18 @@ namespace BRATEZA.RAMVControls
 		}
 
         /// <summary>
-        /// With no rows there is no cell to move to: the navigation keys (Home, End, pages, arrows,
-        /// Tab) do not reach the base grid, which would scroll to a row that does not exist.
+        /// With no rows there is no cell to move to: the keys that fail there (Home, End, pages,
+        /// Right, Tab) do not reach the base grid, which would scroll to a row that does not exist.
+        /// Tab still moves the focus on (Shift+Tab back), as it does past the last cell.
         /// </summary>
         protected override bool ProcessDialogKey(Keys keyData)
         {
             switch (keyData & Keys.KeyCode)
             {
-                case Keys.Home: case Keys.End: case Keys.PageUp: case Keys.PageDown:
-                case Keys.Up: case Keys.Down: case Keys.Left: case Keys.Right: case Keys.Tab:
+                case Keys.Home: case Keys.End: case Keys.PageUp: case Keys.PageDown: case Keys.Right: case Keys.Tab:
                     if (ListManager == null || ListManager.Count == 0)
                     {
-                        return false;
+                        return (keyData & Keys.KeyCode) == Keys.Tab && FindForm().SelectNextControl(this, (keyData & Keys.Shift) != Keys.Shift, true, true, true);
                     }
                     break;
             }
