@@ -141,14 +141,15 @@ namespace BRATEZA.PanelConfig.Common
 
         protected virtual void m_obtnOk_Click(object sender, System.EventArgs e)
         {                        
-            // DialogResult is cleared because the OK button's own DialogResult would otherwise
-            // close the modal dialog after this handler returns; with None the form stays open so
-            // the user can correct the grid.
+            // The OK button carries no DialogResult (under Mono it closes the modal form at once):
+            // OK is set only when the grid is saved, else the form stays open so the user can
+            // correct the grid.
             if (m_oSetSecurityDataGrid.SaveGridData() == false)
             {
                 this.DialogResult = DialogResult.None;
                 return;
             }       
+            this.DialogResult = DialogResult.OK;
         }
 
 		#endregion Event Handlers 
@@ -202,7 +203,6 @@ namespace BRATEZA.PanelConfig.Common
             // 
             // m_obtnOk
             // 
-            this.m_obtnOk.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.m_obtnOk.Location = new System.Drawing.Point(120, 400);
             this.m_obtnOk.Name = "m_obtnOk";
             this.m_obtnOk.Size = new System.Drawing.Size(72, 24);

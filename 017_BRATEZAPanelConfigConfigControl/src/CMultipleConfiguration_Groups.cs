@@ -149,9 +149,6 @@ namespace BRATEZA.PanelConfig.ConfigControl
 
         private void m_obtn_Ok_Click(object sender, EventArgs e)
         {
-            // OK is set first so that, on a modal form, the form closes when this handler returns.
-            // Setting None below keeps it open while errors are shown.
-            DialogResult = DialogResult.OK;
             m_oCombErrorDialog = new CCombinedErrorDialog(m_oEnv);
 
             m_oExtendedGUIPropertyStore.OkProcessing(m_oCombErrorDialog, true);
@@ -160,6 +157,11 @@ namespace BRATEZA.PanelConfig.ConfigControl
             {
                 m_oCombErrorDialog.ShowDialog();
                 DialogResult = DialogResult.None;
+            }
+            else
+            {
+                // OK is set only without errors: under Mono it closes a modal form at once.
+                DialogResult = DialogResult.OK;
             }
 
             if (DialogResult == DialogResult.OK)

@@ -84,14 +84,15 @@ namespace BRATEZA.PanelConfig.MagicPanelSetSecurity
         }
 
         /// <summary>
-        /// If the extra grid fails to save, the result is cleared so the dialog stays open; the
-        /// base handler still runs afterwards.
+        /// If the extra grid fails to save, the dialog stays open; the first grid is still saved,
+        /// but the base handler (which accepts the dialog) does not run.
         /// </summary>
         protected override void m_obtnOk_Click(object sender, EventArgs e)
         {
             if (false == m_oSetSecurityDataGrid2.SaveGridData())
             {
-                DialogResult = DialogResult.None;
+                m_oSetSecurityDataGrid.SaveGridData();
+                return;
             }
 
             base.m_obtnOk_Click(sender, e);

@@ -154,7 +154,6 @@ namespace BRATEZA.PanelConfig.MagicPanelToolbar
             //
             // m_ocmdOK
             //
-            this.m_ocmdOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             resources.ApplyResources(this.m_ocmdOK, "m_ocmdOK");
             this.m_ocmdOK.Name = "m_ocmdOK";
             this.m_ocmdOK.Click += new System.EventHandler(this.m_ocmdOK_Click);
@@ -241,8 +240,8 @@ namespace BRATEZA.PanelConfig.MagicPanelToolbar
                     m_oEnv.m_sGeneralCaption,
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Error);
-                // The OK button's own DialogResult would otherwise close the form. Resetting it to
-                // None keeps the dialog open so the user can correct the value.
+                // The OK button carries no DialogResult (under Mono it closes the modal form at
+                // once): None keeps the dialog open so the user can correct the value.
                 this.DialogResult = DialogResult.None;
             }
             else

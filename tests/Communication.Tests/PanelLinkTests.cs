@@ -236,12 +236,20 @@ namespace Communication.Tests
             using (var view = Open(panel.Port))
             {
                 var network = view.Environment.m_oSubNodes[0];
+                bool stayedOpen = false;
                 Answering<CRebootPanel>(() => { LoggedIn(view, network, 92050); return true; }, dialog =>
                 {
-                    dialog.Controls.Find("m_otxt_RebootTime", true)[0].Text = "5";
-                    ((Button)dialog.Controls["m_ocmdOK"]).PerformClick();
+                    // A timeout past the limit is refused with a message and the dialog stays open for a right one
+                    Control time = dialog.Controls.Find("m_otxt_RebootTime", true)[0];
+                    var ok = (Button)dialog.Controls["m_ocmdOK"];
+                    time.Text = "70000";
+                    Answering<Form>(() => { ok.PerformClick(); return true; }, box => { if (box.GetType().Name == "MessageBoxForm") box.Close(); });
+                    var later = new Timer { Interval = 300 };
+                    later.Tick += (s, e) => { later.Dispose(); if (stayedOpen = dialog.Visible) { time.Text = "5"; ok.PerformClick(); } };
+                    later.Start();
                 });
                 WaitFor(() => panel.Reboots == 1);
+                Assert.True(stayedOpen);
                 Assert.Equal(5, panel.RebootTimeout);
 
                 // The reboot ended the session: the panel refuses the next command (not connected)

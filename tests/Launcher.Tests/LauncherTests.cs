@@ -217,8 +217,20 @@ namespace Launcher.Tests
                 Assert.True(File.Exists(sFile), "nothing exported");
 
                 OnFileDialog(sFile);
-                OnDialog<CChangeImportPanelName>(d => { Find<TextBox>(d, "txtRevisedPnlName").Text = "IMPORTED"; Press(d, "btnOK"); });
+                bool bStayedOpen = false;
+                OnDialog<CChangeImportPanelName>(d =>
+                {
+                    // A pasted name with an illegal character is refused (the error dialog); the dialog stays open
+                    // (Mono's modal loop ends a closing form after the next message) for another name
+                    OnDialog<CErrorLog>(e => Press(e, "btnOK"));
+                    Find<TextBox>(d, "txtRevisedPnlName").Text = "IMPORTED/2";
+                    Press(d, "btnOK");
+                    Timer oLater = new Timer { Interval = 300 };
+                    oLater.Tick += (s, e) => { oLater.Dispose(); if (bStayedOpen = d.Visible) { Find<TextBox>(d, "txtRevisedPnlName").Text = "IMPORTED"; Press(d, "btnOK"); } };
+                    oLater.Start();
+                });
                 Click(oMain, "&File", "&Import");
+                Assert.True(bStayedOpen);
                 Assert.True(GridHas(oMain, "Name", "IMPORTED"));
             });
         }

@@ -35,6 +35,7 @@ namespace PanelGui.Tests
             {
                 dialog.SetAttributes(port, new SortedList { ["Address"] = "Address" }, new SortedList(), "GLT port");
                 Exception failure = null;
+                int clicks = 0;
                 timer.Tick += (s, e) =>
                 {
                     // a message box (a layout that cannot be read) fails the test
@@ -47,12 +48,14 @@ namespace PanelGui.Tests
                     {
                         return;
                     }
-                    timer.Stop();
                     try
                     {
+                        // a level that is no number is refused and the dialog stays open, also past its repaint
+                        // (Mono's modal loop ends a closing form after the next message): the next tick sets a right one
                         DataGridView grid = Controls(dialog).OfType<DataGridView>().Single();
-                        grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Property"].Value == "Resistance").Cells["Level"].Value = "3";
+                        grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Property"].Value == "Resistance").Cells["Level"].Value = clicks++ == 0 ? "x" : "3";
                         Controls(dialog).OfType<Button>().Single(b => b.Name == "m_obtnOk").PerformClick();
+                        dialog.Invalidate();
                     }
                     catch (Exception ex)
                     {
@@ -63,6 +66,7 @@ namespace PanelGui.Tests
                 timer.Start();
                 DialogResult result = dialog.ShowDialog();
                 Assert.Null(failure);
+                Assert.Equal(2, clicks);
                 Assert.Equal(DialogResult.OK, result);
             }
 

@@ -88,7 +88,6 @@ namespace BRATEZA
 			// btnOpen
 			// 
 			this.btnOpen.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.btnOpen.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.btnOpen.Location = new System.Drawing.Point(956, 27);
 			this.btnOpen.Name = "btnOpen";
 			this.btnOpen.Size = new System.Drawing.Size(75, 23);
@@ -270,14 +269,15 @@ namespace BRATEZA
 		{
 			if (((DataView) this.dgList.DataSource).Table.Rows.Count == 0 )
 			{
-				// With no rows, setting None cancels the OK result from btnOpen, so the dialog
-				// stays open and no values are read.
+				// With no rows the dialog stays open and no values are read (btnOpen carries no
+				// DialogResult: under Mono it closes the modal form at once).
 				DialogResult = DialogResult.None;
 				return;
 			}
 			GetSelectedRecordValues();
 			// Save the user settings.
 			SaveScreenSettings();
+			DialogResult = DialogResult.OK;
 		}
 
         /// <summary>

@@ -101,7 +101,6 @@ namespace BRATEZA.Archive
 			// 
 			// btnOK
 			// 
-			this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.btnOK.Location = new System.Drawing.Point(8, 80);
 			this.btnOK.Name = "btnOK";
 			this.btnOK.Size = new System.Drawing.Size(104, 23);
@@ -173,6 +172,7 @@ namespace BRATEZA.Archive
 			else
 			{
 				m_eReturnValue  =  ChangeImportEnterpriseNameResults.Ok;
+				DialogResult = DialogResult.OK;
 			}
 		}
 

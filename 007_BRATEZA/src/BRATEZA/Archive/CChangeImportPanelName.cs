@@ -112,7 +112,6 @@ namespace BRATEZA.Archive
 			// 
 			// btnOK
 			// 
-			this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.btnOK.Location = new System.Drawing.Point(8, 80);
 			this.btnOK.Name = "btnOK";
 			this.btnOK.Size = new System.Drawing.Size(104, 23);
@@ -185,6 +184,7 @@ namespace BRATEZA.Archive
 			else
 			{
 				m_eReturnValue  =  ChangeImportPanelNameResults.Ok;
+				DialogResult = DialogResult.OK;
 			}
 		}
 

@@ -80,8 +80,8 @@ namespace BRATEZA.PanelConfig.Common.UI.Dialog.ImportExport
             // canceled save file
             if (saveFileDialog.ShowDialog(this) != DialogResult.OK || string.IsNullOrWhiteSpace(saveFileDialog.FileName))
             {
-                // acceptButton has DialogResult.OK, which would close the form. Resetting it to
-                // None keeps the dialog open so the user can try again.
+                // None keeps the dialog open so the user can try again (acceptButton carries no
+                // DialogResult: under Mono it closes the modal form at once).
                 DialogResult = DialogResult.None;
                 return;
             }
@@ -322,7 +322,6 @@ namespace BRATEZA.PanelConfig.Common.UI.Dialog.ImportExport
             acceptButton.AutoEllipsis = true;
             acceptButton.BackgroundImage = (Image)resources.GetObject("acceptButton.BackgroundImage");
             acceptButton.Cursor = Cursors.Arrow;
-            acceptButton.DialogResult = DialogResult.OK;
             acceptButton.FlatAppearance.BorderColor = Color.FromArgb(0, 142, 207);
             acceptButton.FlatStyle = FlatStyle.Flat;
             acceptButton.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);

@@ -78,7 +78,6 @@ namespace BRATEZA.PanelConfig.Common.UI.Dialog.ImportExport
             resources.ApplyResources(this.acceptButton, "acceptButton");
             this.acceptButton.AutoEllipsis = true;
             this.acceptButton.Cursor = System.Windows.Forms.Cursors.Arrow;
-            this.acceptButton.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.acceptButton.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(0, 142, 207);
             this.acceptButton.ForeColor = System.Drawing.Color.White;
             this.acceptButton.Name = "acceptButton";

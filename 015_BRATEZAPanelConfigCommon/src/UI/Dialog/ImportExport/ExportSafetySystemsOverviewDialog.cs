@@ -76,9 +76,8 @@ namespace BRATEZA.PanelConfig.Common.UI.Dialog.ImportExport
             saveFileDialog.FilterIndex = 1;
             saveFileDialog.RestoreDirectory = true;
 
-            // acceptButton carries DialogResult.OK, which would close the form after this handler.
-            // Resetting the result to None keeps the dialog open when the save prompt is
-            // cancelled.
+            // None keeps the dialog open when the save prompt is cancelled (acceptButton carries no
+            // DialogResult: under Mono it closes the modal form at once).
             if (saveFileDialog.ShowDialog(this) != DialogResult.OK || string.IsNullOrWhiteSpace(saveFileDialog.FileName))
             {
                 DialogResult = DialogResult.None;
