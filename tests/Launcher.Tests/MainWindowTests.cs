@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using BRATEZA;
 using BRATEZA.Archive;
 using BRATEZA.DataBaseManager;
+using BRATEZA.DataStorage;
 using Ixdalin.BT.RPS.Service.Configuration;
 using Ixdalin.ST.RPS.CrossCutting.DI;
 using RAMV.GlobalSettings;
@@ -17,8 +18,8 @@ using static Launcher.Tests.ClassicStart;
 namespace Launcher.Tests
 {
     /// <summary>
-    /// The classic main window's grid under the keyboard, the panel and template dialogs, and
-    /// the default export and backup folders, each from the launcher's start.
+    /// The classic main window's grid under the keyboard, the panel and template dialogs, the
+    /// default export and backup folders and the history filter's Clear, each from the launcher's start.
     /// </summary>
     [Collection("Classic")]
     public class MainWindowTests
@@ -153,6 +154,27 @@ namespace Launcher.Tests
                 Click(oMain, "&File", "&View");
                 Assert.True(iDialogPaints > 0, "the dialog was not drawn");
                 Assert.True(iGridPaints < 3, "the grid painted " + iGridPaints + " times behind the dialog");
+            });
+        }
+
+        [Fact]
+        public void HistoryFilter_Clear_SetsTheRangeFromMidnight_AndOkKeepsIt()
+        {
+            Run(oMain =>
+            {
+                CFilterData oBefore = CHistoryList.GetInstance().FilterData;
+                Click(oMain, "&Lists", "&History");
+                OnDialog<CFilterDialog>(d =>
+                {
+                    Find<Button>(d, "cmdClear").PerformClick();
+                    Find<Button>(d, "cmdOK").PerformClick();
+                });
+                Click(oMain, "&File", "&Filter");
+                CFilterData oCleared = CHistoryList.GetInstance().FilterData;
+                // The other tests share the list: its filter goes back.
+                CHistoryList.GetInstance().Filter(oBefore);
+                Assert.Equal(new DateTime(2000, 1, 1), oCleared?.DateStart);
+                Assert.Equal(new DateTime(2024, 1, 1), oCleared?.DateEnd);
             });
         }
 

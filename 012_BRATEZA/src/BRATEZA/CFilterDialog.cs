@@ -591,12 +591,12 @@ namespace BRATEZA
             {
                 this.lstEventGroups.SetItemChecked(index, true);
             }
-            // The pickers parse these strings through their Text property, which depends on the
-            // current culture's date and time format.
+            // The date pickers parse these strings through their Text property, which depends on
+            // the current culture's date format. The time pickers are set to 00:00 (today at midnight).
             this.dtpDateStart.Text = "01/01/2000";
             this.dtpDateEnd.Text = "01/01/2024";
-            this.dtpTimeStart.Text = "00:00";
-            this.dtpTimeEnd.Text = "00:00";
+            this.dtpTimeStart.Value = DateTime.Today;
+            this.dtpTimeEnd.Value = DateTime.Today;
             this.txtAreaNo.Text = "";
             this.txtDetails.Text = "";
             cmbPanelName.Text = "";
