@@ -20,8 +20,9 @@ namespace BRATEZA.DataStorage
 
 		public CFilterData()
 		{
-			DateStart = DateTime.Today;
-			DateEnd = DateTime.Now;
+			// Every date the filter dialog's pickers take (from the designer's start): no row is left out.
+			DateStart = new DateTime(1900, 1, 1);
+			DateEnd = new DateTime(9998, 12, 31);
 			PanelGUID = "";
 			PanelName = "";
 			PanelType = "";

@@ -291,6 +291,9 @@ namespace Launcher.Tests
                 Seed.Row("&Panels", "EDIT-HIST 2");
                 Seed.History("EDIT-HIST-ROW", DateTime.Now, "EDIT-HIST");
                 Seed.History("EDIT-HIST 2-ROW", DateTime.Now, "EDIT-HIST 2");
+                Seed.History("EDIT-HIST 2-OLD", new DateTime(2009, 9, 28), "EDIT-HIST 2");
+                string[] aAll = { "EDIT-HIST 2-OLD", "EDIT-HIST 2-ROW", "EDIT-HIST-ROW" };
+                CHistoryList.GetInstance().Filter(null); // the main window's list as it starts (other tests filter it)
                 foreach (string sName in new[] { "EDIT-HIST", "EDIT-HIST 2" })
                 {
                     string[] aShown = null;
@@ -303,7 +306,17 @@ namespace Launcher.Tests
                         });
                         Click(v, "&Tools", "&History");
                     });
-                    Assert.Equal(new[] { sName + "-ROW" }, aShown);
+                    Assert.Equal(aAll.Where(s => s.StartsWith(sName + "-")), aShown);
+                }
+                // Then the main window's History list: every account's rows, one account's by its name, all again.
+                Func<string[]> oListed = () => ((DataView)Grid(oMain).DataSource).Cast<DataRowView>().Select(r => r["Details"].ToString()).Where(s => s.StartsWith("EDIT-HIST")).OrderBy(s => s).ToArray();
+                Click(oMain, "&Lists", "&History");
+                Assert.Equal(aAll, oListed());
+                foreach (string sPanel in new[] { "EDIT-HIST 2", "" })
+                {
+                    OnDialog<CFilterDialog>(d => { Find<ComboBox>(d, "cmbPanelName").Text = sPanel; Find<Button>(d, "cmdOK").PerformClick(); });
+                    Click(oMain, "&File", "&Filter");
+                    Assert.Equal(aAll.Where(s => s.StartsWith(sPanel)), oListed());
                 }
             });
         }

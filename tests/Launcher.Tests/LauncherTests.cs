@@ -155,12 +155,11 @@ namespace Launcher.Tests
         {
             Run(oMain =>
             {
-                Seed.History("FILTER-KEEP", System.DateTime.Now);
+                Seed.History("FILTER-KEEP", new System.DateTime(2009, 9, 28));
                 Seed.History("FILTER-DROP", System.DateTime.Now);
                 Click(oMain, "&Lists", "&History");
                 OnDialog<CFilterDialog>(d =>
                 {
-                    Find<DateTimePicker>(d, "dtpDateStart").Value = System.DateTime.Today.AddDays(-1);
                     Find<TextBox>(d, "txtDetails").Text = "FILTER-KEEP";
                     Press(d, "cmdOK");
                 });

@@ -66,8 +66,11 @@ namespace BRATEZA
             // default.
             oData.PanelGUID = m_sPanelID;
             oData.PanelName = m_sPanelName;
+            // The list is the main window's History list too: its own filter is put back.
+            CFilterData oListData = Histories.FilterData;
             Histories.Filter(oData);
             DataView dv = new DataView(Histories.TableData);
+            Histories.Filter(oListData);
             // The grid is view-only. Users cannot add, edit or delete rows through the bound view.
             dv.AllowNew =false;
             dv.AllowEdit = false;
