@@ -216,7 +216,7 @@ namespace BRATEZA.PanelConfig.Common
 
 		/// <summary>
 		/// Fills the tree view with the root nodes of the configuration, runs the load rules of
-		/// the nodes and selects the first node.
+		/// the nodes (each then shows the display name its rules give) and selects the first node.
 		/// </summary>
 		protected virtual bool Init()
 		{
@@ -265,6 +265,7 @@ namespace BRATEZA.PanelConfig.Common
 				RunLoadRules(oSubNode);
 			}
 			m_oDependencyManager.GetDependencyObject(oNode).OnLoadFromSavedFile(oNode);
+			m_oDependencyManager.UpdateDisplayNameOfNode(oNode, oNode.LinkedTreeNode);
 		}
 
 		/// <summary>

@@ -54,6 +54,14 @@ namespace Launcher.Tests
                 + sDevices + "</LSN_BUS></LSN1500_MODULE></PANEL></NETWORK></CONFIGURATION>");
         }
 
+        /// <summary>A new panel account whose configuration file holds a panel with a zone holding sRules.</summary>
+        private static void ZoneAccount(string sName, string sRules)
+        {
+            Seed.Row("&Panels", sName);
+            string sFolder = Directory.CreateDirectory(Path.Combine(RAMV.GlobalSettings.CGlobalSettings.GetDataBaseFolder(), sName)).FullName;
+            File.WriteAllText(Path.Combine(sFolder, sName + ".xml"), "<CONFIGURATION><NETWORK><PANEL><Logical_Grouping><Zone>" + sRules + "</Zone></Logical_Grouping></PANEL></NETWORK></CONFIGURATION>");
+        }
+
         /// <summary>
         /// Selects oBelow in the tree and double-clicks the element of the list with this node name.
         /// </summary>
@@ -148,11 +156,11 @@ namespace Launcher.Tests
         {
             Run(oMain =>
             {
-                Seed.Row("&Panels", "EDIT-RULES");
-                string sFolder = Directory.CreateDirectory(Path.Combine(RAMV.GlobalSettings.CGlobalSettings.GetDataBaseFolder(), "EDIT-RULES")).FullName;
-                File.WriteAllText(Path.Combine(sFolder, "EDIT-RULES.xml"), "<CONFIGURATION><NETWORK><PANEL><Logical_Grouping><Zone /></Logical_Grouping></PANEL></NETWORK></CONFIGURATION>");
+                ZoneAccount("EDIT-RULES", "");
                 IConfigurationNode Zone(CMagicPanelFrmPanelView v) => Panel(v).GetNode("Logical_Grouping").GetNode("Zone");
-                int[] aShown = null;
+                // The rules each node's tree shows, by their names
+                string[][] Rules(CMagicPanelFrmPanelView v) => new[] { Zone(v), Panel(v) }.Select(n => n.LinkedTreeNode.Nodes.Cast<TreeNode>().Where(t => ((IConfigurationNode)t.Tag).GetNodeName() == "RULE_STATE").Select(t => t.Text).ToArray()).ToArray();
+                string[][] aShown = null;
                 Open(oMain, "EDIT-RULES", v =>
                 {
                     var oControl = (CGenericNodeControl)v.Environment.GetObject(CEnvironmentClassKeys.NodeControl);
@@ -161,14 +169,40 @@ namespace Launcher.Tests
                         ((TreeView)v.PanelTreeView).SelectedNode = oNode.LinkedTreeNode;
                         oControl.BuildContextMenu().MenuItems.OfType<BRATEZA.UTIL.CExtendedMenuItem>().Single(m => (m.Tag as IDefaultConfigurationNode)?.m_sNodeName == "RULE_STATE").PerformClick();
                     }
-                    // The rule and its default rule, each shown once
-                    aShown = new[] { Zone(v), Panel(v) }.Select(n => n.LinkedTreeNode.Nodes.Cast<TreeNode>().Count(t => ((IConfigurationNode)t.Tag).GetNodeName() == "RULE_STATE")).ToArray();
+                    aShown = Rules(v);
                     Click(v, "&File", "&Save");
                 });
-                int[] aRules = null;
-                Open(oMain, "EDIT-RULES", v => aRules = new[] { Zone(v), Panel(v) }.Select(n => n.m_oSubNodes.Count(r => r.GetNodeName() == "RULE_STATE")).ToArray());
-                Assert.Equal(new[] { 2, 2 }, aShown);
-                Assert.Equal(new[] { 2, 2 }, aRules);
+                string[][] aReopened = null;
+                Open(oMain, "EDIT-RULES", v => aReopened = Rules(v));
+                // The rule and its default rule, each shown once, with the names they had
+                Assert.Equal(new[] { 2, 2 }, aShown.Select(a => a.Length));
+                Assert.Equal(aShown, aReopened);
+            });
+        }
+
+        [Fact]
+        public void ZoneContextMenu_TemplateDialog_TakesNoEmptyName()
+        {
+            Run(oMain =>
+            {
+                ZoneAccount("EDIT-TEMPLATE-NAME", "<RULE_STATE />");
+                bool bNamed = false;
+                string sTemplates = null;
+                Open(oMain, "EDIT-TEMPLATE-NAME", v =>
+                {
+                    sTemplates = v.Environment.TemplatesFullPath;
+                    OnDialog<BRATEZA.PanelConfig.ConfigControl.CAddNewTemplate>(d =>
+                    {
+                        Find<Button>(d, "m_oOk").PerformClick();
+                        Find<TextBox>(d, "m_otxt_TemplateName").Text = "Zone";
+                        bNamed = Find<Button>(d, "m_oOk").Enabled;
+                        Find<Button>(d, "m_oCancel").PerformClick();
+                    });
+                    ((TreeView)v.PanelTreeView).SelectedNode = Panel(v).GetNode("Logical_Grouping").GetNode("Zone").LinkedTreeNode;
+                    ContextMenu(v).OfType<BRATEZA.UTIL.CExtendedMenuItem>().Single(m => m.Modifier == "AddNewTemplate").PerformClick();
+                });
+                Assert.False(File.Exists(Path.Combine(sTemplates, ".xml")), "OK took an empty name");
+                Assert.True(bNamed, "OK stays off with a name");
             });
         }
 
