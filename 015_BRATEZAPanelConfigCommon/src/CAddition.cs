@@ -162,7 +162,12 @@ namespace BRATEZA.PanelConfig.Common
 				return false;
 			}
 			var bMaintainPosition = oNode.m_oDefaultNode?.GetProperty(DefaultProperties.ppMaintainPosition) == DefaultPropertyValues.YES;
-			iIndex = oDragDropEffects == DragDropEffects.Move || oDragDropEffects == DragDropEffects.Copy
+			var bMoveOrCopy = oDragDropEffects == DragDropEffects.Move || oDragDropEffects == DragDropEffects.Copy;
+			// The node's rule may take the position over (e.g. a rule goes before the default rule).
+			var oRule = oDependencyManager?.GetDependencyObject(oNode);
+			iIndex = oRule != null && oRule.IsPositionControlOverriden(bMaintainPosition, oParent, oNode)
+				? oRule.AdjustInsertPosition(iIndex < 0 ? oParent.m_oSubNodes.Count : iIndex, bMaintainPosition, oParent, oNode, !bMoveOrCopy, oDragDropEffects)
+				: bMoveOrCopy
 				? AdjustInsertPositionForMove(iIndex, bMaintainPosition, oParent, oNode, oDragDropEffects)
 				: AdjustInsertPosition(iIndex, bMaintainPosition, oParent, oNode, true, oDragDropEffects);
 			if (iIndex == int.MinValue)

@@ -95,14 +95,28 @@ namespace BRATEZA.PanelConfig.ConfigControl
 			}
 			var oAddition = m_oEnv.GetObject(CEnvironmentClassKeys.AdditionObject) as CAddition;
 			var bAdded = false;
-			foreach (IConfigurationNode oNode in oNodes)
+			// The nodes are copies, added as a Ctrl+drag copy adds them: the rules add nothing a copy carries.
+			var bCopyGoingOn = CTreeNode.m_bCopyOperationGoingOn;
+			var eAddition = CAddition.TypeOfAdditionOperationGoingOn;
+			CTreeNode.m_bCopyOperationGoingOn = true;
+			CAddition.TypeOfAdditionOperationGoingOn = AdditionType.COPYALL;
+			try
 			{
-				if (MainTreeNode.CanBeSubNode(oNode.m_oDefaultNode) && oAddition != null
-					&& oAddition.AddNodes(MainTreeNode, MainTreeNode.LinkedTreeNode, oNode, MainTreeNode.m_oSubNodes.Count, DragDropEffects.Copy))
+				foreach (IConfigurationNode oNode in oNodes)
 				{
-					oNode.LoadTreeBranch();
-					bAdded = true;
+					if (MainTreeNode.CanBeSubNode(oNode.m_oDefaultNode) && oAddition != null
+						&& oAddition.AddNodes(MainTreeNode, MainTreeNode.LinkedTreeNode, oNode, MainTreeNode.m_oSubNodes.Count, DragDropEffects.Copy))
+					{
+						oNode.LoadTreeBranch();
+						oAddition.DependencyManager?.GetDependencyObject(oNode).OnCopyOfMainNode(oNode, oNode.LinkedTreeNode);
+						bAdded = true;
+					}
 				}
+			}
+			finally
+			{
+				CTreeNode.m_bCopyOperationGoingOn = bCopyGoingOn;
+				CAddition.TypeOfAdditionOperationGoingOn = eAddition;
 			}
 			if (!bAdded)
 			{

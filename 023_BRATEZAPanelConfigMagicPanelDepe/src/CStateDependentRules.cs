@@ -317,9 +317,9 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency {
         }
       }
 
-      // The first state rule added also creates the default-else rule as its last sibling.
-      // m_iNoOfNodes is incremented to count that extra node.
-      if (this.GetNoOfStateRules(oNewAddedNode.m_oParent) == 1) {
+      // The first state rule added also creates the default-else rule as its last sibling; a copy
+      // brings its own. m_iNoOfNodes is incremented to count that extra node.
+      if (!CTreeNode.m_bCopyOperationGoingOn && this.GetNoOfStateRules(oNewAddedNode.m_oParent) == 1) {
         // We need to add the "Default Rule" node also as a sibling and that sibling will have the administration type (only).
         IDefaultConfigurationNode oDefaultRuleNode = oNewAddedNode.m_oDefaultNode;
         IConfigurationNode oNewDefaultRuleNode = m_oEnv.NodeCreator.CreateNode (oDefaultRuleNode);
@@ -426,8 +426,9 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency {
         //When copy operation is going on then the new nodes added are of hidden type.
         //Hence we don't add the default rule node here since it would already have been added as well
         //plus the default rule nodes are checked for invisibility and skipped when saving.
+        // A copy is labelled after its addition, so the default-else rule is known by its place.
         if ((oNewAddedNode.GetNodeByType(CConditionsConstants.Conditions) == null) &&
-          (oNewAddedNode.LinkedTreeNode!= null) && (oNewAddedNode.LinkedTreeNode.Text != null) && (!oNewAddedNode.LinkedTreeNode.Text.StartsWith(m_sDefaultElseCondition)))
+          (oNewAddedNode.LinkedTreeNode!= null) && (GetDefaultRule(oNewAddedNode.m_oParent) != oNewAddedNode))
           oAddObject.AddNodes (oNewAddedNode, oNewAddedNode.LinkedTreeNode, oDefAct, 1, false, 0);
       }
       else {

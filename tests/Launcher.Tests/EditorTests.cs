@@ -47,11 +47,16 @@ namespace Launcher.Tests
         /// given sub-number (SI number 5), labelled A, B, ...</summary>
         private static void Account(string sName, params string[] aSubNumbers)
         {
-            Seed.Row("&Panels", sName);
             string sDevices = string.Concat(aSubNumbers.Select((s, i) => $"<O410I><label>{(char)('A' + i)}</label><siNumber>5</siNumber><subNumber>{s}</subNumber></O410I>"));
+            PanelAccount(sName, "<LSN1500_MODULE><slotNumber>3</slotNumber><LSN_BUS>" + sDevices + "</LSN_BUS></LSN1500_MODULE>");
+        }
+
+        /// <summary>A new panel account whose configuration file holds a panel with these elements.</summary>
+        private static void PanelAccount(string sName, string sPanel)
+        {
+            Seed.Row("&Panels", sName);
             string sFolder = Directory.CreateDirectory(Path.Combine(RAMV.GlobalSettings.CGlobalSettings.GetDataBaseFolder(), sName)).FullName;
-            File.WriteAllText(Path.Combine(sFolder, sName + ".xml"), "<CONFIGURATION><NETWORK><PANEL><LSN1500_MODULE><slotNumber>3</slotNumber><LSN_BUS>"
-                + sDevices + "</LSN_BUS></LSN1500_MODULE></PANEL></NETWORK></CONFIGURATION>");
+            File.WriteAllText(Path.Combine(sFolder, sName + ".xml"), "<CONFIGURATION><NETWORK><PANEL>" + sPanel + "</PANEL></NETWORK></CONFIGURATION>");
         }
 
         /// <summary>
@@ -148,27 +153,67 @@ namespace Launcher.Tests
         {
             Run(oMain =>
             {
-                Seed.Row("&Panels", "EDIT-RULES");
-                string sFolder = Directory.CreateDirectory(Path.Combine(RAMV.GlobalSettings.CGlobalSettings.GetDataBaseFolder(), "EDIT-RULES")).FullName;
-                File.WriteAllText(Path.Combine(sFolder, "EDIT-RULES.xml"), "<CONFIGURATION><NETWORK><PANEL><Logical_Grouping><Zone /></Logical_Grouping></PANEL></NETWORK></CONFIGURATION>");
+                PanelAccount("EDIT-RULES", "<Logical_Grouping><Zone /></Logical_Grouping>");
                 IConfigurationNode Zone(CMagicPanelFrmPanelView v) => Panel(v).GetNode("Logical_Grouping").GetNode("Zone");
                 int[] aShown = null;
+                string[] aZoneRules = null;
                 Open(oMain, "EDIT-RULES", v =>
                 {
                     var oControl = (CGenericNodeControl)v.Environment.GetObject(CEnvironmentClassKeys.NodeControl);
-                    foreach (IConfigurationNode oNode in new[] { Zone(v), Panel(v) })
+                    foreach (IConfigurationNode oNode in new[] { Zone(v), Zone(v), Panel(v) })
                     {
                         ((TreeView)v.PanelTreeView).SelectedNode = oNode.LinkedTreeNode;
                         oControl.BuildContextMenu().MenuItems.OfType<BRATEZA.UTIL.CExtendedMenuItem>().Single(m => (m.Tag as IDefaultConfigurationNode)?.m_sNodeName == "RULE_STATE").PerformClick();
                     }
-                    // The rule and its default rule, each shown once
+                    // Each rule and the one default rule, each shown once
                     aShown = new[] { Zone(v), Panel(v) }.Select(n => n.LinkedTreeNode.Nodes.Cast<TreeNode>().Count(t => ((IConfigurationNode)t.Tag).GetNodeName() == "RULE_STATE")).ToArray();
+                    aZoneRules = Zone(v).LinkedTreeNode.Nodes.Cast<TreeNode>().Select(t => t.Text).ToArray();
                     Click(v, "&File", "&Save");
                 });
                 int[] aRules = null;
                 Open(oMain, "EDIT-RULES", v => aRules = new[] { Zone(v), Panel(v) }.Select(n => n.m_oSubNodes.Count(r => r.GetNodeName() == "RULE_STATE")).ToArray());
-                Assert.Equal(new[] { 2, 2 }, aShown);
-                Assert.Equal(new[] { 2, 2 }, aRules);
+                Assert.Equal(new[] { 3, 2 }, aShown);
+                Assert.Equal(new[] { 3, 2 }, aRules);
+                // The second rule goes before the default rule, which stays last
+                Assert.Equal(new[] { "Rule 84616", "Rule 84617", "84618" }, aZoneRules);
+            });
+        }
+
+        [Fact]
+        public void Template_OfAZoneWithTwoRules_InsertedOnAnotherZone_GivesThoseRules()
+        {
+            Run(oMain =>
+            {
+                PanelAccount("EDIT-TEMPLATE-RULES", "<Logical_Grouping><Zone /><Zone /></Logical_Grouping>");
+                string[][] aZones = null;
+                Open(oMain, "EDIT-TEMPLATE-RULES", v =>
+                {
+                    IConfigurationNode[] aZone = Panel(v).GetNode("Logical_Grouping").m_oSubNodes.ToArray();
+                    void Menu(IConfigurationNode oNode, Func<BRATEZA.UTIL.CExtendedMenuItem, bool> oEntry)
+                    {
+                        ((TreeView)v.PanelTreeView).SelectedNode = oNode.LinkedTreeNode;
+                        ContextMenu(v).OfType<BRATEZA.UTIL.CExtendedMenuItem>().First(oEntry).PerformClick();
+                    }
+                    Menu(aZone[0], m => (m.Tag as IDefaultConfigurationNode)?.m_sNodeName == "RULE_STATE");
+                    OnDialog<BRATEZA.PanelConfig.ConfigControl.CAddNewTemplate>(d =>
+                    {
+                        Find<TextBox>(d, "m_otxt_TemplateName").Text = "TWO-RULES";
+                        Find<RadioButton>(d, "m_orad_NodeName").Checked = true;
+                        Find<Button>(d, "m_oOk").PerformClick();
+                    });
+                    Menu(aZone[0], m => m.Modifier == "AddNewTemplate");
+                    OnDialog<BRATEZA.PanelConfig.ConfigControl.CManageTemplates>(d =>
+                    {
+                        d.Templates.SelectedIndex = d.Templates.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == "TWO-RULES");
+                        d.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single(b => b.Text == "Add").PerformClick();
+                        d.Close();
+                    });
+                    Menu(aZone[1], m => m.Modifier == "AddFromTemplate");
+                    // Each rule's label and its conditions
+                    aZones = aZone.Select(z => z.m_oSubNodes.Select(r => r.LinkedTreeNode?.Text + ": " + string.Join(",", r.m_oSubNodes.Select(c => c.GetNodeName()))).ToArray()).ToArray();
+                });
+                Assert.Equal(2, aZones[0].Length);
+                Assert.Equal(aZones[0], aZones[1]);
             });
         }
 
