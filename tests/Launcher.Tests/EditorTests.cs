@@ -47,19 +47,16 @@ namespace Launcher.Tests
         /// given sub-number (SI number 5), labelled A, B, ...</summary>
         private static void Account(string sName, params string[] aSubNumbers)
         {
-            Seed.Row("&Panels", sName);
             string sDevices = string.Concat(aSubNumbers.Select((s, i) => $"<O410I><label>{(char)('A' + i)}</label><siNumber>5</siNumber><subNumber>{s}</subNumber></O410I>"));
-            string sFolder = Directory.CreateDirectory(Path.Combine(RAMV.GlobalSettings.CGlobalSettings.GetDataBaseFolder(), sName)).FullName;
-            File.WriteAllText(Path.Combine(sFolder, sName + ".xml"), "<CONFIGURATION><NETWORK><PANEL><LSN1500_MODULE><slotNumber>3</slotNumber><LSN_BUS>"
-                + sDevices + "</LSN_BUS></LSN1500_MODULE></PANEL></NETWORK></CONFIGURATION>");
+            PanelAccount(sName, "<LSN1500_MODULE><slotNumber>3</slotNumber><LSN_BUS>" + sDevices + "</LSN_BUS></LSN1500_MODULE>");
         }
 
-        /// <summary>A new panel account whose configuration file holds a panel with a zone holding sRules.</summary>
-        private static void ZoneAccount(string sName, string sRules)
+        /// <summary>A new panel account whose configuration file holds a panel with these elements.</summary>
+        private static void PanelAccount(string sName, string sPanel)
         {
             Seed.Row("&Panels", sName);
             string sFolder = Directory.CreateDirectory(Path.Combine(RAMV.GlobalSettings.CGlobalSettings.GetDataBaseFolder(), sName)).FullName;
-            File.WriteAllText(Path.Combine(sFolder, sName + ".xml"), "<CONFIGURATION><NETWORK><PANEL><Logical_Grouping><Zone>" + sRules + "</Zone></Logical_Grouping></PANEL></NETWORK></CONFIGURATION>");
+            File.WriteAllText(Path.Combine(sFolder, sName + ".xml"), "<CONFIGURATION><NETWORK><PANEL>" + sPanel + "</PANEL></NETWORK></CONFIGURATION>");
         }
 
         /// <summary>
@@ -156,7 +153,7 @@ namespace Launcher.Tests
         {
             Run(oMain =>
             {
-                ZoneAccount("EDIT-RULES", "");
+                PanelAccount("EDIT-RULES", "<Logical_Grouping><Zone /></Logical_Grouping>");
                 IConfigurationNode Zone(CMagicPanelFrmPanelView v) => Panel(v).GetNode("Logical_Grouping").GetNode("Zone");
                 // The rules each node's tree shows, by their names
                 string[][] Rules(CMagicPanelFrmPanelView v) => new[] { Zone(v), Panel(v) }.Select(n => n.LinkedTreeNode.Nodes.Cast<TreeNode>().Where(t => ((IConfigurationNode)t.Tag).GetNodeName() == "RULE_STATE").Select(t => t.Text).ToArray()).ToArray();
@@ -164,7 +161,7 @@ namespace Launcher.Tests
                 Open(oMain, "EDIT-RULES", v =>
                 {
                     var oControl = (CGenericNodeControl)v.Environment.GetObject(CEnvironmentClassKeys.NodeControl);
-                    foreach (IConfigurationNode oNode in new[] { Zone(v), Panel(v) })
+                    foreach (IConfigurationNode oNode in new[] { Zone(v), Zone(v), Panel(v) })
                     {
                         ((TreeView)v.PanelTreeView).SelectedNode = oNode.LinkedTreeNode;
                         oControl.BuildContextMenu().MenuItems.OfType<BRATEZA.UTIL.CExtendedMenuItem>().Single(m => (m.Tag as IDefaultConfigurationNode)?.m_sNodeName == "RULE_STATE").PerformClick();
@@ -174,8 +171,10 @@ namespace Launcher.Tests
                 });
                 string[][] aReopened = null;
                 Open(oMain, "EDIT-RULES", v => aReopened = Rules(v));
-                // The rule and its default rule, each shown once, with the names they had
-                Assert.Equal(new[] { 2, 2 }, aShown.Select(a => a.Length));
+                // The second rule goes before the default rule, which stays last; each rule is shown once
+                Assert.Equal(new[] { "Rule 84616", "Rule 84617", "84618" }, aShown[0]);
+                Assert.Equal(2, aShown[1].Length);
+                // Reopened, the rules carry the names they had
                 Assert.Equal(aShown, aReopened);
             });
         }
@@ -185,7 +184,7 @@ namespace Launcher.Tests
         {
             Run(oMain =>
             {
-                ZoneAccount("EDIT-TEMPLATE-NAME", "<RULE_STATE />");
+                PanelAccount("EDIT-TEMPLATE-NAME", "<Logical_Grouping><Zone><RULE_STATE /></Zone></Logical_Grouping>");
                 bool bNamed = false;
                 string sTemplates = null;
                 Open(oMain, "EDIT-TEMPLATE-NAME", v =>
@@ -203,6 +202,44 @@ namespace Launcher.Tests
                 });
                 Assert.False(File.Exists(Path.Combine(sTemplates, ".xml")), "OK took an empty name");
                 Assert.True(bNamed, "OK stays off with a name");
+            });
+        }
+
+        [Fact]
+        public void Template_OfAZoneWithTwoRules_InsertedOnAnotherZone_GivesThoseRules()
+        {
+            Run(oMain =>
+            {
+                PanelAccount("EDIT-TEMPLATE-RULES", "<Logical_Grouping><Zone /><Zone /></Logical_Grouping>");
+                string[][] aZones = null;
+                Open(oMain, "EDIT-TEMPLATE-RULES", v =>
+                {
+                    IConfigurationNode[] aZone = Panel(v).GetNode("Logical_Grouping").m_oSubNodes.ToArray();
+                    void Menu(IConfigurationNode oNode, Func<BRATEZA.UTIL.CExtendedMenuItem, bool> oEntry)
+                    {
+                        ((TreeView)v.PanelTreeView).SelectedNode = oNode.LinkedTreeNode;
+                        ContextMenu(v).OfType<BRATEZA.UTIL.CExtendedMenuItem>().First(oEntry).PerformClick();
+                    }
+                    Menu(aZone[0], m => (m.Tag as IDefaultConfigurationNode)?.m_sNodeName == "RULE_STATE");
+                    OnDialog<BRATEZA.PanelConfig.ConfigControl.CAddNewTemplate>(d =>
+                    {
+                        Find<TextBox>(d, "m_otxt_TemplateName").Text = "TWO-RULES";
+                        Find<RadioButton>(d, "m_orad_NodeName").Checked = true;
+                        Find<Button>(d, "m_oOk").PerformClick();
+                    });
+                    Menu(aZone[0], m => m.Modifier == "AddNewTemplate");
+                    OnDialog<BRATEZA.PanelConfig.ConfigControl.CManageTemplates>(d =>
+                    {
+                        d.Templates.SelectedIndex = d.Templates.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == "TWO-RULES");
+                        d.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single(b => b.Text == "Add").PerformClick();
+                        d.Close();
+                    });
+                    Menu(aZone[1], m => m.Modifier == "AddFromTemplate");
+                    // Each rule's label and its conditions
+                    aZones = aZone.Select(z => z.m_oSubNodes.Select(r => r.LinkedTreeNode?.Text + ": " + string.Join(",", r.m_oSubNodes.Select(c => c.GetNodeName()))).ToArray()).ToArray();
+                });
+                Assert.Equal(2, aZones[0].Length);
+                Assert.Equal(aZones[0], aZones[1]);
             });
         }
 
