@@ -305,7 +305,8 @@ namespace BRATEZA.PanelConfig.ConfigControl
 					oNodesToSave,
 					oAllTemplates);
 			}
-			this.Close();
+			// The dialog result ends the modal dialog: Mono ignores Close() on it while the editor is the active form.
+			this.DialogResult = DialogResult.OK;
 
 
 
