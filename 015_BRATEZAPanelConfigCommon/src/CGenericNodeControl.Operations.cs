@@ -85,7 +85,8 @@ namespace BRATEZA.PanelConfig.Common
 			{
 				return;
 			}
-			foreach (var oSubNode in oNode.m_oSubNodes.Concat(oNode.m_oNonVisibleSubNodes).ToList())
+			// A sub node that an earlier sibling's rule deleted (a rule's default rule) is left out.
+			foreach (var oSubNode in oNode.m_oSubNodes.Concat(oNode.m_oNonVisibleSubNodes).ToList().Where(oSubNode => oSubNode.m_oParent == oNode))
 			{
 				CallAllDeletionDependencies(oSubNode, oSubNode.LinkedTreeNode);
 			}

@@ -154,9 +154,9 @@ namespace ConfigControl.Tests
         }
 
         [Fact]
-        public void Deleting_a_module_takes_its_branch_while_the_network_of_a_connected_panel_stays()
+        public void Deleting_a_module_or_a_zone_with_its_rules_takes_its_branch_while_the_network_of_a_connected_panel_stays()
         {
-            using (var view = Open("DeleteJob"))
+            using (var view = Open("DeleteJob", Configuration.Replace("<label>Hall</label>", "<label>Hall</label><Logical_Grouping><Zone><RULE_STATE><CONDITION_STATE /></RULE_STATE><RULE_STATE /></Zone></Logical_Grouping>")))
             {
                 var module = Panel(view).GetNode("LSN1500_MODULE");
                 ((TreeView)view.PanelTreeView).SelectedNode = module.LinkedTreeNode;
@@ -165,6 +165,11 @@ namespace ConfigControl.Tests
                 Assert.Null(Panel(view).GetNode("LSN1500_MODULE"));
                 Assert.Null(module.LinkedTreeNode);
                 Assert.True(view.Environment.m_bConfigFileChanged);
+
+                // The rule's default rule goes with the rule, before the zone's deletion reaches it.
+                ((TreeView)view.PanelTreeView).SelectedNode = Zone(view).LinkedTreeNode;
+                Assert.True(Control(view).ProcessKeyPress(Keys.Delete));
+                Assert.Null(Panel(view).GetNode("Logical_Grouping")?.GetNode("Zone"));
 
                 // The configuration opens networked: the network of a panel that is connected stays (the rule says why).
                 string said = null;
