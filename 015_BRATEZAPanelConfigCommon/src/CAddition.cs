@@ -17,6 +17,27 @@ namespace BRATEZA.PanelConfig.Common
 		public static AdditionType TypeOfAdditionOperationGoingOn { get; set; } = AdditionType.Normal;
 
 		/// <summary>
+		/// Runs oCopy as a copy operation (the copy guard set, COPYALL the addition type), both
+		/// put back afterwards.
+		/// </summary>
+		public static void RunAsCopy(System.Action oCopy)
+		{
+			var bCopyGoingOn = CTreeNode.m_bCopyOperationGoingOn;
+			var eAddition = TypeOfAdditionOperationGoingOn;
+			CTreeNode.m_bCopyOperationGoingOn = true;
+			TypeOfAdditionOperationGoingOn = AdditionType.COPYALL;
+			try
+			{
+				oCopy();
+			}
+			finally
+			{
+				CTreeNode.m_bCopyOperationGoingOn = bCopyGoingOn;
+				TypeOfAdditionOperationGoingOn = eAddition;
+			}
+		}
+
+		/// <summary>
 		/// Set by a rule that changed the tree so that the progress display must be redrawn.
 		/// </summary>
 		public static bool ProgressBarRefreshRequired { get; set; }

@@ -343,11 +343,7 @@ namespace BRATEZA.PanelConfig.Common
 		/// </summary>
 		protected virtual void ProcessCopy(IConfigurationNode oBelow, IConfigurationNode oCopy, int iAtIndex, bool bDuplicate, bool bIsLabelRequired, int iCopyNumberOfTimes)
 		{
-			var bCopyGoingOn = CTreeNode.m_bCopyOperationGoingOn;
-			CTreeNode.m_bCopyOperationGoingOn = true;
-			var eAddition = CAddition.TypeOfAdditionOperationGoingOn;
-			CAddition.TypeOfAdditionOperationGoingOn = AdditionType.COPYALL;
-			try
+			CAddition.RunAsCopy(() =>
 			{
 				for (int i = 0; i < System.Math.Max(1, iCopyNumberOfTimes); i++)
 				{
@@ -362,12 +358,7 @@ namespace BRATEZA.PanelConfig.Common
 					oDependency.OnCopyOfMainNode(oNewNode, oNewNode.LinkedTreeNode);
 					RunCopyRules(oNewNode);
 				}
-			}
-			finally
-			{
-				CTreeNode.m_bCopyOperationGoingOn = bCopyGoingOn;
-				CAddition.TypeOfAdditionOperationGoingOn = eAddition;
-			}
+			});
 		}
 
 		private IConfigurationNode CopyBranch(IConfigurationNode oOriginal)

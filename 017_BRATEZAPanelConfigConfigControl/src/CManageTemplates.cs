@@ -96,11 +96,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
 			var oAddition = m_oEnv.GetObject(CEnvironmentClassKeys.AdditionObject) as CAddition;
 			var bAdded = false;
 			// The nodes are copies, added as a Ctrl+drag copy adds them: the rules add nothing a copy carries.
-			var bCopyGoingOn = CTreeNode.m_bCopyOperationGoingOn;
-			var eAddition = CAddition.TypeOfAdditionOperationGoingOn;
-			CTreeNode.m_bCopyOperationGoingOn = true;
-			CAddition.TypeOfAdditionOperationGoingOn = AdditionType.COPYALL;
-			try
+			CAddition.RunAsCopy(() =>
 			{
 				foreach (IConfigurationNode oNode in oNodes)
 				{
@@ -112,12 +108,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
 						bAdded = true;
 					}
 				}
-			}
-			finally
-			{
-				CTreeNode.m_bCopyOperationGoingOn = bCopyGoingOn;
-				CAddition.TypeOfAdditionOperationGoingOn = eAddition;
-			}
+			});
 			if (!bAdded)
 			{
 				CMessageBox.Show(MainTreeNode.m_sDisplayName, m_oEnv.m_sGeneralCaption);
