@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using BRATEZA.PanelConfig.Common.Extension;
@@ -134,6 +135,20 @@ namespace BRATEZA.PanelConfig.Common
 		}
 
 		/// <summary>
+		/// Adds the nodes (made elsewhere) as the last ones below oParent, in their order, as a set: all are placed
+		/// before the rules of each run, so that these see the whole set (a template's rules bring their own default
+		/// rule). Each is taken out and added again at its place; those the rules refuse stay out. The nodes added.
+		/// </summary>
+		public List<IConfigurationNode> AddNodesAsSet(IConfigurationNode oParent, IList<IConfigurationNode> oNodes, DragDropEffects oDragDropEffects)
+		{
+			foreach (var oNode in oNodes)
+			{
+				oParent.AddNode(oNode, oParent.m_oSubNodes.Count);
+			}
+			return oNodes.Where(oNode => AddNode(oParent, oParent.LinkedTreeNode, oNode, oParent.DeleteNode(oNode), oDragDropEffects, false, true)).ToList();
+		}
+
+		/// <summary>
 		/// Adds the sub-nodes the definition of the node always has (definition key AddSubNodes:
 		/// node names separated by ';').
 		/// </summary>
@@ -171,7 +186,7 @@ namespace BRATEZA.PanelConfig.Common
 			}
 		}
 
-		private bool AddNode(IConfigurationNode oParent, TreeNode oParentTreeNode, IConfigurationNode oNode, int iIndex, DragDropEffects oDragDropEffects, bool ignoreCondition)
+		private bool AddNode(IConfigurationNode oParent, TreeNode oParentTreeNode, IConfigurationNode oNode, int iIndex, DragDropEffects oDragDropEffects, bool ignoreCondition, bool bAtIndex = false)
 		{
 			var oDependencyManager = DependencyManager;
 			if (oParent == null || oNode == null)
@@ -184,9 +199,11 @@ namespace BRATEZA.PanelConfig.Common
 			}
 			var bMaintainPosition = oNode.m_oDefaultNode?.GetProperty(DefaultProperties.ppMaintainPosition) == DefaultPropertyValues.YES;
 			var bMoveOrCopy = oDragDropEffects == DragDropEffects.Move || oDragDropEffects == DragDropEffects.Copy;
-			// The node's rule may take the position over (e.g. a rule goes before the default rule).
+			// Where the definition maintains the insert position (MaintainPosition), as the panel family's addition
+			// adjusts positions only then, the node's rule may take the position over (a rule goes before the default rule).
 			var oRule = oDependencyManager?.GetDependencyObject(oNode);
-			iIndex = oRule != null && oRule.IsPositionControlOverriden(bMaintainPosition, oParent, oNode)
+			iIndex = bAtIndex ? iIndex
+				: oRule != null && bMaintainPosition && oRule.IsPositionControlOverriden(bMaintainPosition, oParent, oNode)
 				? oRule.AdjustInsertPosition(iIndex < 0 ? oParent.m_oSubNodes.Count : iIndex, bMaintainPosition, oParent, oNode, !bMoveOrCopy, oDragDropEffects)
 				: bMoveOrCopy
 				? AdjustInsertPositionForMove(iIndex, bMaintainPosition, oParent, oNode, oDragDropEffects)

@@ -95,18 +95,16 @@ namespace BRATEZA.PanelConfig.ConfigControl
 			}
 			var oAddition = m_oEnv.GetObject(CEnvironmentClassKeys.AdditionObject) as CAddition;
 			var bAdded = false;
-			// The nodes are copies, added as a Ctrl+drag copy adds them: the rules add nothing a copy carries.
+			// The nodes are copies, added as a Ctrl+drag copy adds them: the rules add nothing a copy carries. They
+			// come as a set, as a copied branch's sub nodes do (a template's rules bring their own default rule).
 			CAddition.RunAsCopy(() =>
 			{
-				foreach (IConfigurationNode oNode in oNodes)
+				var oFitting = oNodes.Cast<IConfigurationNode>().Where(oNode => MainTreeNode.CanBeSubNode(oNode.m_oDefaultNode)).ToList();
+				foreach (var oNode in oAddition?.AddNodesAsSet(MainTreeNode, oFitting, DragDropEffects.Copy) ?? oFitting.Take(0))
 				{
-					if (MainTreeNode.CanBeSubNode(oNode.m_oDefaultNode) && oAddition != null
-						&& oAddition.AddNodes(MainTreeNode, MainTreeNode.LinkedTreeNode, oNode, MainTreeNode.m_oSubNodes.Count, DragDropEffects.Copy))
-					{
-						oNode.LoadTreeBranch();
-						oAddition.DependencyManager?.GetDependencyObject(oNode).OnCopyOfMainNode(oNode, oNode.LinkedTreeNode);
-						bAdded = true;
-					}
+					oNode.LoadTreeBranch();
+					oAddition.DependencyManager?.GetDependencyObject(oNode).OnCopyOfMainNode(oNode, oNode.LinkedTreeNode);
+					bAdded = true;
 				}
 			});
 			if (!bAdded)

@@ -317,9 +317,9 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency {
         }
       }
 
-      // The first state rule added also creates the default-else rule as its last sibling; a copy
-      // brings its own. m_iNoOfNodes is incremented to count that extra node.
-      if (!CTreeNode.m_bCopyOperationGoingOn && this.GetNoOfStateRules(oNewAddedNode.m_oParent) == 1) {
+      // The first state rule added also creates the default-else rule as its last sibling.
+      // m_iNoOfNodes is incremented to count that extra node.
+      if (this.GetNoOfStateRules(oNewAddedNode.m_oParent) == 1) {
         // We need to add the "Default Rule" node also as a sibling and that sibling will have the administration type (only).
         IDefaultConfigurationNode oDefaultRuleNode = oNewAddedNode.m_oDefaultNode;
         IConfigurationNode oNewDefaultRuleNode = m_oEnv.NodeCreator.CreateNode (oDefaultRuleNode);

@@ -95,6 +95,28 @@ namespace Launcher.Tests
             return oView.Environment.m_oSubNodes.Single().GetNode("PANEL");
         }
 
+        /// <summary>The zones added (double-clicked in the element list) to the Logical grouping of a new account, which holds its Counters.</summary>
+        private static IConfigurationNode[] NewZones(CMagicPanelFrmPanelView oView, int iCount)
+        {
+            IConfigurationNode oGrouping = Panel(oView).GetNode("Logical_Grouping");
+            return Enumerable.Range(0, iCount).Select(i => AddElement(oView, oGrouping, "Zone")).ToArray();
+        }
+
+        /// <summary>Selects the node in the tree and clicks the first entry of its context menu that oEntry picks.</summary>
+        private static void Menu(CMagicPanelFrmPanelView oView, IConfigurationNode oNode, Func<BRATEZA.UTIL.CExtendedMenuItem, bool> oEntry)
+        {
+            ((TreeView)oView.PanelTreeView).SelectedNode = oNode.LinkedTreeNode;
+            ContextMenu(oView).OfType<BRATEZA.UTIL.CExtendedMenuItem>().First(oEntry).PerformClick();
+        }
+
+        private static bool RuleEntry(BRATEZA.UTIL.CExtendedMenuItem oItem) => (oItem.Tag as IDefaultConfigurationNode)?.m_sNodeName == "RULE_STATE";
+
+        /// <summary>Each rule of the node: its label and its sub nodes.</summary>
+        private static string[] Rules(IConfigurationNode oNode)
+        {
+            return oNode.m_oSubNodes.Select(r => r.LinkedTreeNode?.Text + ": " + string.Join(",", r.m_oSubNodes.Select(c => c.GetNodeName()))).ToArray();
+        }
+
         /// <summary>
         /// Runs xdotool (the real pointer and keyboard) with these arguments, this thread's messages handled meanwhile.
         /// </summary>
@@ -206,39 +228,70 @@ namespace Launcher.Tests
         }
 
         [Fact]
-        public void Template_OfAZoneWithTwoRules_InsertedOnAnotherZone_GivesThoseRules()
+        public void ElementList_AddsTwoNumberedZonesToANewAccount()
         {
             Run(oMain =>
             {
-                PanelAccount("EDIT-TEMPLATE-RULES", "<Logical_Grouping><Zone /><Zone /></Logical_Grouping>");
+                Seed.Row("&Panels", "EDIT-ZONES");
+                string[] aZones = null;
+                Open(oMain, "EDIT-ZONES", v => aZones = NewZones(v, 2).Select(z => z.LinkedTreeNode.Text + " " + z.GetPropertyValue("siNumber")).ToArray());
+                Assert.Equal(new[] { "Zone 1", "Zone 2" }, aZones);
+            });
+        }
+
+        [Fact]
+        public void CtrlDrag_OfARuleOntoAZoneWithoutRules_BringsItsDefaultRule_ARuleAddedThenGoesBeforeIt()
+        {
+            Run(oMain =>
+            {
+                Seed.Row("&Panels", "EDIT-RULE-COPY");
+                string[] aRules = null;
+                Open(oMain, "EDIT-RULE-COPY", v =>
+                {
+                    IConfigurationNode[] aZone = NewZones(v, 2);
+                    Menu(v, aZone[0], RuleEntry);
+                    TreeView oTree = (TreeView)v.PanelTreeView;
+                    aZone[0].m_oSubNodes[0].LinkedTreeNode.EnsureVisible();
+                    Point oFrom = oTree.PointToScreen(aZone[0].m_oSubNodes[0].LinkedTreeNode.Bounds.Location + new Size(8, 6));
+                    Point oTo = oTree.PointToScreen(aZone[1].LinkedTreeNode.Bounds.Location + new Size(8, 6));
+                    Xdotool($"mousemove {oFrom.X} {oFrom.Y} keydown ctrl sleep 0.2 mousedown 1 mousemove {oFrom.X + 4} {oFrom.Y + 2} sleep 0.2 mousemove {oFrom.X + 8} {oFrom.Y + 4} sleep 0.2 mousemove {oTo.X} {oTo.Y} sleep 0.3 mousemove {oTo.X + 2} {oTo.Y} sleep 0.3 mouseup 1 keyup ctrl");
+                    Menu(v, aZone[1], RuleEntry);
+                    aRules = Rules(aZone[1]);
+                });
+                Assert.Equal(new[] { "Rule 84616: CONDITION_STATE,GENERAL_ADMINISTRATION", "Rule 84617: CONDITION_STATE,GENERAL_ADMINISTRATION", "84618: GENERAL_ADMINISTRATION" }, aRules);
+            });
+        }
+
+        [Fact]
+        public void Template_OfAZoneWithTwoRules_InsertedOnAnEmptyZone_GivesThoseRules()
+        {
+            Run(oMain =>
+            {
+                Seed.Row("&Panels", "EDIT-TEMPLATE-RULES");
                 string[][] aZones = null;
                 Open(oMain, "EDIT-TEMPLATE-RULES", v =>
                 {
-                    IConfigurationNode[] aZone = Panel(v).GetNode("Logical_Grouping").m_oSubNodes.ToArray();
-                    void Menu(IConfigurationNode oNode, Func<BRATEZA.UTIL.CExtendedMenuItem, bool> oEntry)
-                    {
-                        ((TreeView)v.PanelTreeView).SelectedNode = oNode.LinkedTreeNode;
-                        ContextMenu(v).OfType<BRATEZA.UTIL.CExtendedMenuItem>().First(oEntry).PerformClick();
-                    }
-                    Menu(aZone[0], m => (m.Tag as IDefaultConfigurationNode)?.m_sNodeName == "RULE_STATE");
+                    IConfigurationNode[] aZone = NewZones(v, 2);
+                    Menu(v, aZone[0], RuleEntry);
+                    Menu(v, aZone[0], RuleEntry);
                     OnDialog<BRATEZA.PanelConfig.ConfigControl.CAddNewTemplate>(d =>
                     {
                         Find<TextBox>(d, "m_otxt_TemplateName").Text = "TWO-RULES";
                         Find<RadioButton>(d, "m_orad_NodeName").Checked = true;
                         Find<Button>(d, "m_oOk").PerformClick();
                     });
-                    Menu(aZone[0], m => m.Modifier == "AddNewTemplate");
+                    Menu(v, aZone[0], m => m.Modifier == "AddNewTemplate");
                     OnDialog<BRATEZA.PanelConfig.ConfigControl.CManageTemplates>(d =>
                     {
                         d.Templates.SelectedIndex = d.Templates.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == "TWO-RULES");
                         d.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single(b => b.Text == "Add").PerformClick();
                         d.Close();
                     });
-                    Menu(aZone[1], m => m.Modifier == "AddFromTemplate");
-                    // Each rule's label and its conditions
-                    aZones = aZone.Select(z => z.m_oSubNodes.Select(r => r.LinkedTreeNode?.Text + ": " + string.Join(",", r.m_oSubNodes.Select(c => c.GetNodeName()))).ToArray()).ToArray();
+                    Menu(v, aZone[1], m => m.Modifier == "AddFromTemplate");
+                    aZones = aZone.Select(Rules).ToArray();
                 });
-                Assert.Equal(2, aZones[0].Length);
+                // The rules in their order, the default rule last and without condition
+                Assert.Equal(new[] { "Rule 84616: CONDITION_STATE,GENERAL_ADMINISTRATION", "Rule 84617: CONDITION_STATE,GENERAL_ADMINISTRATION", "84618: GENERAL_ADMINISTRATION" }, aZones[1]);
                 Assert.Equal(aZones[0], aZones[1]);
             });
         }
