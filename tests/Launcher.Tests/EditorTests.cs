@@ -132,6 +132,20 @@ namespace Launcher.Tests
             Application.DoEvents();
         }
 
+        /// <summary>
+        /// Drags the node onto oOnto in the tree with the real pointer, Ctrl held (Mono's X11 drag hands the drop no
+        /// key state); the first steps go towards the target.
+        /// </summary>
+        private static void CtrlDrag(CMagicPanelFrmPanelView oView, IConfigurationNode oNode, IConfigurationNode oOnto)
+        {
+            TreeView oTree = (TreeView)oView.PanelTreeView;
+            oNode.LinkedTreeNode.EnsureVisible();
+            Point oFrom = oTree.PointToScreen(oNode.LinkedTreeNode.Bounds.Location + new Size(8, 6));
+            Point oTo = oTree.PointToScreen(oOnto.LinkedTreeNode.Bounds.Location + new Size(8, 6));
+            int iStep = Math.Sign(oTo.Y - oFrom.Y) * 2;
+            Xdotool($"mousemove {oFrom.X} {oFrom.Y} keydown ctrl sleep 0.2 mousedown 1 mousemove {oFrom.X + 4} {oFrom.Y + iStep} sleep 0.2 mousemove {oFrom.X + 8} {oFrom.Y + 2 * iStep} sleep 0.2 mousemove {oTo.X} {oTo.Y} sleep 0.3 mousemove {oTo.X + 2} {oTo.Y} sleep 0.3 mouseup 1 keyup ctrl");
+        }
+
         [Fact]
         public void Open_ShowsANewConfiguration_SaveWritesItsFile()
         {
@@ -250,11 +264,7 @@ namespace Launcher.Tests
                 {
                     IConfigurationNode[] aZone = NewZones(v, 2);
                     Menu(v, aZone[0], RuleEntry);
-                    TreeView oTree = (TreeView)v.PanelTreeView;
-                    aZone[0].m_oSubNodes[0].LinkedTreeNode.EnsureVisible();
-                    Point oFrom = oTree.PointToScreen(aZone[0].m_oSubNodes[0].LinkedTreeNode.Bounds.Location + new Size(8, 6));
-                    Point oTo = oTree.PointToScreen(aZone[1].LinkedTreeNode.Bounds.Location + new Size(8, 6));
-                    Xdotool($"mousemove {oFrom.X} {oFrom.Y} keydown ctrl sleep 0.2 mousedown 1 mousemove {oFrom.X + 4} {oFrom.Y + 2} sleep 0.2 mousemove {oFrom.X + 8} {oFrom.Y + 4} sleep 0.2 mousemove {oTo.X} {oTo.Y} sleep 0.3 mousemove {oTo.X + 2} {oTo.Y} sleep 0.3 mouseup 1 keyup ctrl");
+                    CtrlDrag(v, aZone[0].m_oSubNodes[0], aZone[1]);
                     Menu(v, aZone[1], RuleEntry);
                     aRules = Rules(aZone[1]);
                 });
@@ -521,13 +531,8 @@ namespace Launcher.Tests
                 string[] aLabels = null;
                 Open(oMain, "EDIT-COPY", v =>
                 {
-                    TreeView oTree = (TreeView)v.PanelTreeView;
                     IConfigurationNode oBus = Bus(v);
-                    oBus.m_oSubNodes[0].LinkedTreeNode.EnsureVisible();
-                    Point oFrom = oTree.PointToScreen(oBus.m_oSubNodes[0].LinkedTreeNode.Bounds.Location + new Size(8, 6));
-                    Point oTo = oTree.PointToScreen(oBus.LinkedTreeNode.Bounds.Location + new Size(8, 6));
-                    // A real drag with Ctrl held: Mono's X11 drag hands the drop no key state.
-                    Xdotool($"mousemove {oFrom.X} {oFrom.Y} keydown ctrl sleep 0.2 mousedown 1 mousemove {oFrom.X + 4} {oFrom.Y - 2} sleep 0.2 mousemove {oFrom.X + 8} {oFrom.Y - 4} sleep 0.2 mousemove {oTo.X} {oTo.Y} sleep 0.3 mousemove {oTo.X + 2} {oTo.Y} sleep 0.3 mouseup 1 keyup ctrl");
+                    CtrlDrag(v, oBus.m_oSubNodes[0], oBus);
                     aLabels = oBus.m_oSubNodes.Select(n => n.GetPropertyValue("label") + " " + n.GetPropertyValue("siNumber") + "-" + n.GetPropertyValue("subNumber")).ToArray();
                 });
                 // The copy gets the next address
