@@ -311,6 +311,12 @@ namespace Ixdalin.HistoryViewer.UI
         /// <summary>Shows all entries again (or the find's matches), ending the filter.</summary>
         private void RemoveDataSet()
         {
+            // The filter worker calls this; the view the grid paints and the controls change on the UI thread.
+            if (InvokeRequired)
+            {
+                Invoke((MethodInvoker)RemoveDataSet);
+                return;
+            }
             string sFind = null;
             if (m_oFindSettings.IsMatchingActive && observer.ShowMatchingActive)
             {

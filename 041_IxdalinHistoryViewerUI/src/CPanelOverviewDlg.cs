@@ -140,7 +140,8 @@ namespace Ixdalin.HistoryViewer.UI
             }
             else
             {
-                m_oPanelOperations.UnloadFile(oItems);
+                // The unload narrows the view the grid paints: on Mono that is done on the UI thread.
+                Invoke((MethodInvoker)delegate { m_oPanelOperations.UnloadFile(oItems); });
             }
         }
 

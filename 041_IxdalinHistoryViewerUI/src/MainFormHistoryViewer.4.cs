@@ -663,12 +663,15 @@ namespace Ixdalin.HistoryViewer.UI
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
             // Menus, buttons and the find dialog are disabled for the whole operation so that no
-            // second operation starts while this one runs.
-            m_oEnableDisableMenuAndToolStripButtons(false);
-            // The wait cursor is set on the UI thread: Mono walks the open forms for it without a
-            // lock, and the UI thread may be opening forms while this worker starts.
-            Invoke((MethodInvoker)delegate { Application.UseWaitCursor = true; });
-            oFindDlg.Enabled = false;
+            // second operation starts while this one runs. This and the wait cursor are done on the
+            // UI thread: Mono's controls and its walk of the open forms take no lock, and the UI
+            // thread may be showing the window while this worker starts.
+            Invoke((MethodInvoker)delegate
+            {
+                m_oEnableDisableMenuAndToolStripButtons(false);
+                Application.UseWaitCursor = true;
+                oFindDlg.Enabled = false;
+            });
             // The operation is compared by name. Each block below runs only for its matching
             // operations.
             sOperation = m_oObsr.Operation.ToString();

@@ -41,7 +41,7 @@ namespace Ixdalin.HistoryViewer.Operations
                 {
                     m_oObs.PreviousOperation.TryGetValue("FIND", out sFind);
                 }
-                oView.RowFilter = Combine(sFind, sExpression);
+                CSearchOperation.OnGrid(m_oObs.MainDatagrid, () => oView.RowFilter = Combine(sFind, sExpression));
                 if (!m_oObs.ColorSequence.Contains("FILTER"))
                 {
                     m_oObs.ColorSequence.Add("FILTER");

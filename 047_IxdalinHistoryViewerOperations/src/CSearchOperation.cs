@@ -115,7 +115,8 @@ namespace Ixdalin.HistoryViewer.Operations
             return oResult;
         }
 
-        private static void OnGrid(Control oGrid, MethodInvoker oAction)
+        /// <summary>Runs a change the grid shows on the grid's thread (Mono's controls take no lock).</summary>
+        internal static void OnGrid(Control oGrid, MethodInvoker oAction)
         {
             if (oGrid != null && oGrid.InvokeRequired)
                 oGrid.Invoke(oAction);

@@ -540,12 +540,16 @@ namespace Ixdalin.HistoryViewer.Operations
                                             // binding events for each merged row; the column count
                                             // then drops to zero, which later makes the grid be
                                             // rebuilt through LoadDataFromDataSet.
-                                            m_oObs.MainDatagrid.Visible = false;
-                                            m_oObs.MainDatagrid.DataSource = null;
-                                            m_oObs.MainDatagrid.Columns.Clear();
-                                            m_oObs.MainDataView.RowFilter = "";
-                                            m_oObs.MainStandardToolStrip.Items["m_oStopOperationToolStripButton"].Enabled = false;
-                                            m_oObs.MainMenuEditToolStrip.DropDownItems["m_oStopOperation"].Enabled = false;
+                                            // On the grid's thread: Mono's controls take no lock.
+                                            CSearchOperation.OnGrid(m_oObs.MainDatagrid, delegate
+                                            {
+                                                m_oObs.MainDatagrid.Visible = false;
+                                                m_oObs.MainDatagrid.DataSource = null;
+                                                m_oObs.MainDatagrid.Columns.Clear();
+                                                m_oObs.MainDataView.RowFilter = "";
+                                                m_oObs.MainStandardToolStrip.Items["m_oStopOperationToolStripButton"].Enabled = false;
+                                                m_oObs.MainMenuEditToolStrip.DropDownItems["m_oStopOperation"].Enabled = false;
+                                            });
                                             MergeTable oMergeTable = MergeTables;
                                             // BeginInvoke queues the merge on the grid's UI thread
                                             // and EndInvoke blocks the calling worker until it
@@ -553,7 +557,7 @@ namespace Ixdalin.HistoryViewer.Operations
                                             // grid is rebinding, and the code after it sees the
                                             // merged rows.
                                             m_oObs.MainDatagrid.EndInvoke(m_oObs.MainDatagrid.BeginInvoke(oMergeTable, new object[] { m_oObs.MainDataView.Table, oDataTable }));
-                                            m_oObs.MainDatagrid.Visible = true;
+                                            CSearchOperation.OnGrid(m_oObs.MainDatagrid, delegate { m_oObs.MainDatagrid.Visible = true; });
                                             // The file is only marked as loaded after the merge
                                             // succeeds; an exception before this point leaves it
                                             // unmarked, so a later load tries it again.

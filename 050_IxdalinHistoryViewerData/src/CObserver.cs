@@ -332,6 +332,12 @@ namespace Ixdalin.HistoryViewer.Data
         /// <summary>Enables or disables the main window's menus and tool bars while a job runs; the stop items do the opposite.</summary>
         public void EnableDisableMainFrmControls(bool bValue)
         {
+            // The jobs' workers call this too; Mono's controls may only be changed on their own thread.
+            if (MainForm != null && MainForm.InvokeRequired)
+            {
+                MainForm.Invoke((MethodInvoker)delegate { EnableDisableMainFrmControls(bValue); });
+                return;
+            }
             if (MainMenuStrip != null)
             {
                 foreach (ToolStripItem oItem in MainMenuStrip.Items)
