@@ -120,8 +120,16 @@ namespace AppResources
 		{
 			get
 			{
-				// convert in to the object
-				oIPAddress = IPAddress.Parse(m_sIPAddress);
+				// convert in to the object; all four parts empty gives the default "0.0.0.0"
+				string sAddress = m_sIPAddress;
+				if (sAddress == "...")
+				{
+					oIPAddress = IPAddress.Any;
+				}
+				else
+				{
+					oIPAddress = IPAddress.Parse(sAddress);
+				}
 				return oIPAddress;
 			}
 		}
@@ -688,9 +696,17 @@ namespace AppResources
 
 		private string ValidateTextValues(string sValue)
 		{
-			int uValue= int.Parse(sValue);
+			int uValue;
+			try
+			{
+				uValue= int.Parse(sValue);
+			}
+			catch(Exception)
+			{
+				return "";
+			}
 			// Clamps to 255 and drops leading zeros, so "300" becomes "255" and "007" becomes "7".
-			// int.Parse throws on text that is not all digits, so callers pass only non-empty
+			// Text that is not a number clears the box, so callers pass only non-empty
 			// octet text.
 			if (uValue >= 255)
 			{

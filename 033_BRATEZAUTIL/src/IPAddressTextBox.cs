@@ -181,10 +181,11 @@ namespace BRATEZA.UTIL
         [System.ComponentModel.Browsable(false)]
         public IPAddress m_oIPAddress
         {
-            // Throws FormatException when any octet is blank, since "10..5." does not parse.
+            // All four octets blank give the default 0.0.0.0; throws FormatException when only
+            // some are blank, since "10..5." does not parse.
             get
             {
-                this.oIPAddress = IPAddress.Parse(this.m_sIPAddress);
+                this.oIPAddress = this.m_sIPAddress == "..." ? IPAddress.Any : IPAddress.Parse(this.m_sIPAddress);
                 return this.oIPAddress;
             }
         }
