@@ -96,7 +96,9 @@ namespace Ixdalin.BT.PDFGenerator.QuestPDF
                 // A uniform margin counts twice, once for top and once for bottom. With only one
                 // of top or bottom set, the nullable sum is null and falls back to 0 below.
                 var verticalSpacingSum =
-                    (reportPage.Margin.HasValue) ? reportPage.Margin * 2 : (reportPage.TopMargin + reportPage.BottomMargin);
+                    (reportPage.Margin.HasValue && !reportPage.TopMargin.HasValue && !reportPage.BottomMargin.HasValue &&
+                     !reportPage.LeftMargin.HasValue && !reportPage.RightMargin.HasValue)
+                        ? reportPage.Margin * 2 : (reportPage.TopMargin + reportPage.BottomMargin);
 
                 ComposePageSections(column, reportPage, verticalSpacingSum ?? 0);
             }
