@@ -1,5 +1,6 @@
 using Ixdalin.BT.RPS.Domain.Data;
 using Ixdalin.BT.RPS.Domain.Extension;
+using Ixdalin.BT.RPS.Domain.Schema;
 using Xunit;
 
 namespace Domain.Tests
@@ -17,6 +18,14 @@ namespace Domain.Tests
             Assert.Equal(isLess, version.IsLessThan(other));
             Assert.Equal(!isLess, version.IsGreaterThanOrEqualTo(other));
             Assert.Equal(isLess, version.CompareTo(other) < 0);
+        }
+
+        [Theory]
+        [InlineData("ST_YES", true)]
+        [InlineData("", false)]
+        public void StandardTypeEqualsText(string text, bool isEqual)
+        {
+            Assert.Equal(isEqual, StandardType.YesType.Equals(text));
         }
     }
 }

@@ -156,9 +156,8 @@ namespace Ixdalin.BT.RPS.Domain.Schema
 		[Pure]
 		public bool Equals(string other)
 		{
-			// The cast throws ArgumentOutOfRangeException for any text other than ST_YES or ST_NO,
-			// so this never returns false for such input. It throws instead.
-			return Equals((StandardType)other);
+			// Compares the stored text ordinally, so null or any other text simply returns false.
+			return string.Equals(_value, other, StringComparison.Ordinal);
 		}
 
 		#endregion
