@@ -419,8 +419,16 @@ namespace Ixdalin.BT.RPS.UI.Theme.WindowsForms
                     resultMsg = string.Format(Message.XConfigurationsImported, import.ImportedAccountsCount);
                 }
                 
-                // Canceled is reported only for NO; any other result, including ERROR, yields a
+                // Failed is reported for ERROR and Canceled only for NO; any other result yields a
                 // success message.
+                if (importResponse.ConfigurationResult == ImportConfigurationResponse.ImportConfigurationResult.ERROR)
+                {
+                    return InvokeImportResponse.CreateFailed(string.Join(
+                        System.Environment.NewLine,
+                        new[] { importResponse.ImportException?.Message, resultMsg }
+                            .Where(text => !string.IsNullOrWhiteSpace(text))));
+                }
+
                 if (importResponse.ConfigurationResult == ImportConfigurationResponse.ImportConfigurationResult.NO)
                 {
                     // Empty parts are dropped so the message has no blank lines.

@@ -659,7 +659,8 @@ namespace Ixdalin.BT.RPS.UI.Common.WindowsForms
                 objImporter.Restore = isRestoreMode;
                 objImporter.SkipAll = false;
 
-                if (objImporter.ImportData(fileName).ConfigurationResult == global::Archive.ImportConfigurationResponse.ImportConfigurationResult.CanceledByUser)
+                var importResponse = objImporter.ImportData(fileName);
+                if (importResponse.ConfigurationResult == global::Archive.ImportConfigurationResponse.ImportConfigurationResult.CanceledByUser)
                 {
                     cancelled = true;
                 }
@@ -692,6 +693,12 @@ namespace Ixdalin.BT.RPS.UI.Common.WindowsForms
                 if (objImporter.RestrictedAccountsCount > 0)
                 {
                     restrictedMsg = string.Format(Message.XConfigurationsNotImportedDueToLicenseRestrictions, objImporter.RestrictedAccountsCount.ToString());
+                }
+
+                if (importResponse.ConfigurationResult == global::Archive.ImportConfigurationResponse.ImportConfigurationResult.Error)
+                {
+                    return InvokeImportResponse.CreateFailed(
+                        importResponse.ImportException?.Message + Environment.NewLine + importedMsg);
                 }
 
                 if (!cancelled)
