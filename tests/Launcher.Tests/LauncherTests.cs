@@ -233,5 +233,35 @@ namespace Launcher.Tests
                 Assert.True(GridHas(oMain, "Name", "IMPORTED"));
             });
         }
+
+        [Fact]
+        public void Import_RenameCancelAnsweredNo_KeepsTheDialogOpen()
+        {
+            Run(oMain =>
+            {
+                Seed.Row("&Panels", "UNCANCELLED");
+                Click(oMain, "&Lists", "&Panels");
+                Select(oMain, "Name", "UNCANCELLED");
+                string sFile = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".exp");
+                OnFileDialog(sFile);
+                Click(oMain, "&File", "&Export", "&Selection");
+
+                OnFileDialog(sFile);
+                bool bStayedOpen = false;
+                OnDialog<CChangeImportPanelName>(d =>
+                {
+                    // No to "cancel the import?" goes back to the dialog: the typed name is not taken unchecked
+                    OnMessageBox(DialogResult.No);
+                    Find<TextBox>(d, "txtRevisedPnlName").Text = "UNCANCELLED/2";
+                    Press(d, "btnCancel");
+                    Timer oLater = new Timer { Interval = 300 };
+                    oLater.Tick += (s, e) => { oLater.Dispose(); if (bStayedOpen = d.Visible) { Find<TextBox>(d, "txtRevisedPnlName").Text = "UNCANCELLED2"; Press(d, "btnOK"); } };
+                    oLater.Start();
+                });
+                Click(oMain, "&File", "&Import");
+                Assert.True(bStayedOpen);
+                Assert.False(GridHas(oMain, "Name", "UNCANCELLED/2"));
+            });
+        }
     }
 }

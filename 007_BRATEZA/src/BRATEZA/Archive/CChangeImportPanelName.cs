@@ -30,6 +30,9 @@ namespace BRATEZA.Archive
 		public CChangeImportPanelName(string sPanelName)
 		{
 			InitializeComponent();
+			// Cancel ends the dialog only when its prompt is answered Yes (Mono closes a modal
+			// form at once for a button that carries a DialogResult).
+			btnCancel.DialogResult = DialogResult.None;
 			m_sPanelName = sPanelName;
 			txtRevisedPnlName.Text = sPanelName;
             m_oResourceManger = CResourceManger.GetInstance();
@@ -204,10 +207,11 @@ namespace BRATEZA.Archive
             if (result == DialogResult.Yes)
             {
                 m_eReturnValue = ChangeImportPanelNameResults.Cancel;
+                DialogResult = DialogResult.Cancel;
             }
             else
             {
-                m_eReturnValue = ChangeImportPanelNameResults.Ok;
+                DialogResult = DialogResult.None;
             }
 		}
 
