@@ -102,7 +102,7 @@ namespace BRATEZA.ConfigurationSettings
 		{
 			ArrayList oSiteIDs = new ArrayList();
 
-			for (Int16 keyValue = 1; keyValue < this.Count; keyValue++)
+			for (Int16 keyValue = 1; keyValue <= this.Count; keyValue++)
 			{
 				if(this.Items(keyValue).Dirty==true)
 				{
