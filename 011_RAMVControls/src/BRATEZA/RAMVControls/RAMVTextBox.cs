@@ -73,6 +73,8 @@ namespace BRATEZA.RAMVControls
                 // typed characters only; pasted text and values assigned to Text are not checked.
                 oKeyPressEventArgs.Handled = true; 
             }
+
+            base.OnKeyPress(oKeyPressEventArgs);
         }   //OverridenEvent
 
         /// <summary>
