@@ -16,7 +16,7 @@ using Xunit;
 namespace ClassicData.Tests
 {
     /// <summary>
-    /// The history export and the operator list's delete rule, run on the database of
+    /// The history export, the operator list's delete rule and the panel pick, run on the database of
     /// ClassicDataTests; the dialogs they open are answered by a timer.
     /// </summary>
     public class ArchiveTests
@@ -104,6 +104,20 @@ namespace ClassicData.Tests
                 oList.Delete(new ArrayList { "ADMIN" });
             }
             Assert.Single(Db.GetDataTable(TableType.Operator).Select("KeyValue = 'ADMIN'"));
+        }
+
+        [Fact]
+        public void SelectPanel_NoAccountOfThePanelType_OpensAndCancels()
+        {
+            var oSeen = new List<string>();
+            using (Answer(DialogResult.Cancel, oSeen))
+            using (CSelectPanel oSelect = new CSelectPanel())
+            {
+                oSelect.PanelType = 9999;
+                oSelect.DisplayDialog();
+                Assert.Equal(DialogResult.Cancel, oSelect.DialogResult);
+            }
+            Assert.Contains(oSeen, s => s.StartsWith("CSelectPanel"));
         }
     }
 }

@@ -181,7 +181,8 @@ namespace BRATEZA
 			oTableView.AllowEdit = false;
 			oTableView.AllowDelete = false;
 			dgList.SetDataBinding(oTableView, "");
-			dgList.Select(0);
+			if (oTableView.Count > 0)
+				dgList.Select(0);
 		}
 
         #region Private Member Methods
