@@ -20,7 +20,7 @@ namespace BRATEZA
 		public static extern int OpenSCManager( string machineName, string databaseName, ServiceControlAccessRights desiredAccess);
 
 		[DllImport("advapi32.dll")]
-		public static extern bool CloseServiceHandle(long hSCObject);
+		public static extern bool CloseServiceHandle(int hSCObject);
 
 		[DllImport("advapi32.dll")]
 		public static extern int OpenService( int hSCManager, string serviceName, ServiceControlAccessRights desiredAccess ) ;
