@@ -117,7 +117,7 @@ namespace BRATEZA
 		private static extern int SHGetSpecialFolderLocation(
 			IntPtr hOwner,
 			int nFolder, 
-			int pidl) ;
+			out IntPtr ppidl) ;
 
 		[DllImport("shell32.dll", CharSet=CharSet.Ansi)]
 		private static extern int ShellExecute(
@@ -165,10 +165,12 @@ namespace BRATEZA
 		{
 			// The enum value is passed straight through as the shell's special folder identifier.
 			int uRootPath = (int) eSTART_LOCATION ;
+			IntPtr pidlRoot ;
 			SHGetSpecialFolderLocation(
 				m_BROWSEINFO.hOwner,
 				uRootPath,
-				m_BROWSEINFO.pidlRoot) ;
+				out pidlRoot) ;
+			m_BROWSEINFO.pidlRoot = pidlRoot.ToInt32() ;
 		
 			return DoBrowse("") ;
 		}
