@@ -50,7 +50,7 @@ namespace BRATEZA.PanelConfig.CMSIntegration
         public void ResetLog(bool bDeleteAllEntries)
         {
             //the log is being used in other function!
-            while (m_bLogInUse);
+            Monitor.Enter(m_oMessagesSent);
 
             m_bLogInUse = true;
             // Resetting the marker without clearing makes every kept entry unseen again.
@@ -60,6 +60,7 @@ namespace BRATEZA.PanelConfig.CMSIntegration
                 m_oMessagesSent.Clear();
             }
             m_bLogInUse = false;
+            Monitor.Exit(m_oMessagesSent);
         }
 
         /// <summary>
@@ -71,7 +72,7 @@ namespace BRATEZA.PanelConfig.CMSIntegration
             string[] sUnSeenLogs = null;
 
             //the log is being used in other function!
-            while (m_bLogInUse) ;
+            Monitor.Enter(m_oMessagesSent);
 
             m_bLogInUse = true;
 
@@ -99,6 +100,7 @@ namespace BRATEZA.PanelConfig.CMSIntegration
             }
 
             m_bLogInUse = false;
+            Monitor.Exit(m_oMessagesSent);
             return sUnSeenLogs;
         }
 
@@ -111,7 +113,7 @@ namespace BRATEZA.PanelConfig.CMSIntegration
                 ResetLog(true);
             }
 
-            while (m_bLogInUse);
+            Monitor.Enter(m_oMessagesSent);
 
             m_bLogInUse = true;
             try
@@ -129,6 +131,7 @@ namespace BRATEZA.PanelConfig.CMSIntegration
             }
 
             m_bLogInUse = false;
+            Monitor.Exit(m_oMessagesSent);
         }
         #endregion
     }
