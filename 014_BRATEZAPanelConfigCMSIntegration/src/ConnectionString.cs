@@ -79,7 +79,7 @@ namespace BRATEZA.PanelConfig.CMSIntegration
 							{
 								// The split also cut the slash inside "ASYNC/COM:", so parts 1 and
 								// 2 are joined back together; any further parts are dropped.
-								string sTempString =  values[1] + "/" + values[2];
+								string sTempString =  (values[1] + "/" + values[2]).Trim();
 
 								if(sTempString.StartsWith(m_oDirectConectionParam.m_sASYNC_COM))
 								{

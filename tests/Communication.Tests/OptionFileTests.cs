@@ -45,6 +45,7 @@ namespace Communication.Tests
         [Theory]
         [InlineData("ATMODEM:555,INIT=ATZ/ASYNC/COM:1,speed=9600", true, "1", "9600")]
         [InlineData("COM:4,speed=38400,flow=rts", false, "4", "38400")]
+        [InlineData("ATMODEM:123,INIT=X / ASYNC/COM:1,speed=9600", true, "1", "9600")]
         public void ConnectionStringRule(string text, bool remote, string port, string speed)
         {
             var connection = new CConnectionString(text);
