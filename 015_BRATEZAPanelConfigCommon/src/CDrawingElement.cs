@@ -308,7 +308,7 @@ namespace BRATEZA.PanelConfig.Common
 
 				// Restores by property index, so the snapshot must hold this node's properties
 				// first, in the same order CopyAllProperties wrote them.
-				for (int i = 0; i < m_oPanelNode.m_iNoOfProperties; i++)
+				for (int i = 0; i < m_oPanelNode.m_iNoOfProperties && i < m_oOldPropertyList.Count; i++)
 				{
 					// In cases where node-specific properties are added, old properties list will not have them
 					if (m_oOldPropertyList[i] != null)
@@ -319,15 +319,14 @@ namespace BRATEZA.PanelConfig.Common
 
 				if ( oSpanTreeNode != null )
 				{
-					// Spanning tree values are read from the snapshot starting at index
-					// m_iNoOfSubNodes and written back at that same index. This lines up with the
-					// snapshot, which puts them after the node's own properties, only when
-					// m_iNoOfSubNodes equals m_iNoOfProperties.
-					for (int i = m_oPanelNode.m_iNoOfSubNodes; i < m_oPanelNode.m_iNoOfSubNodes + oSpanTreeNode.m_iNoOfProperties; i++)
+					// Spanning tree values are read from the snapshot starting after the node's
+					// own properties and written back from index 0 of the spanning tree node.
+					for (int i = 0; i < oSpanTreeNode.m_iNoOfProperties && m_oPanelNode.m_iNoOfProperties + i < m_oOldPropertyList.Count; i++)
 					{
-						if (m_oOldPropertyList[i] != null)
+						int j = m_oPanelNode.m_iNoOfProperties + i;
+						if (m_oOldPropertyList[j] != null)
 						{
-							oSpanTreeNode.SetPropertyValue(i, m_oOldPropertyList[i].ToString());
+							oSpanTreeNode.SetPropertyValue(i, m_oOldPropertyList[j].ToString());
 						}
 					}
 				}
