@@ -226,13 +226,11 @@ namespace BRATEZA.PanelConfig.Common
                                 m_oEnv.GetResource(70051));
                             string sNetNodeIndex2 = oConnectablePanel2.PanelNode.GetPropertyValue(
                                 m_oEnv.GetResource(70052));
-                            // Unlike the other branches, this uses Convert.ToInt32, so a
-                            // non-numeric value throws FormatException instead of going through
-                            // ConvertToInt.
-                            int iNetworkNode1 = System.Convert.ToInt32(sNetNode1);
-                            int iNetworkIndex1 = System.Convert.ToInt32(sNetNodeIndex1);
-                            int iNetworkNode2 = System.Convert.ToInt32(sNetNode2);
-                            int iNetworkIndex2 = System.Convert.ToInt32(sNetNodeIndex2);
+                            // Like the other branches, values go through ConvertToInt.
+                            int iNetworkNode1 = CBasicHelperClass.ConvertToInt(sNetNode1);
+                            int iNetworkIndex1 = CBasicHelperClass.ConvertToInt(sNetNodeIndex1);
+                            int iNetworkNode2 = CBasicHelperClass.ConvertToInt(sNetNode2);
+                            int iNetworkIndex2 = CBasicHelperClass.ConvertToInt(sNetNodeIndex2);
                             // The index only breaks ties: node 2 index 9 sorts before node 3 index
                             // 1, because 2 - 3 = -1.
                             if (iNetworkNode1 != iNetworkNode2)
