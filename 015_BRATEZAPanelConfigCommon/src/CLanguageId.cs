@@ -41,14 +41,13 @@ namespace BRATEZA.PanelConfig.Common
             }
         }
         /// <summary>
-        /// Returns "RU", the same value as the RU property, so SV and RU cannot be told apart by
-        /// their value.
+        /// Returns "SV", the Swedish language identifier.
         /// </summary>
         public static string SV
         {
             get
             {
-                return "RU";
+                return "SV";
             }
         }
         public static string RU
