@@ -416,7 +416,7 @@ namespace BRATEZA.PanelConfig.Common
                     // Dependents are notified only when the line number differs from the snapshot.
                     // This test must run before the snapshot is overwritten below, or a changed
                     // line would never reach the dependency manager.
-                    if (oDependencyManager != null && m_oOldPropertyList[iConfigLineNoPos].ToString() != m_sConnectedLineNum)
+                    if (oDependencyManager != null && (m_oOldPropertyList[iConfigLineNoPos] == null ? null : m_oOldPropertyList[iConfigLineNoPos].ToString()) != m_sConnectedLineNum)
                     {
                         oDependencyManager.OnUpdateOfProperties(m_oNetInterface, m_oNetInterface.LinkedTreeNode, m_oOldPropertyList);
                         oDependencyManager.UpdateDisplayNameOfNode(m_oNetInterface, m_oNetInterface.LinkedTreeNode);
@@ -460,12 +460,12 @@ namespace BRATEZA.PanelConfig.Common
                 {
                     // After the interface is restored, the cached fields are re-read from the same
                     // snapshot so the drawing matches the interface again.
-                    m_bIsUsed = (m_oOldPropertyList[iIsUsedPos].ToString() == "ST_YES");
+                    m_bIsUsed = (m_oOldPropertyList[iIsUsedPos] != null && m_oOldPropertyList[iIsUsedPos].ToString() == "ST_YES");
                 }
 
                 if (iConfigLineNoPos >= 0)
                 {
-                    m_sConnectedLineNum = m_oOldPropertyList[iConfigLineNoPos].ToString();
+                    m_sConnectedLineNum = m_oOldPropertyList[iConfigLineNoPos] == null ? null : m_oOldPropertyList[iConfigLineNoPos].ToString();
                 }
             }
         }
