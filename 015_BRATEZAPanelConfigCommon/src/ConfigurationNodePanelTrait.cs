@@ -39,7 +39,7 @@ namespace BRATEZA.PanelConfig.Common
         }
 
         /// <inheritdoc cref="IConfigurationNodePanelTrait.IsKeypad"/>
-        public bool IsKeypad => IsSupported && PanelNodeType.RemoteKeypads.Contains(new PanelNodeType(_source.SelfOrFirstParent(DeviceNodeName.Network).GetPropertyRaw(DevicePropertyName.NodeType)));
+        public bool IsKeypad => IsSupported && _source.SelfOrFirstParent(DeviceNodeName.Network) is IConfigurationNode network && PanelNodeType.RemoteKeypads.Contains(new PanelNodeType(network.GetPropertyRaw(DevicePropertyName.NodeType)));
 
         /// <inheritdoc cref="IConfigurationNodePanelTrait.IsPanel"/>
         public bool IsPanel
