@@ -31,6 +31,40 @@ namespace Common.Tests
             "</PANEL></CONFIG_NETWORK></CONFIGURATION>";
 
         [Fact]
+        public void An_austrian_panel_whose_level_2_bypass_right_may_not_switch_off_is_made_compliant_by_the_repair()
+        {
+            var environment = CommonContainer.CurrentEnvironment("<NodeDefinitions><PANEL><DEFAULT_PROPERTIES SubNodesPossible='LEVELS' /><PropertyNames><country /></PropertyNames></PANEL>" +
+                "<LEVELS><DEFAULT_PROPERTIES SubNodesPossible='LEVEL' /></LEVELS><LEVEL><DEFAULT_PROPERTIES SubNodesPossible='RIGHT' /><PropertyNames><id /></PropertyNames></LEVEL>" +
+                "<RIGHT><DEFAULT_PROPERTIES /><PropertyNames><action /><type /><target /><on /><off /></PropertyNames></RIGHT></NodeDefinitions>", AccountVersion.Version4Iteration6);
+            environment.AttachObject(CEnvironmentClassKeys.AdditionObject, new CAddition(environment));
+            var panel = environment.NodeCreator.CreateNode("PANEL");
+            var levels = environment.NodeCreator.CreateNode("LEVELS");
+            panel.SetPropertyValue("country", "AT");
+            panel.AddNode(levels);
+            foreach (var (id, target, off) in new[] { ("1", null, null), ("2", "OPM_SI_MATCHALL", "ST_NO"), ("3", "OPM_SI_CITYTIE", "ST_NO") })
+            {
+                var level = environment.NodeCreator.CreateNode("LEVEL");
+                level.SetPropertyValue("id", id);
+                levels.AddNode(level);
+                if (target != null)
+                {
+                    var right = environment.NodeCreator.CreateNode("RIGHT");
+                    right.SetPropertyValue("action", "OPM_ACT_BYPASS");
+                    right.SetPropertyValue("type", "OPM_CDT_ADMIN");
+                    right.SetPropertyValue("target", target);
+                    right.SetPropertyValue("on", "ST_YES");
+                    right.SetPropertyValue("off", off);
+                    level.AddNode(right);
+                }
+            }
+
+            var item = Assert.Single(CommonContainer.Resolve<ConsistencyCheckRunner>().Run(panel), finding => finding.Node == panel);
+            item.Fix(item.Node);
+
+            Assert.DoesNotContain(CommonContainer.Resolve<ConsistencyCheckRunner>().Run(panel), finding => finding.Node == panel);
+        }
+
+        [Fact]
         public void An_empty_rule_state_block_is_reported_on_its_panel_and_the_repair_removes_it()
         {
             var environment = CommonContainer.CurrentEnvironment(Definitions, AccountVersion.Version4Iteration3);

@@ -129,9 +129,15 @@ namespace BRATEZA.PanelConfig.Common.Domain.Compliant
 
                     var order2BypassRight = FindAdministrationBypassRight(order2Node, target);
                     // Level 2 keeps or gets only the match all right; an existing match all right
-                    // is left as it is, even if its on/off values differ from the required ones.
+                    // whose on/off values differ from the required ones is replaced.
                     if (target == "OPM_SI_MATCHALL")
                     {
+                        if (order2BypassRight != null && (order2BypassRight.GetPropertyRaw(Data.DevicePropertyName.On) != "ST_YES" || order2BypassRight.GetPropertyRaw(Data.DevicePropertyName.Off) != "ST_YES"))
+                        {
+                            order2BypassRight.Delete();
+                            order2BypassRight = null;
+                        }
+
                         if (order2BypassRight == null)
                         {
                             var newOrder2BypassRight = _environmentProvider.GetCurrentEnvironment().NodeCreator.CreateNode(DeviceNodeName.Right, new[]
@@ -160,6 +166,12 @@ namespace BRATEZA.PanelConfig.Common.Domain.Compliant
                     // refused.
                     if (target == "OPM_SI_CITYTIE")
                     {
+                        if (order3BypassRight != null && (order3BypassRight.GetPropertyRaw(Data.DevicePropertyName.On) != "ST_YES" || order3BypassRight.GetPropertyRaw(Data.DevicePropertyName.Off) != "ST_NO"))
+                        {
+                            order3BypassRight.Delete();
+                            order3BypassRight = null;
+                        }
+
                         if (order3BypassRight == null)
                         {
                             var newOrder3BypassRight = _environmentProvider.GetCurrentEnvironment().NodeCreator.CreateNode(DeviceNodeName.Right, new[]
