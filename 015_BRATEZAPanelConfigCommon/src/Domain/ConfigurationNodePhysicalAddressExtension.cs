@@ -242,8 +242,12 @@ namespace BRATEZA.PanelConfig.Common.Domain
             }
 
             // Panel children are matched on Slot; if no child has that slot, panelModule is null
-            // and the calls below are made on null.
+            // and no node is found.
             var panelModule = panel.FirstChild(node => node.GetPropertyValueAsInteger(DevicePropertyName.Slot) == physicalAddress.Slot);
+            if (panelModule == null)
+            {
+                return null;
+            }
             
             // The pattern Loop 0, Device > 0, Port 0 is the panel module output form built by
             // GetPhysicalAddress; Device then holds the translated port.
