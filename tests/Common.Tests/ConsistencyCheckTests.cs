@@ -184,5 +184,30 @@ namespace Common.Tests
             Assert.Single(interfaces.m_oSubNodes[1].m_oNonVisibleSubNodes);
             Assert.DoesNotContain(CommonContainer.Resolve<ConsistencyCheckRunner>().Run(network), finding => finding.Node == panel);
         }
+
+        [Fact]
+        public void Modules_sharing_a_slot_are_reported_only_when_the_module_limit_has_no_room_for_them()
+        {
+            foreach (var (max, reported) in new[] { ("2", true), ("10", false) })
+            {
+                var environment = CommonContainer.CurrentEnvironment("<NodeDefinitions><NETWORK><DEFAULT_PROPERTIES SubNodesPossible='PANEL' /><PropertyNames><nodeType /></PropertyNames></NETWORK>" +
+                    "<PANEL><DEFAULT_PROPERTIES SubNodesPossible='MODULE' /></PANEL>" +
+                    "<MODULE><DEFAULT_PROPERTIES Type='PANELMODULES' Max='" + max + "' /><PropertyNames><slot /></PropertyNames></MODULE></NodeDefinitions>", AccountVersion.Version4Iteration6);
+                var network = environment.NodeCreator.CreateNode("NETWORK");
+                var panel = environment.NodeCreator.CreateNode("PANEL");
+                network.SetPropertyValue("nodeType", "FPA5000");
+                network.AddNode(panel);
+                for (var i = 0; i < 3; i++)
+                {
+                    var module = environment.NodeCreator.CreateNode("MODULE");
+                    module.SetPropertyValue("slot", "1");
+                    panel.AddNode(module);
+                }
+
+                var items = CommonContainer.Resolve<ConsistencyCheckRunner>().Run(network)
+                    .Where(finding => finding.Node == panel.m_oSubNodes[0] && finding.Level == ConsistencyCheckOutputItem.ItemLevel.Fatal);
+                Assert.Equal(reported, items.Any());
+            }
+        }
     }
 }

@@ -46,10 +46,10 @@ namespace BRATEZA.PanelConfig.Common.Domain.ConsistencyCheck.Handlers
             int currentNumberOfDevices = modules.GroupBy(configurationNode => configurationNode.Traits.PanelModule.Slot).Count();
             int totalNumberOfDuplicates = groups.Sum(nodes => nodes.Count() - 1);
 
-            // Example: limit 10 with 7 occupied slots gives 3 free. With 2 duplicates, 2 < 3, so
-            // errors are reported. With 3 or more duplicates, 3 >= 3, so nothing is reported.
+            // Example: limit 10 with 7 occupied slots gives 3 free. With 3 or fewer duplicates, 3 <= 3, so
+            // nothing is reported. With 4 or more duplicates, 4 > 3, so errors are reported.
             int maxNumberOfDevicesUsed = moduleNetworkLimit - currentNumberOfDevices;
-            if (totalNumberOfDuplicates >= maxNumberOfDevicesUsed)
+            if (totalNumberOfDuplicates <= maxNumberOfDevicesUsed)
             {
                 yield break;
             }
