@@ -124,7 +124,8 @@ namespace Common.Tests
         public void Onboard_leds_out_of_port_order_are_reported_and_the_repair_sorts_them()
         {
             var environment = CommonContainer.CurrentEnvironment("<NodeDefinitions><NETWORK><DEFAULT_PROPERTIES SubNodesPossible='PANEL' /><PropertyNames><nodeType /></PropertyNames></NETWORK>" +
-                "<PANEL><DEFAULT_PROPERTIES SubNodesPossible='ONBOARD' /></PANEL><ONBOARD><DEFAULT_PROPERTIES SubNodesPossible='LED' /></ONBOARD>" +
+                "<PANEL><DEFAULT_PROPERTIES SubNodesPossible='ONBOARD' /></PANEL><ONBOARD><DEFAULT_PROPERTIES SubNodesPossible='ETHERNET,LED' /></ONBOARD>" +
+                "<ETHERNET><DEFAULT_PROPERTIES /><PropertyNames><port /></PropertyNames></ETHERNET>" +
                 "<LED><DEFAULT_PROPERTIES /><PropertyNames><port /><siNumber /></PropertyNames></LED></NodeDefinitions>", AccountVersion.Version4Iteration6);
             var network = environment.NodeCreator.CreateNode("NETWORK");
             var panel = environment.NodeCreator.CreateNode("PANEL");
@@ -132,6 +133,7 @@ namespace Common.Tests
             network.SetPropertyValue("nodeType", "FPA5000");
             network.AddNode(panel);
             panel.AddNode(onboard);
+            onboard.AddNode(environment.NodeCreator.CreateNode("ETHERNET"));
             foreach (var port in new[] { "2", "1" })
             {
                 var led = environment.NodeCreator.CreateNode("LED");
@@ -142,7 +144,8 @@ namespace Common.Tests
             var item = Assert.Single(CommonContainer.Resolve<ConsistencyCheckRunner>().Run(network), finding => finding.Node == onboard);
             item.Fix(item.Node);
 
-            Assert.Equal(new[] { "1", "2" }, onboard.m_oSubNodes.Select(led => led.GetPropertyValue("port")));
+            Assert.Equal(new[] { "LED", "LED", "ETHERNET" }, onboard.m_oSubNodes.Select(node => node.m_sSaveName));
+            Assert.Equal(new[] { "1", "2" }, onboard.m_oSubNodes.Take(2).Select(led => led.GetPropertyValue("port")));
             Assert.DoesNotContain(CommonContainer.Resolve<ConsistencyCheckRunner>().Run(network), finding => finding.Node == onboard);
         }
 

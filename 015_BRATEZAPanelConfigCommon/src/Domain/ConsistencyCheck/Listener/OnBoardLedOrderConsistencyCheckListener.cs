@@ -54,14 +54,13 @@ namespace BRATEZA.PanelConfig.Common.Domain.ConsistencyCheck.Listener
                node,
                 configurationNode =>
                 {
-                    // The sorted LEDs go back at the position of the first LED, so the other sub
-                    // nodes keep their places relative to that block.
-                    var firstLedIndex = configurationNode.m_oSubNodes.FindIndex(item => item.IsDevice(DeviceNodeName.Led));
+                    // The sorted LEDs go back at the start of the sub nodes, ahead of all other sub
+                    // nodes, which keep their relative order.
                     var ledsConfigurationNodes = configurationNode.ChildrenOf(DeviceNodeName.Led);
                     configurationNode.m_oSubNodes.RemoveAll(item => ledsConfigurationNodes.Contains(item));
                     // For example, LEDs with ports 3, 1, 2 are put back as 1, 2, 3.
                     System.Array.Sort(ledsConfigurationNodes, (left, right) => Comparer<int>.Default.Compare(left.GetPropertyValueAsInteger(DevicePropertyName.Port), right.GetPropertyValueAsInteger(DevicePropertyName.Port)));
-                    configurationNode.m_oSubNodes.InsertRange(firstLedIndex, ledsConfigurationNodes);
+                    configurationNode.m_oSubNodes.InsertRange(0, ledsConfigurationNodes);
                     _environmentProvider.MarkConfigurationChangedAs(true);
                 });
         }
