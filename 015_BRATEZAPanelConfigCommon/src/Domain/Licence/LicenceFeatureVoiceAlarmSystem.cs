@@ -63,8 +63,7 @@ namespace BRATEZA.PanelConfig.Common.Domain.Licence
 
             foreach (var vasDescendant in vasDescendants)
             {
-                _logger.Info("Deleting voice alarm system node `{0}`", vasDescendant.ToString());
-                vasDescendant.Delete();
+                DeleteVoiceAlarmSystemDescendant(vasDescendant, vasDescendant.FirstParentOf(DeviceNodeName.Panel));
             }
         }
 
@@ -94,7 +93,7 @@ namespace BRATEZA.PanelConfig.Common.Domain.Licence
         /// Clears the NAC configuration linked to the interface by its siNumber and subNumber
         /// before deleting the interface node itself.
         /// </summary>
-        private void DeleteVoiceAlarmSystemDescendant(CTreeNode vasDescendant, CTreeNode panelNode)
+        private void DeleteVoiceAlarmSystemDescendant(IConfigurationNode vasDescendant, IConfigurationNode panelNode)
         {
             _logger.Info("Removing voice alarm system associated `{0}` node `{1}`", vasDescendant.GetDeviceName(), vasDescendant.ToString());
             DeleteVoiceAlarmSystemAssociatedConfiguration(panelNode, StringParser.ToInt32(vasDescendant.GetPropertyRaw("siNumber")),
@@ -103,7 +102,7 @@ namespace BRATEZA.PanelConfig.Common.Domain.Licence
             vasDescendant.Delete();
         }
 
-        private void DeleteVoiceAlarmSystemAssociatedConfiguration(CTreeNode panelNode, int vasDescendantSiNumber, int vasDescendantSubNumber)
+        private void DeleteVoiceAlarmSystemAssociatedConfiguration(IConfigurationNode panelNode, int vasDescendantSiNumber, int vasDescendantSubNumber)
         {
             // Zero or negative numbers, which include unparsed values, mean no association, so no
             // NAC is touched.
@@ -112,10 +111,10 @@ namespace BRATEZA.PanelConfig.Common.Domain.Licence
 
             _logger.Trace("Searching for NAC candidates to remove siNumber={0} subNumber={1}", vasDescendantSiNumber, vasDescendantSubNumber);
 
-            // First throws when the panel has no NAC admin node. Only children with a matching
+            // A panel without a NAC admin node has no NAC to touch. Only children with a matching
             // siNumber that hold at most one NAC are selected, so NACs that other entries still
             // share are kept.
-            foreach (var nacChildNode in panelNode.Descendants().First(node => node.IsDevice(DeviceNodeName.NacAdmin))
+            foreach (var nacChildNode in panelNode.Descendants().FirstOrDefault(node => node.IsDevice(DeviceNodeName.NacAdmin))
                  .Children()
                  .Where(nacChildNode => StringParser.ToInt32(nacChildNode.GetPropertyRaw("siNumber")) == vasDescendantSiNumber && nacChildNode.Children().Count(node => node.IsDevice(DeviceNodeName.Nac)) <= 1))
             {
