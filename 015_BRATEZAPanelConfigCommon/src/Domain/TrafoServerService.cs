@@ -207,16 +207,15 @@ namespace BRATEZA.PanelConfig.Common.Domain
         /// </summary>
         internal void FilterByConfigurationVersion(ICollection<TrafoInfo> trafoInfos, uint configurationVersion)
         {
-            // Version 0 means "any", and the collection is left unfiltered. Otherwise only an
-            // exact ConfigurationVersion match stays, even though the summary above says lower
-            // versions are also supported.
+            // Version 0 means "any", and the collection is left unfiltered. Otherwise only trafos
+            // whose ConfigurationVersion is at least the requested version stay.
             if (configurationVersion <= 0)
             {
                 return;
             }
 
             // Enumerating into an array first allows removing from the collection inside the loop.
-            foreach (var trafoInfo in trafoInfos.Where(a => a.ConfigurationVersion != configurationVersion).ToArray())
+            foreach (var trafoInfo in trafoInfos.Where(a => a.ConfigurationVersion < configurationVersion).ToArray())
             {
                 trafoInfos.Remove(trafoInfo);
             }
