@@ -33,10 +33,9 @@ namespace BRATEZA.PanelConfig.Common.Extension
                 return -1;
             }
 
-            // FirstParentOf is not null-checked here, so a logical grouping without a panel
-            // ancestor throws.
+            // A logical grouping without a panel ancestor gets no offset.
             if ((self.IsDevice(DeviceNodeName.LogicalGrouping)) &&
-                self.FirstParentOf(DeviceNodeName.Panel).Traits.Panel.IsPanel)
+                (self.FirstParentOf(DeviceNodeName.Panel)?.Traits.Panel.IsPanel ?? false))
             {
                 return 1;
             }
