@@ -11,15 +11,15 @@ namespace BRATEZA.PanelConfig.Common.Extension
    public static class FormExtension
    {
       /// <summary>
-      /// Gets the working form, that is the single visible and focusable form among all the forms owned by the provided form.
+      /// Gets the working form, that is the last visible and focusable form among all the forms owned by the provided form.
       /// </summary>
       /// <param name="form">Target form to work on.</param>
       /// <returns>The working form, or null if none is found.</returns>
       public static Form GetWorkingForm(this Form form)
       {
-         // SingleOrDefault throws when more than one owned form is visible and focusable, so two
-         // open dialogs at once end in an exception rather than a null.
-         return form.GetAllOwnedForms().SingleOrDefault(openedForm => openedForm.Visible && openedForm.CanFocus);
+         // When more than one owned form is visible and focusable, the last one found is returned,
+         // which favours the most deeply nested form.
+         return form.GetAllOwnedForms().LastOrDefault(openedForm => openedForm.Visible && openedForm.CanFocus);
       }
 
       /// <summary>
