@@ -59,15 +59,15 @@ namespace BRATEZA.PanelConfig.Common.Mapper.LsnDeviceProperties
 
             // The detector class is looked up in the environment's conventional device table and
             // the first name of the match is shown. If the class has no entry, the default pair
-            // has a null Value and enumeration throws here.
+            // has a null Value and the detector type is left empty.
             yield return new ElementProperty
             {
                 Label = Message.DetectorType,
                 Value = _environmentProvider.GetCurrentEnvironment()
                     .ConvDeviceTable.FirstOrDefault(a => a.Key ==
                                                          deviceNode.GetPropertyValueAsInteger(
-                                                             DevicePropertyName.DetectorClass)).Value.NameDictionary
-                    .FirstOrDefault().Value
+                                                             DevicePropertyName.DetectorClass)).Value?.NameDictionary
+                    .FirstOrDefault().Value ?? string.Empty
             };
 
             yield return new ElementProperty
