@@ -241,8 +241,9 @@ namespace BRATEZA.PanelConfig.Common.Settings
             var values = new Dictionary<string, string>();
 
             // Generate IPTI encryption salt, use as key for credential
-            byte[] iptiSalt = _encryptionIpti.GenerateRandomNumber(IvSize);
-            values.Add("Salt_Key", $"Salt_Key/{_encryption.EncryptString(System.Text.Encoding.Unicode.GetString(iptiSalt))}");
+            var iptiSaltText = System.Text.Encoding.Unicode.GetString(_encryptionIpti.GenerateRandomNumber(IvSize));
+            byte[] iptiSalt = System.Text.Encoding.Unicode.GetBytes(iptiSaltText);
+            values.Add("Salt_Key", $"Salt_Key/{_encryption.EncryptString(iptiSaltText)}");
 
             if (_settings.ContainsKey(SettingName.UseProxySettings))
             {
