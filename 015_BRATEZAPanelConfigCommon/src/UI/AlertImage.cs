@@ -12,12 +12,10 @@ namespace BRATEZA.PanelConfig.Common.UI
     {
         private static Image FromBase64String(string base64)
         {
-            // The image keeps reading from its stream after loading, yet the stream is disposed on
-            // return, so later use depends on the decoder having read the whole buffer.
-            using (var stream = new MemoryStream(System.Convert.FromBase64String(base64)))
-            {
-                return Image.FromStream(stream);
-            }
+            // The image keeps reading from its stream after loading, so the stream is left open
+            // for the image's whole lifetime.
+            var stream = new MemoryStream(System.Convert.FromBase64String(base64));
+            return Image.FromStream(stream);
         }
 
         /// <summary>
