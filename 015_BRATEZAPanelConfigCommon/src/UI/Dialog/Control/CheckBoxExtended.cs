@@ -46,6 +46,18 @@ namespace BRATEZA.PanelConfig.Common.UI.Dialog.Control
             UpdateInformationIconLocation();
         }
 
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            UpdateInformationIconLocation();
+        }
+
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            UpdateInformationIconLocation();
+        }
+
         /// <summary>
         /// Padding is the text width plus the icon width minus the control width, so the icon sits
         /// just right of the text. For example, text 80, icon 16 and control 120 give a padding of
