@@ -26,9 +26,9 @@ namespace BRATEZA.PanelConfig.Common.UI.Dialog.Control.DataGridView
 
                 if (!string.IsNullOrEmpty(ValueMember))
                 {
-                    // Compares with object equality, so a boxed value that is not the same
-                    // reference does not match.
-                    return items.FirstOrDefault(a => a.Value == Value);
+                    // Compares with value equality, so separately boxed values that are equal
+                    // still match.
+                    return items.FirstOrDefault(a => object.Equals(a.Value, Value));
                 }
                 if (!string.IsNullOrEmpty(DisplayMember))
                 {
