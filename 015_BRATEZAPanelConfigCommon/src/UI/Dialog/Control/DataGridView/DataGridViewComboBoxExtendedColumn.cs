@@ -7,6 +7,11 @@ namespace BRATEZA.PanelConfig.Common.UI.Dialog.Control.DataGridView
         /// <summary>
         /// Every new cell is of the extended type, so disabled items are honoured in the grid.
         /// </summary>
-        public override DataGridViewCell CellTemplate => new DataGridViewComboBoxExtendedCell();
+        public override DataGridViewCell CellTemplate => base.CellTemplate;
+
+        public DataGridViewComboBoxExtendedColumn()
+        {
+            base.CellTemplate = new DataGridViewComboBoxExtendedCell();
+        }
     }
 }
