@@ -152,6 +152,23 @@ namespace PanelGui.Tests
         }
 
         [Fact]
+        public void A_hidden_group_box_gives_its_place_to_the_boxes_and_buttons_below()
+        {
+            using (var view = Open())
+            {
+                DoubleClick(view, "PANEL/LSN1500_MODULE/RELAY", dialog =>
+                {
+                    dialog.FirstControl<GroupBoxExtended>("m_ogrp_AllowedAdmin").IsVisible = false;
+
+                    var above = dialog.FirstControl<GroupBoxExtended>("m_ogrp_rr62551");
+                    var below = dialog.FirstControl<GroupBoxExtended>("m_ogrp_rr20010");
+                    Assert.Equal(above.Bottom + 6, below.Top);
+                    Assert.Equal(below.Bottom + 6, dialog.FirstControl<Button>("m_obtn_ok").Top);
+                });
+            }
+        }
+
+        [Fact]
         public void A_low_voltage_threshold_not_below_the_high_one_is_flagged_until_the_pair_is_valid()
         {
             using (var view = Open())

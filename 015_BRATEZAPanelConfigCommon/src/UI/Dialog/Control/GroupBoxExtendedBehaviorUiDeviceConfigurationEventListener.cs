@@ -45,6 +45,12 @@ namespace BRATEZA.PanelConfig.Common.UI.Dialog.Control
         {
             if (dialog.FirstControl<Button>(ButtonOkName) is Button okButton)
             {
+                if (okButton.Anchor.HasFlag(AnchorStyles.Bottom))
+                {
+                    // The OK button is re-anchored to the top, so the form resize in UpdateSize
+                    // does not move it again.
+                    okButton.Anchor = (okButton.Anchor & ~AnchorStyles.Bottom) | AnchorStyles.Top;
+                }
                 okButton.LocationChanged += OkButtonOnBoundsChanged;
                 okButton.SizeChanged += OkButtonOnBoundsChanged;
             }
@@ -106,7 +112,7 @@ namespace BRATEZA.PanelConfig.Common.UI.Dialog.Control
 
             var boxes =
                 dialog.ControlsOf<GroupBoxExtended>(1)
-                    .Where(box => box.DefaultLocation != null)
+                    .Where(box => box.DefaultLocation != null && box.Visible)
                     .OrderBy(box => box.DefaultLocation.Value.Y).ThenBy(box => box.DefaultLocation.Value.X)
                     .ToArray();
 
