@@ -253,8 +253,9 @@ namespace BRATEZA.PanelConfig.Common.UI.Dialog.Control
                 return;
             }
 
-            // Ranges are OR-ed: a value in any one range is valid. An empty RangeBounds or only
-            // open ranges leave this false, so every number is then flagged.
+            // Ranges are OR-ed: a value in any one range is valid, and a range with both sides
+            // null accepts any value. An empty RangeBounds leaves this false, so every number is
+            // then flagged.
             var isValid = false;
             foreach (var (lowerBound, upperBound) in RangeBounds)
             {
@@ -278,6 +279,10 @@ namespace BRATEZA.PanelConfig.Common.UI.Dialog.Control
                     {
                         isValid = true;
                     }
+                }
+                else
+                {
+                    isValid = true;
                 }
 			}
 
