@@ -45,9 +45,9 @@ namespace BRATEZA.PanelConfig.Common.UI.Dialog.Control
 
         public override bool Equals(object obj)
         {
-            // Delegates to the string's Equals, so only a string with the same value matches,
-            // never another item.
-            return Value?.Equals(obj) ?? false;
+            // Delegates to the string's Equals, so only this item itself or a string with the same
+            // value matches, never another item.
+            return ReferenceEquals(this, obj) || (Value?.Equals(obj) ?? false);
         }
 
         public override int GetHashCode()
