@@ -82,6 +82,10 @@ namespace BRATEZA.PanelConfig.Common.UI.Dialog.Control
 		/// </returns>
 		public override bool Equals( object obj )
 		{
+			if ( ReferenceEquals( this, obj ) )
+			{
+				return true;
+			}
 			// Compares against a raw T, not another item, so two items with equal values are not
 			// equal to each other by this method.
 			if ( obj is T val )
