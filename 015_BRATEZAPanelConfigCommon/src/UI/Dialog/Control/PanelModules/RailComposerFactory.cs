@@ -133,8 +133,14 @@ namespace BRATEZA.PanelConfig.Common.UI.Dialog.Control.PanelModules
                 nodeControl.UpdateEndPropertiesWithoutReloadUi(DialogResult.OK, configurationNode);
                 currentEnvironment.PopulateEnvironmentOldProperties(configurationNode2);
                 nodeControl.UpdateEndPropertiesWithoutReloadUi(DialogResult.OK, configurationNode2);
+                // Siblings naming targetSlot are collected before the first repoint, so that pass
+                // does not feed the second one.
+                List<IConfigurationNode> pointingAtTarget = configurationNode2.IsType(DeviceType.LsnModules) ? configurationNode2.Siblings((IConfigurationNode sibling) => sibling.GetPropertyValueAsInteger(DevicePropertyName.RedundantModule) == targetSlot).ToList() : new List<IConfigurationNode>();
                 UpdateRedundantPointer(configurationNode, sourceSlot, targetSlot);
-                UpdateRedundantPointer(configurationNode2, targetSlot, sourceSlot);
+                foreach (IConfigurationNode item in pointingAtTarget)
+                {
+                    item.SetPropertyValue(DevicePropertyName.RedundantModule, sourceSlot.ToString());
+                }
                 composer.TriggerEnergyZonesChanged?.Invoke(composer);
                 _environmentProvider.MarkConfigurationChangedAs(changed: true);
             });
