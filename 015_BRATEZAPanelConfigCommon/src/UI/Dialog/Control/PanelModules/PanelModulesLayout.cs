@@ -417,8 +417,11 @@ namespace BRATEZA.PanelConfig.Common.UI.Dialog.Control.PanelModules
         private void DisposeCursors()
         {
             _dragCursor?.Dispose();
+            _dragCursor = null;
             _dragCursorAdd?.Dispose();
+            _dragCursorAdd = null;
             _dragCursorNotAllowed?.Dispose();            
+            _dragCursorNotAllowed = null;
         }
 
 

@@ -506,10 +506,15 @@ namespace BRATEZA.PanelConfig.Common.UI.Dialog.Control.PanelModules
         private void DisposeCursors()
         {
             this._dragCursor?.Dispose();
+            this._dragCursor = null;
             this._dragCursorMove?.Dispose();
+            this._dragCursorMove = null;
             this._dragCursorSwitch?.Dispose();
+            this._dragCursorSwitch = null;
             this._dragCursorRemove?.Dispose();
+            this._dragCursorRemove = null;
             this._dragCursorNotAllowed?.Dispose();
+            this._dragCursorNotAllowed = null;
         }
 
         private void ModuleIconOnGiveFeedback(object sender, GiveFeedbackEventArgs giveFeedbackEventArgs)
@@ -709,7 +714,7 @@ namespace BRATEZA.PanelConfig.Common.UI.Dialog.Control.PanelModules
 
         private void ContainerMouseTrackingOnMouseEnter(object sender, EventArgs e)
         {
-            if (this.Errors.IsAllowed)
+            if (this.Errors == null || this.Errors.IsAllowed)
             {
                 // nothing to display
                 return;
