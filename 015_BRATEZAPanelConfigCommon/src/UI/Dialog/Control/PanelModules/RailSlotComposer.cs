@@ -239,6 +239,11 @@ namespace BRATEZA.PanelConfig.Common.UI.Dialog.Control.PanelModules
 
             PanelModuleDto module = ModuleAt(slot);
 
+            if (module == null)
+            {
+                return;
+            }
+
             int moduleDtoASlot = module.Slot;
             int moduleDtoBSlot = moduleDto.Slot;
 
