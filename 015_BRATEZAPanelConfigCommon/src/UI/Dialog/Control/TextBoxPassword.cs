@@ -149,17 +149,13 @@ namespace BRATEZA.PanelConfig.Common.UI.Dialog.Control
         private string _revealPasswordToolTip;
         private readonly Lazy<Image> _revealPasswordIconImage = new Lazy<Image>(() =>
         {
-            using (var memoryStream = new MemoryStream(Convert.FromBase64String(EyeOpenBase64), false))
-            {
-                return Image.FromStream(memoryStream);
-            }
+            var memoryStream = new MemoryStream(Convert.FromBase64String(EyeOpenBase64), false);
+            return Image.FromStream(memoryStream);
         });
         private readonly Lazy<Image> _maskPasswordIconImage = new Lazy<Image>(() =>
         {
-            using (var memoryStream = new MemoryStream(Convert.FromBase64String(EyeCrossedBase64), false))
-            {
-                return Image.FromStream(memoryStream);
-            }
+            var memoryStream = new MemoryStream(Convert.FromBase64String(EyeCrossedBase64), false);
+            return Image.FromStream(memoryStream);
         });
         private readonly object _syncRoot = new object();
         private readonly PictureBox _showPasswordIcon = new PictureBox();
