@@ -157,7 +157,7 @@ namespace BRATEZA.PanelConfig.Common.UI.Dialog.ImportExport
             {
                 case null:
                     // Each case below shows a message chosen by the exception type.
-                    Notification.ShowDialog(exception.Message, string.Format(Message.FailedToExportToX, saveFileDialog.FileName), MessageBoxButtons.OK, SystemIcons.Information, this);
+                    Notification.ShowDialog(string.Format(Message.FailedToExportToX, saveFileDialog.FileName), "Safety System Overview " + Message.Export, MessageBoxButtons.OK, SystemIcons.Information, this);
                     break;
                 case InvalidOperationException:
                     Notification.ShowDialog(Message.ErrorSearchingAdaptor + " " + Message.NoItemFound, Message.Error, MessageBoxButtons.OK, SystemIcons.Error, this);

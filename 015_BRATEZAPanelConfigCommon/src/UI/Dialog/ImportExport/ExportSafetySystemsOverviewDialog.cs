@@ -151,6 +151,9 @@ namespace BRATEZA.PanelConfig.Common.UI.Dialog.ImportExport
             // own text.
             switch (exception)
             {
+                case null:
+                    Notification.ShowDialog(string.Format(Localization.Message.FailedToExportToX, saveFileDialog.FileName), "Safety Systems Overview " + Localization.Message.Export, MessageBoxButtons.OK, SystemIcons.Information, this);
+                    break;
                 case InvalidOperationException _:
                     Notification.ShowDialog(Localization.Message.ErrorSearchingAdaptor + " " + Localization.Message.NoItemFound, Localization.Message.Error, MessageBoxButtons.OK,
                         SystemIcons.Error, this);
