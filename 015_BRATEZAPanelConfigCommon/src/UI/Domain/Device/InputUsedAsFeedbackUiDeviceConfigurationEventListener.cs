@@ -149,8 +149,8 @@ namespace BRATEZA.PanelConfig.Common.UI.Domain.Device
                 // Same port mapping as OnApply: port 2 reads the first property set, any other
                 // port the second.
                 var inputPort = configurationNode.GetPropertyValueAsInteger(DevicePropertyName.Port);
-                var invertActivation = inputPort == 2 ? flm430OutputModule.GetPropertyRaw(DevicePropertyName.InvertActivation1) : flm430OutputModule.GetPropertyRaw(DevicePropertyName.InvertActivation2);
-                var operatingMode = inputPort == 2 ? flm430OutputModule.GetPropertyRaw(DevicePropertyName.OperatingMode1) : flm430OutputModule.GetPropertyRaw(DevicePropertyName.OperatingMode2);
+                var invertActivation = inputPort == 2 ? flm430OutputModule?.GetPropertyRaw(DevicePropertyName.InvertActivation1) : flm430OutputModule?.GetPropertyRaw(DevicePropertyName.InvertActivation2);
+                var operatingMode = inputPort == 2 ? flm430OutputModule?.GetPropertyRaw(DevicePropertyName.OperatingMode1) : flm430OutputModule?.GetPropertyRaw(DevicePropertyName.OperatingMode2);
             
                 // A missing raw value selects by an empty string instead of passing null.
                 contactTypeComboBox?.SelectByValueString(invertActivation ?? string.Empty);
