@@ -62,9 +62,9 @@ namespace BRATEZA.PanelConfig.Common.UI.Domain.Device
             }
 
             string type = selectedItem.Value?.ToString() ?? string.Empty;
-            // Runs before the type check, so any resistance text that is not a whole number throws
-            // here even when the type is not custom.
-            int value = Convert.ToInt32(textBoxResistance.Text);
+            // An empty, non-numeric or out-of-range text leaves value at 0, so a custom type
+            // then blocks saving like any value below the range.
+            int.TryParse(textBoxResistance.Text, out var value);
 
             // Only the custom line type is limited; other types are saved whatever the resistance.
             if (!type.Equals("UET_CUSTOM", StringComparison.OrdinalIgnoreCase))

@@ -75,9 +75,9 @@ namespace BRATEZA.PanelConfig.Common.UI.Domain.Device
 		private void OnApply(Form dialog, CancelEventArgs cancelEventArgs)
 		{
 			var usageTypeComboBox = dialog.FirstControl<ComboBoxExtended>("m_ocmb_rr20059");
-			// Convert.ToInt32 throws on non-numeric text, so this relies on the text box holding
-			// digits only.
-			var siteNumber = Convert.ToInt32(dialog.FirstControl<TextBoxExtended>("m_otxti_rr20005").Text);
+			// An empty, non-numeric or out-of-range text leaves siteNumber at 0, so such text is
+			// treated like a site number of 0.
+			Int32.TryParse(dialog.FirstControl<TextBoxExtended>("m_otxti_rr20005").Text, out var siteNumber);
 
 			// An unused input needs no location; a used one needs a site number of 1 or more, so 0
 			// blocks the save.
