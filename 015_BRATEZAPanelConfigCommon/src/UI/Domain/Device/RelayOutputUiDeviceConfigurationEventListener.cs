@@ -113,12 +113,11 @@ namespace BRATEZA.PanelConfig.Common.UI.Domain.Device
                 treeNode.DeleteNode(child);
             }
             var feedbackInputsGroupBox = dialog.FirstControl<GroupBoxExtended>(FeedbackName);
-            // Ports are sorted as strings here but as integers in UpdateControlAppearance, so both
-            // orders agree only while the ordinal string order matches the numeric one, for
-            // example "10" sorts before "9".
+            // Ports are sorted as integers here, as in UpdateControlAppearance, so both map each
+            // input number to the same port.
             var portBasedSortedInputNumbers = treeNode.Parent().ChildrenOf(Ixdalin.BT.RPS.Domain.Data.DeviceNodeName.Flm430Input)
-                .Select(node => node.GetPropertyValue(DevicePropertyName.Port))
-                .OrderBy(portNumberString => portNumberString).Select(portNumberString => portNumberString).ToArray();
+                .OrderBy(node => node.GetPropertyValueAsInteger(DevicePropertyName.Port))
+                .Select(node => node.GetPropertyValue(DevicePropertyName.Port)).ToArray();
 
             // Keyed by input number so the children are added in ascending input order whatever
             // order the checkboxes are enumerated in; a duplicate input number would make Add
@@ -353,9 +352,8 @@ namespace BRATEZA.PanelConfig.Common.UI.Domain.Device
                                                             .ToArray();
             var feedbackInputsGroupBox = dialog.FirstControl<GroupBoxExtended>(FeedbackName);
             var inputPorts = configurationNode.Parent().ChildrenOf(Ixdalin.BT.RPS.Domain.Data.DeviceNodeName.Flm430Input)
-                .Select(node => node.GetPropertyValue(DevicePropertyName.Port))
-                .OrderBy(portNumberString => portNumberString)
-                .Select(portNumberString => portNumberString).ToArray();
+                .OrderBy(node => node.GetPropertyValueAsInteger(DevicePropertyName.Port))
+                .Select(node => node.GetPropertyValue(DevicePropertyName.Port)).ToArray();
 
             foreach (var feedbackInputCheckBox in feedbackInputsGroupBox.ControlsOf<CheckBox>())
             {
@@ -365,7 +363,7 @@ namespace BRATEZA.PanelConfig.Common.UI.Domain.Device
                     var inputNumber = int.Parse(match.Groups["inputNumber"].Value);
                     var operatingModeComboBox = dialog.FirstControl<ComboBoxExtended>(string.Format(LineMonitoringNameFormat, inputNumber));
                     var resistorComboBox = dialog.FirstControl<ComboBoxExtended>(string.Format(ResistorNameFormat, inputNumber));
-                    // The matching is done by port value, the same string sort as in OnApply, so
+                    // The matching is done by port value, the same integer sort as in OnApply, so
                     // saved children match their checkbox only when both use the same order.
                     var feedbackInput = applicableFeedbackInputs.FirstOrDefault(node =>
                         node.MatchesProperty(DevicePropertyName.Port, inputPorts[inputNumber - 1]));
