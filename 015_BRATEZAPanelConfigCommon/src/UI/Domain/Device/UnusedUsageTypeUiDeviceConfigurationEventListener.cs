@@ -108,8 +108,8 @@ namespace BRATEZA.PanelConfig.Common.UI.Domain.Device
 			UsageType usageType = (UsageType)comboBox.SelectedExtendedItem.ValueAs<string>();
 			TextBoxExtended textBoxExtended = dialog.FirstControl<TextBoxExtended>(SiNumberTextBoxName);
 			TextBoxExtended textBoxExtended2 = dialog.FirstControl<TextBoxExtended>(SubNumberTextBoxName);
-			int.TryParse(textBoxExtended.Text, out var num);
-			int.TryParse(textBoxExtended2.Text, out var num2);
+			int.TryParse(textBoxExtended?.Text, out var num);
+			int.TryParse(textBoxExtended2?.Text, out var num2);
 			// A used input needs both numbers to be non-zero; blank or non-numeric text counts as
 			// 0 and cancels the apply.
 			if (usageType != UsageType.Unused && (num == 0 || num2 == 0))
