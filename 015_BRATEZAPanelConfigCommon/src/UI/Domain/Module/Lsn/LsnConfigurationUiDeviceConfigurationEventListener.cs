@@ -76,8 +76,8 @@ namespace BRATEZA.PanelConfig.Common.UI.Domain.Module.Lsn
         private void LsnTypeComboBoxOnEnter(object sender, EventArgs e)
         {
             var comboBox = (ComboBox)sender;
-            // The index seen on entering is the one restored if the next committed choice is
-            // rejected; one field serves the whole listener instance.
+            // The index seen on entering, or the last accepted choice, is the one restored if the
+            // next committed choice is rejected; one field serves the whole listener instance.
             this._previousLsnTypeSelectedIndex = comboBox.SelectedIndex;
         }
 
@@ -130,6 +130,7 @@ namespace BRATEZA.PanelConfig.Common.UI.Domain.Module.Lsn
             // With no conflicts the new selection stands.
             if (incompatibleDevices.Count <= 0)
             {
+                this._previousLsnTypeSelectedIndex = comboBox.SelectedIndex;
                 return;
             }
 
@@ -150,7 +151,7 @@ namespace BRATEZA.PanelConfig.Common.UI.Domain.Module.Lsn
         }
 
         /// <summary>
-        /// Restores the selection captured on Enter, undoing the incompatible choice.
+        /// Restores the last accepted selection, undoing the incompatible choice.
         /// </summary>
         private void LsnTypeComboBoxRevertSelection(object sender)
         {
