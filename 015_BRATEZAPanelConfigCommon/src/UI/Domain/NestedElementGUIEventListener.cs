@@ -79,7 +79,8 @@ namespace BRATEZA.PanelConfig.Common.UI.Domain
                             comboBox.OnPersistValue = (item) =>
                             {
                                 // The selected item may be null when nothing is chosen, and then
-                                // Value is read on null.
+                                // the stored value is left as it is.
+                                if (item == null) return;
                                 child.SetPropertySaveValue(match.Groups["property"].Value, item.Value.ToString());
                             };
                         }
