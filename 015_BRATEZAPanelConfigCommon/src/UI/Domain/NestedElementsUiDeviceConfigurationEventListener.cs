@@ -86,7 +86,13 @@ namespace BRATEZA.PanelConfig.Common.UI.Domain
                     continue;
                 }
 
-                comboBox.OnPersistValue = item => child.SetPropertySaveValue(propertyName, item.Value.ToString());
+                comboBox.OnPersistValue = item =>
+                {
+                    if (item != null)
+                    {
+                        child.SetPropertySaveValue(propertyName, item.Value.ToString());
+                    }
+                };
             }
             
             foreach (var textBox in deviceConfigurationEvent.Dialog.ControlsOf<TextBoxExtended>())
