@@ -14,12 +14,10 @@ namespace BRATEZA.PanelConfig.Common.UI.Images
         {
             // Convert.FromBase64String throws FormatException on malformed input, so a damaged
             // literal surfaces only when that icon is first requested.
-            using (var ms = new MemoryStream(System.Convert.FromBase64String(base64)))
-            {
-                // The stream is disposed on return while GDI+ may still read from it lazily, so
-                // the Image could fail later during drawing or saving.
-                return Image.FromStream(ms);
-            }
+            var ms = new MemoryStream(System.Convert.FromBase64String(base64));
+            // The stream is left open because GDI+ may still read from it lazily during
+            // drawing or saving; it holds only managed memory and is collected with the Image.
+            return Image.FromStream(ms);
         }
 
         /// <summary>
