@@ -55,10 +55,9 @@ internal class VasSecurityUpgradeCheckerValidator : IUpgradeCheckerValidator
             for (int i = 0; i < 6 && it.Current.MoveToParent(); i++);
             if (it.Current.LocalName == "NODE")
             {
-                // The leading "//" searches from the document root, so this reads the first
-                // netGroup in the file, not necessarily the one under this node.
-                netGroup = it.Current.SelectSingleNode("//netGroup")?.ValueAsInt ?? 0;
-                netNode = it.Current.SelectSingleNode("//netNode")?.ValueAsInt ?? 0;
+                // Relative paths read this NODE's own netGroup and netNode.
+                netGroup = it.Current.SelectSingleNode("netGroup")?.ValueAsInt ?? 0;
+                netNode = it.Current.SelectSingleNode("netNode")?.ValueAsInt ?? 0;
             }
         }
 
