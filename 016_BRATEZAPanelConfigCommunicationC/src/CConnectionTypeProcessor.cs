@@ -206,7 +206,7 @@ namespace BRATEZA.PanelConfig.CommunicationCommon
 				foreach(DictionaryEntry oEntry in new SortedList(m_oSentMessages))
 				{
 					CSentMessage oSent = (CSentMessage)oEntry.Value;
-					if(!oSent.Message.CheckIfMessageDue(oNow, m_iTimeOutInSeconds))
+					if(oSent.Message.CheckIfMessageDue(oNow, m_iTimeOutInSeconds))
 					{
 						m_oSentMessages.Remove(oEntry.Key);
 						oTimedOut.Add(oSent);

@@ -200,7 +200,7 @@ namespace BRATEZA.PanelConfig.CommunicationCommon
 			m_oLastUpdate = m_oLastUpdate.Subtract(oOneShow);
 
 			// check if message is due
-			if(iIndicator >= 0)
+			if(iIndicator <= 0)
 			{
 				bStatus = true;
 			}
