@@ -83,10 +83,12 @@ namespace BRATEZA.PanelConfig.ConfigControl
 			// m_obtn_ok
 			// 
 			resources.ApplyResources(this.m_obtn_ok, "m_obtn_ok");
+			this.m_obtn_ok.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.m_obtn_ok.Name = "m_obtn_ok";
 			// 
 			// AddPorts
 			// 
+			this.AcceptButton = this.m_obtn_ok;
 			resources.ApplyResources(this, "$this");
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
 			this.Controls.Add(this.m_obtn_Help);
