@@ -322,6 +322,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
 			// must be picked first.
 			Text = m_oEnv.m_sGeneralCaption;
 			m_otxt_ActivatingElement.Text = "";
+			m_oOk.Enabled = false;
 		}
 
 		/// <summary>
