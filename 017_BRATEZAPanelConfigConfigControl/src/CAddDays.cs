@@ -238,8 +238,9 @@ namespace BRATEZA.PanelConfig.ConfigControl
 					m_oAddedNodes.Add(sSaveValue,oAdded);
 				}
 			}
-			catch
+			catch(Exception ex)
 			{
+				MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
 
