@@ -302,6 +302,8 @@ namespace BRATEZA.PanelConfig.ConfigControl
 
                                 oReplicationOfMiscSIs.UpdatedPropertiesInExportedNode(oSelectedNodeValue, true);
                                 oReplicationOfMiscSIs.UpdateTreeViewImage(oSelectedNodeValue, true);
+                                m_oEnv.NodeToOverrideAddress = null;
+                                oPropertyAmendmentList.Clear();
                                 return;
                             }
                         }
