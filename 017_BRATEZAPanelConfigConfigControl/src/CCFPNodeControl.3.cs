@@ -1633,9 +1633,9 @@ namespace BRATEZA.PanelConfig.ConfigControl
                     var physicalNodesList = new List<IConfigurationNode>();
                     CMagicPanelSpecificHelperClass.GetConnectedNodes(m_oEnv.m_oCurrentTreeNode, physicalNodesList,
                         m_oEnv);
-                    // This assumes GetConnectedNodes found at least one node, and only the first
+                    // Without a connected node no LED entry is added; otherwise only the first
                     // connected node is checked for LED control.
-                    if (m_oHelperClass.HasLedControl(physicalNodesList[0].m_oDefaultNode))
+                    if (physicalNodesList.Count > 0 && m_oHelperClass.HasLedControl(physicalNodesList[0].m_oDefaultNode))
                     {
                         var parentNetwonrk =
                             (CTreeNodePanel) CExtendedHelperClass.SetSelectedTreeNode(physicalNodesList[0], "PANEL",
