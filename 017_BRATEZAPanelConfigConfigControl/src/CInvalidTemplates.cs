@@ -517,18 +517,14 @@ namespace BRATEZA.PanelConfig.ConfigControl {
                     IConfigurationNode oTrigger = oTriggerNode.m_oNonVisibleSubNodes[0]; 
                     IConfigurationNode oTrigger2 = null;
 
-                    // Here the second node is the last one under the parent that is neither
-                    // ACTIVATION_TYPE nor ADMINISTRATION_TYPE. This differs from the index 0 or 1
-                    // lookup used when saving and restoring.
+                    // Here the second node is the parent's sub node at index 0, or at index 1 when
+                    // index 0 is ACTIVATION_TYPE. This matches the lookup used when saving and
+                    // restoring.
                     if (m_oHelperClass.GetSaveValue(m_oEnv.GetResource(64615), oTriggerNode) == "GT")
                     {
-                        foreach (IConfigurationNode node in oTriggerNode.m_oParent.m_oNonVisibleSubNodes)
-                        {
-                            if (!node.IsType("ACTIVATION_TYPE") && !node.IsType("ADMINISTRATION_TYPE"))
-                            {
-                                oTrigger2 = node;
-                            }
-                        }
+                        oTrigger2 = oTriggerNode.m_oParent.m_oNonVisibleSubNodes[0];
+                        if (oTrigger2.IsType("ACTIVATION_TYPE"))
+                            oTrigger2 = oTriggerNode.m_oParent.m_oNonVisibleSubNodes[1];
                     }
                     sNodeName = oTrigger.GetNodeName();
                     if (sNodeName == "TRIGGER_STATE" || sNodeName == "TRIGGER_COUNTER")
