@@ -555,9 +555,8 @@ namespace BRATEZA.PanelConfig.ConfigControl {
                             oTrigger.SetPropertyValue(m_sTrigTargetType, sNewTargetSiType);
                             oTrigger.SetPropertyValue(m_sTrigTargetSiNo, sNewTargetSiNo);
                             oTrigger.SetPropertyValue(m_sTrigTargetSubNo, sNewTargetSubNo);
-                            // The remote flag goes on the elapse node itself, not on oTrigger.
                             if (sNodeName == "TRIGGER_STATE")
-                                oTriggerNode.SetPropertyValue(this.CommonlyUsedResources.IsRemote, sRemote);
+                                oTrigger.SetPropertyValue(this.CommonlyUsedResources.IsRemote, sRemote);
                         }
                         else if (sNodeName == "CONDITION_COUNTER" || sNodeName == "CONDITION_STATE")
                         {
@@ -565,7 +564,7 @@ namespace BRATEZA.PanelConfig.ConfigControl {
                             oTrigger.SetPropertyValue(m_sCondTargetSiNo, sNewTargetSiNo);
                             oTrigger.SetPropertyValue(m_sCondTargetSubNo, sNewTargetSubNo);
                             if (sNodeName == "CONDITION_STATE")
-                                oTriggerNode.SetPropertyValue(this.CommonlyUsedResources.IsRemote, sRemote );
+                                oTrigger.SetPropertyValue(this.CommonlyUsedResources.IsRemote, sRemote );
                         }
 
                     }

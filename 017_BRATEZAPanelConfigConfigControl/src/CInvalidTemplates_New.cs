@@ -274,7 +274,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
 							oCondITNd.SetPropertyValue(m_sTrigTargetSiNo, sNewTargetSiNo);
 							oCondITNd.SetPropertyValue(m_sTrigTargetSubNo, sNewTargetSubNo);
 							if(sNodeName == "TRIGGER_STATE")
-								oTriggerNode.SetPropertyValue(CommonlyUsedResources.IsRemote, sRemote);
+								oCondITNd.SetPropertyValue(CommonlyUsedResources.IsRemote, sRemote);
 						}
 						else if (sNodeName == "CONDITION_COUNTER" || sNodeName == "CONDITION_STATE")
 						{
@@ -282,7 +282,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
 							oCondITNd.SetPropertyValue(m_sCondTargetSiNo, sNewTargetSiNo);
 							oCondITNd.SetPropertyValue(m_sCondTargetSubNo, sNewTargetSubNo);
 							if(sNodeName == "CONDITION_STATE")
-								oTriggerNode.SetPropertyValue(CommonlyUsedResources.IsRemote, sRemote);
+								oCondITNd.SetPropertyValue(CommonlyUsedResources.IsRemote, sRemote);
 						}
 					}
 				}
