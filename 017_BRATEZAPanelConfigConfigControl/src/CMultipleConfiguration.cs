@@ -1465,6 +1465,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
 						// Empty cells and the Element name column are never written to the node.
 						if(sColumnName != "Element" && !oData.Equals(System.DBNull.Value))
 						{
+							enumDisplayValue = oData.ToString();
 							if(sColumnName == "LEDpresent1" || sColumnName == "LEDpresent2")
 								sColumnName = m_oEnv.GetResource(20075);
 							BRATEZA.PanelConfig.Common.CPropertyModifiers oModifiers = oNode.m_oDefaultNode.GetDefaultPropertyModifier(sColumnName);
