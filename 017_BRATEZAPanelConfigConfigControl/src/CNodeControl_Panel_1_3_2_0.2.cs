@@ -234,8 +234,9 @@ namespace BRATEZA.PanelConfig.ConfigControl
                     m_oEnv.AttachObject(CEnvironmentClassKeys.NoNeedToShowConfirmation, CEnvironmentClassKeys.NoNeedToShowConfirmation);
                     bRet = ProcessPanelViewButtonPress(ButtonTags.Save);
                     m_oEnv.RemoveObject(CEnvironmentClassKeys.NoNeedToShowConfirmation);
-                    // The changed flag is cleared whatever the save returned.
-                    m_oEnv.m_bConfigFileChanged = false;
+                    // The changed flag is cleared only when the save succeeded.
+                    if (bRet == true)
+                        m_oEnv.m_bConfigFileChanged = false;
                 }
                 else
                     bRet = false;
