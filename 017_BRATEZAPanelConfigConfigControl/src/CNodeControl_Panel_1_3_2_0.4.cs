@@ -248,10 +248,10 @@ namespace BRATEZA.PanelConfig.ConfigControl
                 }
                 catch (Exception ex)
                 {
-                    // An exception here leaves iCount unchanged, so the same index is tried again
-                    // on the next pass. If the failure repeats, the loop and the message box
-                    // repeat without end.
+                    // An exception here leaves the element in the list and moves on to the next
+                    // index, so the same element is not tried again.
                     CMessageBox.Show(ex.ToString());
+                    iCount = iCount - 1;
                 }
                 
                 
