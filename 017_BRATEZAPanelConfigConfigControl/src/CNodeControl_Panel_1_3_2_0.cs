@@ -608,10 +608,11 @@ namespace BRATEZA.PanelConfig.ConfigControl {
 						&& !m_oNetworkCheck.IsMCPServerNode(m_oEnv.m_oCurrentTreeNode)
 						&& !m_oNetworkCheck.IsFSIServerNode(m_oEnv.m_oCurrentTreeNode)
 					) {
-						if (m_oEnv.DeferredLoading && !m_oNetworkCheck.IsRemoteKeyPad(m_oEnv.m_oCurrentTreeNode))
+						if (m_oEnv.DeferredLoading && !m_oNetworkCheck.IsRemoteKeyPad(m_oEnv.m_oCurrentTreeNode)
+							&& (m_oEnv.m_oCurrentTreeNode as CTreeNodeNetwork).PanelNode != null)
 						{
-							// This assumes the network node is a CTreeNodeNetwork with a panel
-							// node attached.
+							// This assumes the network node is a CTreeNodeNetwork; it is reached
+							// only when a panel node is attached.
 							if ((m_oEnv.m_oCurrentTreeNode as CTreeNodeNetwork).PanelNode.IsUILoaded)
 							{
 								CExtendedMenuItem itemUnLoadPanel = new CExtendedMenuItem(m_oEnv.GetResource(94331));
