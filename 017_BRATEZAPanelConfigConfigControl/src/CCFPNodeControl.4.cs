@@ -159,6 +159,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
 			}
 
 			bool bHandled = false;
+			bool bFasterExecution = false;
 			bool bExecutionStatus = false;
 
 			#region Added code to here to fix the FPC 2.10 ComADR related issue
@@ -196,6 +197,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
 									}
 									bHandled = true;
 									m_oComAdrRelated.SetUpForFasterExecution();
+									bFasterExecution = true;
 								}
 								else
 								{
@@ -229,14 +231,18 @@ namespace BRATEZA.PanelConfig.ConfigControl
 				m_oEnv.RemoveObject(GeneralEnums.DoNotExecuteComAdrDependency);
 
 				// The catch-up pass runs only when the shortcut was taken and the drop succeeded.
-				// OnlyUpdateDisplayName is set just for this call and cleared before faster
-				// execution is ended.
+				// OnlyUpdateDisplayName is set just for this call.
 				if (bHandled && bExecutionStatus)
 				{
 					CComAdrRelated.OnlyUpdateDisplayName = true;
 					CallComAdrDependency(DroppedAt.Tag as IConfigurationNode);
 					CComAdrRelated.OnlyUpdateDisplayName = false;
+				}
 
+				// Faster execution is ended after every drop that set it up, whether or not it
+				// succeeded.
+				if (bFasterExecution)
+				{
 					this.m_oComAdrRelated.ClearFasterExecution();
 				}
 			}

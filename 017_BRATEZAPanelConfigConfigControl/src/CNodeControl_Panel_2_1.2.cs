@@ -126,6 +126,7 @@ namespace BRATEZA.PanelConfig.ConfigControl {
 
 
             bool bProcess;
+            var bFasterExecution = false;
             var bAdded = false;
             var bSetNewPositions = false;
             bProcess = false;
@@ -159,6 +160,7 @@ namespace BRATEZA.PanelConfig.ConfigControl {
 
                                         bProcess = true;
                                         m_oComAdrRelated.SetUpForFasterExecution();
+                                        bFasterExecution = true;
                                     } else {
                                         m_oEnv.AttachObject(GeneralEnums.DoNotExecuteComAdrDependency,
                                             GeneralEnums.DoNotExecuteComAdrDependency);
@@ -192,7 +194,9 @@ namespace BRATEZA.PanelConfig.ConfigControl {
                     CComAdrRelated.OnlyUpdateDisplayName = true;
                     CallComAdrDependency(DroppedAt.Tag as IConfigurationNode);
                     CComAdrRelated.OnlyUpdateDisplayName = false;
+                }
 
+                if (bFasterExecution) {
                     m_oComAdrRelated.ClearFasterExecution();
                 }
 
