@@ -746,14 +746,24 @@ namespace BRATEZA.PanelConfig.ConfigControl
                             oBus.LinkedTreeNode.TreeView.SelectedNode = oBus.LinkedTreeNode.Parent;
                             bool bTmp = ((Common.CCustomTreeViewClass)FormPanelView.PanelTreeView).DoNotExpandCollapse;
                             ((Common.CCustomTreeViewClass)FormPanelView.PanelTreeView).DoNotExpandCollapse = false;
-                            oBus.LinkedTreeNode.Parent.Expand();
-                            MagicPanelDependency.CMagicPanelSpecificHelperClass.ExecuteOpenAll(oBus);
-                            ((Common.CCustomTreeViewClass)FormPanelView.PanelTreeView).DoNotExpandCollapse = bTmp;
+                            try
+                            {
+                                oBus.LinkedTreeNode.Parent.Expand();
+                                MagicPanelDependency.CMagicPanelSpecificHelperClass.ExecuteOpenAll(oBus);
+                            }
+                            finally
+                            {
+                                ((Common.CCustomTreeViewClass)FormPanelView.PanelTreeView).DoNotExpandCollapse = bTmp;
+                            }
                         }
-                        ((System.Windows.Forms.TreeView)FormPanelView.PanelTreeView).EndUpdate();
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        Common.CExceptionLogger.WriteException(this.ToString(), ex, true);
+                    }
+                    finally
+                    {
+                        ((System.Windows.Forms.TreeView)FormPanelView.PanelTreeView).EndUpdate();
                     }
                 }
                 else

@@ -827,13 +827,25 @@ namespace BRATEZA.PanelConfig.ConfigControl
 							oPortNode.LinkedTreeNode.TreeView.SelectedNode = oPortNode.LinkedTreeNode.Parent;
 							bool bPreviousStatus = (FormPanelView.PanelTreeView as CCustomTreeViewClass).DoNotExpandCollapse;
 							(FormPanelView.PanelTreeView as CCustomTreeViewClass).DoNotExpandCollapse = false;
-							oPortNode.LinkedTreeNode.Parent.Expand();
-							CMagicPanelSpecificHelperClass.ExecuteOpenAll(oPortNode);
-							(FormPanelView.PanelTreeView as CCustomTreeViewClass).DoNotExpandCollapse = bPreviousStatus;
+							try
+							{
+								oPortNode.LinkedTreeNode.Parent.Expand();
+								CMagicPanelSpecificHelperClass.ExecuteOpenAll(oPortNode);
+							}
+							finally
+							{
+								(FormPanelView.PanelTreeView as CCustomTreeViewClass).DoNotExpandCollapse = bPreviousStatus;
+							}
 						}
+					}
+					catch (Exception ex)
+					{
+						CExceptionLogger.WriteException(this.ToString(), ex, true);
+					}
+					finally
+					{
 						(FormPanelView.PanelTreeView as TreeView).EndUpdate();
 					}
-					catch { }
 				}
 				else if (Selection == Localization.Message.TransformToBinary)
 				{
