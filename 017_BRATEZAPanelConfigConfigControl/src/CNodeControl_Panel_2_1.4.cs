@@ -181,6 +181,8 @@ namespace BRATEZA.PanelConfig.ConfigControl
 				// basic dialogs always leave it false.
 				CSetConNodeDeletion.PropertiesBeingUpdated = true;
 			}
+            if (oNode != null)
+            {
             if (oNode.GetNodeName() == "PRINTER")
             {
                 string netWorkPrinter = ((ISiTypeTranslator)m_oEnv.GetObject(CEnvironmentClassKeys.SiTypes)).GetDisplayValue("PT_NET_PRINTER");
@@ -300,6 +302,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
                 && oNode.Parent().IsAnyDevice(DeviceNodeName.Flm430I4R2, DeviceNodeName.Flm430I2))
             {
                 dlgResxfFileName = "InputInterfaceDialog_4_7.resx";
+            }
             }
 
             DialogResult iDlgResult = base.ShowDialogFor(oNode, dlgResxfFileName, bIsAdvancedDlg,createPanelConfiguration);
