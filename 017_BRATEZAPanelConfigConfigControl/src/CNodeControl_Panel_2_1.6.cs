@@ -198,7 +198,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
                 {
                     // The buses' parents are compared, so a move between two buses of the same
                     // parent skips the limit check unless the drop is a copy.
-                    if (!oDroppedLSNBusNode.Parent().Equals(oAllowAddLSNBusNode.Parent()))
+                    if (oAllowAddLSNBusNode == null || !oDroppedLSNBusNode.Parent().Equals(oAllowAddLSNBusNode.Parent()))
                     {
                         int availableEOL4WOnPanel = oSensorCounter.GetAvailableNumberOfSensors(oRoot, oDropped.m_oDefaultNode, null, null, null);
                         int availableEOL4WNotWireFreeOnPanel = oSensorCounter.GetAvailableNumberOfSensors(oRoot, m_oDefaultNodesTable["LSNI_EOL_4W"], null, null, null);
@@ -573,6 +573,8 @@ namespace BRATEZA.PanelConfig.ConfigControl
                                 {
                                     if (BRATEZA.UTIL.CMessageBox.Show(m_oEnv.GetResource(94872), m_oEnv.m_sGeneralCaption, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.Cancel)
                                     {
+                                        if (oDropPanelNode == oAtPanelNode && oDropPanelNode != null)
+                                            CComAdrRelated.OnlyUpdateDisplayName = bAccessSec;
                                         return false;
                                     }
                                 }
@@ -581,6 +583,8 @@ namespace BRATEZA.PanelConfig.ConfigControl
                                 {
                                     if (BRATEZA.UTIL.CMessageBox.Show(m_oEnv.GetResource(94873), m_oEnv.m_sGeneralCaption, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.Cancel)
                                     {
+                                        if (oDropPanelNode == oAtPanelNode && oDropPanelNode != null)
+                                            CComAdrRelated.OnlyUpdateDisplayName = bAccessSec;
                                         return false;
                                     }
                                 }
@@ -596,6 +600,8 @@ namespace BRATEZA.PanelConfig.ConfigControl
                                     {
                                         if (BRATEZA.UTIL.CMessageBox.Show(m_oEnv.GetResource(94872), m_oEnv.m_sGeneralCaption, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.Cancel)
                                         {
+                                            if (oDropPanelNode == oAtPanelNode && oDropPanelNode != null)
+                                                CComAdrRelated.OnlyUpdateDisplayName = bAccessSec;
                                             return false;
                                         }
                                     }
@@ -603,6 +609,8 @@ namespace BRATEZA.PanelConfig.ConfigControl
                                     {
                                         if (BRATEZA.UTIL.CMessageBox.Show(m_oEnv.GetResource(94873), m_oEnv.m_sGeneralCaption, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.Cancel)
                                         {
+                                            if (oDropPanelNode == oAtPanelNode && oDropPanelNode != null)
+                                                CComAdrRelated.OnlyUpdateDisplayName = bAccessSec;
                                             return false;
                                         }
                                     }
@@ -615,6 +623,8 @@ namespace BRATEZA.PanelConfig.ConfigControl
                                     {
                                         if (BRATEZA.UTIL.CMessageBox.Show(m_oEnv.GetResource(94872), m_oEnv.m_sGeneralCaption, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.Cancel)
                                         {
+                                            if (oDropPanelNode == oAtPanelNode && oDropPanelNode != null)
+                                                CComAdrRelated.OnlyUpdateDisplayName = bAccessSec;
                                             return false;
                                         }
                                     }
@@ -623,6 +633,8 @@ namespace BRATEZA.PanelConfig.ConfigControl
                                 {
                                     if (BRATEZA.UTIL.CMessageBox.Show(m_oEnv.GetResource(94873), m_oEnv.m_sGeneralCaption, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.Cancel)
                                     {
+                                        if (oDropPanelNode == oAtPanelNode && oDropPanelNode != null)
+                                            CComAdrRelated.OnlyUpdateDisplayName = bAccessSec;
                                         return false;
                                     }
                                 }
