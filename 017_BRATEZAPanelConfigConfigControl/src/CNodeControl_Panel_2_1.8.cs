@@ -264,8 +264,9 @@ namespace BRATEZA.PanelConfig.ConfigControl
             }
             catch (Exception oEx)
             {
-              // An exception is shown to the user. The index is not changed in this branch.
+              // An exception is shown to the user and the walk moves on to the next element.
               CMessageBox.Show(oEx.ToString());
+              iCount--;
             }
           }
         }
