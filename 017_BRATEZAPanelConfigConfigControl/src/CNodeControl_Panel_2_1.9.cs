@@ -389,7 +389,7 @@ public partial class CNodeControl_Panel_2_1 : CNodeControl
     /// <param name="oNewNetworkNode"></param>
     public override void DoRemoteKeypadAdjustments(IConfigurationNode oNewNetworkNode)
     {
-        if (m_oEnv.IsPanel_2_5_And_Above)
+        if (m_oEnv.IsPanel_2_5_And_Above && (oNewNetworkNode != null) && (((CTreeNodeNetwork)oNewNetworkNode).PanelNode != null))
         {
             // For panel 2.5 and above, the scheduler days of a newly added network are cleared.
             var oSchedulerAdmin = CExtendedHelperClass.SetSelectedTreeNode(((CTreeNodeNetwork)oNewNetworkNode).PanelNode.LogicalGroupingNode, "SCHEDULER", false);
@@ -408,17 +408,23 @@ public partial class CNodeControl_Panel_2_1 : CNodeControl
         oRemoteKeyPadAdjustments = new CRemoteKeyPadAdjustments(m_oEnv);
 
         // Cleanup and hiding run only when the new node has a panel; the later Areas_Admin access
-        // has no such guard.
+        // has the same guard.
         if ((oNewNetworkNode != null) && (((CTreeNodeNetwork)oNewNetworkNode).PanelNode != null))
         {
             oRemoteKeyPadAdjustments.CleanUpConfig((CTreeNodeNetwork)oNewNetworkNode, ((CTreeNodeNetwork)oNewNetworkNode).PanelNode);
             oRemoteKeyPadAdjustments.HideNodes((CTreeNodeNetwork)oNewNetworkNode, ((CTreeNodeNetwork)oNewNetworkNode).PanelNode);
         }
 
-        var logicalGroupingAreasAdmin = CExtendedHelperClass.SetSelectedTreeNode(((CTreeNodeNetwork)oNewNetworkNode).PanelNode.LogicalGroupingNode, "Areas_Admin", false);
+        if ((oNewNetworkNode != null) && (((CTreeNodeNetwork)oNewNetworkNode).PanelNode != null))
+        {
+            var logicalGroupingAreasAdmin = CExtendedHelperClass.SetSelectedTreeNode(((CTreeNodeNetwork)oNewNetworkNode).PanelNode.LogicalGroupingNode, "Areas_Admin", false);
 
-        // Areas_Admin is emptied on every call, whatever the panel version.
-        logicalGroupingAreasAdmin.m_oSubNodes.Clear();
+            // Areas_Admin is emptied on every call with a panel, whatever the panel version.
+            if (logicalGroupingAreasAdmin != null)
+            {
+                logicalGroupingAreasAdmin.m_oSubNodes.Clear();
+            }
+        }
     }
 
 
