@@ -1287,10 +1287,10 @@ namespace BRATEZA.PanelConfig.ConfigControl
 					if (!m_oNetworkCheck.IsOPCServerNode(m_oEnv.m_oCurrentTreeNode) && !m_oNetworkCheck.IsMCPServerNode(m_oEnv.m_oCurrentTreeNode) &&
 						!m_oNetworkCheck.IsFSIServerNode(m_oEnv.m_oCurrentTreeNode) && !m_oNetworkCheck.IsBacnetServerNode(m_oEnv.m_oCurrentTreeNode))
 					{
-						if (m_oEnv.DeferredLoading && !m_oNetworkCheck.IsRemoteKeyPad(m_oEnv.m_oCurrentTreeNode))
+						if (m_oEnv.DeferredLoading && !m_oNetworkCheck.IsRemoteKeyPad(m_oEnv.m_oCurrentTreeNode) && oPNNode != null)
 						{
-							// oPNNode is dereferenced here without the null check used above. A
-							// network node without a panel throws when deferred loading is on.
+							// A network node without a panel gets neither entry: there is no
+							// panel to load or unload.
 							if (oPNNode.IsUILoaded)
 							{
 								UTIL.CExtendedMenuItem unLoadUI = new UTIL.CExtendedMenuItem(m_oEnv.GetResource(MagicPanelConstants.EnumsMessagesCommon.ID_MAINMENU_CONTEXT_LOAD_DEFER));
