@@ -475,8 +475,11 @@ namespace BRATEZA.PanelConfig.ConfigControl
                                 if (oParentNodes.Count > 0)
                                     oPanelParentNode = oParentNodes[0];
 
-                                CComboBoxItemsClass oClass = new CComboBoxItemsClass(oPanelParentNode, oNode);
-                                m_oDataCollection.Add(oClass);
+                                if (oPanelParentNode != null)
+                                {
+                                    CComboBoxItemsClass oClass = new CComboBoxItemsClass(oPanelParentNode, oNode);
+                                    m_oDataCollection.Add(oClass);
+                                }
                             }
                         }
                         catch (Exception)
@@ -521,9 +524,8 @@ namespace BRATEZA.PanelConfig.ConfigControl
 				{
 					if((IConfigurationNode)CExtendedHelperClass.SetSelectedTreeNode((IConfigurationNode)oClass.SaveObject, "PANEL",true)== panelNode)
 					{
-						// Identical display strings are added to the list box only once.
-						if(false == oItemLbox.Items.Contains(oClass.DisplayObject.ToString()))
-							oItemLbox.Items.Add(oClass.DisplayObject.ToString());
+						// Identical display strings each get their own entry in the list box.
+						oItemLbox.Items.Add(oClass.DisplayObject.ToString());
 					}						
 				}	
 				CTreeNode.ShowParentInfoInDisplayName = false;
