@@ -609,6 +609,9 @@ namespace BRATEZA.PanelConfig.ConfigControl
 				}
 				catch(System.IO.IOException)
 				{
+					DisplayMessages.EndSpecialMessage();
+					CMessageBox.Show(m_oEnv.GetResource(10460),
+									   m_oEnv.m_sGeneralCaption,MessageBoxButtons.OK,MessageBoxIcon.Error);
 				}
 				catch(Exception)
 				{
@@ -618,7 +621,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
 				}
 
 				// The dialog closes after every attempt, successful or not. Closing also ends the
-				// special message, which covers the IOException path.
+				// special message.
 				Close();
 			}
 		}
