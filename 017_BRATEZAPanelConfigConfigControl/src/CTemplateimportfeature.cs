@@ -655,6 +655,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
                                 }
                                 else
                                 {
+                                    slstFiles.Remove(oTemplate.BasicTemplateInfo.RelativeFileName.ToUpper(CultureRelated.PanelViewCultures.DefaultCulture));
                                     bOverWrite = true;
                                 }
                             }
@@ -723,6 +724,8 @@ namespace BRATEZA.PanelConfig.ConfigControl
             }
             catch (IOException)
             {
+                DisplayMessages.EndSpecialMessage();
+                CMessageBox.Show(m_oEnv.GetResource(10461), m_oEnv.m_sGeneralCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
