@@ -96,7 +96,7 @@ namespace BRATEZA.PanelConfig.MagicPanelCityTieFBFLinking
                 System.Collections.Generic.List<IConfigurationNode> oConnectedNodesList = new System.Collections.Generic.List<IConfigurationNode>();
                 IConfigurationNode oPhysicalNode;
                 // For an imported SI the physical node is the node linked to the SI it was
-                // imported from, but that value is not used below.
+                // imported from.
                 if (m_oNode is CImportedSi)
                 {
                     oPhysicalNode = ((CExportableSi)(m_oNode as CImportedSi).ImportedFrom).LinkedNode;
@@ -106,9 +106,9 @@ namespace BRATEZA.PanelConfig.MagicPanelCityTieFBFLinking
                     oPhysicalNode = m_oNode;
                 }
 
-                // The connected nodes are looked up from m_oNode itself, not from oPhysicalNode,
-                // so imported SIs are searched as they stand.
-                CMagicPanelSpecificHelperClass.GetConnectedNodes(m_oNode, oConnectedNodesList, m_oNode.m_oDefaultNode.m_oEnv);
+                // The connected nodes are looked up from oPhysicalNode, so imported SIs are
+                // searched through their resolved physical node.
+                CMagicPanelSpecificHelperClass.GetConnectedNodes(oPhysicalNode, oConnectedNodesList, m_oNode.m_oDefaultNode.m_oEnv);
                 if (oConnectedNodesList.Count > 0) //It should not be more than one
                 {
                     // Only the first connected node is taken, and any others are ignored.
