@@ -278,10 +278,13 @@ namespace BRATEZA.PanelConfig.MagicPanelCityTieFBFLinking
                     //here we need to combine all private node configuration in single module under NodeNameForKey
                     if (!m_oCityTieList.ContainsKey(CurrentNode.NodeNameForKey))
                         m_oCityTieList.Add(CurrentNode.NodeNameForKey, oCityTieCommonList);
-                    // The first network with a given key wins, and later networks sharing that key
-                    // are dropped rather than merged.
+                    else
+                        ((ArrayList)m_oCityTieList[CurrentNode.NodeNameForKey]).AddRange(oCityTieCommonList);
+                    // Later networks sharing a key are merged into the first network's lists.
                     if (!m_oFBFList.ContainsKey(CurrentNode.NodeNameForKey))
                         m_oFBFList.Add(CurrentNode.NodeNameForKey, oFBFCommonList);
+                    else
+                        ((ArrayList)m_oFBFList[CurrentNode.NodeNameForKey]).AddRange(oFBFCommonList);
                 }
             }
         }
