@@ -131,9 +131,8 @@ namespace BRATEZA.PanelConfig.MagicPanelCityTieFBFLinking
                                         CMagicPanelSpecificHelperClass.GetConnectedNodes(ConnectedCityTie, listImportedCityTie, _mEnv);
 
                                         // An empty list makes indexing throw, and the empty catch
-                                        // swallows that, leaving importedCityTie null;
-                                        // SetSelectedTreeNode and the methods after it then
-                                        // receive null.
+                                        // swallows that, leaving importedCityTie null; the link
+                                        // is then skipped.
                                         try
                                         {
                                             importedCityTie = listImportedCityTie[0];
@@ -141,6 +140,8 @@ namespace BRATEZA.PanelConfig.MagicPanelCityTieFBFLinking
                                         catch
                                         {
                                         }
+                                        if (importedCityTie == null)
+                                            continue;
                                         // Finds the network tree node that owns the logical city
                                         // tie, because the counters for the buttons are created in
                                         // that network's counter admin.
@@ -180,6 +181,8 @@ namespace BRATEZA.PanelConfig.MagicPanelCityTieFBFLinking
                                             catch
                                             {
                                             }
+                                            if (importedCityTie == null)
+                                                continue;
                                             CTreeNodeNetwork importedNetwork = CExtendedHelperClass.SetSelectedTreeNode(importedCityTie,
                                                                                     "NETWORK", true) as CTreeNodeNetwork;
                                             AddRulesAndCountersForButtons(FbfDatum, importedNetwork, importedCityTie, ConnectedCityTieNode);
@@ -221,7 +224,7 @@ namespace BRATEZA.PanelConfig.MagicPanelCityTieFBFLinking
 
         /// <summary>
         /// Module variant of LinkFBFCityTie. It collects data with StartDataCollectionForModule
-        /// and, unlike the other variant, skips a city tie that has no connected node instead of
+        /// and, like the other variant, skips a city tie that has no connected node instead of
         /// passing null on.
         /// </summary>
         public void LinkFBFModuleCityTie()
@@ -803,15 +806,15 @@ namespace BRATEZA.PanelConfig.MagicPanelCityTieFBFLinking
                         else
                             oCounter7 = nodeCounter;
                     }
-                    // c_BYPASS and c_BLOCKED overwrite slots 5 and 6 even if those slots are
+                    // c_BYPASS and c_BLOCKED overwrite slots 3 and 4 even if those slots are
                     // already filled.
                     if (state == "c_BYPASS")
                     {
-                        oCounter5 = nodeCounter;
+                        oCounter3 = nodeCounter;
                     }
                     if (state == "c_BLOCKED")
                     {
-                        oCounter6 = nodeCounter;
+                        oCounter4 = nodeCounter;
                     }
                 }
                 if (oCounter1 != null && oCounter2 != null && oCounter3 != null && oCounter4 != null
