@@ -139,8 +139,8 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                 if (oPhysicalConnectedNode != null)
                 {
                     m_oPhysicalConnectedNode = oPhysicalConnectedNode;
-                    // Loads the lines of the connected node first, so the first pass of the later
-                    // loop uses them without re-reading.
+                    // Loads the lines of the connected node first; they are read again after the
+                    // sibling scan so the first pass of the later loop uses them.
                     GetInterfaces(oPhysicalConnectedNode);
                     IConfigurationNode oParentNode = oPhysicalConnectedNode.m_oParent;
 
@@ -150,16 +150,22 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                         // returned.
                         foreach (CTreeNodeNetwork oTempNode in oParentNode.m_oSubNodes)
                         {
+                            m_sPhysicallyConnectedFrom = "0";
+                            m_sPhysicallyConnectedTo = "0";
                             GetInterfaces(oTempNode);
 
-                            // Line values here are those just read from the sibling, or carried
-                            // over from an earlier node if it had no interfaces.
+                            // Line values here are those just read from the sibling, or "0"
+                            // where the sibling has no such interface.
                             if (m_sPhysicallyConnectedFrom != "0"
                                 && m_sPhysicallyConnectedTo != "0")
                             {
                                 m_oNodesList.Add(oTempNode);
                             }
                         }
+
+                        m_sPhysicallyConnectedFrom = "0";
+                        m_sPhysicallyConnectedTo = "0";
+                        GetInterfaces(oPhysicalConnectedNode);
 
                         foreach (CTreeNodeNetwork oNodesInTree in m_oNodesList)
                         {
