@@ -27,10 +27,13 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 
             #region LSN
 
-            // Unlike the branches below, this one dereferences oReferenceNode without a null
-            // check, so a null reference throws here.
+            // As in the branches below, a null reference falls back to the default port node.
             if (oNewAddedNode.GetNodeName() == "LSNI_IN8R1")
             {
+                if (oReferenceNode == null)
+                {
+                    oReferenceNode = m_oEnv.m_oDefaultNodesTable["LSNI_IN8R1_PORT"];
+                }
                 if (oReferenceNode.m_sNodeName == "LSNI_IN8R1_PORT")
                 {
                     oReferenceNode.m_oDefaultProperties.AddOrUpdate(DefaultProperties.ppNoOfTimes, "8");
@@ -39,6 +42,10 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
             }
             else if (oNewAddedNode.GetNodeName() == "LSNI_OUT8IN2")
             {
+                if (oReferenceNode == null)
+                {
+                    oReferenceNode = m_oEnv.m_oDefaultNodesTable["LSNI_IN8R1_PORT"];
+                }
                 if (oReferenceNode.m_sNodeName == "LSNI_IN8R1_PORT")
                 {
                     oReferenceNode.m_oDefaultProperties.AddOrUpdate(DefaultProperties.ppNoOfTimes, "2");
