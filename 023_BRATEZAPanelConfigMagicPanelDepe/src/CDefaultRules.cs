@@ -376,7 +376,7 @@ public class CDefaultRules
 					break;
 				case 8:
 					configurationNode2 = ReplaceTriggerRuleWith(configurationNode, configurationNode2, defaultConfigurationNode2);
-					configurationNode2.SetPropertyValue(resource7, "MP_CMD_RESET");
+					configurationNode2.SetPropertyValue(resource5, "MP_CMD_RESET");
 					break;
 				}
 				m_oDependencyManager.UpdateDisplayNameOfNode(configurationNode2, configurationNode2.LinkedTreeNode);
