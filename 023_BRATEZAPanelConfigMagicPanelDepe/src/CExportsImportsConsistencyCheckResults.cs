@@ -711,14 +711,18 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 
 				//Auto import printers
 
-				List<IConfigurationNode> oNetworkNodes = m_oNodes.m_oSubNodes;
+				List<IConfigurationNode> oNetworkNodes = new List<IConfigurationNode>(m_oNodes.m_oSubNodes);
 				bool bIsGroupScope;
 
 				// The loop runs backwards because entries are removed during the loop. A single
 				// pass can remove several networks in the same scope, so the index can point past
-				// the shrunken list; that throws and is caught as a failure.
+				// the shrunken list; such indexes are skipped.
 				for (int iLoopCnt = oNetworkNodes.Count - 1; iLoopCnt >= 0; iLoopCnt--)
 				{
+					if (iLoopCnt >= oNetworkNodes.Count)
+					{
+						continue;
+					}
 					CTreeNodeNetwork oNetwork = oNetworkNodes[iLoopCnt] as CTreeNodeNetwork;
 					List<IConfigurationNode> oImportableNodes = new List<IConfigurationNode>();
 
