@@ -538,8 +538,8 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                     IConfigurationNode oCurrentFBFNode = oAllFBFLogicalNodes[0];
                     IConfigurationNode oCurrentFBFNetwork = CExtendedHelperClass.SetSelectedTreeNode(oCurrentFBFNode, "NETWORK", true);
                     string sCityTieAssigned = oCurrentFBFNode.GetPropertyValue(m_oEnv.GetResource(60909));
-                    // The address is resolved against the point's network, not the panel's.
-                    IConfigurationNode oCityTiePhysicalNode = GetPhysicalNode(sCityTieAssigned, oNetwork);
+                    // The address is resolved against the panel's network, not the point's.
+                    IConfigurationNode oCityTiePhysicalNode = GetPhysicalNode(sCityTieAssigned, (CTreeNodeNetwork)oCurrentFBFNetwork);
 
                     if (sCityTieAssigned == "MP_SI_CITYTIE.*.*")
                     {
@@ -1002,8 +1002,8 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
         }
 
         /// <summary>
-        /// Deletable when the point is not shared, or when at least one of its imports is not in
-        /// use. A share with zero targets counts as not deletable.
+        /// Deletable when the point is not shared, or when none of its imports is in
+        /// use. A share with zero targets counts as deletable.
         /// </summary>
         public bool IsCityTieDeletable(CExportableSi oPhysicalCityTie)
         {
@@ -1024,12 +1024,13 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
             }
             else
             {
+                bIsDeletable = true;
                 for (int iIndex = 0; iIndex < oExportedCityTie.ExportedToCount; iIndex++)
                 {
                     CImportedSi oImportNode = oExportedCityTie.GetExportedTo(iIndex);
-                    if (IsImportDeletable(oImportNode))
+                    if (!IsImportDeletable(oImportNode))
                     {
-                        bIsDeletable = true;
+                        bIsDeletable = false;
                         break;
                     }
                 }
