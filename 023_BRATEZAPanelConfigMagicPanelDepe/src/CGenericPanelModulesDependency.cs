@@ -480,9 +480,9 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                                         {
                                             if (m_oHelperClass.GetSaveValue(m_oEnv.GetResource(20080), oSubNode.m_oParent) == "LSN_TTAP")
                                             {
-                                                // This checks the line main's address, not the
-                                                // sensor's, before adding the sensor.
-                                                if (oLineMainNode.GetPropertyValue(sResetAddress) != null && oLineMainNode.GetPropertyValue(sResetAddress) != "0.0.0.0" && oLineMainNode.GetPropertyValue(sResetAddress) != "NOT_FOUND")
+                                                // This checks the sensor's own address before
+                                                // adding the sensor.
+                                                if (oSensor.GetPropertyValue(sResetAddress) != null && oSensor.GetPropertyValue(sResetAddress) != "0.0.0.0" && oSensor.GetPropertyValue(sResetAddress) != "NOT_FOUND")
                                                 {
                                                     AssignedOutputDictionaryWithNewEntriesForCopy(oSensor, oMovedNode);
                                                 }
@@ -971,7 +971,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 						}
 						// A module pushed beyond capacity is set to 0 instead of an invalid
 						// number, and its reset addresses are not rewritten.
-						if (iNodeSlotNumber > iMaxSlotNumber)
+						if (iNodeSlotNumber > iMaxSlotNumber || (oNodeOnTheside.GetNodeName() == CTextSymbols.LSN1500_MODULE && iNodeSlotNumber > iMaxSlotNumber - 1))
 						{
 							oNodeOnTheside.SetPropertyValue(sSlotNumberPropertyName, CTextSymbols.Zero);
 							bMixedModuleAdded = false;
@@ -1899,7 +1899,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
             bool bOverRide = base.OverRideDefaultAutoIncrFunctionality(oCurrentNode, sPropertyName, iStartsWith, iEndsWith, sUniqueFor, sScopeOfUniqueness);
             // For modules of the MP_SI type, the slot is picked from the gaps left by all panel
             // modules. USED_SI entries count by their 20005 value. An LSN1500 blocks n and n+1.
-            // int.Parse throws on an empty value.
+            // An empty value counts as 0.
             if (oCurrentNode.GetPropertyValue(m_oEnv.GetResource(20010)) == CTextSymbols.MP_SI_MODULE && sPropertyName == m_oEnv.GetResource(20008))
             {
                 string sResultValue = iStartsWith.ToString();
@@ -1915,14 +1915,14 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                     IConfigurationNode oChild = (IConfigurationNode)oExistingNodes[iChildCounter];
                     if (oChild.GetNodeName() == CTextSymbols.USED_SI)
                     {
-                        oConflictingResultants.Add(int.Parse(oChild.GetPropertyValue(m_oEnv.GetResource(20005))));
+                        oConflictingResultants.Add(CBasicHelperClass.ConvertToInt(oChild.GetPropertyValue(m_oEnv.GetResource(20005))));
                     }
                     else
                     {
-                        oConflictingResultants.Add(int.Parse(oChild.GetPropertyValue(sPropertyName)));
+                        oConflictingResultants.Add(CBasicHelperClass.ConvertToInt(oChild.GetPropertyValue(sPropertyName)));
                         if (oChild.GetNodeName() == CTextSymbols.LSN1500_MODULE)
                         {
-                            oConflictingResultants.Add(int.Parse(oChild.GetPropertyValue(sPropertyName)) + 1);
+                            oConflictingResultants.Add(CBasicHelperClass.ConvertToInt(oChild.GetPropertyValue(sPropertyName)) + 1);
                         }
                     }
                 }
