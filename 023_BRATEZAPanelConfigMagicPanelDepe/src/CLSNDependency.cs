@@ -294,7 +294,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 
                     if (oRedundantModule != null)
                     {
-                        oRedundantModule.SetPropertyValue(m_sNoOfElementsPropertyName, oNodes.Count.ToString());
+                        oRedundantModule.SetPropertyValue(m_sNoOfElementsPropertyName, oLSNModule.GetPropertyValue(m_sNoOfElementsPropertyName));
                     }
 
                     oNodes.Clear();
