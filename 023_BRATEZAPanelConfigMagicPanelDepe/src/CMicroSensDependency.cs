@@ -149,9 +149,9 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency {
                 /*CMPv2.5 1.1.0.0_T494: Some of these properties shouldnt be done when copy operation is going on, since there
                                      is already a DM which handles it, with the back button shall the parent node be re-added with the
                                      DM looking after for onOk action*/
-                if ( CTreeNode.m_bCopyOperationGoingOn == true) {
+                if ( CTreeNode.m_bCopyOperationGoingOn == false) {
                     if (oConfigurationNode.m_oParent.GetNodeName() == "RAS_TMS_RB"){
-                        // A node pasted directly under a room block is reset to port 0.
+                        // A node added directly under a room block is reset to port 0.
                         oConfigurationNode.SetPropertyValue(CommonlyUsedResources.Port, "0");
                     }
                     //CMPv2.0_Ch35.14
