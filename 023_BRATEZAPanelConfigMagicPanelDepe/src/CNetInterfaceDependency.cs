@@ -255,10 +255,10 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                     }
                     else
                     {
-                        // When no line is assigned, the onboard Ethernet port is not forced to
-                        // ST_NO. It copies the interface's current network line status instead.
-                        string sNodeActiveFlag = oCurrentNode.GetPropertyValue(m_oEnv.GetResource("STID_NETWORK_LINE_STATUS", "LTPanelParameter.xml"));
-                        oChildNode.SetPropertyValue(m_oEnv.GetResource("STID_ACTIVE_FLAG", "LTPanelParameter.xml"), sNodeActiveFlag);
+                        // When no line is assigned, the onboard Ethernet port and the interface's
+                        // network line status are both set to ST_NO.
+                        oChildNode.SetPropertyValue(m_oEnv.GetResource("STID_ACTIVE_FLAG", "LTPanelParameter.xml"), "ST_NO");
+                        oCurrentNode.SetPropertyValue(m_oEnv.GetResource("STID_NETWORK_LINE_STATUS", "LTPanelParameter.xml"), "ST_NO");
                     }
                 }
 
