@@ -72,11 +72,15 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
             foreach (Object oTimeNode in oSelectedTimeNodes)
             {
                 oCurrentTimeNode = (IConfigurationNode)oTimeNode;
+                if (oCurrentTimeNode.LinkedTreeNode == null)
+                {
+                    continue;
+                }
 
                 if (bIsFirstEntry)
                 {
-                    // The first time entry's linked tree node is read without a null check, unlike
-                    // the later entries. The first entry is joined with " - " and the rest with ",
+                    // Time entries without a linked tree node are skipped. The first shown entry
+                    // is joined with " - " and the rest with ",
                     // ". For example, a program "P1" with times A and B shows as "P1 - A, B".
                     oCurrentTreeNode.Text = oCurrentTreeNode.Text + " - " + oCurrentTimeNode.LinkedTreeNode.Text;
                     bIsFirstEntry = false;
