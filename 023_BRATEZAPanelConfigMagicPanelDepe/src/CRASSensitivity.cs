@@ -210,7 +210,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                 FillCmbFromArrayList(oCmb2 , m_oSensitivitiesForCT2);
             }
                    
-            else if (sCellType == m_oCellTypeList[2].ToString())
+            else if (m_oCellTypeList.Count > 2 && sCellType == m_oCellTypeList[2].ToString())
             {
                 FillCmbFromArrayList(oCmb1 , m_oSensitivitiesForCT3);
                 FillCmbFromArrayList(oCmb2 , m_oSensitivitiesForCT3);
@@ -368,7 +368,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                 return m_oSensitivitiesForCT2;
             }
 
-            else if (sCellType == m_oCellTypeList[2].ToString())
+            else if (m_oCellTypeList.Count > 2 && sCellType == m_oCellTypeList[2].ToString())
             {
                 return m_oSensitivitiesForCT3;
             }
@@ -392,7 +392,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                 return m_oSensitivitiesSaveValForCT2;
             }
 
-            else if (sCellType == m_oCellTypeList[2].ToString())
+            else if (m_oCellTypeList.Count > 2 && sCellType == m_oCellTypeList[2].ToString())
             {
                 return m_oSensitivitiesSaveValForCT3;
             }
@@ -435,7 +435,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
             ArrayList oSensDisplayName = GetValidSensitivities(sCellType);
             ArrayList oSensSaveName = GetValidSensitivitiesSaveValues(sCellType);
 
-            if(oSensDisplayName.Contains(sSensitivityDisplayName))
+            if(oSensDisplayName != null && oSensDisplayName.Contains(sSensitivityDisplayName))
             {
                 int nIndex = oSensDisplayName.IndexOf(sSensitivityDisplayName);
                 sReturn = oSensSaveName[nIndex].ToString();            

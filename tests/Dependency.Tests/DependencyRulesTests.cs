@@ -195,6 +195,15 @@ namespace Dependency.Tests
         }
 
         [Fact]
+        public void A_micro_sens_sensor_gives_no_save_name_for_a_third_cell_type_it_does_not_offer()
+        {
+            var (environment, _) = Open();
+            environment.AttachObject(CEnvironmentClassKeys.SiTypes, new SiTypes());
+
+            Assert.Equal("", new CRASSensitivity(environment, true).GetSensitivitySaveName("CELLTYPE3_SENS1", environment.GetResource(84972)));
+        }
+
+        [Fact]
         public void A_two_wire_end_of_line_element_is_placed_after_every_element_of_its_line()
         {
             var (environment, network) = Open();
