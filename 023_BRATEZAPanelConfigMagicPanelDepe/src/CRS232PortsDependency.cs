@@ -644,7 +644,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 
                             }
                             //64250
-                            if (oRedundantMts != null)
+                            if (oRedundantMts != null && oFATRelatedOperations != null)
                             {
                                 oFATRelatedOperations.CreateRedundantMtsConnection(oRedundantMts);
                                 oFATRelatedOperations.UpdateTransmissionAndProtocolProperties(oRedundantMts);
