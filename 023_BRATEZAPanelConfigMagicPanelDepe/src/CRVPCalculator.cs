@@ -625,6 +625,10 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                     {
                         retNode = this.m_oHelperClass.SearchForNode(true, true, false, null, new List<IConfigurationNode>(), panelModuleNode, new string[] { this.CommonResources.Port }, new string[] { loopModuleNumber });
                     }
+                    else
+                    {
+                        retNode = panelModuleNode;
+                    }
                 }
                 else
                 {
