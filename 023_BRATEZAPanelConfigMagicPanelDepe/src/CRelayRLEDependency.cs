@@ -120,8 +120,8 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
             // than zero.
             if ((SecurityItemType)strComb == SecurityItemType.MpSiFireExtinguisher_MpStFireExVds05)
             {
-                // When the relay has just switched to VDS 05, no earlier port 5 input is assumed,
-                // so one is created or removed based on the SI number alone.
+                // When the relay has just switched to VDS 05, a port 5 input is created if none
+                // exists yet, or removed, based on the SI number alone.
                 if (strOldComb != strComb)
                 {
                     if (oCurrentNode.GetPropertyValueAsInteger(DevicePropertyName.SiNumber) > 0)
@@ -133,7 +133,9 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                         oInputRelay.Visible = false;
                         // The port 5 input stays hidden in the tree but still takes part in
                         // interactions.
-                        oCurrentNode.AddNode(oInputRelay);
+                        if (oCurrentNode.GetNode("INPUT_RELAY", CommonlyUsedResources.Port, "5") == null
+                            && oCurrentNode.GetNonVisibleNode("INPUT_RELAY", CommonlyUsedResources.Port, "5") == null)
+                            oCurrentNode.AddNode(oInputRelay);
                     }
                     else
                     {

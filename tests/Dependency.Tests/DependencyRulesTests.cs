@@ -40,6 +40,9 @@ namespace Dependency.Tests
             "<PropertyNames><siType default='MP_SI_NAC' /><siNumber default='5' /></PropertyNames></FULLEON_BASE_U>" +
             "<NAC_ACTION><DEFAULT_PROPERTIES DisplayName='NAC action' ParentNode='NAC_GROUP_MODULE' />" +
             "<PropertyNames><pattern enum='MP_ACM_CONTINOUS=Continuous;MP_ACM_DIN33404=DIN 33404' /></PropertyNames></NAC_ACTION>" +
+            "<RELAY_RLE><DEFAULT_PROPERTIES DisplayName='Extinguishing relay' ParentNode='PANEL' />" +
+            "<PropertyNames><siType default='MP_SI_FIREEXTINGUISHER' /><subType default='MP_ST_FIREEX_VDS' /><siNumber default='3' /></PropertyNames></RELAY_RLE>" +
+            "<INPUT_RELAY><DEFAULT_PROPERTIES DisplayName='Input relay' ParentNode='RELAY_RLE' /><PropertyNames><port default='4' /><siNumber default='1' /></PropertyNames></INPUT_RELAY>" +
             "</NodeDefinitions>";
 
         private const string Configuration =
@@ -192,6 +195,26 @@ namespace Dependency.Tests
 
             Assert.Equal(new[] { "MP_ACM_CONTINOUS", "MP_ACM_DIN33404" }, patterns.Where(pattern => pattern.Enabled == true).Select(pattern => pattern.Value.Value));
             Assert.Equal(defaultPattern, patterns.Default.Value);
+        }
+
+        [Fact]
+        public void An_extinguishing_relay_switched_back_to_vds_05_keeps_a_single_port_5_input()
+        {
+            var (environment, network) = Open();
+            environment.AttachObject(CEnvironmentClassKeys.SiTypes, new SiTypes());
+            var relay = environment.NodeCreator.CreateNode("RELAY_RLE");
+            Assert.True(network.PanelNode.AddNode(relay, 0));
+            Assert.True(relay.AddNode(environment.NodeCreator.CreateNode("INPUT_RELAY"), 0));
+            var dependency = new CRelayRLEDependency(environment);
+
+            foreach (var subType in new[] { "MP_ST_FIREEX_VDS_05", "MP_ST_FIREEX_VDS", "MP_ST_FIREEX_VDS_05" })
+            {
+                var oldProperties = relay.GetProperties();
+                relay.SetPropertyValue("subType", subType);
+                dependency.OnUpdateOfProperties(relay, null, oldProperties);
+            }
+
+            Assert.Single(relay.GetSubNodesWithVisibility(), node => node.Item1.GetPropertyValue("port") == "5");
         }
 
         [Fact]
