@@ -111,7 +111,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                 // With cloud data there may be only one remote services node. Before version 2.16,
                 // IP teleservice must also have restricted access set and remote monitoring must
                 // not.
-                if (oCloudDataNode.GetNodeName() == "CLOUD_DATA")
+                if (oCloudDataNode != null && oCloudDataNode.GetNodeName() == "CLOUD_DATA")
                 {
                     if (oRemoteServicesNodesList.Count > 1)
                     {
