@@ -121,9 +121,9 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                                             List<IConfigurationNode> oAllNodesOfTheSameName,
                                             ArrayList oAlreadyAddedNodes)
         {
-            // Rights can only be added below the fixed levels (number at most 4); every other case
+            // Rights can only be added below levels above the fixed levels (number above 4); every other case
             // returns int.MinValue, which rejects the addition.
-            if ((oNodeToAdd.m_sNodeName == "RIGHT") && (GetLevelNumber(oBelow) <= FixedLevels))
+            if ((oNodeToAdd.m_sNodeName == "RIGHT") && (GetLevelNumber(oBelow) > FixedLevels))
             {
                 // Sort order 0 for a permitted right.
                 return 0;
