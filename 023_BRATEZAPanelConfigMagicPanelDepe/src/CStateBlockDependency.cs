@@ -301,7 +301,10 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                 ArrayList oLoginLogoffDirectionList = new ArrayList();
                 m_oNetworkChecks.FillOperatorList(oActionNewNode, oLoginLogoffDirectionList);
                 m_oNetworkChecks.FilterOperatorList(oNewAddedNode.m_oParent, oLoginLogoffDirectionList);
-                direction = oLoginLogoffDirectionList[0].ToString();
+                if (oLoginLogoffDirectionList.Count > 0)
+                {
+                    direction = oLoginLogoffDirectionList[0].ToString();
+                }
             }
 
             // "NOT_FOUND" means there is no direction to store, so the property is left unset.
