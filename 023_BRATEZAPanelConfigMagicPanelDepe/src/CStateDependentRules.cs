@@ -563,7 +563,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency {
         // During a drag-and-drop move, positions at or before the first rule also map to the
         // default's index, because the node count is one higher while moving.
         if (CAddition.TypeOfAdditionOperationGoingOn == AdditionType.DNDMove) {
-          if (oMyRuleNode != null && iPosition <= oMyRuleNode.m_iIndex) {
+          if (oMyRuleNode != null && oDefaultRuleNode != null && iPosition <= oMyRuleNode.m_iIndex) {
             iPosition = oDefaultRuleNode.m_iIndex; // since the count would be one more we use the same position as the property rule node.
           }
           else if (oDefaultRuleNode != null && iPosition >= oDefaultRuleNode.m_iIndex) {
