@@ -103,8 +103,11 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
         else if( switchObj.Ports.ContainsKey( oOldProperties[portIdPosition].ToString() ) )
         {
           switchObj.Ports.Remove( oOldProperties[portIdPosition].ToString() );
-          switchObj.Ports.Add( oCurrentNode.GetPropertyValue( portIdPosition ),
-            new CPort( this.m_oEnv, switchObj, oCurrentNode ) );
+          if( !switchObj.Ports.ContainsKey( oCurrentNode.GetPropertyValue( portIdPosition ) ) )
+          {
+            switchObj.Ports.Add( oCurrentNode.GetPropertyValue( portIdPosition ),
+              new CPort( this.m_oEnv, switchObj, oCurrentNode ) );
+          }
         }
       }
 
