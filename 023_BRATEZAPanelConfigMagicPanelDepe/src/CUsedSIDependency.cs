@@ -370,9 +370,9 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                 {
                     if (oNode.IsType("CONDITIONS") || oNode.IsType("TRIGGERS"))
                     {
-                        // oNode1 is always the first non-visible sub node, and only when at least
-                        // one of them is CONDITIONS or TRIGGERS.
-                        oNode1 = oElapseNode.m_oNonVisibleSubNodes[0];
+                        // oNode1 is the first CONDITIONS or TRIGGERS node among the non-visible
+                        // sub nodes.
+                        oNode1 = oNode;
                         break;
                     }
                 }
