@@ -358,9 +358,16 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                                 Addition.AddNodes(userMgmt, userMgmt.LinkedTreeNode, oNewAddedNode.m_oDefaultNode, (int)ADDEDNODEPOSITION.BOTTOM, false,
                                                   3);
                                 Addition.SortNodes(userMgmt, false, m_oEnv.GetResource(Resource.USER_ID), false, false, "");
-                                // The new node takes the password found on an existing copy, or an
+                                // The new copy takes the password found on an existing copy, or an
                                 // empty value if none was found before this point.
-                                oNewAddedNode.SetPropertyValue(passwordProperty, authenticateProperty);
+                                foreach (IConfigurationNode addedCopy in userMgmt.m_oSubNodes)
+                                {
+                                    if (addedCopy.GetPropertyValue(m_oEnv.GetResource(Resource.USER_ID)) == oNewAddedNode.GetPropertyValue(m_oEnv.GetResource(Resource.USER_ID)))
+                                    {
+                                        addedCopy.SetPropertyValue(passwordProperty, authenticateProperty);
+                                        break;
+                                    }
+                                }
                             }
                         }
                     }
@@ -852,9 +859,9 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                                 if (m_oEnv.IsPanel_2_15_And_Above && IsRemoteOperator(oCurrentNode))
                                 {
                                     // On newer panels a remote operator is never created on
-                                    // another panel by an update; the method stops for all
-                                    // remaining panels here.
-                                    return;
+                                    // another panel by an update; this panel is skipped and
+                                    // the remaining panels are still updated.
+                                    continue;
                                 }
                                 addition.AddNodes(oUserMgmt, oUserMgmt.LinkedTreeNode, oDefaultUser,
                                     (int)ADDEDNODEPOSITION.BOTTOM, true, (int)ADDITIONMODE.NOMODE, false, addedNodes);
