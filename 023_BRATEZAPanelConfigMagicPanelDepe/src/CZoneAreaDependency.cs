@@ -51,9 +51,9 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                 CTreeNodeNetwork oNode = (CTreeNodeNetwork)CExtendedHelperClass.SetSelectedTreeNode(oCurrentNode, "NETWORK", true);
 
                 // Deletion is only guarded on networks whose type is not one of these three; on
-                // these, any area can be deleted, and a missing NETWORK ancestor makes the cast
-                // result null and this line throw.
-                if (oNode.NodeType_SaveProperty != "FPA5000_RK" && oNode.NodeType_SaveProperty != "FPA5000_RK-C" && oNode.NodeType_SaveProperty != "FMR_8000")
+                // these, any area can be deleted, and without a NETWORK ancestor the guard
+                // applies.
+                if (oNode == null || (oNode.NodeType_SaveProperty != "FPA5000_RK" && oNode.NodeType_SaveProperty != "FPA5000_RK-C" && oNode.NodeType_SaveProperty != "FMR_8000"))
                 {
                     // Sets up to ReadOnlySets (including zero and any negative value the
                     // conversion yields) and sets 32 and 33 are reserved, so returning true blocks
