@@ -91,7 +91,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
             if (oOldProperties != null)
             {
                 string strOldSIValueChild = oOldProperties[iCounterPos].ToString();
-                if (strChildSIValue != strOldSIValueChild)
+                if ((strChildSIValue != strOldSIValueChild) && (oCurrent.LinkedNode != null))
                 {
                     ((CTreeNode)oCurrent.LinkedNode).SetPropertyValue(m_sLocalIdProp, strChildSIValue);
                     DependencyManager.UpdateDisplayNameOfNode(oCurrent.LinkedNode, ((CTreeNode)oCurrent.LinkedNode).LinkedTreeNode);
