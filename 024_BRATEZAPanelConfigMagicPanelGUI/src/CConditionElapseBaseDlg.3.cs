@@ -145,7 +145,7 @@ namespace BRATEZA.PanelConfig.MagicPanelGUI
 					{
 						if (configurationNode.IsType ("CONDITIONS") || configurationNode.IsType ("TRIGGERS"))
 						{
-							m_oWorkNode = m_oTreeNode.m_oNonVisibleSubNodes[0];
+							m_oWorkNode = configurationNode;
 							break;
 						}
 					}
@@ -827,7 +827,7 @@ namespace BRATEZA.PanelConfig.MagicPanelGUI
 				{
 					foreach (IDefaultConfigurationNode oDefaultNode in m_oPossibleActivation)
 					{
-						if (oDefaultNode.IsType("ACTIVATION_TYPE") && (m_oActivationNode == null || !m_oActivationNode.m_oDefaultNode.IsType ("ADMINISTRATION_TYPE")))
+						if (oDefaultNode.IsType("ACTIVATION_TYPE"))
 						{
 							this.LoadActivationProperties(null, oDefaultNode);
 							break;
