@@ -198,9 +198,9 @@ namespace BRATEZA.PanelConfig.MagicPanelGUI
                 case "OT410-NAK100":
                 case "OTC410-NAK100":
                 case "T410-NAK100":
-                // This label spells the name with a capital letter O in place of a zero, so only a
-                // node name spelled exactly that way reaches this case.
-                case "O41OI-NAK100":
+                // This label spells the name with digits like its siblings, so only a node name
+                // spelled exactly that way reaches this case.
+                case "O410I-NAK100":
                 case "OT410I-NAK100":
                 case "OC410I-NAK100":
                 case "OTC410I-NAK100":
