@@ -302,7 +302,7 @@ public class RelayOutputDialog : CDefaultDialog
                 // dialog. A null list gives a null comparison and the loop does not run.
                 for (int i = 0; i < m_oEnv.OldPropertiesNode?.Count; i++)
                 {
-                    m_oTreeNode.SetPropertyValue(i, m_oEnv.OldPropertiesNode[i].ToString());
+                    m_oTreeNode.SetPropertyValue(i, m_oEnv.OldPropertiesNode[i]?.ToString());
                 }
                 m_oEnv.IsDataUpdated = false;
             }
@@ -451,21 +451,26 @@ public class RelayOutputDialog : CDefaultDialog
         // not shown.
         _feedbackGroupBox.IsVisible = SiTypeSelectedValue.Equals("MP_SI_CONTROL") || SiTypeSelectedValue.Equals("MP_SI_DOORHOLDER") || SiTypeSelectedValue.Equals("MP_SI_FIREEXTINGUISHER");
         _feedbackDelayLabel.Text = GetFeedbackDelayLabel();
-        // The signaling-device controls are shown only for that use. In UpdateControlAppearance
-        // the two check boxes are used without a null check, unlike the reset code, so here they
-        // must exist.
+        // The signaling-device controls are shown only for that use. As in the reset code, the
+        // two check boxes may be absent from the layout, so they are set only when present.
         bool flag = SiTypeSelectedValue.Equals(SecurityItemType.MpSiNac.Value);
         _signalingDevicesGroupBox.IsVisible = flag;
         _drillActivationGroupBox.IsVisible = flag;
         _nrOfDevicesGroupBox.IsVisible = flag;
         _deviceGroupBox.IsVisible = flag;
-        _signalsOnOffCheckBox.Visible = flag;
-        _drillAndEMatrixCheckBox.Visible = flag;
+        if (_signalsOnOffCheckBox != null)
+        {
+            _signalsOnOffCheckBox.Visible = flag;
+        }
+        if (_drillAndEMatrixCheckBox != null)
+        {
+            _drillAndEMatrixCheckBox.Visible = flag;
+        }
         // Pattern, drill and maintenance selections are never enabled in this dialog. They only
         // show the values set in UpdateControlValues.
-        _signalingDevicePatternComboBox.Enabled = false;
-        _drilleMatrixComboBox.Enabled = false;
-        _maintenanceComboBox.Enabled = false;
+        _signalingDevicePatternComboBox?.SetEnabled(c: false);
+        _drilleMatrixComboBox?.SetEnabled(c: false);
+        _maintenanceComboBox?.SetEnabled(c: false);
         if (SiTypeSelectedValue.Equals(SecurityItemType.MpSiFireExtinguisher.Value))
         {
             // The integer box allows 3 to 60 only for the extinguisher. Clearing the bounds for
