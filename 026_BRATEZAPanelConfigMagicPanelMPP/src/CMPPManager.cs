@@ -111,13 +111,14 @@ namespace BRATEZA.PanelConfig.MagicPanelMPP
 
             try
             {
-                // A failure while collecting is ignored, so the report is built from whatever
-                // nodes were gathered before the exception.
+                // A failure while collecting is reported to the user and no report is written.
                 m_oMPPDataCollection.GetAllNoedsForMPPDisplay(m_oNodesToBeRecorded, m_oErrorNodes);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                displayMessages.EndSpecialMessage();
+                MessageBox.Show(ex.Message);
+                return;
             }
 
             displayMessages.EndSpecialMessage();
