@@ -279,8 +279,8 @@ namespace BRATEZA.PanelConfig.MagicPanelReports
             string sStyleName = "null";
 
             // This check runs outside the try, so a text or comment child node with null
-            // Attributes throws from here.
-            if (oXmlNode.Attributes["style"] != null)
+            // Attributes keeps the "null" style here.
+            if (oXmlNode.Attributes != null && oXmlNode.Attributes["style"] != null)
                 sStyleName = oXmlNode.Attributes["style"].Value;
 
             try
