@@ -49,12 +49,12 @@ namespace BRATEZA.PanelConfig.MagicPanelReports
                     // Each '/' in the element name becomes '_' so that the name cannot add a
                     // folder level to the file path, e.g. "Zone/1" gives "Zone_1".
                     ElementName = m_oEnv.GetResource(94735) + " " + dr["Element Name"].ToString().Replace('/', '_');
+                    using (DipSwitchElementRpt rpt = new DipSwitchElementRpt())
                     {
                         // The parts are joined with no separator added, so m_sDatabaseDirectory
                         // must end with one. The account's extension is dropped to name the
                         // folder, e.g. "Site1.mdb" gives folder "Site1".
                         m_oSaveFilePath = m_oEnv.m_sDatabaseDirectory + Path.GetFileNameWithoutExtension(m_oEnv.m_sAccountName) + "\\" + ElementName + ".pdf";
-                        DipSwitchElementRpt rpt = new DipSwitchElementRpt();
                         MiscReportsData ds = new MiscReportsData();
                         string LogoPath = "";
                         string IxdalinLogo = "";
