@@ -134,10 +134,16 @@ namespace BRATEZA.PanelConfig.MagicPanelToolbar
 
 		private void m_obtnOK_Click(object sender, System.EventArgs e)
 		{
-			// Byte.Parse throws OverflowException above 255, e.g. "300", and the click handler has
-			// no catch around it.
+			// Text that is not a number from 0 to 255, e.g. "300" or pasted letters, keeps the
+			// dialog open.
 			if(m_otxt_ConfigNumber.Text.Length > 0)
-				m_bySelectedConfig=Byte.Parse(m_otxt_ConfigNumber.Text.ToString());
+			{
+				byte byValue;
+				if(Byte.TryParse(m_otxt_ConfigNumber.Text.ToString(), out byValue))
+					m_bySelectedConfig=byValue;
+				else
+					this.DialogResult=DialogResult.None;
+			}
 		}
 		#endregion
 
