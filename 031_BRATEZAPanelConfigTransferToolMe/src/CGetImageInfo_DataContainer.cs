@@ -425,9 +425,12 @@ namespace BRATEZA.PanelConfig.TransferToolMessages
 			{
 				sKeyValue = new string[2];
 				i_Idx = sKeyValuePair.IndexOf('=');
+				if (i_Idx < 0)
+				{
+					continue;
+				}
 				
-				// A segment without '=' gets -1 from IndexOf and throws here, outside the try,
-				// which ends Parse for the whole answer.
+				// A segment without '=' gets -1 from IndexOf and is skipped above.
 				sKeyValue[0] = sKeyValuePair.Substring(0, i_Idx);
 				sKeyValue[1] = sKeyValuePair.Substring((i_Idx+1));
 				try
@@ -467,6 +470,10 @@ namespace BRATEZA.PanelConfig.TransferToolMessages
 			{
 				sKeyValue = new string[2];
 				i_Idx = sKeyValuePair.IndexOf('=');
+				if (i_Idx < 0)
+				{
+					continue;
+				}
 				
 				sKeyValue[0] = sKeyValuePair.Substring(0, i_Idx);
 				sKeyValue[1] = sKeyValuePair.Substring((i_Idx+1));
