@@ -1,6 +1,7 @@
 namespace BRATEZA.PanelConfig.TransferToolMessages
 {
     using System.Collections;
+    using System.Threading;
     using System.Windows.Forms;
     using BRATEZA.PanelConfig.Common;
     using BRATEZA.PanelConfig.CommunicationCommon;
@@ -34,6 +35,11 @@ namespace BRATEZA.PanelConfig.TransferToolMessages
         /// Lock.
         /// </summary>
         private bool m_bLock;
+
+        /// <summary>
+        /// Guards m_bLock.
+        /// </summary>
+        private readonly object m_oLockSync = new object();
         #endregion
 
         #region Properties
@@ -157,20 +163,28 @@ namespace BRATEZA.PanelConfig.TransferToolMessages
         }
 
         /// <summary>
-        /// Spin-waits on a plain bool with no memory barrier, and the check and the set are not
-        /// atomic. Callers must pair every AcquireLock with FreeLock, or the next caller spins
-        /// forever.
+        /// Waits until the flag is clear, then sets it; the check and the set are done together
+        /// under m_oLockSync. Callers must pair every AcquireLock with FreeLock, or the next caller
+        /// waits forever.
         /// </summary>
         public void AcquireLock()
         {
-            while (this.m_bLock)
+            lock (this.m_oLockSync)
             {
+                while (this.m_bLock)
+                {
+                    Monitor.Wait(this.m_oLockSync);
+                }
+                this.m_bLock = true;
             }
-            this.m_bLock = true;
         }
         public void FreeLock()
         {
-            this.m_bLock = false;
+            lock (this.m_oLockSync)
+            {
+                this.m_bLock = false;
+                Monitor.PulseAll(this.m_oLockSync);
+            }
         }
         /// <summary>
         /// This method is used to process COMMAND part of the message, On success it excutes
