@@ -75,18 +75,30 @@ namespace BRATEZA.PanelConfig.TransferToolMessages
             InitializeComponent();
         }
 
+        private static readonly object s_oLockGuard = new object();
+
         public static void AcquireLock()
         {
             // Spins until another holder calls FreeLock, then claims the flag.
-            while (LockArrayList)
+            while (true)
             {
+                lock (s_oLockGuard)
+                {
+                    if (!LockArrayList)
+                    {
+                        LockArrayList = true;
+                        return;
+                    }
+                }
             }
-            LockArrayList = true;
         }
 
         public static void FreeLock()
         {
-            LockArrayList = false;
+            lock (s_oLockGuard)
+            {
+                LockArrayList = false;
+            }
         }
 
         /// <summary>
