@@ -19,7 +19,7 @@ namespace BRATEZA.PanelConfig.TransferToolMessages
                 // The panel is given universal time, so the value does not depend on the PC's
                 // local time zone or daylight saving.
                 DateTime currDateTime = DateTime.Now.ToUniversalTime();
-                currDateTime.Subtract(CMessageRules.m_oBaseTimeSpan);
+                currDateTime = currDateTime.Subtract(CMessageRules.m_oBaseTimeSpan);
                 return currDateTime;
             }
         }
