@@ -57,10 +57,11 @@ namespace BRATEZA.PanelConfig.TransferToolMessages
 
                 if (PrepDataLng > 0)
                 {
-                    // The loop also ends once Offset equals Int32.MinValue, which the reads use to
-                    // mark a failed read. Each record is 11 bytes: a 3-byte address and two 4-byte
+                    int DataEnd = Offset + PrepDataLng;
+                    // The loop also ends once Offset is negative, which the reads use to mark a
+                    // failed read. Each record is 11 bytes: a 3-byte address and two 4-byte
                     // values.
-                    while (Offset < oMessageRules.GetUnSignedShort(ref PrepDataLng, Offset) && Offset != Int32.MinValue)
+                    while (Offset < DataEnd && Offset >= 0)
                     {
                         byte[] PhyAdd = new byte[3];
                         Offset = oMessageRules.GetBytes(PhyAdd, Offset, 3);
