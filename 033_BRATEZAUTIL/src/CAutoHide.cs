@@ -145,17 +145,18 @@ namespace BRATEZA.UTIL
             // collapses it to the side tab.
             if(bHidden && !bSlidedIn)
             {
+                Point oPt = m_oParentForm.PointToClient(((Control)sender).PointToScreen(new Point(e.X,e.Y)));
                 if(Dock == DockStyle.Left)
                 {
-                    if(e.X > m_oSize.Width ||
-                        (e.Y < Location.Y || e.Y > Height+Location.Y))
+                    if(oPt.X > m_oSize.Width ||
+                        (oPt.Y < Location.Y || oPt.Y > Height+Location.Y))
                     {
                         Slider(false);
                     }
                 }
                 if(Dock == DockStyle.Right)
                 {
-                    if(e.X > Width || e.Y > Height+Location.Y)
+                    if(oPt.X < Location.X || oPt.Y > Height+Location.Y)
                     {
                         Slider(false);
                     }
