@@ -112,12 +112,15 @@ namespace BRATEZA.UTIL
 		{
 			if (this.m_oColumnControl != null)
 			{
-				// The cast throws for a cell value that is not a string or null.
-				string sValue = (string)GetColumnValueAtRow(oSource, iRowNum);
+				// The cast throws for a cell value that is not a string, null or a database null.
+				object oValue = GetColumnValueAtRow(oSource, iRowNum);
+				string sValue = (oValue == DBNull.Value) ? string.Empty : (string)oValue;
 				// The control is parented to the grid on every edit so that its bounds are in grid
 				// coordinates.
 				this.m_oColumnControl.Parent = this.DataGridTableStyle.DataGrid;
 				this.m_oColumnControl.Bounds = oBounds;
+				this.m_oColumnControl.Text = sValue;
+				this.m_bIsEditing = true;
 				this.m_oColumnControl.Visible = true;
 				this.m_oColumnControl.BringToFront();
 				this.m_oColumnControl.Focus();
