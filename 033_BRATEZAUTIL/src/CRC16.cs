@@ -4,7 +4,7 @@ namespace BRATEZA.UTIL
     public class CRC16
     {
         static private ushort[] oTable = new ushort[256];
-        const ushort iPolynomial = 0x8005;
+        const ushort iPolynomial = 0xA001;
 
         /// <summary>
         /// Private constructor so that the class cannot be instantiated or derived from
