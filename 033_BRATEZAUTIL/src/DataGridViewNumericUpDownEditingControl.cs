@@ -73,11 +73,13 @@ namespace BRATEZA.UTIL
             {
                 if (value is string)
                 {
-                    // Only a string value triggers an update. The new value is read from the
-                    // control's own current Value, not from the argument, and rounded to a whole
-                    // number. Convert.ToInt32 rounds halves to even, so 2.5 becomes 2 and 3.5
-                    // becomes 4.
-                    this.Value = (decimal)Convert.ToInt32(this.Value);
+                    // Only a string value triggers an update. The new value is parsed from the
+                    // argument using the current culture, keeping any fractional part, and kept
+                    // within the limits as the cell does; text that is not a number is ignored.
+                    if (decimal.TryParse((string)value, out decimal dValue))
+                    {
+                        this.Value = Math.Max(this.Minimum, Math.Min(this.Maximum, dValue));
+                    }
                 }
             }
         }
