@@ -101,8 +101,9 @@ namespace BRATEZA.UTIL
 			// Check to see if the current tab index is the one in the function
 			if(e.Index == oTabControl.SelectedIndex){
 				// Bold and italic if this is the selected tab
-				oFont = new System.Drawing.Font(e.Font, System.Drawing.FontStyle.Italic);
-				oFont = new System.Drawing.Font(oFont, System.Drawing.FontStyle.Bold);
+				System.Drawing.Font oItalicFont = new System.Drawing.Font(e.Font, System.Drawing.FontStyle.Italic);
+				oFont = new System.Drawing.Font(oItalicFont, System.Drawing.FontStyle.Bold);
+				oItalicFont.Dispose();
 			} else {
 				// Not bold if it's not the selected tab
 				oFont = e.Font;
@@ -117,6 +118,7 @@ namespace BRATEZA.UTIL
 			if(e.Index == oTabControl.SelectedIndex){
 				oFont.Dispose();
 				oBckGrndBrush.Dispose();
+				oBrush.Dispose();
 			}else{
 				oBckGrndBrush.Dispose();
 				oBrush.Dispose();
