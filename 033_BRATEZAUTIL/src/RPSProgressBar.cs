@@ -44,6 +44,8 @@ namespace BRATEZA.UTIL
 				// throw.
 				if (realValue < 0)
 					realValue = 0;
+				else if (realValue > m_oProgressBar.Maximum)
+					realValue = m_oProgressBar.Maximum;
 				m_oProgressBar.Value = realValue;
 			}
 		}
