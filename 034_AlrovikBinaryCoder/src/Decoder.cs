@@ -421,7 +421,7 @@ namespace Alrovik.BinaryCoder
 
                     if (value != null)
                     {
-                        parentValueElement = elementTable[value];
+                        elementTable.TryGetValue(value, out parentValueElement);
                     }
 
                     if (parentValueElement != null)
@@ -468,7 +468,7 @@ namespace Alrovik.BinaryCoder
 
             if (valueDependency != null)
             {
-                value = elementTable[valueDependency];
+                elementTable.TryGetValue(valueDependency, out value);
 
                 if (value != null)
                 {
@@ -709,8 +709,13 @@ namespace Alrovik.BinaryCoder
             {
                 if (element.CodePageDependency != null)
                 {
+                    IDataNode codePageNode;
+                    if (!elementTable.TryGetValue(element.CodePageDependency, out codePageNode))
+                    {
+                        throw new DataDecodeException("Data node for a depended element is not available");
+                    }
                     codePage = Convert.ToUInt16(
-                        elementTable[element.CodePageDependency].ValueAsString,
+                        codePageNode.ValueAsString,
                         NumberFormatInfo.InvariantInfo);
                 }
                 else

@@ -132,6 +132,25 @@ namespace HistoryTransformer.Tests
         }
 
         [Fact]
+        public void CountDependingOnALaterElement_FailsDecode()
+        {
+            string badDescription = TempFile(".xml");
+            try
+            {
+                const string entries = "      <element name=\"entries\" type=\"Entry\" depends=\"numberOfEntries\" />";
+                const string count = "      <element name=\"numberOfEntries\" type=\"uint\" size=\"16\" />";
+                string text = File.ReadAllText(description).Replace("\r\n", "\n");
+                Assert.Contains(count + "\n" + entries, text);
+                File.WriteAllText(badDescription, text.Replace(count + "\n" + entries, entries + "\n" + count));
+                Assert.Equal(-3, Run(out _, badDescription, history));
+            }
+            finally
+            {
+                File.Delete(badDescription);
+            }
+        }
+
+        [Fact]
         public void DescriptionAgainstSchema_FailsDecode()
         {
             string badDescription = TempFile(".xml");
