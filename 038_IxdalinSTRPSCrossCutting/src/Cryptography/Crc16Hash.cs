@@ -9,8 +9,15 @@ namespace Ixdalin.ST.RPS.CrossCutting.Cryptography
         {
         }
 
-        public Crc16Hash(string hashData) : base(hashData)
+        public Crc16Hash(string hashData) : base(ReverseByteOrder(hashData))
         {
+        }
+
+        private static string ReverseByteOrder(string hashData)
+        {
+            if (hashData == null || hashData.Length % 2 != 0)
+                return hashData;
+            return string.Concat(Enumerable.Range(0, hashData.Length / 2).Reverse().Select(i => hashData.Substring(i * 2, 2)));
         }
 
         public override byte[] AsBinaryRepresentation()
