@@ -9,7 +9,12 @@ namespace Ixdalin.ST.RPS.CrossCutting.Cryptography
         {
         }
 
-        public Crc32Hash(string hashData) : base(hashData)
+        public Crc32Hash(string hashData) : base(new Crc32Hash(hashData, true).AsBinaryRepresentation())
+        {
+        }
+
+        // Holds the bytes in display order, so that AsBinaryRepresentation yields the stored order.
+        private Crc32Hash(string hashData, bool displayOrder) : base(hashData)
         {
         }
 
