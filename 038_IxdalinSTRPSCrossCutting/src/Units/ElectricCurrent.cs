@@ -4,7 +4,8 @@ namespace Ixdalin.ST.RPS.CrossCutting.Units
 
     /// <summary>
     /// Immutable current holding a value and its unit. Operations between two currents work in the
-    /// finer of their two units. Operations with a plain number keep the current's own unit.
+    /// finer of their two units, except multiplication and division, which work in the left
+    /// operand's unit. Operations with a plain number keep the current's own unit.
     /// </summary>
     public readonly struct ElectricCurrent
         : IEquatable<ElectricCurrent>, IComparable<ElectricCurrent>, IComparable, IFormattable
@@ -174,7 +175,7 @@ namespace Ixdalin.ST.RPS.CrossCutting.Units
         {
             unchecked
             {
-                return (this.Value.GetHashCode() * 397) ^ (int)this.Unit;
+                return this.ToUnit(UnitOfMeasure.Picoampere).Value.GetHashCode();
             }
         }
 
@@ -291,10 +292,8 @@ namespace Ixdalin.ST.RPS.CrossCutting.Units
             if (left.Unit == right.Unit)
                 return new ElectricCurrent(left.Value * right.Value, left.Unit);
 
-            var unit = LowerUnitOfMeasure(left.Unit, right.Unit);
-
             return new ElectricCurrent(
-                left.ToUnit(unit).Value * right.ToUnit(unit).Value, unit);
+                left.Value * right.ToUnit(left.Unit).Value, left.Unit);
         }
 
         public static ElectricCurrent operator /(ElectricCurrent left, ElectricCurrent right)
@@ -307,10 +306,8 @@ namespace Ixdalin.ST.RPS.CrossCutting.Units
             if (left.Unit == right.Unit)
                 return new ElectricCurrent(left.Value / right.Value, left.Unit);
 
-            var unit = LowerUnitOfMeasure(left.Unit, right.Unit);
-
             return new ElectricCurrent(
-                left.ToUnit(unit).Value / right.ToUnit(unit).Value, unit);
+                left.Value / right.ToUnit(left.Unit).Value, left.Unit);
         }
 
         // double
