@@ -6,6 +6,7 @@ using Ixdalin.ST.RPS.CrossCutting;
 using Ixdalin.ST.RPS.CrossCutting.Cryptography;
 using Ixdalin.ST.RPS.CrossCutting.Handler;
 using Ixdalin.ST.RPS.CrossCutting.IO.WinPara;
+using Ixdalin.ST.RPS.CrossCutting.Voter;
 using Xunit;
 
 namespace CrossCutting.Tests
@@ -108,6 +109,16 @@ namespace CrossCutting.Tests
             handlers.CreateChain().Handle(request);
 
             Assert.Equal(new[] { "high", "mid", "low" }, request.Calls);
+        }
+
+        [Fact]
+        public void A_denying_vote_keeps_a_unanimous_decision_from_being_granted()
+        {
+            var decision = new Decision(DecisionStrategy.Unanimous);
+            decision.Vote(true);
+            decision.Vote(false);
+
+            Assert.False(decision.Granted());
         }
     }
 }

@@ -29,8 +29,8 @@ namespace Ixdalin.ST.RPS.CrossCutting.Voter
 
     public void Vote(bool grant)
     {
-      // A false vote abstains instead of denying.
-      _votes.Enqueue(grant ? VoteIntention.Grant : VoteIntention.Abstain);
+      // A false vote denies.
+      _votes.Enqueue(grant ? VoteIntention.Grant : VoteIntention.Deny);
     }
 
     public bool Granted()
