@@ -563,8 +563,8 @@ namespace Ixdalin.HistoryViewer.UI
         }
 
         /// <summary>
-        /// Runs on the sort worker thread, yet it touches form controls and
-        /// Application.UseWaitCursor directly; the completed handler is the only place that turns
+        /// Runs on the sort worker thread, and disables form controls and sets
+        /// Application.UseWaitCursor through Invoke on the UI thread; the completed handler is the only place that turns
         /// these controls back on, so every path through this method relies on RunWorkerCompleted
         /// firing to restore the UI, including the exception path.
         /// </summary>
@@ -572,12 +572,15 @@ namespace Ixdalin.HistoryViewer.UI
         {
             try
             {
-                Application.UseWaitCursor = true;
-                m_oObsr.EnableDisableMainFrmControls(false);
-                m_oDataGridView.Enabled = false;
-                oFindDlg.Enabled = false;
-                m_oStopOperationToolStripButton.Enabled = false;
-                m_oStopOperation.Enabled = false;
+                this.Invoke((MethodInvoker)delegate
+                {
+                    Application.UseWaitCursor = true;
+                    m_oObsr.EnableDisableMainFrmControls(false);
+                    m_oDataGridView.Enabled = false;
+                    oFindDlg.Enabled = false;
+                    m_oStopOperationToolStripButton.Enabled = false;
+                    m_oStopOperation.Enabled = false;
+                });
 
                 int ColumnIndex = m_oObsr.CurrentSortIndex;
                 // if the column selected is not nodeID, Logical Address or Physical Address
