@@ -43,16 +43,14 @@ namespace Ixdalin.HistoryViewer.UI
                 }
                 oPanelDlg.UpdatePanelStatus();
 
-                //first time, load previous filter
-                m_oObsr.Operation = CurrentOperations.Filter;
                 // The overview panel is shown only when more than one file is mapped.
                 if (m_oPanelOvwSettings.FileLoadMapping.Select(p => p.Value).Count() > 1)
                 {
                     oMgrFind.ShowContent(oPanelOverView);
                 }
-                // A load that was cancelled closes the partly opened files. The operation is
-                // already switched to Filter at this point, so the Load branch for the status text
-                // below is not reached on this path.
+                // A load that was cancelled closes the partly opened files. The operation stays
+                // Load until the end of this handler, so the Load branch for the status text
+                // below is still reached on this path.
                 if (e.Cancelled)
                 {
                     CloseAllFiles(false);
@@ -194,6 +192,11 @@ namespace Ixdalin.HistoryViewer.UI
             }
             #endregion
             m_oObsr.MainStatusSrip.Items[3].Visible = false;
+            //first time, load previous filter
+            if (m_oObsr.Operation == CurrentOperations.Load)
+            {
+                m_oObsr.Operation = CurrentOperations.Filter;
+            }
             //Garbage Collection  
             GC.Collect();
             Application.UseWaitCursor = false;
