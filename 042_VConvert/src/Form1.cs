@@ -662,9 +662,9 @@ namespace VConvert
 
 			try
 			{
-				// This passes fromVerStr, the version RpsInspect detected, not the one picked in
-				// comboBoxFrom. In-place conversion passes selFromVerString instead.
-				ret = tvalidate.RpsConvertTo(this.selXMLPath, this.fromVerStr, this.selToVerString, outfile);
+				// This passes selFromVerString, the version picked in comboBoxFrom, as in-place
+				// conversion does.
+				ret = tvalidate.RpsConvertTo(this.selXMLPath, this.selFromVerString, this.selToVerString, outfile);
 			}
 			catch
 			{
