@@ -15,7 +15,7 @@ namespace Ixdalin.BT.RPS.UI.Common.Popup
                 new PropertyMetadata(null));
 
         public static readonly DependencyProperty VisualProperty =
-            DependencyProperty.Register("Visual", typeof(Visual), typeof(PopupControl), new PropertyMetadata(null));
+            DependencyProperty.Register("Visual", typeof(Visual), typeof(PopupControl), new PropertyMetadata(null, VisualChanged));
 
         /// <summary>
         /// Margins cut off the captured element's edges; changing them forces the view box to be
@@ -54,6 +54,11 @@ namespace Ixdalin.BT.RPS.UI.Common.Popup
             set { SetValue(VisualBackgroundShiftProperty, value); }
         }
 
+        private static void VisualChanged(DependencyObject sender, DependencyPropertyChangedEventArgs args)
+        {
+            (sender as PopupControl)?.Update(false);
+        }
+
         private static void VisualBackgroundShiftChanged(DependencyObject sender, DependencyPropertyChangedEventArgs args)
         {
             (sender as PopupControl)?.Update(true);
@@ -70,8 +75,8 @@ namespace Ixdalin.BT.RPS.UI.Common.Popup
 
             if (element != _currentVisualElement | forced)
             {
-                self.ReplaceCurrentVisualElement(element);
-                self.AdjustVisualBrushViewPort(element);
+                ReplaceCurrentVisualElement(element);
+                AdjustVisualBrushViewPort(element);
             }
         }
 
