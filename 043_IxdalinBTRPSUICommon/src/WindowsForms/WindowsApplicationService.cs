@@ -323,6 +323,8 @@ namespace Ixdalin.BT.RPS.UI.Common.WindowsForms
                     if (sb.Any())
                     {
                         sb.Insert(0, _translation.GetString("UPGRADE_ERROR"));
+                        result.MessageContainer.AppendLine(string.Join(Environment.NewLine, sb));
+                        return result;
                     }
                 }
             }
