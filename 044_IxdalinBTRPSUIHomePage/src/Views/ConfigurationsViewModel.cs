@@ -208,8 +208,8 @@ namespace Ixdalin.BT.RPS.UI.HomePage.Views
             IPopupModel popupModel = new MessagePopup(Localization.Message.Delete, message,
                 PopupDialog.MessageType.Information, PopupDialog.Result.Yes | PopupDialog.Result.No);
             var result = await _popupManager.ShowDialog(popupModel);
-            // Only an explicit No cancels; any other result goes ahead with the delete.
-            if (result == PopupDialog.Result.No)
+            // Only an explicit Yes goes ahead with the delete; any other result cancels.
+            if (result != PopupDialog.Result.Yes)
                 return;
 
             foreach (var configuration in configurations)
