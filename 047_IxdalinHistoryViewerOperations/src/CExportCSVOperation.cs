@@ -100,9 +100,9 @@ namespace Ixdalin.HistoryViewer.Operations
 					  {
 						 for (int i = 0; i < oExportData.SelectedColumns.Count; i++)
 						 {
-							// Values are written unquoted, so a value containing a comma or line
-							// break shifts the columns of that row.
-							swFileWriter.Write(rRow[oExportData.SelectedColumns[i]].ToString());
+							// Values containing a comma, double quote or line break are quoted,
+							// with inner double quotes doubled.
+							swFileWriter.Write(QuoteCsvValue(rRow[oExportData.SelectedColumns[i]].ToString()));
 
 							if (i < oExportData.SelectedColumns.Count - 1)
 							{
@@ -165,6 +165,15 @@ namespace Ixdalin.HistoryViewer.Operations
 			 // A null settings object returns failure without telling the user.
 			 return false;
 		  }
+	   }
+
+	   private static string QuoteCsvValue(string sValue)
+	   {
+		  if (sValue.IndexOfAny(new char[] { ',', '"', '\r', '\n' }) >= 0)
+		  {
+			 return "\"" + sValue.Replace("\"", "\"\"") + "\"";
+		  }
+		  return sValue;
 	   }
 
 	   #endregion

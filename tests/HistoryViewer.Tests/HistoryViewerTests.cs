@@ -289,6 +289,24 @@ namespace HistoryViewer.Tests
             });
         }
 
+        [Fact]
+        public void Export_QuotesACsvValueWithAComma()
+        {
+            Gui.Run(() =>
+            {
+                string sFile = Path.Combine(Path.GetTempPath(), "hv-" + Process.GetCurrentProcess().Id + "-comma.xml");
+                File.WriteAllText(sFile, File.ReadAllText(Node12).Replace("Server room", "Server room, east"));
+                Start(null, sFile);
+                BackgroundWorker oWorker = new BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
+                Obs.ExportBackgroundWorker = oWorker;
+                CExportCSVWindowSettings oCsv = CExportCSVWindowSettings.GetInstance();
+                oCsv.FilePath = Path.ChangeExtension(sFile, ".csv");
+                oCsv.SelectedColumns = Grid.Columns.Cast<DataGridViewColumn>().Select(c => c.Name).ToList();
+                Assert.True(new CExportCSVOperation(Obs).Export(oCsv, oWorker));
+                Assert.EndsWith(",Detector,FIRE_ALARM,2-2-3-0,,\"Server room, east\"", File.ReadAllLines(oCsv.FilePath)[1]);
+            });
+        }
+
         /// <summary>
         /// Opens the PDF export dialog from the File menu, hands it to oOnDialog while it is shown,
         /// and returns the text of the message box that follows (null if none came).
