@@ -175,9 +175,9 @@ namespace Ixdalin.HistoryViewer.Operations
                         // application title, it was accepted, and XMLloadError is set.
                         if (CHelper.HistoryTittleNodeSingle(sFilename, m_oObs) != m_oObs.GetResource(10052) && m_oObs.TitleUnknownMissing && m_oObs.XMLloadError)
                         {
-                            // Add throws on a path that is already in the title list; the catch
-                            // below then ends the whole loop.
-                            m_oObs.MainFormTitle.Add(sFilename, CHelper.HistoryTittleNodeSingle(sFilename, m_oObs));
+                            // A path that is already in the title list keeps a single entry,
+                            // with its title set again.
+                            m_oObs.MainFormTitle[sFilename] = CHelper.HistoryTittleNodeSingle(sFilename, m_oObs);
                         }
                     }
                     // The title is the application name followed by every loaded file's title,
@@ -247,11 +247,13 @@ namespace Ixdalin.HistoryViewer.Operations
                         // The row filter is narrowed to hide this file's rows before the selected
                         // rows are deleted, so the bound grid never shows rows that are about to
                         // be removed while the loop runs.
+                        string sCurrentFilter = m_oObs.MainDataView.RowFilter;
                         m_oObs.MainDataView.RowFilter = "FileName <> '" + item.Tag.ToString().Replace("'", "''") + "'";
                         for (int i = 0; i < oDataRows.Length; i++)
                         {
                             oDataRows[i].Delete();
                         }
+                        m_oObs.MainDataView.RowFilter = sCurrentFilter;
                         // Removing a path that is not in the title list does nothing, so files
                         // left out of the title can still be unloaded.
                         m_oObs.MainFormTitle.Remove(item.Tag.ToString());
@@ -322,11 +324,13 @@ namespace Ixdalin.HistoryViewer.Operations
                     DataRow[] oDataRows = m_oObs.MainDataView.Table.Select(sFilterText);
                     // The view is narrowed first so the grid never shows the rows while they are
                     // deleted.
+                    string sCurrentFilter = m_oObs.MainDataView.RowFilter;
                     m_oObs.MainDataView.RowFilter = "FileName <> '" + sFileName.Replace("'", "''") + "'";
                     for (int i = 0; i < oDataRows.Length; i++)
                     {
                         oDataRows[i].Delete();
                     }
+                    m_oObs.MainDataView.RowFilter = sCurrentFilter;
                 }
             }
             catch (Exception ex)

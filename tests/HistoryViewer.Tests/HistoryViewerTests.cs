@@ -158,6 +158,33 @@ namespace HistoryViewer.Tests
             });
         }
 
+        [Fact]
+        public void PanelOverview_UnloadKeepsTheActiveFilter()
+        {
+            Gui.Run(() =>
+            {
+                Start(Path.Combine(Data, "panels"), null);
+                int iAll = Grid.Rows.Count;
+                CFilterSettingsDlg oFilter = (CFilterSettingsDlg)Field(m_oForm, "oFilterDlg");
+                Call(m_oForm, "ProcessButtonPress", "Filter");
+                Pump(() => oFilter.Visible);
+                ((Ixdalin.HistoryViewer.ControlLibrary.CollapsibleGroupBox)Field(oFilter, "m_oTypeSetting")).Checked = true;
+                CheckedListBox oEvents = (CheckedListBox)Field(oFilter, "m_ocklEvent");
+                oEvents.SetItemChecked(oEvents.Items.Cast<object>().Select(o => o.ToString()).ToList().IndexOf("FIRE_ALARM"), true);
+                oFilter.m_obtn_Apply_Click(null, EventArgs.Empty);
+                Pump(() => Idle() && Grid.Rows.Count < iAll);
+                int iFiltered = Grid.Rows.Count;
+                Assert.True(iFiltered < iAll);
+                CPanelOverviewDlg oPanel = (CPanelOverviewDlg)Field(m_oForm, "oPanelDlg");
+                oPanel.PanelList.Items.Cast<ListViewItem>().Single(i => !Obs.MainDataView.Table.Select("FileName = '" + i.Tag.ToString().Replace("'", "''") + "'").Any()).Selected = true;
+                Call(oPanel, "m_obtnLoad_Click", null, EventArgs.Empty);
+                Pump(Idle);
+                Call(oPanel, "m_obtnUnload_Click", null, EventArgs.Empty);
+                Pump(Idle);
+                Assert.Equal(iFiltered, Grid.Rows.Count);
+            });
+        }
+
         /// <summary>Opens Node12's history and the find pane with this search text.</summary>
         private CFindDialog StartFind(string sText)
         {
