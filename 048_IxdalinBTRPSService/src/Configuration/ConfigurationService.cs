@@ -56,19 +56,20 @@ namespace Ixdalin.BT.RPS.Service.Configuration
             foreach (DataRow dataRow in dataRows)
             {
                 // A bad GUID in column 0 throws mid-enumeration; a missing index gives
-                // AccountVersionIndex -1, yet the candidate lookups cast column 8 directly and
-                // throw on it. An unparsable date falls back to 2020-01-01.
+                // AccountVersionIndex -1, which the candidate lookups also receive.
+                // An unparsable date falls back to 2020-01-01.
+                int versionIndex = (int.TryParse(dataRow[8]?.ToString(), out int version) ? version : -1);
                 yield return new Domain.Configuration()
                 {
                     ConfigurationId = Guid.Parse(dataRow[0].ToString()),
                     ConfigurationName = dataRow[1].ToString(),
                     AccountVersion = dataRow[2].ToString(),
-                    AccountVersionIndex = (int.TryParse(dataRow[8]?.ToString(), out int version) ? version : -1),
+                    AccountVersionIndex = versionIndex,
                     Description = dataRow[4].ToString(),
                     LastModified = DateTime.TryParse(dataRow[14].ToString(), out DateTime lastModified) ? lastModified : new DateTime(2020, 01, 01),
                     IsFavorite = favoriteConfigurations.Contains(dataRow[1].ToString()),
-                    UpgradeList = _configurationConvertersHandler.GetUpgradeCandidates(dataRow[1].ToString(), (int)dataRow[8]).ToArray(),
-                    ConvertList = _configurationConvertersHandler.GetConvertCandidates((int)dataRow[8]).ToArray()
+                    UpgradeList = _configurationConvertersHandler.GetUpgradeCandidates(dataRow[1].ToString(), versionIndex).ToArray(),
+                    ConvertList = _configurationConvertersHandler.GetConvertCandidates(versionIndex).ToArray()
                 };
             }
         }
