@@ -31,10 +31,10 @@ namespace Ixdalin.BT.RPS.Service.ConfigurationPacker.Handler.EnumerateAssets
          // Throws if the configuration file cannot be opened; this method sets no result code.
          using (var reader = XmlReader.Create(filepath, settings))
          {
-            while (reader.Read())
+            while (!reader.EOF)
             {
-               // ReadElementContentAsString moves the reader past the element, so the next Read
-               // continues after it.
+               // ReadElementContentAsString moves the reader past the element, so the loop reads
+               // again only when no element content was consumed.
                if (reader.NodeType == XmlNodeType.Element && Array.IndexOf(_fileProperties, reader.Name) != -1)
                {
                   var assetFilename = reader.ReadElementContentAsString();
@@ -53,6 +53,10 @@ namespace Ixdalin.BT.RPS.Service.ConfigurationPacker.Handler.EnumerateAssets
                         request.Response.AddAssetFilename(new ConfigurationAsset(assetFilename, assetPath));
                      }
                   }
+               }
+               else
+               {
+                  reader.Read();
                }
             }
          }
