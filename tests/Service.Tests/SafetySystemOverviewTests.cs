@@ -1,5 +1,7 @@
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
 using Ixdalin.BT.RPS.Domain.Export;
 using Ixdalin.BT.RPS.Service.Export;
 using Xunit;
@@ -19,6 +21,30 @@ namespace Service.Tests
             Assert.Contains("Panel-North", text);
             Assert.Contains("Loop-East", text);
             Assert.Contains("Detector-Hall", text);
+        }
+
+        [Fact]
+        public void Pdf_export_draws_every_device_of_both_stub_ports()
+        {
+            var file = Path.Combine(ServiceContainer.Root, "stub.pdf");
+            var network = Network();
+            var module = (LsnModule)network.Nodes[0].Panel.Modules[0];
+            module.Topology = "TOPOT_STUB";
+            // The first port fills one wiring page exactly, so the second port's first page ends on
+            // the same device count.
+            module.Children = new[] { Bus(1, "A", 55), Bus(2, "B", 120) };
+
+            Assert.True(Task.Run(() => ServiceContainer.Resolve<IExport>().Export(file, network)).Wait(60000));
+
+            var text = PdfText(file);
+            Assert.All(module.Children.SelectMany(c => c.Children), d => Assert.Contains(d.Label, text));
+        }
+
+        private static ElementChild Bus(int port, string name, int count)
+        {
+            var devices = Enumerable.Range(1, count)
+                .Select(i => new Device { Label = name + i + "x", ComAddress = i, Group = 1, SubAddress = 1, KnownCTNs = new[] { "FAA-420-RI" } });
+            return new ElementChild { Port = port, RawType = "MP_SI_LSN_BUS", Label = "Bus " + port, Children = devices.ToArray() };
         }
 
         private static ConfigurationNetwork Network()

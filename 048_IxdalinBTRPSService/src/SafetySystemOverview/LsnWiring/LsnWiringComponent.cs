@@ -35,6 +35,7 @@ public class LsnWiringComponent : IDynamicComponent<int>, IElementData
     private const int DivideByTwo = 2;
 
     public int State { get; set; }
+    private int _pageNumberOfPortSwitch = -1;
     private readonly IIconProvider _iconProvider;
     private IDictionary<int, IEnumerable<Device>> _lsnBusElementsByBusPortNumber = new Dictionary<int, IEnumerable<Device>>();
 
@@ -56,7 +57,7 @@ public class LsnWiringComponent : IDynamicComponent<int>, IElementData
     {
         // This must run before the first- and last-page flags, because it may reset State and
         // change the port.
-        SetBusPortNumberByTopology();
+        SetBusPortNumberByTopology(context.PageNumber);
 
         LsnWiringSharedProperties.SetIsFirstPage(State);
         LsnWiringSharedProperties.SetIsLastPage(State, _lsnBusElementsByBusPortNumber[LsnWiringSharedProperties.BusPortNumber].Count());
@@ -289,7 +290,7 @@ public class LsnWiringComponent : IDynamicComponent<int>, IElementData
         }
     }
 
-    private void SetBusPortNumberByTopology()
+    private void SetBusPortNumberByTopology(int pageNumber)
     {
         if (State.Equals(StateInitialValue))
         {
@@ -305,8 +306,11 @@ public class LsnWiringComponent : IDynamicComponent<int>, IElementData
         }
 
         // Only after every device of the first port has been drawn does a stub move to the second
-        // port, starting again from State 0.
-        if (!State.Equals(_lsnBusElementsByBusPortNumber.First().Value.Count()))
+        // port, starting again from State 0. The port number is not part of State: a page composed
+        // again after the move (measure, then draw) moves again, a later page of the second port not.
+        if (!State.Equals(_lsnBusElementsByBusPortNumber.First().Value.Count()) ||
+            !(LsnWiringSharedProperties.BusPortNumber.Equals(_lsnBusElementsByBusPortNumber.Keys.First()) ||
+              pageNumber.Equals(_pageNumberOfPortSwitch)))
         {
             return;
         }
@@ -321,6 +325,7 @@ public class LsnWiringComponent : IDynamicComponent<int>, IElementData
         }
 
         State = StateInitialValue;
+        _pageNumberOfPortSwitch = pageNumber;
         LsnWiringSharedProperties.SetBusPortNumber(otherPortThatIsBeingUsed.First());
     }
 }
