@@ -93,12 +93,11 @@ namespace Ixdalin.BT.RPS.Service.SafetySystemOverview.NetworkOverview.GraphicLin
                 });
             });
 
-            // More pages are requested only while the nodes exceed one page and the skip differs
-            // from the page maximum.
+            // More pages are requested only while nodes remain after the ones drawn on this
+            // page.
             var hasMoreContent =
                 NetworkOverviewGraphicLinksElement.Nodes.Count()
-                        > _graphicalOverviewSharedProperties.MaximumObjectsPerPage &&
-                    _graphicalOverviewSharedProperties.SkipXObjects !=
+                        > _graphicalOverviewSharedProperties.SkipXObjects +
                 _graphicalOverviewSharedProperties.MaximumObjectsPerPage;
 
             return new DynamicComponentComposeResult { Content = dynamicElement, HasMoreContent = hasMoreContent };
