@@ -166,20 +166,11 @@ namespace Ixdalin.BT.RPS.Service.SafetySystemOverview.NetworkOverview.GraphicLin
 
         private bool IsNodeTwoFromNextPage(NodeInformation[] nodesInformation, int nodePosition)
         {
-            // Only the first page can point forward: any later page returns false here and never
-            // draws a next-page arrow.
-            if (_graphicalOverviewSharedProperties.GraphicalOverviewCurrentPage >
-                _graphicalOverviewSharedProperties.GraphicalOverviewFirstPage)
-            {
-                return false;
-            }
-
-            // The next page is taken as the block right after the first MaximumObjectsPerPage
-            // nodes, which matches the first page only. For example, with 5 objects per page this
-            // is nodes 6 to 10.
+            // The following pages are taken as every node after the current page slice. For
+            // example, on the first page with 5 objects per page this is node 6 onwards.
             var nextPageNodes = _networkOverviewGraphicLinksElement.Nodes
-                .Skip(_graphicalOverviewSharedProperties.MaximumObjectsPerPage)
-                .Take(_graphicalOverviewSharedProperties.MaximumObjectsPerPage)
+                .Skip(_graphicalOverviewSharedProperties.SkipXObjects +
+                      _graphicalOverviewSharedProperties.MaximumObjectsPerPage)
                 .ToList();
 
             if (!nextPageNodes.Any())
