@@ -111,7 +111,7 @@ namespace Ixdalin.BT.RPS.Service.SafetySystemOverview.SwitchOverview.GraphicalOv
             return new DynamicComponentComposeResult()
             {
                 Content = content,
-                HasMoreContent = SwitchGraphicalOverviewElement.Switches.Count() > State,
+                HasMoreContent = _switchesInUseForCurrentPage.Values.Sum(e => e.Count) > State,
             };
         }
 
