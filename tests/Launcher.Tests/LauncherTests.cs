@@ -33,6 +33,19 @@ namespace Launcher.Tests
             Grid(oMain).CurrentRowIndex = i;
         }
 
+        /// <summary>Seeds the panel sName, exports it as the selection and returns the export file.</summary>
+        private static string ExportPanel(CCruxDialog oMain, string sName)
+        {
+            Seed.Row("&Panels", sName);
+            Click(oMain, "&Lists", "&Panels");
+            Select(oMain, "Name", sName);
+            string sFile = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".exp");
+            OnFileDialog(sFile);
+            Click(oMain, "&File", "&Export", "&Selection");
+            Assert.True(File.Exists(sFile), "nothing exported");
+            return sFile;
+        }
+
         private static void Press(Form oForm, string sButton)
         {
             Find<Button>(oForm, sButton).PerformClick();
@@ -207,13 +220,7 @@ namespace Launcher.Tests
         {
             Run(oMain =>
             {
-                Seed.Row("&Panels", "EXPORTED");
-                Click(oMain, "&Lists", "&Panels");
-                Select(oMain, "Name", "EXPORTED");
-                string sFile = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".exp");
-                OnFileDialog(sFile);
-                Click(oMain, "&File", "&Export", "&Selection");
-                Assert.True(File.Exists(sFile), "nothing exported");
+                string sFile = ExportPanel(oMain, "EXPORTED");
 
                 OnFileDialog(sFile);
                 bool bStayedOpen = false;
@@ -239,12 +246,7 @@ namespace Launcher.Tests
         {
             Run(oMain =>
             {
-                Seed.Row("&Panels", "UNCANCELLED");
-                Click(oMain, "&Lists", "&Panels");
-                Select(oMain, "Name", "UNCANCELLED");
-                string sFile = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".exp");
-                OnFileDialog(sFile);
-                Click(oMain, "&File", "&Export", "&Selection");
+                string sFile = ExportPanel(oMain, "UNCANCELLED");
 
                 OnFileDialog(sFile);
                 bool bStayedOpen = false;
