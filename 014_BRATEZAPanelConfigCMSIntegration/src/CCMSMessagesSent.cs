@@ -12,7 +12,6 @@ namespace BRATEZA.PanelConfig.CMSIntegration
     {
         #region Variable initiliazation
 
-        private bool m_bLogInUse;
         private string m_sDateTimeFormat;
         private int m_iLastMessageReported;
         private ArrayList m_oMessagesSent;
@@ -41,7 +40,6 @@ namespace BRATEZA.PanelConfig.CMSIntegration
 
             m_sDateTimeFormat = CBasicHelperClass.DateTimeFormat(DateTimeFormatsToBeUsed.HourColonMinute_AMPM_DateSlashMonthSlashYear);
             m_oUICulture = CCultureRelated.GetSpecificCulture(Thread.CurrentThread.CurrentUICulture);
-            m_bLogInUse = false;
         }
 
         #endregion
@@ -52,14 +50,12 @@ namespace BRATEZA.PanelConfig.CMSIntegration
             //the log is being used in other function!
             Monitor.Enter(m_oMessagesSent);
 
-            m_bLogInUse = true;
             // Resetting the marker without clearing makes every kept entry unseen again.
             m_iLastMessageReported = -1;
             if (bDeleteAllEntries)
             {
                 m_oMessagesSent.Clear();
             }
-            m_bLogInUse = false;
             Monitor.Exit(m_oMessagesSent);
         }
 
@@ -73,8 +69,6 @@ namespace BRATEZA.PanelConfig.CMSIntegration
 
             //the log is being used in other function!
             Monitor.Enter(m_oMessagesSent);
-
-            m_bLogInUse = true;
 
             if (m_oMessagesSent.Count > 0)
             {
@@ -99,7 +93,6 @@ namespace BRATEZA.PanelConfig.CMSIntegration
                 }
             }
 
-            m_bLogInUse = false;
             Monitor.Exit(m_oMessagesSent);
             return sUnSeenLogs;
         }
@@ -115,7 +108,6 @@ namespace BRATEZA.PanelConfig.CMSIntegration
 
             Monitor.Enter(m_oMessagesSent);
 
-            m_bLogInUse = true;
             try
             {
                 string sLogMessage = null;
@@ -130,7 +122,6 @@ namespace BRATEZA.PanelConfig.CMSIntegration
             {
             }
 
-            m_bLogInUse = false;
             Monitor.Exit(m_oMessagesSent);
         }
         #endregion
