@@ -22,6 +22,18 @@ namespace Service.Tests
         }
 
         [Fact]
+        public void An_empty_settings_file_reads_as_no_settings_and_can_be_written()
+        {
+            var jsonSettings = ServiceContainer.Resolve<IJsonSettings>();
+            var file = Path.Combine(ServiceContainer.Root, "empty.settings");
+            File.WriteAllText(file, " ");
+
+            Assert.Null(jsonSettings.Get(SettingName.NumberOfComPortsToCheck, file));
+            jsonSettings.Set(new Setting(SettingName.NumberOfComPortsToCheck) { Value = 7 }, file);
+            Assert.Contains("NumberOfComPortsToCheck", File.ReadAllText(file));
+        }
+
+        [Fact]
         public void Checksum_validates_a_saved_file_and_rejects_a_changed_one()
         {
             var packer = ServiceContainer.Resolve<IConfigurationPacker>();

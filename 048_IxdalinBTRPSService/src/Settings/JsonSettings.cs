@@ -85,9 +85,9 @@ public class JsonSettings : IJsonSettings
         }
 
         var obj = File.ReadAllText(filePath);
-        // An empty or whitespace file deserializes to null, which would be cached as is.
+        // An empty or whitespace file deserializes to null, so an empty dictionary is cached instead.
         var settings = JsonConvert.DeserializeObject<Dictionary<SettingName, object>>(obj);
-        _cache.Add(filePath, settings);
+        _cache.Add(filePath, settings ?? new Dictionary<SettingName, object>());
     }
 
     private void Save(string filePath)
