@@ -91,8 +91,13 @@ internal class MagicPanelSettingsHandler : HandlerPriority<SettingGetRequest>, I
             {
                 // Each line is split on '='; for "K=a=b" only "a" is kept.
                 var splitEqual = l.Split('=');
+                // A line without '=' is skipped.
+                if (splitEqual.Length < 2)
+                {
+                    continue;
+                }
+
                 var key = _magicPanelSettingKeysMapper.ContainsKey(splitEqual[0]) ? _magicPanelSettingKeysMapper[splitEqual[0]] : new SettingName(splitEqual[0]);
-                // A line without '=' throws here and the catch stops the remaining lines.
                 object value = splitEqual[1];
 
                 // Only exact uppercase YES and NO become booleans; other text stays a string.
@@ -106,8 +111,11 @@ internal class MagicPanelSettingsHandler : HandlerPriority<SettingGetRequest>, I
                     value = false;
                 }
 
-                // A duplicate key throws and the catch stops the remaining lines.
-                _settings.Add(key, value);
+                // A duplicate key keeps its first value.
+                if (!_settings.ContainsKey(key))
+                {
+                    _settings.Add(key, value);
+                }
             }
         }
         catch (Exception exception)
