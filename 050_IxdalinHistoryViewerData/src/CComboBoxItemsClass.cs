@@ -179,19 +179,19 @@ namespace Ixdalin.HistoryViewer.Data
             }
             catch(ArgumentNullException)
             {
-               return false;
+               return true;
             }
             catch(FormatException)
             {
-               return false;
+               return true;
             }
             catch(OverflowException)
             {
-               return false;
+               return true;
             }
             catch
             {
-               return false;
+               return true;
             }
 
             if(iValue1 == iValue2)
