@@ -93,13 +93,13 @@ namespace Ixdalin.HistoryViewer.Data
 			// the expression yields the text "3.7". The referenced columns must exist when
 			// AddRange adds these, which holds because they are in the same array.
 			DataColumn logicalAddressMax = new DataColumn("logicalAddressMax");
-			logicalAddressMax.Expression = "[siNumber]+.+[siSubNumber]";
+			logicalAddressMax.Expression = "[siNumber]+'.'+[siSubNumber]";
 
 			DataColumn nodeIDMax = new DataColumn("nodeIDMax");
-			nodeIDMax.Expression = "[netID]+.+[panelID]";
+			nodeIDMax.Expression = "[netID]+'.'+[panelID]";
 
 			DataColumn physicalAddressMax = new DataColumn("physicalAddressMax");
-			physicalAddressMax.Expression = "[moduleNumber]+.+[loopNumber]+.+[deviceNumber]+.+[portNumber]";
+			physicalAddressMax.Expression = "[moduleNumber]+'.'+[loopNumber]+'.'+[deviceNumber]+'.'+[portNumber]";
 
 			// Columns without a type are strings; only the listed ones are DateTime, Int32 or
 			// Int64 so that they sort and compare by value.
@@ -572,11 +572,12 @@ namespace Ixdalin.HistoryViewer.Data
 		{
 			try
 			{
-				// The measured widths are not used; the item's text is set only when measuring
-				// throws.
+				// The measured widths are not used; the item's text is set whether or not
+				// measuring throws.
 				SizeF Size = oStatusItem.Owner.CreateGraphics().MeasureString(sText, oStatusItem.Owner.Font);
 				int width = oStatusItem.Width;
 				int stringWidth = (int)Size.Width;
+				oStatusItem.Text = sText;
 			}
 			catch
 			{
