@@ -74,15 +74,7 @@ namespace Ixdalin.HistoryViewer.Data
         /// <summary>Validates a node and its element children; the first error is kept.</summary>
         private ValidationErrors Validate(XElement oNode, ValidationErrors ePrevious)
         {
-            ValidationErrors eError;
-            try
-            {
-                eError = m_oValidator.ValidateNode(oNode, ePrevious);
-            }
-            catch (InvalidCastException)
-            {
-                eError = ePrevious == ValidationErrors.None ? ValidationErrors.Others : ePrevious;
-            }
+            ValidationErrors eError = m_oValidator.ValidateNode(oNode, ePrevious);
             foreach (XElement oChild in oNode.Elements())
             {
                 eError = Validate(oChild, eError);

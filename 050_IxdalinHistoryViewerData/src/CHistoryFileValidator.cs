@@ -78,12 +78,13 @@ namespace Ixdalin.HistoryViewer.Data
 						else
 						{
 							int i = 0;
-							// The cast to XElement throws if a child node is text or a comment.
-							foreach (XElement oNode in oNavigator.Nodes())
+							// A child node that is text or a comment is not an element and fails.
+							foreach (XNode oChild in oNavigator.Nodes())
 							{
+								XElement oNode = oChild as XElement;
 								// Extra or repeated children pass as long as each name is in the
 								// expected list; only a name outside the list fails.
-								if ((i >= oSubTags.Count || oNode.Name.LocalName != oSubTags[i]) && !(oSubTags.Contains(oNode.Name.LocalName)))
+								if (oNode == null || ((i >= oSubTags.Count || oNode.Name.LocalName != oSubTags[i]) && !(oSubTags.Contains(oNode.Name.LocalName))))
 								{
 									eError = ValidationErrors.UnknownAttribute;
 									break;
