@@ -40,7 +40,7 @@ namespace HistoryTransformer
 
             // The file is opened only to read the header and closed before decoding, which opens
             // it again by name.
-            FileStream fileInfo = new FileStream(binFileName, FileMode.Open);
+            FileStream fileInfo = new FileStream(binFileName, FileMode.Open, FileAccess.Read);
 
             if (null != fileInfo)
             {
