@@ -32,7 +32,7 @@ namespace Ixdalin.CynoVel.MagicPanel.IDTextProvider
                 {
                     // CodeBase is a file URI, so it goes through Uri to get a plain path.
                     var assemblyFile = new System.Uri(Assembly.GetExecutingAssembly().CodeBase);
-                    filename = Path.Combine(Path.GetDirectoryName(assemblyFile.AbsolutePath), filename);
+                    filename = Path.Combine(Path.GetDirectoryName(assemblyFile.LocalPath), filename);
                 }
                 var translations = Translations.LoadFromFile(filename);
                 enumMap = ParseTranslations(translations);
