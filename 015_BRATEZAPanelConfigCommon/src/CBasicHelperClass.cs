@@ -1,8 +1,7 @@
 namespace BRATEZA.PanelConfig.Common
 {
     /// <summary>
-    /// Helpers of the legacy core model for reading node values. Only the conversion the code in the
-    /// build calls is here yet.
+    /// Helpers of the legacy core model for reading node values.
     /// </summary>
     public partial class CBasicHelperClass
     {

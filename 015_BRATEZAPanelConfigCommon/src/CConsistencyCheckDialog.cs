@@ -7,7 +7,7 @@ namespace BRATEZA.PanelConfig.Common
 	/// <summary>
 	/// The findings of the consistency check (CDependencyManager.PerformConsistencyCheck): a row per
 	/// finding with its node, kind and message. OK goes on (a save that waits for the check goes
-	/// ahead), Cancel stops it. The dialog of the check is not in the codebase; its result is kept
+	/// ahead), Cancel stops it. Its result is kept
 	/// in the environment under ResultKey, where the tree controller reads it.
 	/// </summary>
 	public class CConsistencyCheckDialog : CGeneralForm

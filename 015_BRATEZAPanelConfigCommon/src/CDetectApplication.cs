@@ -6,7 +6,7 @@ using System.Linq;
 namespace BRATEZA.PanelConfig.Common
 {
 	/// <summary>
-	/// Finds the program that shows the PDF documentation and starts it (written from its caller,
+	/// Finds the program that shows the PDF documentation and starts it (called from
 	/// the tree controller's documentation menu): the program the system opens PDF files with
 	/// (on Windows the shell itself, elsewhere the first of xdg-open, evince, okular found on the
 	/// PATH).

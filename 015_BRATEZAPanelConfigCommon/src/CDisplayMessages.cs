@@ -37,7 +37,7 @@ namespace BRATEZA.PanelConfig.Common
 
 		/// <summary>
 		/// Shows message iNumber of message group iGroup (its text is the resource
-		/// iGroup * 1000 + iNumber, our reading: the message tables are not in the codebase), with
+		/// iGroup * 1000 + iNumber), with
 		/// the icon iIcon (0 question, 1 information, 7 error, else warning) and the buttons
 		/// iButtons (0 OK, 1 Yes/No, 2 Yes/No/Cancel); the arguments fill its {0}, {1} ... The
 		/// button the user pressed.

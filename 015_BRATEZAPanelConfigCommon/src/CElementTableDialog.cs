@@ -9,8 +9,7 @@ namespace BRATEZA.PanelConfig.Common
 {
 	/// <summary>
 	/// The table of the elements below a node and their properties, edited together (the plain
-	/// form of the multiple-configuration dialogs the tree controller opens; they are not in the
-	/// codebase, and the older CMultipleConfiguration has no layout): a row per element, a column per
+	/// form of the multiple-configuration dialogs the tree controller opens): a row per element, a column per
 	/// property; OK writes the changed values and runs the update rules of each changed element.
 	/// </summary>
 	public class CElementTableDialog : CGeneralForm

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace BRATEZA.PanelConfig.Common
 {
 	/// <summary>
-	/// The edits of a table of nodes (the multiple configuration of groups, written from its caller
+	/// The edits of a table of nodes (the multiple configuration of groups, used by
 	/// CMultipleConfiguration_Groups): each node is added with its cells by property name
 	/// (AddCTreeNode); an edited row is compared with its node (ProcessCurrentNode); OK checks the
 	/// values (the SI numbers of the nodes stay unique; errors go to the combined error dialog),
@@ -152,8 +152,8 @@ namespace BRATEZA.PanelConfig.Common
 	}
 
 	/// <summary>
-	/// The errors found when a table of edits is confirmed, listed together (written from its
-	/// caller, CMultipleConfiguration_Groups).
+	/// The errors found when a table of edits is confirmed, listed together (for
+	/// CMultipleConfiguration_Groups).
 	/// </summary>
 	public class CCombinedErrorDialog : CGeneralForm
 	{

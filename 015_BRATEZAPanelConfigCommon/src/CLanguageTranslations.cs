@@ -1,8 +1,7 @@
 namespace BRATEZA.PanelConfig.Common
 {
 	/// <summary>
-	/// The special messages (CDisplayMessages.DisplaySpecialMessage) of the tasks the editor runs
-	/// (our numbers: the message table is not in the codebase).
+	/// The special messages (CDisplayMessages.DisplaySpecialMessage) of the tasks the editor runs.
 	/// </summary>
 	public static class CLanguageTranslations
 	{

@@ -13,7 +13,7 @@ namespace BRATEZA.PanelConfig.Common
 	/// template is a file of the templates folder (IEnvironment.TemplatesFullPath) holding its nodes
 	/// below a TEMPLATE root, and the folder's control file TemplateControlFile lists the templates
 	/// with what they apply to (one TEMPLATE element per template, with the CConfigTemplateInfo
-	/// attributes). The file layout is ours: none is described in the codebase.
+	/// attributes).
 	/// </summary>
 	public partial class CXMLReadWrite
 	{

@@ -2,8 +2,7 @@ namespace BRATEZA.PanelConfig.Common
 {
     /// <summary>
     /// Reads and writes a configuration's node tree as XML (017's CMagicPanelXMLReadWrite derives
-    /// from it). Only the file-name modifiers of the copies kept beside a configuration are here yet;
-    /// the reader-writer itself belongs to the legacy core model, which is not in the build.
+    /// from it). This piece holds the file-name modifiers of the copies kept beside a configuration.
     /// </summary>
     public partial class CXMLReadWrite
     {

@@ -10,8 +10,8 @@ using RAMV.GlobalSettings;
 namespace BRATEZA.PanelConfig.Common.Domain.Data;
 
 /// <summary>
-/// Reads the configuration schema of an account version from Resources/Schema/&lt;major&gt;.&lt;minor&gt;.xsd (the
-/// schemas are not in the codebase; none ships). Each schema is compiled once; its global elements are looked up by name.
+/// Reads the configuration schema of an account version from Resources/Schema/&lt;major&gt;.&lt;minor&gt;.xsd (no
+/// schema ships). Each schema is compiled once; its global elements are looked up by name.
 /// </summary>
 [RegisterAs(typeof(ISchemaElementApi))]
 internal class SchemaElementApi : ISchemaElementApi

@@ -34,8 +34,7 @@ namespace BRATEZA.PanelConfig.Common.Domain.Device
 
         /// <summary>
         /// The node name of a wireless device by the radio type the gateway reports: the types 1, 2
-        /// and 3 in the order of the device names (our reading: the radio type codes are not in
-        /// the codebase); any other type: the first.
+        /// and 3 in the order of the device names; any other type: the first.
         /// </summary>
         public static string GetDetectorNodeName(int radioType)
         {

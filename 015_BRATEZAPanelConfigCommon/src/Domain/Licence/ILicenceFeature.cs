@@ -3,7 +3,7 @@ using Ixdalin.ST.RPS.CrossCutting.l10n;
 namespace BRATEZA.PanelConfig.Common.Domain.Licence
 {
     /// <summary>
-    /// A feature a panel licence unlocks (written from its three implementations and the panel dialog's licence
+    /// A feature a panel licence unlocks (see its three implementations and the panel dialog's licence
     /// listener): whether a panel branch uses it, whether a licence enables it, and how it is taken away.
     /// </summary>
     public interface ILicenceFeature

@@ -10,7 +10,7 @@ using Ixdalin.ST.RPS.CrossCutting.DI;
 namespace BRATEZA.PanelConfig.Common.UI.Dialog
 {
 	/// <summary>
-	/// The radio scan of a wireless gateway (written from its caller, the tree controller's
+	/// The radio scan of a wireless gateway (opened by the tree controller's
 	/// StartRadioScan): lists the gateway's detectors; the detectors the panel reports in the scan
 	/// (ScanResult) the user may take over. The detectors of the list that were not found go
 	/// (DetectorsToRemove, by formatted radio id), those found that the list lacks are added

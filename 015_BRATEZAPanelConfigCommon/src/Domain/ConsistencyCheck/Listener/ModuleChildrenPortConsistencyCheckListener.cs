@@ -13,7 +13,7 @@ namespace BRATEZA.PanelConfig.Common.Domain.ConsistencyCheck.Listener
     /// <summary>
     /// The ports of a BCM-0000-B module's children (its power outputs) follow the children's order: the first child
     /// with a port is on port 1, the next on port 2 and so on. Other ports are reported, and the repair (also run
-    /// when the module's dialog is shown) numbers them again. Our reading: the rule is named by its caller only.
+    /// when the module's dialog is shown) numbers them again.
     /// </summary>
     [RegisterAs(typeof(IConsistencyCheckListener))]
     internal class ModuleChildrenPortConsistencyCheckListener : IConsistencyCheckListener

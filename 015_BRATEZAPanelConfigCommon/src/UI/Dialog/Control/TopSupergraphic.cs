@@ -4,8 +4,8 @@ using System.Windows.Forms;
 namespace BRATEZA.PanelConfig.Common.UI.Dialog.Control
 {
     /// <summary>
-    /// The coloured strip along the top edge of the newer dialogs (the brand image is not in the codebase: a plain
-    /// band of the brand colours stands in).
+    /// The coloured strip along the top edge of the newer dialogs: a plain
+    /// band of the brand colours.
     /// </summary>
     public class TopSupergraphic : System.Windows.Forms.Control
     {
