@@ -187,7 +187,7 @@ namespace BRATEZA.PanelConfig.Common
             IDefaultConfigurationNode xNode;
             try
             {
-                xNode = (IDefaultConfigurationNode)x;
+                xNode = x;
             }
             catch (Exception)
             {
@@ -196,7 +196,7 @@ namespace BRATEZA.PanelConfig.Common
             IDefaultConfigurationNode yNode;
             try
             {
-                yNode = (IDefaultConfigurationNode)y;
+                yNode = y;
             }
             catch (Exception)
             {

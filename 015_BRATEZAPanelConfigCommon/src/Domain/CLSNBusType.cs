@@ -8,21 +8,21 @@ namespace BRATEZA.PanelConfig.Common.Domain
 		/// <summary>
 		/// Constant for classic bus type.
 		/// </summary>
-		public const byte CLASSIC=(byte)0;
+		public const byte CLASSIC=0;
 
 		/// <summary>
 		/// Constant for classic 255 bus type.
 		/// </summary>
-		public const byte CLASSIC255=(byte)1;
+		public const byte CLASSIC255=1;
 
 		/// <summary>
 		/// Constant for TTAP bus type.
 		/// </summary>
-		public const byte TTAP=(byte)2;
+		public const byte TTAP=2;
 
 		/// <summary>
 		/// Constant representing unknonw bus type.
 		/// </summary>
-		public const byte UNKNOWN = (byte)3;
+		public const byte UNKNOWN = 3;
 	}
 }

@@ -36,14 +36,14 @@ namespace BRATEZA.PanelConfig.Common.UI.Domain.Validation
 
             // Passes unless both module types appear among the inserted nodes together; a list
             // with only one of them is allowed.
-            return !nodes.Any(a => (bool) a.IsDevice(DeviceNodeName.Fpe8000BcmModule)) || !nodes.Any(a => (bool) a.IsDevice(DeviceNodeName.Bcm0000BModule));
+            return !nodes.Any(a => a.IsDevice(DeviceNodeName.Fpe8000BcmModule)) || !nodes.Any(a => a.IsDevice(DeviceNodeName.Bcm0000BModule));
         }
 
         public bool CanNodeBeAdded(IDefaultConfigurationNode node, IConfigurationNode branchNode)
         {
             // Nodes that are neither module always pass, as does everything below account version
             // Version4Iteration3.
-            if (!CanValidate() || !(bool) node.IsDevice(DeviceNodeName.Fpe8000BcmModule) && !(bool) node.IsDevice(DeviceNodeName.Bcm0000BModule))
+            if (!CanValidate() || !node.IsDevice(DeviceNodeName.Fpe8000BcmModule) && !node.IsDevice(DeviceNodeName.Bcm0000BModule))
             {
                 return true;
             }
