@@ -52,15 +52,15 @@ namespace BRATEZA.PanelConfig.Common.Mapper.ModuleSystemOverview
 			// then outputs 1 to 6. Missing devices still yield an entry.
 			return new List<SystemOverviewProperty>
 			{
-				BatteryProperty(moduleSubNodes, 1),
-				BatteryProperty(moduleSubNodes, 2),
+				BatteryProperty(moduleSubNodes, PortNumberOne),
+				BatteryProperty(moduleSubNodes, PortNumberTwo),
 				MainPowerProperty(moduleSubNodes),
-				PowerOutputProperty(moduleSubNodes, 1, Localization.Message.OutputMax1Dot4ABatteryBuffered),
-				PowerOutputProperty(moduleSubNodes, 2, Localization.Message.OutputMax1Dot4ABatteryBuffered),
-				PowerOutputProperty(moduleSubNodes, 3, Localization.Message.OutputMax1Dot4ABatteryBuffered),
-				PowerOutputProperty(moduleSubNodes, 4, Localization.Message.ConsumerMax0Dot5ABatteryBuffered),
-				PowerOutputProperty(moduleSubNodes, 5, Localization.Message.ConsumerMax0Dot5ABatteryBuffered),
-				PowerOutputProperty(moduleSubNodes, 6, Localization.Message.ConsumerMax0Dot5ABatteryBuffered)
+				PowerOutputProperty(moduleSubNodes, PortNumberOne, Localization.Message.OutputMax1Dot4ABatteryBuffered),
+				PowerOutputProperty(moduleSubNodes, PortNumberTwo, Localization.Message.OutputMax1Dot4ABatteryBuffered),
+				PowerOutputProperty(moduleSubNodes, PortNumberThree, Localization.Message.OutputMax1Dot4ABatteryBuffered),
+				PowerOutputProperty(moduleSubNodes, PortNumberFour, Localization.Message.ConsumerMax0Dot5ABatteryBuffered),
+				PowerOutputProperty(moduleSubNodes, PortNumberFive, Localization.Message.ConsumerMax0Dot5ABatteryBuffered),
+				PowerOutputProperty(moduleSubNodes, PortNumberSix, Localization.Message.ConsumerMax0Dot5ABatteryBuffered)
 			};
 		}
 	}
