@@ -34,7 +34,7 @@ namespace BRATEZA.PanelConfig.Common.UI.Domain.Device
 			case UiEventName.Load:
 				// Only dialogs that contain both controls take part; the checks in OnLoad repeat
 				// this as a guard.
-				if (deviceConfigurationEvent.Dialog.FirstControl<CheckBox>("m_ochk_ANDZONING") != null && deviceConfigurationEvent.Dialog.FirstControl<TextBox>("m_otxti_rr62459") != null)
+				if (deviceConfigurationEvent.Dialog.FirstControl<CheckBox>(DualGroupDependencyCheckBoxName) != null && deviceConfigurationEvent.Dialog.FirstControl<TextBox>(DualGroupDependencyTextBoxName) != null)
 				{
 					OnLoad(deviceConfigurationEvent.Dialog, deviceConfigurationEvent.Dialog.ConfigurationNode);
 				}
@@ -48,15 +48,15 @@ namespace BRATEZA.PanelConfig.Common.UI.Domain.Device
 			if (!dialog.Disposing && !dialog.IsDisposed)
 			{
 				_logger.Trace($"Activating Dual Group Dependency on `{dialog.GetType().FullName}` for `{treeNode}`");
-				CheckBox dualGroupDependencyCheckBox = dialog.FirstControl<CheckBox>("m_ochk_ANDZONING");
-				TextBox dualGroupDependencyNumberTextBox = dialog.FirstControl<TextBox>("m_otxti_rr62459");
+				CheckBox dualGroupDependencyCheckBox = dialog.FirstControl<CheckBox>(DualGroupDependencyCheckBoxName);
+				TextBox dualGroupDependencyNumberTextBox = dialog.FirstControl<TextBox>(DualGroupDependencyTextBoxName);
 				if (dualGroupDependencyCheckBox == null || dualGroupDependencyNumberTextBox == null)
 				{
 					throw new InvalidOperationException("Dual dependency was activated but a control is missing");
 				}
 				int propertyValueAsInteger = treeNode.GetPropertyValueAsInteger(DevicePropertyName.AndZoneNr);
 				// A stored number of 0 means dual-group dependency is off.
-				bool flag = propertyValueAsInteger != 0;
+				bool flag = propertyValueAsInteger != DisabledDualGroupDependencyNumber;
 				// The handler is attached before setting Checked, so the initial state also runs
 				// through it. Unticking forces the number back to 0, the disabled value.
 				dualGroupDependencyCheckBox.CheckedChanged += delegate
@@ -66,7 +66,7 @@ namespace BRATEZA.PanelConfig.Common.UI.Domain.Device
 						dualGroupDependencyNumberTextBox.Enabled = dualGroupDependencyCheckBox.Checked;
 						if (!dualGroupDependencyCheckBox.Checked)
 						{
-							dualGroupDependencyNumberTextBox.Text = 0.ToString();
+							dualGroupDependencyNumberTextBox.Text = DisabledDualGroupDependencyNumber.ToString();
 						}
 					}
 				};
