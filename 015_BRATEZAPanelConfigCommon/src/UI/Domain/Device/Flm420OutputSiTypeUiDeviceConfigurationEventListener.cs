@@ -113,14 +113,14 @@ namespace BRATEZA.PanelConfig.Common.UI.Domain.Device
 
 		private static void OnShown(CNodeDialog dialog)
 		{
-			ComboBoxExtended siTypeCombo = dialog.FirstControl<ComboBoxExtended>("m_ocmb_rr20010");
+			ComboBoxExtended siTypeCombo = dialog.FirstControl<ComboBoxExtended>(CONTROL_NAME_SI_TYPE);
 			if (siTypeCombo == null)
 			{
 				return;
 			}
-			ComboBoxExtended restPosition = dialog.FirstControl<ComboBoxExtended>("m_ocmb_rr20015");
-			TextBox textBox = dialog.FirstControl<TextBox>("m_otxti_rr20012");
-			TextBox siNumber = dialog.FirstControl<TextBox>("m_otxti_rr20005");
+			ComboBoxExtended restPosition = dialog.FirstControl<ComboBoxExtended>(CONTROL_NAME_REST_POSITION);
+			TextBox textBox = dialog.FirstControl<TextBox>(CONTROL_NAME_SUB_NUMBER);
+			TextBox siNumber = dialog.FirstControl<TextBox>(CONTROL_NAME_SI_NUMBER);
 
 			// Initial state only: with no selection the sub number field stays enabled, unlike the
 			// change handler, which disables it when nothing is selected.
