@@ -165,7 +165,7 @@ namespace BRATEZA.PanelConfig.Common.UI.Domain.Device
 		{
 			// Thresholds are checked only in voltage mode; other modes leave the error and enabled
 			// states unchanged.
-			if (operatingModeComboBox.SelectedItem is CComboBoxItemsClass cComboBoxItemsClass && (cComboBoxItemsClass.SaveObject?.ToString() ?? string.Empty) == "VOLTAGE")
+			if (operatingModeComboBox.SelectedItem is CComboBoxItemsClass cComboBoxItemsClass && (cComboBoxItemsClass.SaveObject?.ToString() ?? string.Empty) == OperatingModeVoltage)
 			{
 				ThresholdOnSelectedIndexChanged(lowThresholdComboBox, highThresholdComboBox);
 			}
