@@ -96,7 +96,7 @@ namespace BRATEZA.PanelConfig.Common.UI.Domain.Module.Lsn
                 dialog.ConfigurationNode.GetCustomPropertyModifier("mode");
             // The displayed LSN type text is mapped back to its enumeration value, which is what
             // device meta compatibility lists hold.
-            var mappingIgidentationString = CEnumsTranslater.TranslateEnumeration(lsnType, translatedMode.Enum, true);
+            var lsnModeEnumerationValue = CEnumsTranslater.TranslateEnumeration(lsnType, translatedMode.Enum, true);
 
             // Capture isolator that don't support the selected LSN type
             var incompatibleDevices = new List<string>();
@@ -115,7 +115,7 @@ namespace BRATEZA.PanelConfig.Common.UI.Domain.Module.Lsn
                 var lsnModeCompatibility = meta.GetLsnModeCompatibility();
 
                 // An empty compatibility list means the device accepts every LSN mode.
-                if (lsnModeCompatibility.Length == 0 || lsnModeCompatibility.Contains(mappingIgidentationString))
+                if (lsnModeCompatibility.Length == 0 || lsnModeCompatibility.Contains(lsnModeEnumerationValue))
                 {
                     continue;
                 }
@@ -137,12 +137,12 @@ namespace BRATEZA.PanelConfig.Common.UI.Domain.Module.Lsn
             // Preset alert to user (MIV DSKDEV-2317)
             var incompatibleCtns = string.Join(", ", incompatibleDevices);
             var message = this._translation.GetString("94931", lsnType, incompatibleCtns);
-            var captionWarming = this._translation.GetString("Warning");
+            var captionWarning = this._translation.GetString("Warning");
 
             // The message names the chosen type and the comma-joined CTNs, e.g. "A, B".
             Notification.ShowDialog(
                 message,
-                captionWarming,
+                captionWarning,
                 MessageBoxButtons.OK,
                 SystemIcons.Warning);
 
