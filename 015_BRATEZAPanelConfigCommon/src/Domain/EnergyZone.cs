@@ -91,16 +91,16 @@ namespace BRATEZA.PanelConfig.Common.Domain
             int slotIndex = module.Traits.PanelModule.Slot;
             int[] moduleEnergyZones = GenerateZoneArray(module);
             int energyZoneIndex = moduleEnergyZones[slotIndex - 1];
-            List<int> slotsum = new List<int>();
+            List<int> zoneSlots = new List<int>();
             for (int i = 0; i < moduleEnergyZones.Length; i++)
             {
                 if (moduleEnergyZones[i] == energyZoneIndex)
                 {
-                    slotsum.Add(i + 1);
+                    zoneSlots.Add(i + 1);
                 }
             }
 
-            return slotsum.ToArray();
+            return zoneSlots.ToArray();
         }
 
         /// <summary>
