@@ -15,8 +15,7 @@ using Ixdalin.HistoryViewer.Operations;
 namespace Ixdalin.HistoryViewer.UI
 {
     /// <summary>
-    /// The filter pane's fields, constructor, properties and event handlers (the slice that
-    /// InitializeComponent and the other pieces of this class use).
+    /// The filter pane's fields, constructor, properties and event handlers.
     /// </summary>
     public partial class CFilterSettingsDlg : UserControl
     {
