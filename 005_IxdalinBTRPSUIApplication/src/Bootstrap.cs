@@ -16,7 +16,7 @@ public class Bootstrap : IContainerRegister
                  .RegisterType<ApplicationViewModel>()
                  .RegisterType<AboutViewModel>()
                  .RegisterType<ApplicationWindowState>()
-                 // Left out with the second interface generation (see the project file), until its files build:
+                 // Left out with the second interface generation (see the project file):
                  // ConfigurationTemplateQuery -> IConfigurationTemplateQuery, ConfigurationNewRequestValidator ->
                  // IConfigurationNewRequestValidator, NavigationViewModel, HeaderViewModel, LayoutViewModel,
                  // EulaViewModel, OssViewModel, CreateConfigurationViewModel, CreateConfigurationTemplateViewModel,
