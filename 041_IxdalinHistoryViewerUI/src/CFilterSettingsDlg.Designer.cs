@@ -535,7 +535,7 @@ namespace Ixdalin.HistoryViewer.UI
                 e.SuppressKeyPress = true;
             }
             //Node ID
-            if ((int)m_oSelectedGroup == 0 && m_oNodeIdSetting.Expanded)
+            if (m_oSelectedGroup == GroupBoxValue.m_oNodeIdSetting && m_oNodeIdSetting.Expanded)
             {
                 if (e.Alt && e.KeyCode == Keys.F)
                 {
