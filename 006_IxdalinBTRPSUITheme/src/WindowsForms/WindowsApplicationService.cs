@@ -479,8 +479,7 @@ namespace Ixdalin.BT.RPS.UI.Theme.WindowsForms
             var ramvLanguage = operatorLanguage.ToLanguages();
             
             // Relies on each Languages value being the LCID of its culture.
-            var currentCulture = CultureInfo.GetCultureInfo((int)ramvLanguage);
-            return currentCulture;
+            return CultureInfo.GetCultureInfo((int)ramvLanguage);
         }
 
         public IEnumerable<Language> GetLanguages()
