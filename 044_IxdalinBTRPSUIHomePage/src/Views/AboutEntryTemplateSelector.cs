@@ -25,9 +25,7 @@ namespace Ixdalin.BT.RPS.UI.HomePage.Views
             }
 
             // TryFindResource returns null rather than throwing when the key is not in scope.
-            DataTemplate template = element.TryFindResource("AboutEntryTemplate") as DataTemplate;
-
-            return template;
+            return element.TryFindResource("AboutEntryTemplate") as DataTemplate;
         }
     }
 
