@@ -730,7 +730,7 @@ namespace Ixdalin.HistoryViewer.UI
                 m_oFilterSettings.IsVisible = oFilter.Visible;
                 if (oFilter.Visible)
                 {
-                    m_oFilterSettings.DockingState = ((ControlLibrary.Docking.Window)oFilter.ParentWindowContent).State;
+                    m_oFilterSettings.DockingState = oFilter.ParentWindowContent.State;
                     m_oFilterSettings.Position = oFilter.DisplayLocation;
                 }
                 //Saving Find Setting
@@ -740,7 +740,7 @@ namespace Ixdalin.HistoryViewer.UI
                 m_oFindWindowSetting.IsVisible = oFindDlg.Visible;
                 if (oFind.Visible)
                 {
-                    m_oFindWindowSetting.DockState = ((ControlLibrary.Docking.Window)oFind.ParentWindowContent).State;
+                    m_oFindWindowSetting.DockState = oFind.ParentWindowContent.State;
                     m_oFindWindowSetting.Position = oFind.DisplayLocation;
                 }
                 //Saving Panel Setting
@@ -748,7 +748,7 @@ namespace Ixdalin.HistoryViewer.UI
                 m_oPanelOvwSettings.IsVisible = oPanelOverView.Visible;
                 if (oPanelOverView.Visible)
                 {
-                    m_oPanelOvwSettings.DockState = ((ControlLibrary.Docking.Window)oPanelOverView.ParentWindowContent).State;
+                    m_oPanelOvwSettings.DockState = oPanelOverView.ParentWindowContent.State;
                     m_oPanelOvwSettings.Position = oPanelOverView.DisplayLocation;
                 }
                 //Save Main window Setting
