@@ -26,7 +26,7 @@ namespace Ixdalin.BT.PDFGenerator.QuestPDF.Elements
         {
             // The lookup uses the exact runtime type, so a subclass of a registered element needs
             // its own registration.
-            var elementType = (IElementData)SearchElementByType(pageElement, pageElement.GetType());
+            var elementType = SearchElementByType(pageElement, pageElement.GetType());
             // Returns null when the registered type does not implement the requested component
             // interface.
             return elementType as IComponent;
@@ -34,7 +34,7 @@ namespace Ixdalin.BT.PDFGenerator.QuestPDF.Elements
 
         internal IDynamicComponent<int> GetDynamicElement(BasePageElement pageElement)
         {
-            var elementType = (IElementData)SearchElementByType(pageElement, pageElement.GetType());
+            var elementType = SearchElementByType(pageElement, pageElement.GetType());
             return elementType as IDynamicComponent<int>;
         }
 
