@@ -1799,7 +1799,7 @@ namespace Ixdalin.HistoryViewer.UI
             if ((m_oObsr.MainDatagrid.Rows.Count <= 0) && m_oObsr.MainDatagrid.Columns.Count > 0)
             {
                 Content cntnr = m_oObsr.DockingMgr.Contents[m_oObsr.GetResource((uint)CFixedData.IDS_TXT_DND_SNR)];
-                Content c1 = m_oObsr.DockingMgr.Contents[m_oObsr.GetResource((uint)CFixedData.IDS_TXT_DND_Filter)];
+                Content oFilterContent = m_oObsr.DockingMgr.Contents[m_oObsr.GetResource((uint)CFixedData.IDS_TXT_DND_Filter)];
                 m_oObsr.EnableDisableMainFrmControls(false);
                 m_oObsr.MainMenuEditToolStrip.Enabled = false;
                 m_oObsr.MainStandardToolStrip.Items["m_oStopOperationToolStripButton"].Enabled = false;
@@ -1816,9 +1816,9 @@ namespace Ixdalin.HistoryViewer.UI
                 {
                     cntnr.DockingManager.HideContent(cntnr);
                 }
-                if (c1.Visible)
+                if (oFilterContent.Visible)
                 {
-                    c1.DockingManager.HideContent(c1);
+                    oFilterContent.DockingManager.HideContent(oFilterContent);
                 }
             }
             else
