@@ -100,10 +100,10 @@ namespace Ixdalin.BT.RPS.Service.SafetySystemOverview
         private void CreateHeaderCell(TableCellDescriptor header, string cellText)
         {
             header.Cell()
-                .MinHeight(17)
+                .MinHeight(SafetySystemOverviewCommonProperties.TableHeaderHeight)
                 .Background("#525F6B")
-                .Border(.7f).BorderColor("#ffffff")
-                .PaddingLeft(5)
+                .Border(SafetySystemOverviewCommonProperties.TableBorderThickness).BorderColor("#ffffff")
+                .PaddingLeft(SafetySystemOverviewCommonProperties.CellLeftPadding)
                 .AlignMiddle()
                 .Text(cellText)
                 .Style(SafetySystemOverviewCommonProperties.TableHeaderTextStyle);
@@ -115,10 +115,10 @@ namespace Ixdalin.BT.RPS.Service.SafetySystemOverview
         private void CreateRowCell(TableDescriptor table, string cellText, string rowColor)
         {
             table.Cell()
-                .MinHeight(15)
+                .MinHeight(SafetySystemOverviewCommonProperties.TableRowHeight)
                 .Background(rowColor)
-                .Border(.7f).BorderColor("#ffffff")
-                .PaddingLeft(5)
+                .Border(SafetySystemOverviewCommonProperties.TableBorderThickness).BorderColor("#ffffff")
+                .PaddingLeft(SafetySystemOverviewCommonProperties.CellLeftPadding)
                 .AlignMiddle()
                 .Text(cellText)
                 .Style(SafetySystemOverviewCommonProperties.TableRowTextStyle);

@@ -59,11 +59,11 @@ public class LsnBusOverviewTableComponent : IComponent, IElementData
         {
             header.Cell()
                 .ColumnSpan(2)
-                .MinHeight(17)
+                .MinHeight(SafetySystemOverviewCommonProperties.TableHeaderHeight)
                 .Background("#525F6B")
-                .Border(0.7F)
+                .Border(SafetySystemOverviewCommonProperties.TableBorderThickness)
                 .BorderColor("#ffffff")
-                .PaddingLeft(5)
+                .PaddingLeft(SafetySystemOverviewCommonProperties.CellLeftPadding)
                 .AlignMiddle()
                 .Text(Message.BusParameter.ToUpper(), SafetySystemOverviewCommonProperties.TableHeaderTextStyle);
         });
@@ -95,19 +95,19 @@ public class LsnBusOverviewTableComponent : IComponent, IElementData
         string backgroundColor = SafetySystemOverviewCommonProperties.GetRowBackgroundColor(_rowNumber++);
 
         table.Cell()
-            .MinHeight(15)
+            .MinHeight(SafetySystemOverviewCommonProperties.TableRowHeight)
             .Background(backgroundColor)
-            .Border(0.7F)
+            .Border(SafetySystemOverviewCommonProperties.TableBorderThickness)
             .BorderColor("#ffffff")
-            .PaddingLeft(5 + paddingLeft)
+            .PaddingLeft(SafetySystemOverviewCommonProperties.CellLeftPadding + paddingLeft)
             .AlignMiddle()
             .Text(rowHeader, SafetySystemOverviewCommonProperties.TableRowTextStyle);
         table.Cell()
-            .MinHeight(15)
+            .MinHeight(SafetySystemOverviewCommonProperties.TableRowHeight)
             .Background(backgroundColor)
-            .Border(0.7F)
+            .Border(SafetySystemOverviewCommonProperties.TableBorderThickness)
             .BorderColor("#ffffff")
-            .PaddingLeft(5)
+            .PaddingLeft(SafetySystemOverviewCommonProperties.CellLeftPadding)
             .AlignMiddle()
             .Text(rowLabel, SafetySystemOverviewCommonProperties.TableRowTextStyle);
     }

@@ -56,11 +56,11 @@ namespace Ixdalin.BT.RPS.Service.SafetySystemOverview.Panel
         private void CreateHeaderCell(TableCellDescriptor header, string cellText)
         {
             header.Cell()
-                .MinHeight(17)
+                .MinHeight(SafetySystemOverviewCommonProperties.TableHeaderHeight)
                 .Background("#525F6B")
-                .Border(0.7f)
+                .Border(SafetySystemOverviewCommonProperties.TableBorderThickness)
                 .BorderColor("#ffffff")
-                .PaddingLeft(5)
+                .PaddingLeft(SafetySystemOverviewCommonProperties.CellLeftPadding)
                 .AlignMiddle()
                 .Text(cellText)
                 .Style(SafetySystemOverviewCommonProperties.TableHeaderTextStyle);
@@ -86,11 +86,11 @@ namespace Ixdalin.BT.RPS.Service.SafetySystemOverview.Panel
         private void CreateRowCell(TableDescriptor table, string cellText, string rowColor)
         {
             table.Cell()
-                .MinHeight(15)
+                .MinHeight(SafetySystemOverviewCommonProperties.TableRowHeight)
                 .Background(rowColor)
-                .Border(0.7f)
+                .Border(SafetySystemOverviewCommonProperties.TableBorderThickness)
                 .BorderColor("#ffffff")
-                .PaddingLeft(5)
+                .PaddingLeft(SafetySystemOverviewCommonProperties.CellLeftPadding)
                 .AlignMiddle()
                 .Text(cellText)
                 .Style(SafetySystemOverviewCommonProperties.TableRowTextStyle);

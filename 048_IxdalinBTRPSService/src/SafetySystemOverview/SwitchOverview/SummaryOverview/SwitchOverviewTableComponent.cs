@@ -148,13 +148,13 @@ namespace Ixdalin.BT.RPS.Service.SafetySystemOverview.SwitchOverview.SummaryOver
 
         private IContainer DefaultHeaderCellStyle(IContainer container)
         {
-            return container.MinHeight(17).Background("#525F6B").Border(0.7f).BorderColor("#ffffff").PaddingLeft(5);
+            return container.MinHeight(SafetySystemOverviewCommonProperties.TableHeaderHeight).Background("#525F6B").Border(SafetySystemOverviewCommonProperties.TableBorderThickness).BorderColor("#ffffff").PaddingLeft(SafetySystemOverviewCommonProperties.CellLeftPadding);
         }
 
         private IContainer DefaultCellStyle(IContainer container, int rowNumber)
         {
             var currentBackgroundColor = SafetySystemOverviewCommonProperties.GetRowBackgroundColor(rowNumber);
-            return container.MinHeight(15).Background(currentBackgroundColor).Border(0.7f).BorderColor("#ffffff").PaddingLeft(5);
+            return container.MinHeight(SafetySystemOverviewCommonProperties.TableRowHeight).Background(currentBackgroundColor).Border(SafetySystemOverviewCommonProperties.TableBorderThickness).BorderColor("#ffffff").PaddingLeft(SafetySystemOverviewCommonProperties.CellLeftPadding);
         }
 
         private void AddContentToHeaderCell(TableCellDescriptor header, string text)
