@@ -18,8 +18,8 @@ namespace BRATEZA
 {
     /// <summary>
     /// The classic main window: a menu, the link bar (one button per list plus the operator's
-    /// own links) and the grid of the current list. This slice holds the controls, the state
-    /// and the list, link, export/import and language operations the other slices call.
+    /// own links) and the grid of the current list. This file holds the controls, the state
+    /// and the list, link, export/import and language operations the other parts of the class call.
     /// </summary>
     public partial class CCruxDialog : Form, ICallBack
     {
