@@ -227,7 +227,7 @@ namespace BRATEZA.DataStorage
 			}
 			if(oDataRow["TimeWindowGUID"]	!= System.DBNull.Value) 
 			{
-				m_sTimeWindowGUID		= (string)oDataRow["TimeWindowGUID"].ToString();
+				m_sTimeWindowGUID		= oDataRow["TimeWindowGUID"].ToString();
 			}
 			if(oDataRow["ActionMask"]		!= System.DBNull.Value) 
 			{
