@@ -721,7 +721,7 @@ namespace BRATEZA
 
 		private void txtSecurityLevel_TextChanged(object sender, System.EventArgs e)
 		{
-			txtSecurityLevel.Value = (decimal)txtSecurityLevel.Value;
+			txtSecurityLevel.Value = txtSecurityLevel.Value;
 		}
 
 

@@ -174,10 +174,10 @@ namespace BRATEZA
 			CloseServiceHandle(iService);
 			CloseServiceHandle(iSCManager);
 
-			eServiceType = (ServiceType)(int)oQueryServiceConfig.dwStartType;
+			eServiceType = (ServiceType)oQueryServiceConfig.dwStartType;
 			// Only the account name is filled in. sDomain and sPassword keep whatever the caller
 			// passed.
-			oLogonDetails.sName = (string)(oQueryServiceConfig.lpServiceStartName);
+			oLogonDetails.sName = oQueryServiceConfig.lpServiceStartName;
 		}
 
 		#endregion

@@ -328,7 +328,7 @@ namespace BRATEZA
 				// Update the record
 				CDatabaseManager.GetInstance().SetRecord(
 					DataType.SystemNotes,
-					(CSystemNotesData)oSystemNotesData);
+					oSystemNotesData);
 			}
 			else
 			{

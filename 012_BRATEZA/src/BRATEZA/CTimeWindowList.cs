@@ -344,12 +344,12 @@ namespace BRATEZA
 				RAMVDataGridActiveCellColumn oDayColumnStyle = new RAMVDataGridActiveCellColumn();
 
 				oKeyColumnStyle.HeaderText = "";//Key
-				oWindowNameColumnStyle.HeaderText = (string) m_oResourceManger.GetResourceString("R5M_TIME_WINDOW_LIST_FIELD_NAME_1", "WindowName ");
-				oStartTimeColumnStyle.HeaderText = (string) m_oResourceManger.GetResourceString("R5M_TIME_WINDOW_LIST_FIELD_NAME_2", "StartTime ");
-				oEndTimeColumnStyle.HeaderText = (string) m_oResourceManger.GetResourceString("R5M_TIME_WINDOW_LIST_FIELD_NAME_3", "EndTime ");
-				oStatusColumnStyle.HeaderText = (string) m_oResourceManger.GetResourceString("R5M_TIME_WINDOW_LIST_FIELD_NAME_4", "Status ");
-				oTypeColumnStyle.HeaderText = (string) m_oResourceManger.GetResourceString("R5M_TIME_WINDOW_LIST_FIELD_NAME_5", "Type ");
-				oDescriptionColumnStyle.HeaderText = (string) m_oResourceManger.GetResourceString("R5M_TIME_WINDOW_LIST_FIELD_NAME_6", "Description ");
+				oWindowNameColumnStyle.HeaderText = m_oResourceManger.GetResourceString("R5M_TIME_WINDOW_LIST_FIELD_NAME_1", "WindowName ");
+				oStartTimeColumnStyle.HeaderText = m_oResourceManger.GetResourceString("R5M_TIME_WINDOW_LIST_FIELD_NAME_2", "StartTime ");
+				oEndTimeColumnStyle.HeaderText = m_oResourceManger.GetResourceString("R5M_TIME_WINDOW_LIST_FIELD_NAME_3", "EndTime ");
+				oStatusColumnStyle.HeaderText = m_oResourceManger.GetResourceString("R5M_TIME_WINDOW_LIST_FIELD_NAME_4", "Status ");
+				oTypeColumnStyle.HeaderText = m_oResourceManger.GetResourceString("R5M_TIME_WINDOW_LIST_FIELD_NAME_5", "Type ");
+				oDescriptionColumnStyle.HeaderText = m_oResourceManger.GetResourceString("R5M_TIME_WINDOW_LIST_FIELD_NAME_6", "Description ");
 				oDayColumnStyle.HeaderText = "";//DayOfWeek
 
 				// Width 0 keeps the key and DayOfWeek columns in the table but invisible to the
@@ -436,11 +436,11 @@ namespace BRATEZA
 								// A non-numeric value makes int.Parse throw.
 								if(int.Parse(row[dataField].ToString()) == 0)
 								{
-									dr[dataField] = (string) m_oResourceManger.GetResourceString("R5M_TIMEWINDOWDATAVIEW_16", "Disabled ");									
+									dr[dataField] = m_oResourceManger.GetResourceString("R5M_TIMEWINDOWDATAVIEW_16", "Disabled ");									
 								}
 								else
 								{
-									dr[dataField] = (string) m_oResourceManger.GetResourceString("R5M_TIMEWINDOWDATAVIEW_17", "Enabled\t ");									
+									dr[dataField] = m_oResourceManger.GetResourceString("R5M_TIMEWINDOWDATAVIEW_17", "Enabled\t ");									
 								}								
 							}
 							else if(dataField == "Type")
@@ -448,11 +448,11 @@ namespace BRATEZA
 								// Type 0 shows as every day; any other value shows as day of week.
 								if(int.Parse(row[dataField].ToString()) == 0)
 								{
-									dr[dataField] = (string) m_oResourceManger.GetResourceString("R5M_TIMEWINDOWDATAVIEW_18", "Every Day ");									
+									dr[dataField] = m_oResourceManger.GetResourceString("R5M_TIMEWINDOWDATAVIEW_18", "Every Day ");									
 								}
 								else
 								{
-									dr[dataField] = (string) m_oResourceManger.GetResourceString("R5M_TIMEWINDOWDATAVIEW_19", "Day Of Week ");									
+									dr[dataField] = m_oResourceManger.GetResourceString("R5M_TIMEWINDOWDATAVIEW_19", "Day Of Week ");									
 								}								
 							}
 							else
