@@ -287,7 +287,7 @@ namespace Alrovik.BinaryCoder
             // Bytes are combined big-endian and right-aligned: with 3 bytes 01 02 03 the result is
             // 0x010203, and the first byte gets the highest shift of 16.
             for(int index = 0; index < numberOfBytes; index++)
-                data += (int)((int)bytes32[index] << (((numberOfBytes-index)-1)*8));
+                data += (int)bytes32[index] << (((numberOfBytes-index)-1)*8);
         }
 
         /// <summary>
@@ -318,7 +318,7 @@ namespace Alrovik.BinaryCoder
             // shift into place
             data = 0;
             for(int index = 0; index < numberOfBytes; index++)
-                data += (uint)((uint)bytes32[index] << (((numberOfBytes-index)-1)*8));
+                data += (uint)bytes32[index] << (((numberOfBytes-index)-1)*8);
         }
 
         /// <summary>
@@ -371,7 +371,7 @@ namespace Alrovik.BinaryCoder
                 {
                     // Element n starts at byte n times numberOfBytes; with 2 bytes per element,
                     // element 3 is built from bytes 6 and 7.
-                    data[element] += (int)((int)bytes[index + (element*numberOfBytes)] << (((numberOfBytes-index)-1)*8));
+                    data[element] += (int)bytes[index + (element*numberOfBytes)] << (((numberOfBytes-index)-1)*8);
                 }
             }
         }
@@ -424,7 +424,7 @@ namespace Alrovik.BinaryCoder
                 {
                     // Same layout as the signed overload; with 3 bytes per element, element 1 is
                     // built from bytes 3, 4 and 5.
-                    data[element] += (uint)((uint)bytes[index + (element*numberOfBytes)] << (((numberOfBytes-index)-1)*8));
+                    data[element] += (uint)bytes[index + (element*numberOfBytes)] << (((numberOfBytes-index)-1)*8);
                 }
             }
         }
@@ -556,9 +556,9 @@ namespace Alrovik.BinaryCoder
             {
                 // Element n uses bytes 4n to 4n+3, most significant first; a first byte of 0x80 or
                 // more gives a negative value.
-                data[element] = (Int32)(bytes[(element*4)] << 24);
-                data[element] += (Int32)(bytes[(element*4)+1] << 16);
-                data[element] += (Int32)(bytes[(element*4)+2] << 8);
+                data[element] = bytes[(element*4)] << 24;
+                data[element] += bytes[(element*4)+1] << 16;
+                data[element] += bytes[(element*4)+2] << 8;
                 data[element] += bytes[(element*4)+3];
             }
         }
