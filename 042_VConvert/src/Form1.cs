@@ -454,14 +454,14 @@ namespace VConvert
         {
 			int index;
 			index = this.comboBoxTo.SelectedIndex;
-			this.selToVerString = (string) this.toVerStrings[index];
+			this.selToVerString = this.toVerStrings[index];
         }
 
         private void comboBox2_SelectedIndexChanged(object sender, System.EventArgs e)
         {
 			int index;
 			index = this.comboBoxFrom.SelectedIndex;
-			this.selFromVerString = (string) this.fromVerStrings[index];
+			this.selFromVerString = this.fromVerStrings[index];
 		}
 
         /// <summary>
@@ -751,7 +751,7 @@ namespace VConvert
 		{
 			int index;
 			index = language.SelectedIndex;
-			selLanguage = (string) languages[index];
+			selLanguage = languages[index];
 		}
 
 		/// <summary>
