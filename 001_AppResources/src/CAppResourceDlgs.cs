@@ -28,8 +28,7 @@ namespace AppResources
 			else
 			{
 				// A type that is found but is not a Form also yields null.
-				System.Windows.Forms.Form _FormObj = _ReturnObj as System.Windows.Forms.Form;
-				return _FormObj;
+				return _ReturnObj as System.Windows.Forms.Form;
 			}
 
 		}
