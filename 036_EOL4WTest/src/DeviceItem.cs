@@ -56,10 +56,10 @@ namespace EOL4WTest
         public bool CanUseLSN_AUX() { return LSN_AUX; }
         public bool CanUseTI13_POUT() { return TI13_POUT; }
         /// <summary>
-        /// This uses the same -1 as GENERIC_ENTRY. Only the default constructor sets it; SetIndex
+        /// Only the default constructor sets GENERIC_ENTRY; SetIndex
         /// can replace it.
         /// </summary>
-        public bool IsGenericEntry() { return index == -1; }
+        public bool IsGenericEntry() { return index == GENERIC_ENTRY; }
         public bool IsCustom() { return isCustom; }
         public bool IsExtern() { return isExtern; }
         //End Getter Functions
