@@ -649,42 +649,42 @@ namespace BRATEZA
 			//Thursday = 16
 			//Friday = 32
 			//Saturday = 64
-			byte temp = 0;
+			byte bytWeekDays = 0;
 			for(byte bytLoop=0;bytLoop<=6;bytLoop++)
 			{
 				switch (bytLoop)
 				{
 					case 0:
 						if(chkDayOfWeek7.Checked)
-							temp|=1;
+							bytWeekDays|=1;
 						break;
 					case 1:
 						if(chkDayOfWeek1.Checked)
-							temp|=2;
+							bytWeekDays|=2;
 						break;
 					case 2:
 						if(chkDayOfWeek2.Checked)
-							temp|=4;
+							bytWeekDays|=4;
 						break;
 					case 3:
 						if(chkDayOfWeek3.Checked)
-							temp|=8;
+							bytWeekDays|=8;
 						break;
 					case 4:
 						if(chkDayOfWeek4.Checked)
-							temp|=16;
+							bytWeekDays|=16;
 						break;
 					case 5:
 						if(chkDayOfWeek5.Checked)
-							temp|=32;
+							bytWeekDays|=32;
 						break;
 					case 6:
 						if(chkDayOfWeek6.Checked)
-							temp|=64;
+							bytWeekDays|=64;
 						break;
 				}
 			}
-			return temp;
+			return bytWeekDays;
 		}
 
 
@@ -695,7 +695,7 @@ namespace BRATEZA
 
 		private void CheckWeekDay()
 		{
-			int temp=1;
+			int iDayBit=1;
 			chkDayOfWeek1.Checked = false;
 			chkDayOfWeek2.Checked = false;
 			chkDayOfWeek3.Checked = false;
@@ -705,8 +705,8 @@ namespace BRATEZA
 			chkDayOfWeek7.Checked = false;
 			for(byte bytLoop=1;bytLoop<=7;bytLoop++)
 			{
-				byte bytResult = (byte) (bytTypeData & temp);
-				temp = temp * 2;
+				byte bytResult = (byte) (bytTypeData & iDayBit);
+				iDayBit = iDayBit * 2;
 				if(bytResult!=0)
 				{
 					switch (bytLoop)
