@@ -117,11 +117,11 @@ namespace EOL4WTest
          */
         void CalcBinValues()
         {
-            float tempF = GetRLineMaxRounded();
+            float rLineMaxRounded = GetRLineMaxRounded();
             // The rounded value is a multiple of 0.5, so this gives an exact step count. For
             // example, 37.5 becomes 75. Because of the 100 cap the result is at most 200, which
             // fits in a byte.
-            rLineMaxBin = (byte)(tempF / 0.5f);
+            rLineMaxBin = (byte)(rLineMaxRounded / 0.5f);
             // The cast truncates, so 3.1 / 0.2 = 15.5 stores 15. pLoadMax must be below 51.2 to
             // fit in a byte.
             pLoadMaxBin = (byte)(pLoadMax / 0.2f);
@@ -166,32 +166,32 @@ namespace EOL4WTest
 
         public float GetRLineMaxRounded()
         {
-            float tempF = 0.0f;
+            float rounded = 0.0f;
             // The value is truncated to hundredths, then rounded to the nearest 0.5 with ties
             // going up. For example, 12.74 gives 1274, rem 24, and rounds down to 12.5. 12.75
             // gives 1275, rem 25, and rounds up to 13.0.
-            Int64 tempLong = (Int64)(rLineMax * 100.0f);
-            Int64 rem = tempLong % 50;
+            Int64 hundredths = (Int64)(rLineMax * 100.0f);
+            Int64 rem = hundredths % 50;
 
             if ((rem >= 25))
             {
-                tempLong += 50 - rem;
+                hundredths += 50 - rem;
             }
             else if ((rem < 25))
             {
-                tempLong -= rem;
+                hundredths -= rem;
             }
 
-            tempF = (float)tempLong;
-            tempF /= 100.0f;
+            rounded = (float)hundredths;
+            rounded /= 100.0f;
 
             // The result is capped at 100 so the 0.5-step bin stays within 200.
-            if (tempF > 100.0f)
+            if (rounded > 100.0f)
             {
-                tempF = 100.0f;
-                return tempF;
+                rounded = 100.0f;
+                return rounded;
             }
-            return tempF;
+            return rounded;
         }
 
         /*
