@@ -108,15 +108,15 @@ namespace BRATEZA
 				// -1 is the Win32 "no change" value for ChangeServiceConfig, so the service type
 				// and error control are left as they are. The null path, group, dependencies and
 				// display name are also left unchanged.
-				ServiceControlType eTemp = ServiceControlType.None;
-				int iTemp = -1;
+				ServiceControlType eServiceTypeUnchanged = ServiceControlType.None;
+				int iErrorControlUnchanged = -1;
 				// All-access rights usually need administrator rights. If either open fails, the
 				// handle is 0 and ChangeServiceConfig returns false instead of throwing.
 				iSCManager = OpenSCManager(null, null, ServiceControlAccessRights.AllAccess);
 				iService = OpenService(iSCManager, sServiceName, ServiceControlAccessRights.AllAccess);
 
 				// The ServiceType value is passed straight through as the Win32 start type.
-				bool bStatus = ChangeServiceConfig(iService, eTemp, (int)eServiceType, iTemp, null,
+				bool bStatus = ChangeServiceConfig(iService, eServiceTypeUnchanged, (int)eServiceType, iErrorControlUnchanged, null,
 					null, IntPtr.Zero, null, sUserName, oLogonDetails.sPassword, null);
 
 				return bStatus;
