@@ -221,12 +221,12 @@ namespace EOL4WTest
             {
                 foreach (DeviceItem device in deviceList)
                 {
-                    float temp = device.GetULoadMin();
+                    float deviceULoadMin = device.GetULoadMin();
                     // min starts at 0, so an empty list yields 0, and negative device values never
                     // win.
-                    if (temp > min)
+                    if (deviceULoadMin > min)
                     {
-                        min = temp;
+                        min = deviceULoadMin;
                     }
                 }
             }
@@ -307,19 +307,19 @@ namespace EOL4WTest
          */
         private float CalcPloadMax(bool doLSN)
         {
-            float tempPload = 0.0f;
+            float totalPLoad = 0.0f;
             if (doLSN)
             {
                 foreach (DeviceItem device in deviceList)
                 {
-                    tempPload += device.GetPLoadMax();
+                    totalPLoad += device.GetPLoadMax();
                 }
             }
             else
             {
-                tempPload = currConvDevice.GetPLoadMax() * (float)numConvDevices;
+                totalPLoad = currConvDevice.GetPLoadMax() * (float)numConvDevices;
             }
-            return tempPload;
+            return totalPLoad;
         }
 
 
