@@ -150,7 +150,7 @@ namespace BRATEZA.UTIL
             get
             {
             
-                bool bFlag = true;
+                bool bIsValid = true;
 
                 bool bIsAnyBlank = false;
                 bool bIsAnyNotBlank = false;
@@ -172,10 +172,10 @@ namespace BRATEZA.UTIL
 
                 if (bIsAnyBlank & bIsAnyNotBlank)
                 {
-                    bFlag = false; 
+                    bIsValid = false; 
                 }
 
-                return bFlag;
+                return bIsValid;
             }
 		}
         [System.ComponentModel.Browsable(false)]
