@@ -154,10 +154,10 @@ namespace BRATEZA
 			IntPtr pServiceConfig = IntPtr.Zero;
             
 			//This call will get the required size needed and put it in iNeededLength
-			bool b = QueryServiceConfig(iService,IntPtr.Zero, 0,out iNeededLength);
+			bool bSucceeded = QueryServiceConfig(iService,IntPtr.Zero, 0,out iNeededLength);
 			// The config is read only on this path. If the sizing call succeeds or the second call
 			// fails, the results below come from a default-constructed struct.
-			if (b == false)
+			if (bSucceeded == false)
 			{
 				int ier = GetLastError();
 
@@ -165,8 +165,8 @@ namespace BRATEZA
 				pServiceConfig = Marshal.AllocCoTaskMem(iNeededLength);
 
 				//Call QueryServiceConfig with the pointer to allocated memory
-				b = QueryServiceConfig(iService,pServiceConfig, iNeededLength,out iNeededLength);
-				if (b == true)
+				bSucceeded = QueryServiceConfig(iService,pServiceConfig, iNeededLength,out iNeededLength);
+				if (bSucceeded == true)
 				{
 					oQueryServiceConfig = (QUERY_SERVICE_CONFIG)Marshal.PtrToStructure(pServiceConfig, typeof(QUERY_SERVICE_CONFIG));
 				}
