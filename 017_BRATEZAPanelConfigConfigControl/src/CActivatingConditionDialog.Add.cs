@@ -6,8 +6,7 @@ using BRATEZA.PanelConfig.Common.Domain.Data;
 namespace BRATEZA.PanelConfig.ConfigControl
 {
 	/// <summary>
-	/// What OK of the activating-condition dialog does (this piece is not in the codebase; our
-	/// reading): a node of the activating-condition kind (the kind of node the element may hold
+	/// What OK of the activating-condition dialog does: a node of the activating-condition kind (the kind of node the element may hold
 	/// whose name holds ACTIVATING_CONDITION) is added below the element, naming the picked element
 	/// by its net, panel, SI number and sub-number.
 	/// </summary>

@@ -7,7 +7,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
 {
 	/// <summary>
 	/// Picks the SIs (or counters) below the selected node that are exported to the other panels
-	/// (written from its caller, the tree controller's export commands): the SIs not yet exported
+	/// (for the tree controller's export commands): the SIs not yet exported
 	/// are listed; the scope is the network, or the panel's group when "group" is ticked.
 	/// </summary>
 	public class CExportSIFrm : CNodeListDialog

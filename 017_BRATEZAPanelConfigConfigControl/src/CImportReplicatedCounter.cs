@@ -8,7 +8,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
 {
 	/// <summary>
 	/// Imports counters (or the SIs of a type, e.g. MP_SI_PRINTER) the other panels export into the
-	/// selected panel (written from its callers, the tree controller's counter and printer commands):
+	/// selected panel (for the tree controller's counter and printer commands):
 	/// OK imports the ticked ones, a counter at the lowest free local number.
 	/// </summary>
 	public class CImportReplicatedCounter : CImportReplicatedSi

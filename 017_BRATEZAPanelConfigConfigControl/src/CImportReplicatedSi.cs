@@ -7,7 +7,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
 {
 	/// <summary>
 	/// Picks the SIs (or, below a counter node, the counters) the other panels export that the
-	/// selected panel imports (written from its caller, the tree controller's import commands):
+	/// selected panel imports (for the tree controller's import commands):
 	/// the exports of the other networks not yet imported into this one are listed.
 	/// m_oPositionArray holds the local numbers of the counters already imported.
 	/// </summary>

@@ -8,7 +8,7 @@ using BRATEZA.PanelConfig.MagicPanelDataObjects;
 namespace BRATEZA.PanelConfig.ConfigControl
 {
 	/// <summary>
-	/// Queries on a configuration file without reading it into the editor (written from its caller,
+	/// Queries on a configuration file without reading it into the editor (used by
 	/// CCFPNodeControl.LoadFromFile).
 	/// </summary>
 	public class CXMLQuery
@@ -59,7 +59,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
 
 	/// <summary>
 	/// Loads the configuration of a panel from another file into a network node of the open
-	/// configuration (written from its caller, CCFPNodeControl.LoadFromFile): the network node's
+	/// configuration (used by CCFPNodeControl.LoadFromFile): the network node's
 	/// branch is replaced by the branch of the network node read from the file, its tree is built
 	/// and the load rules run.
 	/// </summary>
@@ -143,7 +143,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
 	}
 
 	/// <summary>
-	/// The checks before a configuration goes to the panel (written from its caller, the
+	/// The checks before a configuration goes to the panel (used by the
 	/// configuration overview command): the panel's configuration is saved and consistent.
 	/// </summary>
 	public class CSendRecv

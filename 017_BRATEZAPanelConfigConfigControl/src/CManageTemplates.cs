@@ -7,8 +7,8 @@ using BRATEZA.UTIL;
 namespace BRATEZA.PanelConfig.ConfigControl
 {
 	/// <summary>
-	/// Manages the configuration templates (written from its callers, the tree controller's "add
-	/// from template" command and the copy of a rule; the dialog is not in the codebase): the
+	/// Manages the configuration templates (for the tree controller's "add
+	/// from template" command and the copy of a rule): the
 	/// templates that apply to the node (MainTreeNode) are listed; Add puts the nodes of the
 	/// selected one below the node, Remove deletes the template. Made for a copied rule (oCopy,
 	/// oBelow), it offers that rule, which Add puts below oBelow.

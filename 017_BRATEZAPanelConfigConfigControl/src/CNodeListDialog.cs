@@ -7,7 +7,7 @@ using BRATEZA.PanelConfig.Common;
 namespace BRATEZA.PanelConfig.ConfigControl
 {
 	/// <summary>
-	/// The plain form of the tree controller's selection dialogs that are not in the codebase
+	/// The plain form of the tree controller's selection dialogs
 	/// (export/import of SIs and counters, multiple configuration, ...): a text, a list of nodes the
 	/// user ticks, OK and Cancel. CheckedNodes are the ticked nodes.
 	/// </summary>

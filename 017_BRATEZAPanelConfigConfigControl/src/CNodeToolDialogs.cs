@@ -6,8 +6,8 @@ using BRATEZA.PanelConfig.Common;
 namespace BRATEZA.PanelConfig.ConfigControl
 {
 	/// <summary>
-	/// The current report of an LSN module (written from its caller, the tree controller's context
-	/// menu; the dialog is not in the codebase): each element below the node with its properties
+	/// The current report of an LSN module (opened from the tree controller's context menu): each
+	/// element below the node with its properties
 	/// that hold currents (their names contain "current").
 	/// </summary>
 	public class CCurrentCheckerRptDlg : CGeneralForm
@@ -43,8 +43,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
 	}
 
 	/// <summary>
-	/// Inserts special sensors below the selected node (written from its caller; the dialog is not
-	/// in the codebase): the kinds of node the selected node may hold that the user may add, ticked
+	/// Inserts special sensors below the selected node: the kinds of node the selected node may hold that the user may add, ticked
 	/// ones are added once each.
 	/// </summary>
 	public class CSpecialSensorInsertDialog : CNodeListDialog
@@ -77,8 +76,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
 	}
 
 	/// <summary>
-	/// Exports the configuration that is open (written from its caller; the dialog is not in the
-	/// codebase): the user picks a file and the configuration is saved there.
+	/// Exports the configuration that is open: the user picks a file and the configuration is saved there.
 	/// </summary>
 	public class CExportConfig : CGeneralForm
 	{

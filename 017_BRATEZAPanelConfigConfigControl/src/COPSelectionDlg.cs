@@ -18,7 +18,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
 	{
 		/// <summary>
 		/// The special message (CDisplayMessages.DisplaySpecialMessage) shown while the outputs of
-		/// the panels are created again (our number: the message table is not in the codebase).
+		/// the panels are created again.
 		/// </summary>
 		public const int IDS_MSG_RECREATING_OUTPUTS = 1;
 

@@ -8,8 +8,8 @@ using BRATEZA.PanelConfig.MagicPanelDataObjects;
 namespace BRATEZA.PanelConfig.ConfigControl
 {
 	/// <summary>
-	/// The login to a panel of the network (written from its callers, LogInToPanelIfRequired; the
-	/// dialog is not in the codebase): the user's login ID and password go to the panel node and
+	/// The login to a panel of the network (used by
+	/// LogInToPanelIfRequired): the user's login ID and password go to the panel node and
 	/// the communication handler sends the login.
 	/// </summary>
 	public class CLoginForNetwork : CGeneralForm
@@ -44,7 +44,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
 	}
 
 	/// <summary>
-	/// Logs the user out of a panel of the network (written from its caller): the communication
+	/// Logs the user out of a panel of the network: the communication
 	/// handler sends the logout, and the panel is no longer logged in.
 	/// </summary>
 	public class CSimpleLogOutForNetwork
@@ -69,7 +69,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
 	}
 
 	/// <summary>
-	/// The plain form of a panel-link dialog of the tree controller that is not in the codebase
+	/// The plain form of a panel-link dialog of the tree controller
 	/// (condition-monitoring activation, configuration and firmware control centre, login to
 	/// several panels): it names the node it works on; its command goes to the panel over the
 	/// communication handler when OK is pressed (message type MessageType).

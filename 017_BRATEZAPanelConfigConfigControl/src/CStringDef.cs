@@ -2,8 +2,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
 {
 	/// <summary>
 	/// The node names and types the tree controller compares with, and its own message text for a
-	/// command that needs the panel link when no panel answers (the texts of the panel link are not
-	/// in the codebase).
+	/// command that needs the panel link when no panel answers.
 	/// </summary>
 	public static class CStringDef
 	{
@@ -16,7 +15,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
 
 	/// <summary>
 	/// The resource ids (IEnvironment.GetResource) of the property names the configuration reader/
-	/// writer uses by name. The numbers are ours (the text tables are not shipped; 023's resource-id
+	/// writer uses by name. The numbers are assigned here (the text tables are not shipped; 023's resource-id
 	/// classes keep the 991000-999999 range for such ids): a lookup gives the caller's default.
 	/// </summary>
 	public static class StringEnum

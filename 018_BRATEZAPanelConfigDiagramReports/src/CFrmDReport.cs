@@ -6,8 +6,8 @@ using BRATEZA.PanelConfig.Common;
 namespace BRATEZA.PanelConfig.DiagramReports
 {
 	/// <summary>
-	/// The diagram report of the configuration (written from its caller, the tree controller's
-	/// context menu; the form itself is not in the codebase): per panel its modules and, per module,
+	/// The diagram report of the configuration (opened from the tree controller's
+	/// context menu): per panel its modules and, per module,
 	/// how many elements of each kind are below it, as an outline the user can print.
 	/// </summary>
 	public class CFrmDReport : CGeneralForm

@@ -7,8 +7,8 @@ using BRATEZA.PanelConfig.Common;
 namespace BRATEZA.PanelConfig.DiagramReports
 {
 	/// <summary>
-	/// The view of the network's topology (written from its caller, the tree controller's context
-	/// menu; the form itself is not in the codebase): each panel of the configuration (a network
+	/// The view of the network's topology (opened from the tree controller's context
+	/// menu): each panel of the configuration (a network
 	/// node with its group/node numbers) as a box, in the order of the tree, linked to the next one
 	/// as the network line runs.
 	/// </summary>

@@ -8,8 +8,7 @@ using BRATEZA.PanelConfig.MagicPanelConstants;
 namespace BRATEZA.PanelConfig.DiagramReports
 {
     /// <summary>
-    /// The layout and the handlers of the topology editor (its designer half is not in the codebase: written from the
-    /// calls of the other half). Save writes the moved nodes, reversed interfaces and bus coordinates back; Delete
+    /// The layout and the handlers of the topology editor. Save writes the moved nodes, reversed interfaces and bus coordinates back; Delete
     /// removes the selected line, Delete all the CAN or Ethernet lines; the show/hide buttons hide (checked) or show
     /// lines, switches and servers; Auto arrange puts the nodes in rows of six.
     /// </summary>

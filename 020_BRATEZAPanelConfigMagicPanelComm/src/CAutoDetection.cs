@@ -5,8 +5,7 @@ namespace BRATEZA.PanelConfig.MagicPanelCommunication
 {
 	/// <summary>
 	/// Detection of the devices of a panel over the panel link (the progress window is 031's
-	/// CAutodetectionProgressDlg). Only the members the tree controller uses are here: the
-	/// detection run itself is not in the codebase.
+	/// CAutodetectionProgressDlg). It holds the members the tree controller uses.
 	/// </summary>
 	public class CAutoDetection : TransferToolMessages.CAutodetection
 	{

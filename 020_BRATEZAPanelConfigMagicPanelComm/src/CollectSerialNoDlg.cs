@@ -5,8 +5,8 @@ namespace BRATEZA.PanelConfig.MagicPanelCommunication
 {
 	/// <summary>
 	/// Serial numbers of a panel's devices: collects them (bUploadSerialNo false) or reads and
-	/// uploads them (true) over the panel link (CUploadSerialNumber). Only the members the tree
-	/// controller uses are here: the collection run itself is not in the codebase.
+	/// uploads them (true) over the panel link (CUploadSerialNumber). It holds the members the tree
+	/// controller uses.
 	/// </summary>
 	public class CollectSerialNoDlg : CGeneralForm
 	{

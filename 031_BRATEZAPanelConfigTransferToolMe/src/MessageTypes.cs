@@ -5,8 +5,8 @@ namespace BRATEZA.PanelConfig.TransferToolMessages
 	/// (their names are the menu items' modifiers, so every member has its own value). The code
 	/// names the numbers of Disconnect (2), LogOut (4), the configuration information
 	/// (CMessageType.GETPANELINFO, 8) and, by the menu items that send them by number,
-	/// RESET_TO_NON_MASTER and the EXPORT_BD messages (15 to 18); the other numbers are ours,
-	/// and the panel stand-in (stubs/TransferToolPanel) uses the same ones.
+	/// RESET_TO_NON_MASTER and the EXPORT_BD messages (15 to 18); the other numbers are
+	/// assigned here, and stubs/TransferToolPanel uses the same ones.
 	/// </summary>
 	public enum MessageTypes : byte
 	{

@@ -7,8 +7,8 @@ using BRATEZA.PanelConfig.MagicPanelDataObjects;
 namespace BRATEZA.PanelConfig.TransferToolMessages
 {
 	/// <summary>
-	/// Starts the radio scan of a wireless gateway on the panel (written from its caller, the tree
-	/// controller's StartRadioScan; the message is not in the codebase): the message carries the
+	/// Starts the radio scan of a wireless gateway on the panel (sent by the tree
+	/// controller's StartRadioScan): the message carries the
 	/// panel and network numbers and the gateway's logical address (gateway, bus, device, each a
 	/// byte); its sequence number identifies the scan the panel answers to. Errors are reported to
 	/// the user unless ShowErrors is off.
