@@ -82,7 +82,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
 			}
 			for( int i = (int)'A'; i <= (int)'Z'; i++ )
 			{
-				this.m_oValidChars.Add(((char)(int)i).ToString());
+				this.m_oValidChars.Add(((char)i).ToString());
 			}
 			this.m_oValidChars.Add("_");
 			this.m_oValidChars.Add(" ");

@@ -373,16 +373,16 @@ namespace BRATEZA.PanelConfig.ConfigControl
                 // Replacement is allowed only inside an LSN bus.
                 if (oMenuItem.Modifier == ReplaceWith)
                 {
-                    Common.IConfigurationNode busNode = Common.CExtendedHelperClass.SetSelectedTreeNode(m_oEnv.m_oCurrentTreeNode, "LSN_BUS", true) as Common.IConfigurationNode;
+                    Common.IConfigurationNode busNode = Common.CExtendedHelperClass.SetSelectedTreeNode(m_oEnv.m_oCurrentTreeNode, "LSN_BUS", true);
                     if (busNode != null)
                     {
                         // ATx100 targets bypass the LSN CL conversion check. ATG420 and ATB420
                         // cannot be replaced by them and get a warning instead.
-                        if (((object)oMenuItem.Tag).ToString().Contains("ATx100"))
+                        if (oMenuItem.Tag.ToString().Contains("ATx100"))
                         {
                             if(m_oEnv.m_oCurrentTreeNode.GetNodeName() == "ATG420" || m_oEnv.m_oCurrentTreeNode.GetNodeName() == "ATB420")
                             {
-                                MessageBox.Show(m_oEnv.GetResource(94752), ((object)oMenuItem.Tag).ToString(), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                MessageBox.Show(m_oEnv.GetResource(94752), oMenuItem.Tag.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             }
                             else
                             {
@@ -674,7 +674,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
                     if (m_oDetectApplication.CheckAcrobatReader(ref m_sInstalledPath))
                     {
 
-                        m_sFilePath = m_oEnv.DocumentationPath + "\\" + ((object)oMenuItem.Tag).ToString();
+                        m_sFilePath = m_oEnv.DocumentationPath + "\\" + oMenuItem.Tag.ToString();
 
                         if (File.Exists(m_sFilePath))
                         {

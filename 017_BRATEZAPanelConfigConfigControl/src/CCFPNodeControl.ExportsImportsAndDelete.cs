@@ -440,7 +440,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
                         ((CBasicHelperClass)m_oHelperClass).GetAllOfSpecificName(oLsnTypeList, oNodeToOverrideAddress.m_oParent, "AUXPOWER_WITHOUT_PORT", false);
                         if (oLsnTypeList.Count > 0)
                         {
-                            oLsnNode = (IConfigurationNode)(oLsnTypeList[0]);
+                            oLsnNode = oLsnTypeList[0];
                             oLsnNode.SetPropertyValue(addressLoop1, "0");
                             m_oDependencyManager.UpdateDisplayNameOfNode(oLsnNode, oLsnNode.LinkedTreeNode);
                         }

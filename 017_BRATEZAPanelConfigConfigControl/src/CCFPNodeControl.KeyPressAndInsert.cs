@@ -73,8 +73,8 @@ namespace BRATEZA.PanelConfig.ConfigControl
             if (oParentLsnModule != null)
             {
                 CLSNDependency oLSNDependency = (CLSNDependency)m_oDependencyManager.GetDependencyObject(oParentLsnModule);
-                ((CLSNDependency)oLSNDependency).UpdateCurrentConsumption(oParentLsnModule);
-                ((CLSNDependency)oLSNDependency).UpdateDisplayNameOfNode(oParentLsnModule, oParentLsnModule.LinkedTreeNode);
+                oLSNDependency.UpdateCurrentConsumption(oParentLsnModule);
+                oLSNDependency.UpdateDisplayNameOfNode(oParentLsnModule, oParentLsnModule.LinkedTreeNode);
             }
             // The marker is removed and the dump flag reset on every path, so neither carries over
             // into the next key press.
@@ -147,8 +147,8 @@ namespace BRATEZA.PanelConfig.ConfigControl
             if (oParentLsnModule != null)
             {
                 CLSNDependency oLSNDependency = (CLSNDependency)m_oDependencyManager.GetDependencyObject(oParentLsnModule);
-                ((CLSNDependency)oLSNDependency).UpdateCurrentConsumption(oParentLsnModule);
-                ((CLSNDependency)oLSNDependency).UpdateDisplayNameOfNode(oParentLsnModule, oParentLsnModule.LinkedTreeNode);
+                oLSNDependency.UpdateCurrentConsumption(oParentLsnModule);
+                oLSNDependency.UpdateDisplayNameOfNode(oParentLsnModule, oParentLsnModule.LinkedTreeNode);
                 // Back pointers are rebuilt only on compact fire panel version 2.7 and above, and
                 // only after consumption has been updated.
                 if (m_oEnv.IsCompactFirePanel_2_7_And_Above)

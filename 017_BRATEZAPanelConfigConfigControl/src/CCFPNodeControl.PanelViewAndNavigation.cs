@@ -62,7 +62,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
 
                             // Only panels that have an address map node are checked. Outputs on
                             // other panels stay in the list untouched.
-                            if (((CZoneAreaDependency)oAreaDependency).GetSet32Node(oTempPanel) != null)
+                            if (oAreaDependency.GetSet32Node(oTempPanel) != null)
                             {
                             int iCount = 0;
                             string modeSwitchValue = m_oEnv.GetResource(20010);
@@ -101,11 +101,11 @@ namespace BRATEZA.PanelConfig.ConfigControl
                                         oNewOutputsArray.Remove(oTempNode);
                                         continue;
                                     }
-                                    oOutputAddressNode = ((CZoneAreaDependency)oAreaDependency).GetSet32Node(oTempNode);
+                                    oOutputAddressNode = oAreaDependency.GetSet32Node(oTempNode);
                                     if (oOutputAddressNode != null)
                                     {
                                         ArrayList tempArray = new ArrayList();
-                                        int dMode = CBasicHelperClass.ConvertToInt(((IConfigurationNode)oTempNode).GetPropertyValue(sOutputAddress));
+                                        int dMode = CBasicHelperClass.ConvertToInt(oTempNode.GetPropertyValue(sOutputAddress));
                                         int dialMode = 0;
                                         // A missing or unconvertible dial position is treated as
                                         // 0. This keeps one bad property from aborting the whole
@@ -414,7 +414,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
         {
             if (oCurrentNode.ImportedFrom != null)
             {
-                CExportedSi oExportedSI = (CExportedSi)oCurrentNode.ImportedFrom;
+                CExportedSi oExportedSI = oCurrentNode.ImportedFrom;
                 if (oExportedSI.LinkedNode != null)
                 {
                     // The linked node's tree node is preferred. If it is absent, the exported SI's

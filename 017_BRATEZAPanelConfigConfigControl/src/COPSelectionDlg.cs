@@ -443,7 +443,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
 		{
 			// The node list and the data collection are built once, on the first call; later calls
 			// for other panels reuse them.
-			string msSplitterAddr = (string)m_oEnv.GetResource(20005);
+			string msSplitterAddr = m_oEnv.GetResource(20005);
 			//The check for networking mode etc. can be handled in the GUI creation operations
 			if((m_oAllNodes == null || m_oDataCollection == null))
 			{
@@ -522,7 +522,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
 				CTreeNode.ShowParentInfoInDisplayName = true;
 				foreach(CComboBoxItemsClass oClass in m_oDataCollection)
 				{
-					if((IConfigurationNode)CExtendedHelperClass.SetSelectedTreeNode((IConfigurationNode)oClass.SaveObject, "PANEL",true)== panelNode)
+					if(CExtendedHelperClass.SetSelectedTreeNode((IConfigurationNode)oClass.SaveObject, "PANEL",true)== panelNode)
 					{
 						// Identical display strings each get their own entry in the list box.
 						oItemLbox.Items.Add(oClass.DisplayObject.ToString());
@@ -534,7 +534,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
 			{
 				foreach(IConfigurationNode oNode in m_oAllNodes)
 				{
-					if((IConfigurationNode)CExtendedHelperClass.SetSelectedTreeNode(oNode, "PANEL", true) == panelNode)
+					if(CExtendedHelperClass.SetSelectedTreeNode(oNode, "PANEL", true) == panelNode)
 					{
 						oItemLbox.Items.Add(oNode);
 					}

@@ -129,7 +129,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
 
             foreach (IConfigurationNode oNode in m_oSensorNodes)
             {
-                IConfigurationNode oSensorNode = (IConfigurationNode)oNode;
+                IConfigurationNode oSensorNode = oNode;
                 
                 // Add to combo box
                 m_ocmb_split.Items.Add(oSensorNode);

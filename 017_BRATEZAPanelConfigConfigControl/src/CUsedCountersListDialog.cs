@@ -280,7 +280,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
 
 					}
 
-					this.Text = ((IConfigurationNode)m_oEnv.m_oCurrentTreeNode).m_sDisplayName; 
+					this.Text = m_oEnv.m_oCurrentTreeNode.m_sDisplayName; 
 				}
 				else
 				{
@@ -497,7 +497,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
 					m_oNodesList.Add(strTmpText, oTreeNodeCounter);
 				}
 
-				this.Text = ((IConfigurationNode)m_oEnv.m_oCurrentTreeNode).m_sDisplayName; 
+				this.Text = m_oEnv.m_oCurrentTreeNode.m_sDisplayName; 
 			}
 			else
 			{

@@ -45,7 +45,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
 				ListViewItem oItem;
 				for(int i = 0; i < oServerNode.m_oParent.m_oSubNodes.Count; i++)
 				{
-					oSubNode = (IConfigurationNode) oServerNode.m_oParent.m_oSubNodes[i];
+					oSubNode = oServerNode.m_oParent.m_oSubNodes[i];
 					oItem = new ListViewItem(oSubNode.m_sDisplayName);
 					// Red marks nodes that are in the list; the other siblings are listed so the
 					// user sees them in context.
