@@ -207,7 +207,7 @@ namespace BRATEZA.PanelConfig.DiagramReports
             {
                 if (oCtrl is CInterfaceLine)
                 {
-                    CInterfaceLine intrface = (CInterfaceLine)(oCtrl as CInterfaceLine);
+                    CInterfaceLine intrface = oCtrl as CInterfaceLine;
                     if (intrface.iIntfIndex == 0)
                     {
                         oIntf1 = intrface;
@@ -221,7 +221,7 @@ namespace BRATEZA.PanelConfig.DiagramReports
                 }
                 else if (oCtrl is CInterfaceButton)
                 {
-                    CInterfaceButton oButton = (CInterfaceButton)(oCtrl as CInterfaceButton);
+                    CInterfaceButton oButton = oCtrl as CInterfaceButton;
                     if (oButton.iIntfIndex == 0)
                     {
                         oBtn1 = oButton;
