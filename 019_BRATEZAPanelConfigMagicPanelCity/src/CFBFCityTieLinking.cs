@@ -1021,7 +1021,7 @@ namespace BRATEZA.PanelConfig.MagicPanelCityTieFBFLinking
             // Loops backwards because deletions shift the later indexes of the sub node list.
             for (int i = counterAdmin.m_iNoOfSubNodes - 1; i >= 0; i--)
             {
-                IConfigurationNode CounterNode = (IConfigurationNode)counterAdmin.m_oSubNodes[i];
+                IConfigurationNode CounterNode = counterAdmin.m_oSubNodes[i];
                 if (CBasicHelperClass.ConvertToInt(CounterNode.GetPropertyValue(m_oCommonResources.SiNumber)) > 60000)
                 {
                     m_oDeletion.ForcedDeleteNode(CounterNode, CounterNode.LinkedTreeNode);
@@ -1032,7 +1032,7 @@ namespace BRATEZA.PanelConfig.MagicPanelCityTieFBFLinking
             m_oHelper.GetAllOfSpecificName(arrRuleEvent, CityTieAdmin, "RULE_EVENT", true, true);
             for (int i = arrRuleEvent.Count - 1; i >= 0; i--)
             {
-                IConfigurationNode RuleNode = (IConfigurationNode)arrRuleEvent[i];
+                IConfigurationNode RuleNode = arrRuleEvent[i];
                 if (RuleNode.GetNodeName() == "RULE_EVENT" && RuleNode.m_oParent.GetNodeName() == "LOGICAL_CITYTIE")
                 {
                     // Only the first sub node is checked; the rules this class creates always keep
