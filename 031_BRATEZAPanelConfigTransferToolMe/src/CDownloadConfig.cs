@@ -198,7 +198,7 @@ namespace BRATEZA.PanelConfig.TransferToolMessages
                     if (m_bGetConfigAfterUpLoadAndDownLoad)
                     {
                         if(m_oGetConfigInfo == null)
-                            m_oGetConfigInfo = (CGetConfigInfo)m_oConnectionTypeProcessor.GetMessageProcessor(((byte)CMessageType.GETPANELINFO).ToString());
+                            m_oGetConfigInfo = (CGetConfigInfo)m_oConnectionTypeProcessor.GetMessageProcessor(CMessageType.GETPANELINFO.ToString());
 
                         // The follow-up get-config is a normal read, not part of an upload.
                         m_oGetConfigInfo.UpLoadProcessing = false;
@@ -218,7 +218,7 @@ namespace BRATEZA.PanelConfig.TransferToolMessages
                     try
                     {
                         //In CMS REview.. Adding Panel Config log Circle (Upload/Download..)
-                        if ( (!(bool)m_bNoBaseCMSProcessing)
+                        if ( (!m_bNoBaseCMSProcessing)
                         && m_oEnv.IsInCMSMode
                          && (CMSManager != null))
                         {
