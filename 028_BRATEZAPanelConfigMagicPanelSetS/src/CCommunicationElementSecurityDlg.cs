@@ -33,7 +33,7 @@ namespace BRATEZA.PanelConfig.MagicPanelSetSecurity
             String sTransferNode = m_oTreeNode.GetNodeName();
             // The dependency object for the node name is cast without a check, so it must be a
             // CCommunicationElementDependency.
-            oMagicTransferDepInfo = (CCommunicationElementDependency)((CMagicPanelDependencyManager)new CMagicPanelDependencyManager(m_oEnv)).GetDependencyObject(sTransferNode);
+            oMagicTransferDepInfo = (CCommunicationElementDependency)new CMagicPanelDependencyManager(m_oEnv).GetDependencyObject(sTransferNode);
 
 
             // A fixed sub number takes priority; the panel version only decides between the two
