@@ -852,7 +852,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
 
 
     #region "Template Holders"
-    public class CSmallCMLParser
+    public class CSmallXMLParser
     {
         /// <summary>
         /// The string pattern is of the form <ABC>value</ABC>. We need to extract the 2 parts of this form.
@@ -889,7 +889,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
     /// One template read from an export file: its descriptive fields plus the raw lines later
     /// written out as its own file.
     /// </summary>
-    public class CSingleImportedTemplateHolder : CSmallCMLParser
+    public class CSingleImportedTemplateHolder : CSmallXMLParser
     {
         #region "Member Variables"
         public long Updation;
@@ -980,7 +980,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
     /// <summary>
     /// Holds the five header lines of an export file; values are matched by tag name.
     /// </summary>
-    public class CImportedTemplateHolder : CSmallCMLParser
+    public class CImportedTemplateHolder : CSmallXMLParser
     {
         public long Creation;
         public string DataVersion;
