@@ -371,11 +371,11 @@ namespace BRATEZA.PanelConfig.ConfigControl
 					// Otherwise it uses the imported SI's tree node.
 					if (oImportedSi.GetPropertyValue(m_oEnv.GetResource(20010)) == "MP_SI_PRINTER")
 					{
-						CTreeNodePrinter lindedPrinter = (CTreeNodePrinter)((CExportableSi)oImportedSi).LinkedNode;
+						CTreeNodePrinter linkedPrinter = (CTreeNodePrinter)((CExportableSi)oImportedSi).LinkedNode;
 
-						if (lindedPrinter.LinkedTreeNode != null)
+						if (linkedPrinter.LinkedTreeNode != null)
                         {
-                            oImportNode = lindedPrinter.LinkedTreeNode;
+                            oImportNode = linkedPrinter.LinkedTreeNode;
                         }
 					}
 				}
