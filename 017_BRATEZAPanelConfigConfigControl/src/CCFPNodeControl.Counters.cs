@@ -72,7 +72,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
 			// A cancelled dialog or an empty path ends the load without any message.
 			if (oDR == DialogResult.OK && sfullPath != "")
 			{
-                CXMLQuery oQueryClassbet = new CXMLQuery (m_oEnv);
+                CXMLQuery oXMLQuery = new CXMLQuery (m_oEnv);
                 // Ticks give the temporary file a name that is unique for practical purposes, so
                 // the converted copy never overwrites the source file.
                 string stemporaryFile = m_oEnv.RPSTempFolderPath + DateTime.Now.Ticks.ToString() + ".XML";
@@ -112,7 +112,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
                     oBidConvert.SilentMode = true;
                     // The file must carry the node type of the target network node; otherwise it
                     // is rejected before any conversion.
-                    if (oQueryClassbet.IsValuePresentInXML(sfullPath, m_oEnv.GetResource(70054), oNetworkNode.NodeType_SaveProperty))
+                    if (oXMLQuery.IsValuePresentInXML(sfullPath, m_oEnv.GetResource(70054), oNetworkNode.NodeType_SaveProperty))
                     {
                         if (oBidConvert.InspectAndConvertRPSAccount(sfullPath, stemporaryFile, true))
                         {
@@ -121,7 +121,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
                             bool bEntriesDifferent = m_oXMLReadWrite.LanguageIdsDifferent;
                             List<IConfigurationNode> importFileContainerNodesObjectList = new List<IConfigurationNode>();
 
-                            string sLanguageID = oQueryClassbet.GetLanguageID(sfullPath);
+                            string sLanguageID = oXMLQuery.GetLanguageID(sfullPath);
                             // A file without a language ID is treated as differing from the
                             // application language.
                             if (sLanguageID == string.Empty)
