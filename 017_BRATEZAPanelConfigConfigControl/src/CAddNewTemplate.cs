@@ -250,7 +250,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
 			
 			string Temp_TemplateDescription=CBasicHelperClass.SafeTrim(this.m_otxt_TemplateDescription.Text);
 
-			bool boAges=true;
+			bool bSave=true;
 			
 			IConfigurationNode [] oNodesToSave = null;
 			
@@ -276,9 +276,9 @@ namespace BRATEZA.PanelConfig.ConfigControl
 			// saved, but the dialog still closes.
 			if( (CConfigTemplateInfo)oAllTemplates[oConfigInfo.RelativeFileName.ToUpper()] != null )
 			{
-				boAges = (CMessageBox.Show(m_oEnv.GetResource(93583),m_oEnv.m_sGeneralCaption,MessageBoxButtons.YesNo,MessageBoxIcon.Question)==DialogResult.Yes);
+				bSave = (CMessageBox.Show(m_oEnv.GetResource(93583),m_oEnv.m_sGeneralCaption,MessageBoxButtons.YesNo,MessageBoxIcon.Question)==DialogResult.Yes);
 			}
-			if(boAges)
+			if(bSave)
 			{
 				oAllTemplates.Clear();
 
@@ -330,7 +330,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
 					{
 						if(oState!=oActionBlock)
 						{
-							IConfigurationNode oConditioaNode=null;
+							IConfigurationNode oConditionNode=null;
 							IConfigurationNode oActivationTypeNode=null;
 							IConfigurationNode oTimerNode = oState.m_oSubNodes[0];
 							foreach(IConfigurationNode oInvisible in oState.m_oNonVisibleSubNodes)
@@ -341,13 +341,13 @@ namespace BRATEZA.PanelConfig.ConfigControl
 								}
 								else if(oInvisible.IsType("CONDITIONS"))
 								{
-									oConditioaNode = oInvisible;
+									oConditionNode = oInvisible;
 								}
 							}
-							if(oConditioaNode!=null)
+							if(oConditionNode!=null)
 							{
-								oState.m_oNonVisibleSubNodes.Remove(oConditioaNode);
-								oState.m_oSubNodes.Insert(1,oConditioaNode);
+								oState.m_oNonVisibleSubNodes.Remove(oConditionNode);
+								oState.m_oSubNodes.Insert(1,oConditionNode);
 							}
 							if(oActivationTypeNode!=null)
 							{
