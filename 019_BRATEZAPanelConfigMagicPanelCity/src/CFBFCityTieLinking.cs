@@ -831,26 +831,26 @@ namespace BRATEZA.PanelConfig.MagicPanelCityTieFBFLinking
             ArrayList arrList = new ArrayList();
             IDefaultConfigurationNode defaultRule = _mEnv.m_oDefaultNodesTable["RULE_STATE_BLOCK"];
             IDefaultConfigurationNode defaultTriggerCounter = _mEnv.m_oDefaultNodesTable["CONDITION_COUNTER"];
-            IConfigurationNode triggerRato = null;
+            IConfigurationNode triggerContainer = null;
             IConfigurationNode triggerRuleCounter = null;
             IConfigurationNode counterState = null;
             oLED.CreateSubNodeLists();
             m_oAddition.AddNodes(oLED, oLED.LinkedTreeNode, defaultRule, 1, true, oLED.m_iNoOfSubNodes, true, arrList, true);
             // The first sub node of the new rule is taken as the trigger container, and its
             // default CONDITION_STATE is replaced by a counter condition.
-            triggerRato = ((IConfigurationNode)arrList[0]).m_oSubNodes[0];
-            counterState = triggerRato.GetNode("CONDITION_STATE");
+            triggerContainer = ((IConfigurationNode)arrList[0]).m_oSubNodes[0];
+            counterState = triggerContainer.GetNode("CONDITION_STATE");
             arrList.Clear();
-            m_oAddition.AddNodes(triggerRato, triggerRato.LinkedTreeNode, defaultTriggerCounter, 1, true, 0, true, arrList, true);
+            m_oAddition.AddNodes(triggerContainer, triggerContainer.LinkedTreeNode, defaultTriggerCounter, 1, true, 0, true, arrList, true);
             triggerRuleCounter = (IConfigurationNode)arrList[0];
             // The default state condition is deleted only after the counter condition has been
             // added, so the trigger is never left without a condition.
             m_oNodeControl.DeleteNode(counterState);
             triggerRuleCounter.SetPropertyValue(m_oCommonResources.ConditionSiNumber, oSumCounter.GetPropertyValue(m_oCommonResources.SiNumber));
             triggerRuleCounter.SetPropertyValue(_mEnv.GetResource(64612), oSumCounter.GetPropertyValue(m_oCommonResources.SiNumber));
-            IConfigurationNode actionType = triggerRato.GetNodeByType("ACTIVATION_TYPE");
+            IConfigurationNode actionType = triggerContainer.GetNodeByType("ACTIVATION_TYPE");
             List<IConfigurationNode> actionTypes = new List<IConfigurationNode>();
-            CBasicHelperClass.GetAllOfSpecificType(actionTypes, triggerRato.m_oParent, "ACTIVATION_TYPE", true, true);
+            CBasicHelperClass.GetAllOfSpecificType(actionTypes, triggerContainer.m_oParent, "ACTIVATION_TYPE", true, true);
             foreach (IConfigurationNode actionNode in actionTypes)
             {
                 if (actionNode.Equals(actionType))
