@@ -55,7 +55,7 @@ namespace BRATEZA.PanelConfig.DiagramReports
         bool m_bOnLoad;
         ITopologyStructure m_oPrevTopologyStructObj;
         CBlankMessage BlankMessage;
-        bool bflag;
+        bool bMultiSelection;
         private int iLineIndex = 1;
         protected ISiTypeTranslator m_oEnumList;
         private Dictionary<CPort, Point[]> m_oCrossMarkLocList;
@@ -403,14 +403,14 @@ namespace BRATEZA.PanelConfig.DiagramReports
         }
 
         /// <summary>
-        /// With bflag set, moved panels build up a multi-selection with no duplicates. Without it,
+        /// With bMultiSelection set, moved panels build up a multi-selection with no duplicates. Without it,
         /// the multi-selection is cleared.
         /// </summary>
         void oPanelControl_Move(CPanelControl oPanelControl)
         {
             m_oPanel.Invalidate();
             m_oSelectedPanel = oPanelControl;
-            if (bflag == true)
+            if (bMultiSelection == true)
             {
 
                 if (!m_olstSelectedPanel.Contains(m_oSelectedPanel))
