@@ -50,7 +50,7 @@ namespace BRATEZA.PanelConfig.MagicPanelConstants
         INDEX_QUICK_REPORT = 35,
         /// <summary>
         /// The entries of the network node's menu (CCFPNodeControl.AddDetailsToContextMenu), sorted by
-        /// these values: in the order the menu adds them (our reading; the separators' numbers name no
+        /// these values: in the order the menu adds them (the separators' numbers name no
         /// position that the code shows).
         /// </summary>
         viewisolatorlist = 100,
