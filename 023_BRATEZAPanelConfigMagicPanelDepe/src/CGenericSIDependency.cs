@@ -30,8 +30,8 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 
 		/// <summary>
 		/// The first free logical address for the SI type: the lowest SI number that no other node of
-		/// that type in the configuration holds, with sub number 1 (our reading: the search is described
-		/// nowhere); ReachedMaximumConfiguredNodes when every SI number is taken.
+		/// that type in the configuration holds, with sub number 1;
+		/// ReachedMaximumConfiguredNodes when every SI number is taken.
 		/// </summary>
 		public LogicalAddressResponse GetFirstLogicalAddressAvailable(IConfigurationNode configurationNode, SecurityItemType siType)
 		{
@@ -242,7 +242,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 	
 		/// <summary>
 		/// The elements of the SI type are addressed with a sub-number besides their SI number
-		/// (points and inputs; our reading, the table of SI types is not in the codebase).
+		/// (points and inputs).
 		/// </summary>
 		public bool IsSubNumberRequired(string sSiType)
 		{

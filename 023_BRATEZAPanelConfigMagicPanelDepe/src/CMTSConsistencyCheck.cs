@@ -5,7 +5,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 {
 	/// <summary>
 	/// The check of a fire brigade transmission unit's (FAT) connections to its transmission
-	/// system (MTS), written from its caller (the tree controller's context menu): the FAT has its
+	/// system (MTS), run from the tree controller's context menu: the FAT has its
 	/// MTS connection, and a redundant connection has the node it is connected to.
 	/// </summary>
 	public class CMTSConsistencyCheck

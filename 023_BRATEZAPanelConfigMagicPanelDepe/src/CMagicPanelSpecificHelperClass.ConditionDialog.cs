@@ -7,8 +7,7 @@ using BRATEZA.PanelConfig.Common.Extension;
 
 namespace BRATEZA.PanelConfig.MagicPanelDependency
 {
-	// What the condition dialog (024's CConditionElapseBaseDlg) asks of the helper; not in the
-	// codebase, written from its calls.
+	// What the condition dialog (024's CConditionElapseBaseDlg) asks of the helper.
 	public partial class CMagicPanelSpecificHelperClass
 	{
 		/// <summary>

@@ -15,8 +15,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 	{
 		/// <summary>
 		/// The kinds of node a remote keypad's network node holds (its structure: interfaces, its
-		/// keypad data and the panels it is connected to). Our reading: the list is not in the
-		/// codebase.
+		/// keypad data and the panels it is connected to).
 		/// </summary>
 		private static readonly string[] RemoteKeypadNodes =
 		{

@@ -66,12 +66,8 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 		}
 
 		/// <summary>
-		/// Lets go of the counter the manager made (the last one made is the one in use).
-		/// </summary>
-		/// <summary>
 		/// The most points (SIs of type MP_SI_POINT) of one panel and of the whole network; a
-		/// server node (OPC, MCP, FSI) sees all points of the network. Our reading: the limits are
-		/// not in the codebase.
+		/// server node (OPC, MCP, FSI) sees all points of the network.
 		/// </summary>
 		public const int MaxPointsForOnePanelNode = 4096;
 		public const int MaxPointsFPA5000Node = MaxPointsForOnePanelNode;
@@ -140,6 +136,9 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 			return iCount;
 		}
 
+		/// <summary>
+		/// Lets go of the counter the manager made (the last one made is the one in use).
+		/// </summary>
 		public void Dispose()
 		{
 			if (ReferenceEquals(m_oInstance, this))

@@ -5,7 +5,7 @@ using Ixdalin.ST.RPS.CrossCutting.DI;
 namespace BRATEZA.PanelConfig.MagicPanelDependency
 {
 	/// <summary>
-	/// The kinds of sensor (written from its caller, the tree controller's address override): a
+	/// The kinds of sensor (asked by the tree controller's address override): a
 	/// manual sensor (call point) is a kind of node whose definition is of the MANUALDETECTOR type,
 	/// in the current configuration's node definitions.
 	/// </summary>

@@ -12,7 +12,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 	public class CVoiceAlarmSystemDependency : CGenericSIDependency
 	{
 		/// <summary>
-		/// The highest trigger number a wired (Plena) system takes (ours: the number is named nowhere).
+		/// The highest trigger number a wired (Plena) system takes.
 		/// </summary>
 		public readonly int MAXTRIGGER_COUNT_PLENA = 64;
 

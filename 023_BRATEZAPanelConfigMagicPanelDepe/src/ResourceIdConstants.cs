@@ -7,10 +7,10 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 	//
 	// Resource ids are keys into the panel's text tables (GetResource), which are not shipped:
 	// a lookup of a key the tables do not hold gives the key back. Where the code shows the
-	// number of an id it is used (recovered): CTextSymbols.txtNNNNN = NNNNN; ResIdConstants.Printer_Type
+	// number of an id it is used: CTextSymbols.txtNNNNN = NNNNN; ResIdConstants.Printer_Type
 	// = 68100 (017 reads the printer type as GetResource(68100)); the SI number, slot number,
 	// address and label properties as 20005, 20008, 20012 and 10050 (the rules' comments name
-	// them so). All other ids are numbers of our own: distinct, in blocks 990000-999999 (one
+	// them so). All other ids are numbers chosen here: distinct, in blocks 990000-999999 (one
 	// block per class), so that no two names share a text.
 
 	/// <summary>Texts and node names of the panel-module rules.</summary>
@@ -283,7 +283,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 
 	/// <summary>
 	/// Detector classes of the conventional devices (the keys of IEnvironment.ConvDeviceTable, which
-	/// the panel data fills): the class of the ATEX (explosion-proof) detectors, a number of our own.
+	/// the panel data fills): the class of the ATEX (explosion-proof) detectors, a number chosen here.
 	/// </summary>
 	public static class DetectorClass
 	{
