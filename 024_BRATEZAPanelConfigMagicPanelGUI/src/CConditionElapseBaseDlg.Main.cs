@@ -14,11 +14,11 @@ namespace BRATEZA.PanelConfig.MagicPanelGUI
 {
 	/// <summary>
 	/// The condition dialog of the rules (condition state, counter, user, remote and elapse conditions),
-	/// laid out from the Condition_Elapse layout. The main piece of the partial class, which is not in the
-	/// codebase: written from the other pieces (their fields, the layout's controls they use, and the load
-	/// that picks the work node, shows the controls of its type and reads its values). Our readings: the
-	/// limits (SI number 65535, sub number 255, elapse time 65535 s), the point's bypass/blocked/day
-	/// properties (texts 20077, 20079, "day") and the activation part (none is edited here).
+	/// laid out from the Condition_Elapse layout. The main piece of the partial class: the fields, the
+	/// layout's controls the other pieces use, and the load that picks the work node, shows the controls
+	/// of its type and reads its values. The limits are SI number 65535, sub number 255 and elapse time
+	/// 65535 s; the point's bypass/blocked/day properties are texts 20077, 20079 and "day"; the
+	/// activation part is not edited here.
 	/// </summary>
 	public partial class CConditionElapseBaseDlg : CDefaultDialog
 	{

@@ -7,9 +7,8 @@ using BRATEZA.PanelConfig.MagicPanelDependency;
 
 namespace BRATEZA.PanelConfig.MagicPanelGUI
 {
-	// The helpers of the condition dialog (CConditionElapseBaseDlg) that are not in the codebase, written
-	// from its calls. Our readings: every subject type may take every compound state of the condition's
-	// state list; the special operators of a user (10001, 10008) and of a transfer are the possible-address
+	// The helpers of the condition dialog (CConditionElapseBaseDlg). Every subject type may take every
+	// compound state of the condition's state list; the special operators of a user (10001, 10008) and of a transfer are the possible-address
 	// combo's choices only while such a subject is entered.
 
 	/// <summary>

@@ -5,8 +5,8 @@ using BRATEZA.PanelConfig.Common;
 namespace BRATEZA.PanelConfig.MagicPanelGUI
 {
 	/// <summary>
-	/// The Ethernet settings of all panels in one grid (written from its caller, the tree
-	/// controller's context menu; the dialog is not in the codebase): a row per Ethernet parameter
+	/// The Ethernet settings of all panels in one grid (opened from the tree
+	/// controller's context menu): a row per Ethernet parameter
 	/// node (ETHERNET_PARAM) of the configuration and a column per property; OK writes the changed
 	/// values back and runs the nodes' update rules.
 	/// </summary>

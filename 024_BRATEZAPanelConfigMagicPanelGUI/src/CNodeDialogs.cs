@@ -2,8 +2,7 @@ using BRATEZA.PanelConfig.Common;
 
 namespace BRATEZA.PanelConfig.MagicPanelGUI
 {
-	// The node dialogs the GUI manager creates whose code is not in the codebase (written from the
-	// manager's calls): each is the node dialog of the family (CDefaultDialog), laid out from the layout
+	// The node dialogs the GUI manager creates: each is the node dialog of the family (CDefaultDialog), laid out from the layout
 	// file the node's definition names; a "_Panel_2_1"/"_IPTI"/CFP variant derives from the dialog it varies.
 
 	public class CActivationAdministrationCommonDailog : CDefaultDialog

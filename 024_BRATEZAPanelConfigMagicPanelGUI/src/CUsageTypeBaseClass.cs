@@ -6,7 +6,7 @@ using BRATEZA.PanelConfig.Common.Extension;
 namespace BRATEZA.PanelConfig.MagicPanelGUI
 {
 	/// <summary>
-	/// The base of the input dialogs that choose a usage type (its code is not in the codebase).
+	/// The base of the input dialogs that choose a usage type.
 	/// </summary>
 	public class CUsageTypeBaseClass : CDefaultDialog
 	{

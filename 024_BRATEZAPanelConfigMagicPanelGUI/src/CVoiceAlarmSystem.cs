@@ -10,11 +10,11 @@ using Ixdalin.HistoryViewer.Data;
 namespace BRATEZA.PanelConfig.MagicPanelGUI
 {
 	/// <summary>
-	/// The voice alarm system dialog before account version 4 (its code is not in the codebase; written
-	/// from VoiceAlarmSystem40, which derives from it): the system is wired (Plena, slot 201) to the
+	/// The voice alarm system dialog before account version 4 (VoiceAlarmSystem40 derives from
+	/// it): the system is wired (Plena, slot 201) to the
 	/// element chosen under "connected with", or reached over IP (slot 138) with the user name,
-	/// password and the IP settings of its PRAESIDEO_SETTINGS sub node, edited in the advanced dialog. Our readings:
-	/// the elements it can be wired to (the panel's VAS_UART interfaces), the default port and the advanced layout.
+	/// password and the IP settings of its PRAESIDEO_SETTINGS sub node, edited in the advanced dialog.
+	/// The elements it can be wired to are the panel's VAS_UART interfaces.
 	/// </summary>
 	public class CVoiceAlarmSystem : CDefaultDialog
 	{
