@@ -8,7 +8,7 @@ using BRATEZA.PanelConfig.Common;
 namespace BRATEZA.PanelConfig.MagicPanelReports
 {
 	/// <summary>
-	/// The plain form of the report dialogs the tree controller opens that are not in the codebase
+	/// The plain form of the report dialogs the tree controller opens
 	/// (summary, network overview, Ethernet configuration, exports/imports): its table in a grid
 	/// the user reads (and prints through the report of the editor's tool bar).
 	/// </summary>

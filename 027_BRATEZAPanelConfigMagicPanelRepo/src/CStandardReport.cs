@@ -8,7 +8,7 @@ namespace BRATEZA.PanelConfig.MagicPanelReports
 {
     /// <summary>
     /// A report dialog: a viewer that shows the report GetReport builds (from the data GetData gives) when the
-    /// dialog loads. Written from its one subclass, CShortReport1.
+    /// dialog loads. Its one subclass is CShortReport1.
     /// </summary>
     public abstract class CStandardReport : CGeneralForm
     {

@@ -9,8 +9,8 @@ using BRATEZA.PanelConfig.Common;
 namespace BRATEZA.PanelConfig.MagicPanelReports
 {
 	/// <summary>
-	/// The report of a table the editor shows (written from its caller, CTabularDisplayWithReport;
-	/// the report dialog is not in the codebase): SaveReport writes the table as a text file with
+	/// The report of a table the editor shows (used by CTabularDisplayWithReport):
+	/// SaveReport writes the table as a text file with
 	/// ';'-separated columns, PrintReport prints it, a line per row under its caption.
 	/// </summary>
 	public class CTabularInfoReportDlg

@@ -4,7 +4,7 @@ namespace BRATEZA.PanelConfig.MagicPanelReports
 {
     /// <summary>
     /// Data of the short report, read from its template: the text styles (Appearance), the block headers (Header)
-    /// and the numbered body lines of each block (Body). Column names are ours (no schema ships).
+    /// and the numbered body lines of each block (Body). The column names are set here (no schema ships).
     /// </summary>
     public class ShortReport1DataTables : DataSet
     {
