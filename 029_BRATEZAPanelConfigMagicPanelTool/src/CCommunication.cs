@@ -351,7 +351,7 @@ namespace BRATEZA.PanelConfig.MagicPanelToolbar
         #region Serial numbers, detection
 
         // The serial number collection, the detection runs, the topology and the module list are
-        // not in the codebase (020's CollectSerialNoDlg and CAutoDetection hold only what the tree
+        // not supported here (020's CollectSerialNoDlg and CAutoDetection hold only what the tree
         // controller calls): these answer false.
 
         public bool StopSerialNo(CTreeNodePanel oPanel)
