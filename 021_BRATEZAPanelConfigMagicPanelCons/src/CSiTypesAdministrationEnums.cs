@@ -21,16 +21,16 @@ namespace BRATEZA.PanelConfig.MagicPanelConstants
             m_oList = new SortedList();
             // Keys must be unique, since SortedList.Add throws on a duplicate; resource numbers
             // may repeat, as several types share one.
-            m_oList.Add("MP_SI_POINT", (int)91102);
-            m_oList.Add("MP_SI_CONTROL", (int)91127);
-            m_oList.Add("MP_SI_DIALER", (int)91127);
-            m_oList.Add("MP_SI_DOORHOLDER", (int)91128);
-            m_oList.Add("MP_SI_FIREEXTINGUISHER", (int)91128);
-            m_oList.Add("MP_SI_KEYDEPOT", (int)91128);
-            m_oList.Add("MP_SI_PRINTER", (int)91128);
-            m_oList.Add("MP_SI_STATUS", (int)91128);
-            m_oList.Add("MP_SI_HVAC", (int)91129);
-            m_oList.Add("MP_SI_PANEL", (int)91130);
+            m_oList.Add("MP_SI_POINT", 91102);
+            m_oList.Add("MP_SI_CONTROL", 91127);
+            m_oList.Add("MP_SI_DIALER", 91127);
+            m_oList.Add("MP_SI_DOORHOLDER", 91128);
+            m_oList.Add("MP_SI_FIREEXTINGUISHER", 91128);
+            m_oList.Add("MP_SI_KEYDEPOT", 91128);
+            m_oList.Add("MP_SI_PRINTER", 91128);
+            m_oList.Add("MP_SI_STATUS", 91128);
+            m_oList.Add("MP_SI_HVAC", 91129);
+            m_oList.Add("MP_SI_PANEL", 91130);
         }
 
         /// <summary>
