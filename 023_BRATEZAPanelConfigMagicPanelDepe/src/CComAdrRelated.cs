@@ -255,7 +255,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                                 {
                                     // Any other device points back to the communication address of
                                     // the sibling just before it on the bus.
-                                    sBackPointer = ((IConfigurationNode)oNode.m_oParent.m_oSubNodes[oNode.m_iIndex - 1]).GetPropertyValue(CommonlyUsedResources.ComAdr);
+                                    sBackPointer = oNode.m_oParent.m_oSubNodes[oNode.m_iIndex - 1].GetPropertyValue(CommonlyUsedResources.ComAdr);
                                     if (oNode.GetNodeName() == "NAK100" || oNode.GetNodeName() == "FK100")
                                     {
                                         //Setting the NAK100 node back pointer
@@ -327,7 +327,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                                 IConfigurationNode oModule = m_oHelperClass.SetSelectedPPTypeNode(oNode, "LSNMODULES", true);
                                 if (oModule != null && m_oHelperClass.GetSaveValue(m_oEnv.GetResource(20080), oModule) != "LSN_TTAP")
                                 {
-                                    sBackPointer = ((IConfigurationNode)oNode.m_oParent.m_oSubNodes[oNode.m_iIndex - 1]).GetPropertyValue(CommonlyUsedResources.ComAdr);
+                                    sBackPointer = oNode.m_oParent.m_oSubNodes[oNode.m_iIndex - 1].GetPropertyValue(CommonlyUsedResources.ComAdr);
                                     if (oNode.GetNodeName() == "NAK100" || oNode.GetNodeName() == "FK100")
                                     {
                                         //Setting the NAK100 node back pointer
@@ -379,7 +379,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                     }
                     else
                     {
-                        sBackPointer = ((IConfigurationNode)oNode.m_oParent.m_oSubNodes[oNode.m_iIndex - 1]).GetPropertyValue(CommonlyUsedResources.ComAdr);
+                        sBackPointer = oNode.m_oParent.m_oSubNodes[oNode.m_iIndex - 1].GetPropertyValue(CommonlyUsedResources.ComAdr);
                     }
                 }
                 else
@@ -868,7 +868,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 
                     // The last element is the final sensor or RAS device in bus order, not the one
                     // with the highest address.
-                    oLastElement = (IConfigurationNode)oLsnElements[oLsnElements.Count - 1];
+                    oLastElement = oLsnElements[oLsnElements.Count - 1];
                     // The redundant module, if any, gets the same value so both stay in step.
                     oLSNModule.SetPropertyValue(DevicePropertyName.LastElement, oLastElement.GetPropertyValue(DevicePropertyName.ComAdr));
 

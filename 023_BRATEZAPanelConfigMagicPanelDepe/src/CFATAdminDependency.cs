@@ -61,7 +61,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 
 			if (oLogicalGroupsNode != null)
 			{
-				IConfigurationNode oAddrMgmtNode = (IConfigurationNode) oLogicalGroupsNode.GetNonVisibleNode("ADDRESS_MANAGEMENT");
+				IConfigurationNode oAddrMgmtNode = oLogicalGroupsNode.GetNonVisibleNode("ADDRESS_MANAGEMENT");
 				if (oAddrMgmtNode != null)
 				{
 					// The address-management node is removed from the hidden sub-nodes and its

@@ -1320,7 +1320,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 			if (m_oEnv.IsPanel_2_7_And_Above && oMovedNode != null && oMovedNode.IsType("LSNMODULES"))
 			{
 				List<IConfigurationNode> oLineMainList = new List<IConfigurationNode>();
-				m_oHelperClass.GetAllOfSpecificName(oLineMainList, (IConfigurationNode)oMovedNode, "LSN_BUS", false);
+				m_oHelperClass.GetAllOfSpecificName(oLineMainList, oMovedNode, "LSN_BUS", false);
 				// On a TTAP bus, supervision is updated recursively below each sensor. Otherwise
 				// only the sensor itself is updated.
 				if (m_oHelperClass.GetSaveValue(m_oEnv.GetResource(20080), oMovedNode) == "LSN_TTAP")
@@ -1912,7 +1912,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                 for (int iChildCounter = 0; iChildCounter < oExistingNodes.Count; iChildCounter++)
                 {
 
-                    IConfigurationNode oChild = (IConfigurationNode)oExistingNodes[iChildCounter];
+                    IConfigurationNode oChild = oExistingNodes[iChildCounter];
                     if (oChild.GetNodeName() == CTextSymbols.USED_SI)
                     {
                         oConflictingResultants.Add(CBasicHelperClass.ConvertToInt(oChild.GetPropertyValue(m_oEnv.GetResource(20005))));

@@ -32,7 +32,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
             }
             foreach(IConfigurationNode oTempNode in osubnodes)
             {
-                oSibling=(IConfigurationNode)oTempNode;
+                oSibling=oTempNode;
                 if((oSibling.GetPropertyValue(sSirenName)==oLinkedNode.GetPropertyValue(sSirenName)) && (oSibling.GetPropertyValue(sStrobeName)==oLinkedNode.GetPropertyValue(sStrobeName)))
                     oSibling.IncludeNodeInAllValidationChecks=true;
                

@@ -111,7 +111,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
             string str2 = this.m_oEnv.GetResource(0x4e7f);
             foreach (IConfigurationNode node in oCurrentNode.m_oSubNodes)
             {
-                IConfigurationNode node2 = (IConfigurationNode) node;
+                IConfigurationNode node2 = node;
                 num = CBasicHelperClass.ConvertToInt(node2.GetPropertyValue(resource));
                 if ((num % 2) != 0)
                 {

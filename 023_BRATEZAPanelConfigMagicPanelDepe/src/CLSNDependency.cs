@@ -1152,7 +1152,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 
                     foreach (IConfigurationNode deviceNode in oSensorNodes)
                     {
-                        if (((IConfigurationNode)deviceNode).IsType("MANUALDETECTOR"))
+                        if (deviceNode.IsType("MANUALDETECTOR"))
                         {
                             iManualDetector++;
                         }

@@ -78,7 +78,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                             m_oHelperClass.GetAllOfSpecificName(oNSB_RELAYList, oCurrentNode, "NSB_RELAY", false);
                             foreach (IConfigurationNode oRelay in oNSB_RELAYList)
                             {
-                                IConfigurationNode oNSBRelay = (IConfigurationNode)(oRelay);
+                                IConfigurationNode oNSBRelay = oRelay;
                                 if (oNSBRelay.GetPropertyValue(m_oEnv.GetResource(20016)) == (1).ToString())
                                 {
                                     oMainControlRelay = oNSBRelay;

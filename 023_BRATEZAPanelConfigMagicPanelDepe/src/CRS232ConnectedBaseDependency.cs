@@ -291,7 +291,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                     // each pass so it ends null if none qualifies.
                     for (int i = 0; i < oListOfPossibleSubNodes.Count; i++)
                     {
-                        oTreeNode = oListOfPossibleSubNodes[i] as IDefaultConfigurationNode;
+                        oTreeNode = oListOfPossibleSubNodes[i];
                         if (oTreeNode.IsType("SPECIFIC_UART"))
                         {
                             break;

@@ -1202,7 +1202,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 
                 foreach (IConfigurationNode child in allNodes)
                 {
-                    node1 = (IConfigurationNode)child;
+                    node1 = child;
 
                     wantAnyMore = false;
                     // Both branches set wantAnyMore, so a matching SI number alone marks the node,

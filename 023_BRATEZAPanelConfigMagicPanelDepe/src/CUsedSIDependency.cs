@@ -229,7 +229,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                 // has finished.
                 if (export != null && oNodeToBeDeleted != null && export.GetPropertyValue(m_oResources.SiType) == "MP_SI_PRINTER")
                 {
-                    DeleteAllNetworkPrinters(oDeletableSi, export as CExportedSi);
+                    DeleteAllNetworkPrinters(oDeletableSi, export);
                 }
 
             return bReturn;

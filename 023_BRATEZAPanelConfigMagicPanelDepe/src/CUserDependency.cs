@@ -462,7 +462,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 
                 foreach (IConfigurationNode oNodeTemp in alTriggerUserList)
                 {
-                    oNode = ((IConfigurationNode)oNodeTemp);
+                    oNode = oNodeTemp;
 
                     // Only trigger user nodes whose Operator value matches the old ID exactly are
                     // changed, and each changed node's display name is refreshed.
