@@ -423,8 +423,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
         /// <returns>Always true.</returns>
         public override bool IsPerNodeConsistencyCheckRequired(IConfigurationNode oNodeInQuestion, ref string sGroupNodesOn, ref string sGroupType, ref string sScope)
         {
-            bool bResult = true;
-            return bResult;
+            return true;
         }
 
         /// <summary>

@@ -151,8 +151,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 
         public IConfigurationNode GetFirstEventTriggerredRule(IConfigurationNode oBelow)
         {
-            IConfigurationNode oEvent = oBelow.GetNode("RULE_EVENT");
-            return oEvent;
+            return oBelow.GetNode("RULE_EVENT");
         }
 
         /// <summary>

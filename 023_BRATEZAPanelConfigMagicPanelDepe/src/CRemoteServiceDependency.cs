@@ -290,8 +290,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
 
 		public bool IsFixedSubNumber()
 		{
-			bool isFixedSubNumber = false;
-			return isFixedSubNumber;
+			return false;
 		}
 
 		public override bool IsDeletionCheckingOverridden(IConfigurationNode oCurrentNode, TreeNode oCurrentTreeNode)
