@@ -138,14 +138,14 @@ public class RelayOutputDialog : CDefaultDialog
     /// A missing selection falls back to no line monitoring, which keeps the diagram lookup on a
     /// known key.
     /// </summary>
-    private string LineMonitoringSelectedValue => _relayOutputSettingsLineMonitoringComboBox.SelectedExtendedItem?.CastValueTo<string>().ToLineMonitoring().Value ?? "LM_NONE";
+    private string LineMonitoringSelectedValue => _relayOutputSettingsLineMonitoringComboBox.SelectedExtendedItem?.CastValueTo<string>().ToLineMonitoring().Value ?? LineMonitoringDefaultValue;
 
-    private string FailSafeStateSelectedValue => _relayOutputSettingsFailSafeStateComboBox.SelectedExtendedItem?.CastValueTo<string>().ToFailSafeState().Value ?? "FSS_REMAIN";
+    private string FailSafeStateSelectedValue => _relayOutputSettingsFailSafeStateComboBox.SelectedExtendedItem?.CastValueTo<string>().ToFailSafeState().Value ?? FailSafeStateDefaultValue;
 
     /// <summary>
     /// Text that is missing or does not parse falls back to "OOT_OFF".
     /// </summary>
-    private string StandByStateSelectedValue => OnOffType.ParseOrDefaultValue(_relayOutputSettingsStandbyStateComboBox.SelectedExtendedItem?.CastValueTo<string>(), (OnOffType)"OOT_OFF").Value;
+    private string StandByStateSelectedValue => OnOffType.ParseOrDefaultValue(_relayOutputSettingsStandbyStateComboBox.SelectedExtendedItem?.CastValueTo<string>(), (OnOffType)StandByStateDefaultValue).Value;
 
     /// <summary>
     /// Every use except the extinguisher shares one feedback time across both relays. The unused
@@ -164,32 +164,32 @@ public class RelayOutputDialog : CDefaultDialog
         // Each control is looked up by its layout name. The names must match the dialog layout,
         // and the controls are used after this point without a check for the ones that are always
         // present.
-        _siTypeComboBox = FirstControl<ComboBoxExtended>(this, "m_ocmb_rr20010", 300);
-        _siNumberTextBox = FirstControl<IntegerTextBox>(this, "m_otxti_rr20005", 300);
-        _subNumberTextBox = FirstControl<IntegerTextBox>(this, "m_otxti_rr20012", 300);
-        _bypassCheckBox = FirstControl<CheckBox>(this, "m_ochk_rr20077", 300);
-        _blockCheckBox = FirstControl<CheckBox>(this, "m_ochk_rr20079", 300);
-        _signalsOnOffCheckBox = FirstControl<CheckBox>(this, "m_ochk_rr62556", 300);
-        _drillAndEMatrixCheckBox = FirstControl<CheckBox>(this, "m_ochk_rr62557", 300);
-        _relayOutputSettingsStandbyStateComboBox = FirstControl<ComboBoxExtended>(this, "m_ocmb_RelayOutputSettings_standByState", 300);
-        _relayOutputSettingsFailSafeStateComboBox = FirstControl<ComboBoxExtended>(this, "m_ocmb_RelayOutputSettings_failSafeState", 300);
-        _relayOutputSettingsLineMonitoringComboBox = FirstControl<ComboBoxExtended>(this, "m_ocmb_RelayOutputSettings_lineMonitoring", 300);
-        _connectionDiagramPictureBox = FirstControl<PictureBox>(this, "m_oPictureBox_RelayOutputSettings_ConnectionDiagram", 300);
-        _feedbackGroupBox = FirstControl<GroupBoxExtended>(this, "m_ogrp_Feedback", 300);
-        _labelTextBox = FirstControl<TextBoxExtended>(this, "m_otxt_rr20003", 300);
-        _feedbackDelayComboBox = FirstControl<ComboBoxExtended>(this, "m_ocmb_rr20066", 300);
-        _signalingDevicesGroupBox = FirstControl<GroupBoxExtended>(this, "m_ogrp_rr62505", 300);
-        _drillActivationGroupBox = FirstControl<GroupBoxExtended>(this, "m_ogrp_DrillActivation", 300);
-        _nrOfDevicesGroupBox = FirstControl<GroupBoxExtended>(this, "m_ogrp_rr62464", 300);
-        _deviceGroupBox = FirstControl<GroupBoxExtended>(this, "m_ogrp_rr91551", 300);
-        _signalingDeviceTypeComboBox = FirstControl<ComboBoxExtended>(this, "m_ocmb_rr62551", 300);
-        _signalingDevicePatternComboBox = FirstControl<ComboBoxExtended>(this, "m_ocmb_rr62505", 300);
-        _drilleMatrixComboBox = FirstControl<ComboBoxExtended>(this, "m_ocmb_rr61154", 300);
-        _maintenanceComboBox = FirstControl<ComboBoxExtended>(this, "m_ocmb_rr61156", 300);
-        _nrOfDevicesTextBox = FirstControl<IntegerTextBox>(this, "m_otxti_rr62464", 300);
-        _deviceTextBox = FirstControl<TextBoxExtended>(this, "m_otxt_rr91551", 300);
-        _feedbackDelayIntegerTextBox = FirstControl<IntegerTextBox>(this, "m_otxti_feedbackDelay", 300);
-        _feedbackDelayLabel = FirstControl<Label>(this, "m_olbl_rr20066", 300);
+        _siTypeComboBox = FirstControl<ComboBoxExtended>(this, SiTypeComboBoxName, 300);
+        _siNumberTextBox = FirstControl<IntegerTextBox>(this, SiNumberName, 300);
+        _subNumberTextBox = FirstControl<IntegerTextBox>(this, SubNumberName, 300);
+        _bypassCheckBox = FirstControl<CheckBox>(this, BypassName, 300);
+        _blockCheckBox = FirstControl<CheckBox>(this, BlockName, 300);
+        _signalsOnOffCheckBox = FirstControl<CheckBox>(this, SignalsOnOffCheckBoxName, 300);
+        _drillAndEMatrixCheckBox = FirstControl<CheckBox>(this, DrillAndEMatrixCheckBoxName, 300);
+        _relayOutputSettingsStandbyStateComboBox = FirstControl<ComboBoxExtended>(this, RelayOutputSettingsStandbyStateName, 300);
+        _relayOutputSettingsFailSafeStateComboBox = FirstControl<ComboBoxExtended>(this, RelayOutputSettingsFailSafeStateName, 300);
+        _relayOutputSettingsLineMonitoringComboBox = FirstControl<ComboBoxExtended>(this, RelayOutputSettingsLineMonitoringName, 300);
+        _connectionDiagramPictureBox = FirstControl<PictureBox>(this, PictureBoxRelayOutputSettingsConnectionDiagramName, 300);
+        _feedbackGroupBox = FirstControl<GroupBoxExtended>(this, FeedbackName, 300);
+        _labelTextBox = FirstControl<TextBoxExtended>(this, LabelName, 300);
+        _feedbackDelayComboBox = FirstControl<ComboBoxExtended>(this, FeedbackDelayName, 300);
+        _signalingDevicesGroupBox = FirstControl<GroupBoxExtended>(this, SignalingDevicesGroupBoxName, 300);
+        _drillActivationGroupBox = FirstControl<GroupBoxExtended>(this, DrillActivationGroupBoxName, 300);
+        _nrOfDevicesGroupBox = FirstControl<GroupBoxExtended>(this, NrOfDevicesGroupBoxName, 300);
+        _deviceGroupBox = FirstControl<GroupBoxExtended>(this, DeviceGroupBoxName, 300);
+        _signalingDeviceTypeComboBox = FirstControl<ComboBoxExtended>(this, SignalingDeviceTypeComboBoxName, 300);
+        _signalingDevicePatternComboBox = FirstControl<ComboBoxExtended>(this, SignalingDevicePatternComboBoxName, 300);
+        _drilleMatrixComboBox = FirstControl<ComboBoxExtended>(this, DrilleMatrixComboBoxName, 300);
+        _maintenanceComboBox = FirstControl<ComboBoxExtended>(this, MaintenanceComboBoxName, 300);
+        _nrOfDevicesTextBox = FirstControl<IntegerTextBox>(this, NrOfDevicesTextBoxName, 300);
+        _deviceTextBox = FirstControl<TextBoxExtended>(this, DeviceTextBoxName, 300);
+        _feedbackDelayIntegerTextBox = FirstControl<IntegerTextBox>(this, FeedbackDelayIntegerTextBoxName, 300);
+        _feedbackDelayLabel = FirstControl<Label>(this, FeedbackDelayLabelName, 300);
     }
 
     protected override void OnShown(EventArgs e)
