@@ -23,14 +23,14 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
         /// </summary>
         public override bool OnAddition(IConfigurationNode oNewAddedNode, TreeNode oNewAddedTreeNode)
         {
-            int num2 = 0;
-            int num3 = 0;
-            int num4 = 0;
-            string resource = this.m_oEnv.GetResource(0x4e30);
-            string str2 = this.m_oEnv.GetResource(0x4e7f);
-            IDefaultConfigurationNode node = null;
-            IDefaultConfigurationNode node2 = null;
-            IConfigurationNode node3 = null;
+            int iPortNumber = 0;
+            int iPairIndex = 0;
+            int iPosition = 0;
+            string sPortNumberProperty = this.m_oEnv.GetResource(0x4e30);
+            string sPairIndexProperty = this.m_oEnv.GetResource(0x4e7f);
+            IDefaultConfigurationNode oInputDefaultNode = null;
+            IDefaultConfigurationNode oOutputDefaultNode = null;
+            IConfigurationNode oPortNode = null;
             // The base handler runs before the ports are created.
             base.OnAddition(oNewAddedNode, oNewAddedTreeNode);
             // The addition and dependency manager objects are fetched lazily from the environment
@@ -45,46 +45,46 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
             }
             if (!CTreeNode.m_bCopyOperationGoingOn)
             {
-                node = this.m_oEnv.m_oDefaultNodesTable["IO_MODULE_INPUT"];
-                node2 = this.m_oEnv.m_oDefaultNodesTable["IO_MODULE_OUTPUT"];
+                oInputDefaultNode = this.m_oEnv.m_oDefaultNodesTable["IO_MODULE_INPUT"];
+                oOutputDefaultNode = this.m_oEnv.m_oDefaultNodesTable["IO_MODULE_OUTPUT"];
                 // If either default port template is missing, no ports are created and the
                 // selected tree node is left unchanged.
-                if ((node != null) && (node2 != null))
+                if ((oInputDefaultNode != null) && (oOutputDefaultNode != null))
                 {
                     // The progress bar is suppressed while the sixteen single-node additions run.
                     this.m_oAddition.m_bToShowProgressBar = false;
                     // Inputs take the odd port numbers 1, 3, ..., 15 and fill child positions 0 to
                     // 7. For example, port 5 gets pair index 3 at position 2.
-                    for (num2 = 1; num2 <= MaximumNumberOfPorts; num2 += 2)
+                    for (iPortNumber = 1; iPortNumber <= MaximumNumberOfPorts; iPortNumber += 2)
                     {
-                        num3 = (num2 + 1) / 2;
-                        num4 = num3 - 1;
-                        if (this.m_oAddition.AddNodes(oNewAddedNode, oNewAddedTreeNode, node, 1, false, num4))
+                        iPairIndex = (iPortNumber + 1) / 2;
+                        iPosition = iPairIndex - 1;
+                        if (this.m_oAddition.AddNodes(oNewAddedNode, oNewAddedTreeNode, oInputDefaultNode, 1, false, iPosition))
                         {
-                            node3 = oNewAddedNode.GetNode(num4);
-                            if (node3 != null)
+                            oPortNode = oNewAddedNode.GetNode(iPosition);
+                            if (oPortNode != null)
                             {
-                                node3.SetPropertyValue(resource, num2.ToString());
-                                node3.SetPropertyValue(str2, num3.ToString());
-                                this.m_oDependencyManager.UpdateDisplayNameOfNode(node3, node3.LinkedTreeNode);
+                                oPortNode.SetPropertyValue(sPortNumberProperty, iPortNumber.ToString());
+                                oPortNode.SetPropertyValue(sPairIndexProperty, iPairIndex.ToString());
+                                this.m_oDependencyManager.UpdateDisplayNameOfNode(oPortNode, oPortNode.LinkedTreeNode);
                             }
                         }
                     }
                     // Outputs take the even port numbers 2, 4, ..., 16 and fill positions 8 to 15.
                     // For example, port 6 gets pair index 3 at position 10. This relies on the
                     // eight inputs already occupying positions 0 to 7.
-                    for (num2 = 2; num2 <= MaximumNumberOfPorts; num2 += 2)
+                    for (iPortNumber = 2; iPortNumber <= MaximumNumberOfPorts; iPortNumber += 2)
                     {
-                        num3 = num2 / 2;
-                        num4 = num3 + 7;
-                        if (this.m_oAddition.AddNodes(oNewAddedNode, oNewAddedTreeNode, node2, 1, false, num4))
+                        iPairIndex = iPortNumber / 2;
+                        iPosition = iPairIndex + 7;
+                        if (this.m_oAddition.AddNodes(oNewAddedNode, oNewAddedTreeNode, oOutputDefaultNode, 1, false, iPosition))
                         {
-                            node3 = oNewAddedNode.GetNode(num4);
-                            if (node3 != null)
+                            oPortNode = oNewAddedNode.GetNode(iPosition);
+                            if (oPortNode != null)
                             {
-                                node3.SetPropertyValue(resource, num2.ToString());
-                                node3.SetPropertyValue(str2, num3.ToString());
-                                this.m_oDependencyManager.UpdateDisplayNameOfNode(node3, node3.LinkedTreeNode);
+                                oPortNode.SetPropertyValue(sPortNumberProperty, iPortNumber.ToString());
+                                oPortNode.SetPropertyValue(sPairIndexProperty, iPairIndex.ToString());
+                                this.m_oDependencyManager.UpdateDisplayNameOfNode(oPortNode, oPortNode.LinkedTreeNode);
                             }
                         }
                     }
@@ -105,23 +105,23 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
         public override bool OnLoadFromSavedFile(IConfigurationNode oCurrentNode)
         {
             bool flag = base.OnLoadFromSavedFile(oCurrentNode);
-            int num;
-            int num2;
-            string resource = this.m_oEnv.GetResource(0x4e30);
-            string str2 = this.m_oEnv.GetResource(0x4e7f);
+            int iPortNumber;
+            int iPairIndex;
+            string sPortNumberProperty = this.m_oEnv.GetResource(0x4e30);
+            string sPairIndexProperty = this.m_oEnv.GetResource(0x4e7f);
             foreach (IConfigurationNode node in oCurrentNode.m_oSubNodes)
             {
                 IConfigurationNode node2 = node;
-                num = CBasicHelperClass.ConvertToInt(node2.GetPropertyValue(resource));
-                if ((num % 2) != 0)
+                iPortNumber = CBasicHelperClass.ConvertToInt(node2.GetPropertyValue(sPortNumberProperty));
+                if ((iPortNumber % 2) != 0)
                 {
-                    num2 = (num + 1) / 2;
+                    iPairIndex = (iPortNumber + 1) / 2;
                 }
                 else
                 {
-                    num2 = num / 2;
+                    iPairIndex = iPortNumber / 2;
                 }
-                node2.SetPropertyValue(str2, num2.ToString());
+                node2.SetPropertyValue(sPairIndexProperty, iPairIndex.ToString());
                 this.m_oDependencyManager.UpdateDisplayNameOfNode(node2, node2.LinkedTreeNode);
             }
             return flag;
