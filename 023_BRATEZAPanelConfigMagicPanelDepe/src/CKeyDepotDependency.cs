@@ -20,12 +20,12 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
         public override bool OnUpdateOfProperties(IConfigurationNode oCurrentNode, TreeNode oCurrentTreeNode, ArrayList oOldProperties)
         {
             string resource = m_oEnv.GetResource(0x4e25);
-            int oOldProperty = oCurrentNode.GetPropertyPosition(resource);
-            int num2 = CBasicHelperClass.ConvertToInt(oCurrentNode.GetPropertyValue(oOldProperty));
-            int num3 = CBasicHelperClass.ConvertToInt(oOldProperties[oOldProperty].ToString());
+            int iPropertyPosition = oCurrentNode.GetPropertyPosition(resource);
+            int iNewAddress = CBasicHelperClass.ConvertToInt(oCurrentNode.GetPropertyValue(iPropertyPosition));
+            int iOldAddress = CBasicHelperClass.ConvertToInt(oOldProperties[iPropertyPosition].ToString());
             // When the address changes to 0, the first AUXPOWER_WITHOUT_PORT under the same parent
             // is also reset to 0. Only the first match is touched.
-            if ((num2 == 0) && (num2 != num3))
+            if ((iNewAddress == 0) && (iNewAddress != iOldAddress))
             {
                 List<IConfigurationNode> list = new List<IConfigurationNode>();
                 IConfigurationNode node = null;
@@ -39,7 +39,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
             }
             // When the address changes to a nonzero value, the aux power node gets a fresh
             // address, but only if its SiNumber is still 0. An already assigned address is kept.
-            if ((num2 != 0) && (num2 != num3))
+            if ((iNewAddress != 0) && (iNewAddress != iOldAddress))
             {
                 List<IConfigurationNode> list2 = new List<IConfigurationNode>();
                 IConfigurationNode node2 = null;
@@ -80,17 +80,17 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                     // aborts the allocation.
                     list.Add(int.Parse(node2.GetPropertyValue(sPropertyName)));
                 }
-                int num2 = iStartsWith;
-                while (list.Contains(num2))
+                int iAddress = iStartsWith;
+                while (list.Contains(iAddress))
                 {
-                    if (num2 == iEndsWith)
+                    if (iAddress == iEndsWith)
                     {
-                        num2 = 0;
+                        iAddress = 0;
                         break;
                     }
-                    num2++;
+                    iAddress++;
                 }
-                oCurrentNode.SetPropertyValue(sPropertyName, num2.ToString());
+                oCurrentNode.SetPropertyValue(sPropertyName, iAddress.ToString());
                 // Returning true tells the caller the default auto-increment is overridden, even
                 // when 0 was stored.
                 flag = true;
