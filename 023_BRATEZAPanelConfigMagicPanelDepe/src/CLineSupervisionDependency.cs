@@ -80,16 +80,16 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                                 this.m_oCalc.CalculateValues(list, saveObject, false, null);
                                 // The current limit is 500 under LSNMODULES and 2800 elsewhere. A
                                 // resistance below 4.0 is an error in either case.
-                                float num2 = 500f;
+                                float fMaxCurrent = 500f;
                                 if (oCurrentNode.m_oParent.m_oParent.IsType("LSNMODULES"))
                                 {
-                                    num2 = 500f;
+                                    fMaxCurrent = 500f;
                                 }
                                 else
                                 {
-                                    num2 = 2800f;
+                                    fMaxCurrent = 2800f;
                                 }
-                                if ((this.m_oCalc.IMax > num2) || (this.m_oCalc.R < 4.0))
+                                if ((this.m_oCalc.IMax > fMaxCurrent) || (this.m_oCalc.R < 4.0))
                                 {
                                     flag = true;
                                     if (!oErrors.Contains(this.m_oEnv.GetResource(0x15fd9)))
@@ -100,7 +100,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                                     {
                                         oErrors.Insert(1, this.m_oEnv.GetResource(0x15fda));
                                     }
-                                    if (this.m_oCalc.IMax > num2)
+                                    if (this.m_oCalc.IMax > fMaxCurrent)
                                     {
                                         oErrors.Add(this.m_oEnv.GetResource(0x170a2));
                                     }
@@ -136,16 +136,16 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                         int num3 = CBasicHelperClass.ConvertToInt(saveObject.GetPropertyValue(this.m_oEnv.GetResource(0xf401)));
                         int num4 = CBasicHelperClass.ConvertToInt(((CBasicHelperClass) this.m_oHelperClass).GetSaveValue(this.m_oEnv.GetResource(0xf400), saveObject));
                         this.m_oCalc.CalculateValues(oCurrentNode, saveObject, num3, num4);
-                        float num5 = 500f;
+                        float fMaxCurrent = 500f;
                         if (oCurrentNode.m_oParent.m_oParent.IsType("LSNMODULES"))
                         {
-                            num5 = 500f;
+                            fMaxCurrent = 500f;
                         }
                         else
                         {
-                            num5 = 2800f;
+                            fMaxCurrent = 2800f;
                         }
-                        if ((this.m_oCalc.IMax > num5) || (this.m_oCalc.R < 4.0))
+                        if ((this.m_oCalc.IMax > fMaxCurrent) || (this.m_oCalc.R < 4.0))
                         {
                             flag = true;
                             if (!oErrors.Contains(this.m_oEnv.GetResource(0x15fd9)))
@@ -156,7 +156,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                             {
                                 oErrors.Insert(1, this.m_oEnv.GetResource(0x15fda));
                             }
-                            if (this.m_oCalc.IMax > num5)
+                            if (this.m_oCalc.IMax > fMaxCurrent)
                             {
                                 oErrors.Add(this.m_oEnv.GetResource(0x170a2));
                             }
@@ -188,17 +188,17 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
         {
             bool flag = base.OnUpdateOfProperties(oCurrentNode, oCurrentTreeNode, oOldProperties);
             string resource = this.m_oEnv.GetResource(0x16473);
-            int oOldProperty = oCurrentNode.GetPropertyPosition(resource);
-            string propertyValue = oCurrentNode.GetPropertyValue(oOldProperty);
-            string str2 = oOldProperties[oOldProperty].ToString();
+            int iPropertyPosition = oCurrentNode.GetPropertyPosition(resource);
+            string propertyValue = oCurrentNode.GetPropertyValue(iPropertyPosition);
+            string sOldValue = oOldProperties[iPropertyPosition].ToString();
             IConfigurationNode node = oCurrentNode.FirstParentOf(DeviceNodeName.Panel);
-            if (propertyValue != str2)
+            if (propertyValue != sOldValue)
             {
                 try
                 {
-                    if (str2 != FixedPhysicalAddresses.EmptyPortAddress)
+                    if (sOldValue != FixedPhysicalAddresses.EmptyPortAddress)
                     {
-                        IConfigurationNode nodeFromPhysicalAddress = this.m_oCalc.GetNodeFromPhysicalAddress(str2, node);
+                        IConfigurationNode nodeFromPhysicalAddress = this.m_oCalc.GetNodeFromPhysicalAddress(sOldValue, node);
                         if (nodeFromPhysicalAddress != null)
                         {
                             nodeFromPhysicalAddress.RemoveKeyValue(DeviceNodeName.LineSupervision);
