@@ -9,7 +9,7 @@ using Xunit;
 namespace HistoryTransformer.Tests
 {
     /// <summary>
-    /// Runs 052_HistoryTransformer.exe as a program on the sample description and history files
+    /// Runs HistoryTransformer.exe as a program on the sample description and history files
     /// in Data/ (three entries: an event, an admin and a report admin record).
     /// </summary>
     public class HistoryTransformerTests
@@ -21,7 +21,7 @@ namespace HistoryTransformer.Tests
 
         static int Run(out string output, params string[] args)
         {
-            string exe = Path.Combine(baseDir, "052_HistoryTransformer.exe");
+            string exe = Path.Combine(baseDir, "HistoryTransformer.exe");
             string arguments = string.Join(" ", args.Select(a => "\"" + a + "\""));
             bool mono = Type.GetType("Mono.Runtime") != null;
             var info = new ProcessStartInfo(mono ? "mono" : exe, mono ? "\"" + exe + "\" " + arguments : arguments)
