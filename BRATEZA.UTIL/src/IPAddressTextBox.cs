@@ -694,15 +694,16 @@ namespace BRATEZA.UTIL
 			// Request Data is a 4 byte integer used in the call to IcmpSendEcho
 			int requestData = 123456789;
 
-			// The structure that will contain the response after the call to IcmpSendEcho
-			ICMP_ECHO_REPLY reply = new ICMP_ECHO_REPLY();
-			// use the IcmpSendEcho function to get the return value of the Ping
-			uint nRet = IcmpSendEcho(hIP, nAddr, ref requestData, 4, System.IntPtr.Zero, ref reply, 32, 10);
+			// The structures that will contain the response after the call to IcmpSendEcho: the reply
+			// buffer must hold one reply, the 4 bytes sent and 8 bytes more, so two replies' room is given
+			ICMP_ECHO_REPLY[] reply = new ICMP_ECHO_REPLY[2];
+			// use the IcmpSendEcho function to get the return value of the Ping, waiting at most a second
+			uint nRet = IcmpSendEcho(hIP, nAddr, ref requestData, 4, System.IntPtr.Zero, ref reply[0], (uint)(2 * System.Runtime.InteropServices.Marshal.SizeOf(typeof(ICMP_ECHO_REPLY))), 1000);
 			// close the handle
 			IcmpCloseHandle(hIP);
 
 			// The reply status (IPStatus) determines the status of the Ping operation
-			return ((nRet > 0) && (reply.Status == CPingImplementation.IP_SUCCESS));
+			return ((nRet > 0) && (reply[0].Status == CPingImplementation.IP_SUCCESS));
 		}
     }
 }
