@@ -46,17 +46,19 @@ namespace AppResources
             IntHandle = IcmpCreateFile();
             int sendData;
             sendData = 123456789;
-            ICMP_ECHO_REPLY udtReply;
-            udtReply = new ICMP_ECHO_REPLY();
+            // The reply buffer must hold one reply, the 4 bytes sent and 8 bytes more, so two
+            // replies' room is given; the first one receives the response.
+            ICMP_ECHO_REPLY[] udtReply;
+            udtReply = new ICMP_ECHO_REPLY[2];
             uint buff;
-            // Sends the 4 bytes of sendData as payload and waits at most 10 ms; the return value
+            // Sends the 4 bytes of sendData as payload and waits at most a second; the return value
             // is the number of replies, 0 when none arrived.
-            buff = IcmpSendEcho(IntHandle, uintAddress, ref sendData, 4, IntPtr.Zero, ref udtReply, 32, 10);
+            buff = IcmpSendEcho(IntHandle, uintAddress, ref sendData, 4, IntPtr.Zero, ref udtReply[0], (uint)(2 * Marshal.SizeOf(typeof(ICMP_ECHO_REPLY))), 1000);
             IcmpCloseHandle(IntHandle);
             bool bRet;
             bRet = false;
             // Status counts as success only when at least one reply came back.
-            if ((buff != 0) && (udtReply.Status == IP_SUCCESS)) bRet = true;
+            if ((buff != 0) && (udtReply[0].Status == IP_SUCCESS)) bRet = true;
             return bRet;
         }
     }
