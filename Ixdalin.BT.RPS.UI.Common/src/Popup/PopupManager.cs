@@ -21,7 +21,7 @@ namespace Ixdalin.BT.RPS.UI.Common.Popup
 
         /// <summary>
         /// Only one popup is shown at a time; a popup already showing is removed and unsubscribed
-        /// before the new one is added.
+        /// before the new one is added, and closed, so its waiter completes with Result.Close.
         /// </summary>
         internal void ShowInternal(IPopupModel popup)
         {
@@ -32,6 +32,7 @@ namespace Ixdalin.BT.RPS.UI.Common.Popup
                 var lastPopup = PopupsCollection.First();
                 PopupsCollection.Remove(lastPopup);
                 OnPopupClosed(lastPopup, null);
+                lastPopup.Close();
             }
            
             PopupsCollection.Add(popup);
