@@ -32,10 +32,11 @@ namespace Ixdalin.BT.RPS.UI.Theme.Popup
             if (PopupsCollection.Any())
             {
                 // Closing the displaced popup through OnPopupClosed unsubscribes it and notifies,
-                // as a user close would.
+                // as a user close would; its Close then completes its waiter with Result.Close.
                 var popupToClose = PopupsCollection.First();
                 PopupsCollection.Remove(popupToClose);
                 this.OnPopupClosed(popupToClose, null);
+                popupToClose.Close();
             }
             PopupsCollection.Add(popup);
             OnPropertyChanged(nameof(FirstMessageIdentifier));
