@@ -21,7 +21,7 @@ namespace Ixdalin.BT.RPS.UI.Application.Views
             // Closing is cancelled first because the handler awaits; WPF reads Cancel when the
             // handler yields, before the popup answers.
             e.Cancel = true;
-            var             aboutToCloseMessage = new MessagePopup(Message.Close, Message.AreYouSureYouWantToProceed_, PopupDialog.MessageType.YesNoCancel, PopupDialog.Result.No)
+            var             aboutToCloseMessage = new MessagePopup(Message.Close, Message.AreYouSureYouWantToProceed_, PopupDialog.MessageType.YesNoCancel, PopupDialog.Result.Yes | PopupDialog.Result.No, PopupDialog.Result.No)
                                                   {
                                                       Headline          = string.Format(Message.XIsAboutToClose, Message.Fsp5000Rps),
                                                       MessageIdentifier = "application-about-to-close"
