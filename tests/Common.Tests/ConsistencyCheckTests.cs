@@ -189,6 +189,45 @@ namespace Common.Tests
         }
 
         [Fact]
+        public void Ethernet_interfaces_and_ports_out_of_number_order_among_other_entries_are_sorted_in_their_places_by_the_repair()
+        {
+            var environment = CommonContainer.CurrentEnvironment("<NodeDefinitions><NETWORK><DEFAULT_PROPERTIES SubNodesPossible='PANEL' /><PropertyNames><nodeType /></PropertyNames></NETWORK>" +
+                "<PANEL><DEFAULT_PROPERTIES SubNodesPossible='NET_INTERFACES,ONBOARD' /></PANEL>" +
+                "<NET_INTERFACES><DEFAULT_PROPERTIES SubNodesPossible='NET_INTERFACE' /></NET_INTERFACES>" +
+                "<NET_INTERFACE><DEFAULT_PROPERTIES /><PropertyNames><type /><interfaceNbr /></PropertyNames></NET_INTERFACE>" +
+                "<ONBOARD><DEFAULT_PROPERTIES SubNodesPossible='ETHERNET,RS232' /></ONBOARD>" +
+                "<ETHERNET><DEFAULT_PROPERTIES /><PropertyNames><port /></PropertyNames></ETHERNET>" +
+                "<RS232><DEFAULT_PROPERTIES /><PropertyNames><port /></PropertyNames></RS232></NodeDefinitions>", AccountVersion.Version4Iteration6);
+            var network = environment.NodeCreator.CreateNode("NETWORK");
+            var panel = environment.NodeCreator.CreateNode("PANEL");
+            var interfaces = environment.NodeCreator.CreateNode("NET_INTERFACES");
+            var onboard = environment.NodeCreator.CreateNode("ONBOARD");
+            network.SetPropertyValue("nodeType", "FPA5000");
+            network.AddNode(panel);
+            panel.AddNode(interfaces);
+            panel.AddNode(onboard);
+            foreach (var (type, number) in new[] { ("ETHERNET", "3"), ("CAN", "1"), ("ETHERNET", "2"), ("ETHERNET", "1"), ("CAN", "2") })
+            {
+                var netInterface = environment.NodeCreator.CreateNode("NET_INTERFACE");
+                netInterface.SetPropertyValue("type", type);
+                netInterface.SetPropertyValue("interfaceNbr", number);
+                interfaces.AddNode(netInterface);
+                var port = environment.NodeCreator.CreateNode(type == "ETHERNET" ? "ETHERNET" : "RS232");
+                port.SetPropertyValue("port", number);
+                onboard.AddNode(port);
+            }
+
+            foreach (var item in CommonContainer.Resolve<ConsistencyCheckRunner>().Run(network).Where(finding => finding.Node == panel && finding.Level == ConsistencyCheckOutputItem.ItemLevel.Fatal).ToList())
+            {
+                item.Fix(item.Node);
+            }
+
+            Assert.Equal(new[] { "ETHERNET 1", "CAN 1", "ETHERNET 2", "ETHERNET 3", "CAN 2" }, interfaces.m_oSubNodes.Select(a => a.GetPropertyValue("type") + " " + a.GetPropertyValue("interfaceNbr")));
+            Assert.Equal(new[] { "ETHERNET 1", "RS232 1", "ETHERNET 2", "ETHERNET 3", "RS232 2" }, onboard.m_oSubNodes.Select(a => a.m_sSaveName + " " + a.GetPropertyValue("port")));
+            Assert.DoesNotContain(CommonContainer.Resolve<ConsistencyCheckRunner>().Run(network), finding => finding.Node == panel && finding.Level == ConsistencyCheckOutputItem.ItemLevel.Fatal);
+        }
+
+        [Fact]
         public void Modules_sharing_a_slot_are_reported_only_when_the_module_limit_has_no_room_for_them()
         {
             foreach (var (max, reported) in new[] { ("2", true), ("10", false) })

@@ -68,14 +68,14 @@ namespace BRATEZA.PanelConfig.Common.Domain.ConsistencyCheck.Listener
                                    {
                                        return;
                                    }
-                                   // Pairs that are not both Ethernet compare as equal, so only
-                                   // Ethernet entries are meant to be ordered by InterfaceNbr.
-                                   ethernetInterfacesNode.m_oSubNodes.Sort(
-                                                                           (node1, node2) => node1.GetPropertyRaw(DevicePropertyName.Type) == "ETHERNET" && node2.GetPropertyRaw(DevicePropertyName.Type) == "ETHERNET"
-                                                                                                 ? Comparer<int>.Default.Compare(
-                                                                                                     node1.GetPropertyValueAsInteger(DevicePropertyName.InterfaceNbr),
-                                                                                                     node2.GetPropertyValueAsInteger(DevicePropertyName.InterfaceNbr))
-                                                                                                 : 0);
+                                   // Only Ethernet entries are ordered by InterfaceNbr, within the
+                                   // places Ethernet entries hold; the other entries keep theirs.
+                                   var interfaceIndexes = Enumerable.Range(0, ethernetInterfacesNode.m_oSubNodes.Count).Where(index => ethernetInterfacesNode.m_oSubNodes[index].GetPropertyRaw(DevicePropertyName.Type) == "ETHERNET").ToArray();
+                                   var sortedInterfaces = interfaceIndexes.Select(index => ethernetInterfacesNode.m_oSubNodes[index]).OrderBy(a => a.GetPropertyValueAsInteger(DevicePropertyName.InterfaceNbr)).ToArray();
+                                   for (var position = 0; position < interfaceIndexes.Length; position++)
+                                   {
+                                       ethernetInterfacesNode.m_oSubNodes[interfaceIndexes[position]] = sortedInterfaces[position];
+                                   }
                                    // The UI is redrawn after the interface sort.
                                    ethernetInterfacesNode.RedrawUi();
                                    _environmentProvider.MarkConfigurationChangedAs(true);
@@ -99,12 +99,14 @@ namespace BRATEZA.PanelConfig.Common.Domain.ConsistencyCheck.Listener
                                    {
                                        return;
                                    }
-                                   onboardNode.m_oSubNodes.Sort(
-                                                                (node1, node2) => node1.IsDevice(DeviceNodeName.Ethernet) && node2.IsDevice(DeviceNodeName.Ethernet)
-                                                                                         ? Comparer<int>.Default.Compare(
-                                                                                             node1.GetPropertyValueAsInteger(DevicePropertyName.Port),
-                                                                                             node2.GetPropertyValueAsInteger(DevicePropertyName.Port))
-                                                                                         : 0);
+                                   // Only Ethernet ports are ordered by Port, within the places
+                                   // Ethernet ports hold; the other children keep theirs.
+                                   var portIndexes = Enumerable.Range(0, onboardNode.m_oSubNodes.Count).Where(index => onboardNode.m_oSubNodes[index].IsDevice(DeviceNodeName.Ethernet)).ToArray();
+                                   var sortedPorts = portIndexes.Select(index => onboardNode.m_oSubNodes[index]).OrderBy(a => a.GetPropertyValueAsInteger(DevicePropertyName.Port)).ToArray();
+                                   for (var position = 0; position < portIndexes.Length; position++)
+                                   {
+                                       onboardNode.m_oSubNodes[portIndexes[position]] = sortedPorts[position];
+                                   }
                                    _environmentProvider.MarkConfigurationChangedAs(true);
                                }));
             }
