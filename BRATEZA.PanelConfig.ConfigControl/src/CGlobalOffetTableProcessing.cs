@@ -53,11 +53,16 @@ namespace BRATEZA.PanelConfig.ConfigControl
 
         /// <summary>
         /// Creates the USED_OFFSET_TABLES container on first use, then adds one USED_OFFSET_TABLE
-        /// entry and fills it from the source table.
+        /// entry and fills it from the source table. A network without imports gets none.
         /// </summary>
         protected void CreateUsedGlobalOffsetTable(CTreeNodeNetwork oIn, CTreeNodeNetwork oFrom, IConfigurationNode oFrom_GlobalAddressTable)
         {
             IConfigurationNode oImport = oIn.ImportsAdminNode;
+
+            if (oImport == null)
+            {
+                return;
+            }
 
             IConfigurationNode oUsedGlobalOffsetTables = oImport.GetNode("USED_OFFSET_TABLES");
             IConfigurationNode oNewGlobalOffsetTable = null;

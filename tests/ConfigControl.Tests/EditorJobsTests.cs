@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -257,6 +258,64 @@ namespace ConfigControl.Tests
                 Assert.Equal(new[] { "A" }, buses[0].m_oSubNodes.Select(n => n.GetPropertyValue("label")));
                 Assert.Equal(new[] { "B" }, buses[1].m_oSubNodes.Select(n => n.GetPropertyValue("label")));
             }
+        }
+
+        // Saving networked: the definitions of the panel's nodes the editor's list leaves out, and networks of
+        // panels with a FAT and a global offset table, and CAN buses 1 and 2 on board without an RS-232 port.
+        private const string NetworkedDefinitions =
+            "<NodeDefinitions>" +
+            "<NODES><DEFAULT_PROPERTIES DisplayName='Nodes' /></NODES>" +
+            "<IMPORTS><DEFAULT_PROPERTIES DisplayName='Imports' /></IMPORTS>" +
+            "<USED_OFFSET_TABLES><DEFAULT_PROPERTIES DisplayName='Used offset tables' /></USED_OFFSET_TABLES>" +
+            "<USED_OFFSET_TABLE><DEFAULT_PROPERTIES DisplayName='Used offset table' /><PropertyNames><netGroup default='' /><netNode default='' /></PropertyNames></USED_OFFSET_TABLE>" +
+            "<OFFSET_TABLE><DEFAULT_PROPERTIES DisplayName='Offset table' /><PropertyNames><offset default='' /></PropertyNames></OFFSET_TABLE>" +
+            "<FAT_ADMIN><DEFAULT_PROPERTIES DisplayName='FATs' /></FAT_ADMIN>" +
+            "<FAT><DEFAULT_PROPERTIES DisplayName='FAT' /></FAT>" +
+            "<ADDRESS_MANAGEMENT><DEFAULT_PROPERTIES DisplayName='Addresses' /></ADDRESS_MANAGEMENT>" +
+            "<GLOBAL_OFFSET_TABLE><DEFAULT_PROPERTIES DisplayName='Offsets' /><PropertyNames><offset default='' /></PropertyNames></GLOBAL_OFFSET_TABLE>" +
+            "<ONBOARD><DEFAULT_PROPERTIES DisplayName='Onboard' /></ONBOARD>" +
+            "<CANBUS><DEFAULT_PROPERTIES DisplayName='CAN bus' /><PropertyNames><port default='' /></PropertyNames></CANBUS>" +
+            "</NodeDefinitions>";
+
+        private static string Network(int netNode, string imports) =>
+            "<NETWORK><netGroup>1</netGroup><netNode>" + netNode + "</netNode><nodeType>FPA5000</nodeType>" + imports + "<PANEL>" +
+            "<Logical_Grouping><FAT_ADMIN><FAT /></FAT_ADMIN><ADDRESS_MANAGEMENT><GLOBAL_OFFSET_TABLE><offset>" + netNode + "0</offset></GLOBAL_OFFSET_TABLE></ADDRESS_MANAGEMENT></Logical_Grouping>" +
+            "<ONBOARD><CANBUS><port>1</port></CANBUS><CANBUS><port>2</port></CANBUS></ONBOARD>" +
+            "</PANEL></NETWORK>";
+
+        /// <summary>
+        /// Reads the configuration with the panel family's reader in the editor's (networked) environment, with the
+        /// definitions of the nodes the job needs added, and saves it again; the saved text. The editor's panel
+        /// opens at version 1.0 (below 3.1).
+        /// </summary>
+        private static string ReadAndSaveNetworked(string name, string configuration)
+        {
+            using (var view = Open(name))
+            {
+                var environment = (CEnvironmentClass)view.Environment;
+                var folder = Path.Combine(CGlobalSettings.GetDataBaseFolder(), name);
+                File.WriteAllText(Path.Combine(folder, "definitions.xml"), NetworkedDefinitions);
+                environment.LoadDefaultNodes(Path.Combine(folder, "definitions.xml"));
+                File.WriteAllText(Path.Combine(folder, "Site.xml"), configuration);
+                var nodes = new List<IConfigurationNode>();
+                var readWrite = new CMagicPanelXMLReadWrite(environment);
+                Assert.True(environment.NetworkedMode);
+                Assert.True(readWrite.ReadConfigurationXMLFile(nodes, Path.Combine(folder, "Site.xml"), false));
+                Assert.True(readWrite.SaveXMLFile(nodes.Single(), Path.Combine(folder, "Saved.xml")));
+                return File.ReadAllText(Path.Combine(folder, "Saved.xml"));
+            }
+        }
+
+        [Fact]
+        public void A_networked_save_gives_each_panel_with_imports_the_offset_tables_of_the_others_while_a_network_without_imports_gets_none()
+        {
+            var saved = ReadAndSaveNetworked("OffsetTableSaveJob", "<CONFIGURATION><PANEL_CLUSTER><NODES>" + Network(1, "") + Network(2, "<IMPORTS />") + "</NODES></PANEL_CLUSTER></CONFIGURATION>");
+
+            var networks = System.Xml.Linq.XDocument.Parse(saved).Descendants("NETWORK").ToList();
+            Assert.Null(networks[0].Element("IMPORTS"));
+            var table = Assert.Single(networks[1].Descendants("USED_OFFSET_TABLE"));
+            Assert.Equal("1", (string)table.Element("netNode"));
+            Assert.Equal("10", (string)table.Element("OFFSET_TABLE").Element("offset"));
         }
     }
 }
