@@ -652,7 +652,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
 
                             // Bus 1 goes right after ONBOARD_RS232. Without one, on panels 3.1 and
                             // above it takes OB_INPUTS' position, which puts it in front of
-                            // OB_INPUTS. Otherwise bus 1 is left out of both lists.
+                            // OB_INPUTS. Otherwise bus 1 goes first.
                             if (onBoardRS232Node != null)
                             {
                                 index = onBoardRS232Node.m_iIndex + 1;
@@ -666,10 +666,7 @@ namespace BRATEZA.PanelConfig.ConfigControl
                                 }
                             }
                             
-                            if (onBoardRS232Node != null)
-                                {
-                                    onBoardNode.m_oSubNodes.Insert(index, node1); 
-                                }
+                            onBoardNode.m_oSubNodes.Insert(index, node1); 
                         }
                     }
                     if (node2 != null)

@@ -307,6 +307,15 @@ namespace ConfigControl.Tests
         }
 
         [Fact]
+        public void A_networked_save_gives_the_panel_without_onboard_rs232_its_can_buses_back_in_order()
+        {
+            var saved = ReadAndSaveNetworked("CanBusSaveJob", "<CONFIGURATION><PANEL_CLUSTER><NODES>" + Network(1, "<IMPORTS />") + "</NODES></PANEL_CLUSTER></CONFIGURATION>");
+
+            var onboard = System.Xml.Linq.XDocument.Parse(saved).Descendants("ONBOARD").Single();
+            Assert.Equal(new[] { "1", "2" }, onboard.Elements("CANBUS").Select(bus => (string)bus.Element("port")));
+        }
+
+        [Fact]
         public void A_networked_save_gives_each_panel_with_imports_the_offset_tables_of_the_others_while_a_network_without_imports_gets_none()
         {
             var saved = ReadAndSaveNetworked("OffsetTableSaveJob", "<CONFIGURATION><PANEL_CLUSTER><NODES>" + Network(1, "") + Network(2, "<IMPORTS />") + "</NODES></PANEL_CLUSTER></CONFIGURATION>");
