@@ -24,12 +24,10 @@ namespace BRATEZA.PanelConfig.ConfigControl
 				{
 					oRemoteKeyPadAdjustments.CleanUpConfig((CTreeNodeNetwork)oNewNetworkNode,((CTreeNodeNetwork)oNewNetworkNode).PanelNode);
 					oRemoteKeyPadAdjustments.HideNodes((CTreeNodeNetwork)oNewNetworkNode,((CTreeNodeNetwork)oNewNetworkNode).PanelNode);
+					CExtendedHelperClass.SetSelectedTreeNode(((CTreeNodeNetwork)oNewNetworkNode).PanelNode.LogicalGroupingNode,
+						"Areas_Admin",false).m_oSubNodes.Clear();
 				}
 			}
-			// This line runs even when oNewNetworkNode is null or has no PanelNode, so it fails in
-			// exactly the cases that the checks above skip.
-			CExtendedHelperClass.SetSelectedTreeNode(((CTreeNodeNetwork)oNewNetworkNode).PanelNode.LogicalGroupingNode,
-				"Areas_Admin",false).m_oSubNodes.Clear();
 		}
 		public override void AddNodeToRemoteKeypad(IConfigurationNode oNewNetworkNode)
 		{
