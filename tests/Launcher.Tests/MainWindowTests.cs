@@ -178,6 +178,56 @@ namespace Launcher.Tests
             });
         }
 
+        [Fact]
+        public void ActivityFilter_CancelAfterARefusedOk_KeepsTheGroups()
+        {
+            Run(oMain =>
+            {
+                CFilterData oBefore = CActivityList.GetInstance().FilterData;
+                CFilterData oFilter = new CFilterData();
+                CActivityList.GetInstance().Filter(oFilter);
+                Click(oMain, "&Lists", "&Activities");
+                string sRefused = null;
+                OnDialog<CFilterDialog>(d =>
+                {
+                    Find<CheckedListBox>(d, "lstEventGroups").SetItemChecked(0, false);
+                    Find<DateTimePicker>(d, "dtpDateStart").Value = new DateTime(2001, 1, 1);
+                    Find<DateTimePicker>(d, "dtpDateEnd").Value = new DateTime(2000, 1, 1);
+                    OnMessageBox(DialogResult.OK, s => sRefused = s);
+                    Find<Button>(d, "cmdOK").PerformClick();
+                    Find<Button>(d, "cmdCancel").PerformClick();
+                });
+                Click(oMain, "&File", "&Filter");
+                CActivityList.GetInstance().Filter(oBefore);
+                Assert.NotNull(sRefused);
+                Assert.Empty(oFilter.EventGroups);
+            });
+        }
+
+        [Fact]
+        public void HistoryFilter_StartTimeAfterTheEndOnOneDay_IsRefused()
+        {
+            Run(oMain =>
+            {
+                CFilterData oBefore = CHistoryList.GetInstance().FilterData;
+                CFilterData oFilter = new CFilterData { DateStart = new DateTime(2024, 5, 1, 8, 0, 0), DateEnd = new DateTime(2024, 5, 1, 12, 0, 0) };
+                CHistoryList.GetInstance().Filter(oFilter);
+                Click(oMain, "&Lists", "&History");
+                string sRefused = null;
+                OnDialog<CFilterDialog>(d =>
+                {
+                    Find<DateTimePicker>(d, "dtpTimeStart").Value = new DateTime(2024, 5, 1, 14, 0, 0);
+                    OnMessageBox(DialogResult.OK, s => sRefused = s);
+                    Find<Button>(d, "cmdOK").PerformClick();
+                    Find<Button>(d, "cmdCancel").PerformClick();
+                });
+                Click(oMain, "&File", "&Filter");
+                CHistoryList.GetInstance().Filter(oBefore);
+                Assert.NotNull(sRefused);
+                Assert.Equal(new DateTime(2024, 5, 1, 8, 0, 0), oFilter.DateStart);
+            });
+        }
+
         [Theory]
         [InlineData("&Panels", "NEW-PANEL")]
         [InlineData("&Templates", "NEW-TEMPLATE")]

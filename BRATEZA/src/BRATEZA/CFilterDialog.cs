@@ -429,9 +429,9 @@ namespace BRATEZA
             this.cmbAcctNo.Text = this.m_oFilterData.AcctNo;
             this.txtAreaNo.Text = this.m_oFilterData.AreaNo;
             this.txtDetails.Text = this.m_oFilterData.Details;
-            // This shares the filter data's ArrayList instead of copying it, so edits made in
-            // cmdOK_Click change the list that the filter data holds.
-            this.oEventGroups = this.m_oFilterData.EventGroups;
+            // A copy of the filter data's ArrayList: edits made in cmdOK_Click reach the filter
+            // data only when OK stores them, not when the dialog is cancelled.
+            this.oEventGroups = this.m_oFilterData.EventGroups == null ? null : new ArrayList(this.m_oFilterData.EventGroups);
 
             this.cmbPanelName.Text = this.m_oFilterData.PanelName;
 
@@ -537,16 +537,16 @@ namespace BRATEZA
             DateTime oDateTimeStart;
             DateTime oDateTimeEnd;
 
-            // Dates are compared first and the times only when the dates are equal. The date
-            // pickers also carry a time part, so two pickers on the same day but with different
-            // times count as different dates here.
-            if (System.DateTime.Compare(this.dtpDateStart.Value, this.dtpDateEnd.Value) > 0)
+            // Dates are compared first and the times only when the dates are equal. The pickers
+            // carry both parts, so only the date of a date picker and the time of day of a time
+            // picker are compared.
+            if (System.DateTime.Compare(this.dtpDateStart.Value.Date, this.dtpDateEnd.Value.Date) > 0)
             {
                 CMessageBox.Show(m_oResourceManger.GetResourceString("R5M_FILTERDIALOG_1", " Start Date/Time should be less than End Date/Time "), m_oResourceManger.GetResourceString("R5M_SPLASH_8", "RPS"), MessageBoxButtons.OK);
                 return;
             }
             // An equal start and end passes, so a range of a single instant is accepted.
-            if (System.DateTime.Compare(this.dtpDateStart.Value, this.dtpDateEnd.Value) == 0 && System.DateTime.Compare(this.dtpTimeStart.Value, this.dtpTimeEnd.Value) > 0)
+            if (System.DateTime.Compare(this.dtpDateStart.Value.Date, this.dtpDateEnd.Value.Date) == 0 && TimeSpan.Compare(this.dtpTimeStart.Value.TimeOfDay, this.dtpTimeEnd.Value.TimeOfDay) > 0)
             {
                 CMessageBox.Show(m_oResourceManger.GetResourceString("R5M_FILTERDIALOG_1", " Start Date/Time should be less than End Date/Time "), m_oResourceManger.GetResourceString("R5M_SPLASH_8", "RPS"), MessageBoxButtons.OK);
                 return;
