@@ -516,9 +516,11 @@ namespace Ixdalin.HistoryViewer.UI
                 }
             }
 
-            if (!String.IsNullOrEmpty(m_ocmbFind.Text) && m_oObsr.MainDataView.Table.Rows.Count > 0)
+            // The find text is read on the UI thread: this runs on the find worker.
+            String sFindText = (String)m_oObsr.MainDatagrid.Invoke((Func<String>)(() => m_ocmbFind.Text));
+            if (!String.IsNullOrEmpty(sFindText) && m_oObsr.MainDataView.Table.Rows.Count > 0)
             {
-                 m_oFindSettings.SearchString = m_ocmbFind.Text;
+                 m_oFindSettings.SearchString = sFindText;
 
                 // Progress is reported in fixed steps: 30 before the search, 60 after it, and 100
                 // at the end. The step to 100 also happens when there was nothing to search.
@@ -1723,21 +1725,26 @@ namespace Ixdalin.HistoryViewer.UI
         {
             try
             {
-                #region Disable main control
-                // The main form controls are locked here and unlocked in RunWorkerCompleted.
-                m_oEnableDisableMainFrmCntrl(false);
-                #endregion Disable main control
+                // The main form's controls, its status strip and the find text are the UI
+                // thread's: they are read and set there, and this worker waits for it.
+                m_oObsr.MainDatagrid.Invoke((MethodInvoker)delegate
+                {
+                    #region Disable main control
+                    // The main form controls are locked here and unlocked in RunWorkerCompleted.
+                    m_oEnableDisableMainFrmCntrl(false);
+                    #endregion Disable main control
 
-                #region status bar msg
-                String m_sIncorrectFormat = m_oObsr.GetResource((uint)CFixedData.IDS_STS_SEARCHING);
-                // %x is replaced with the search text and %y with the current grid row count. For
-                // example, "abc" over 250 rows fills both placeholders with those values.
-                m_sIncorrectFormat = m_sIncorrectFormat.Replace("%x", m_ocmbFind.Text);
-                m_sIncorrectFormat = m_sIncorrectFormat.Replace("%y", m_oObsr.MainDatagrid.Rows.Count.ToString());
-                m_oObsr.MainStatusSrip.Items[0].Text = m_sIncorrectFormat;
-                #endregion Statusbar msg
+                    #region status bar msg
+                    String m_sIncorrectFormat = m_oObsr.GetResource((uint)CFixedData.IDS_STS_SEARCHING);
+                    // %x is replaced with the search text and %y with the current grid row count. For
+                    // example, "abc" over 250 rows fills both placeholders with those values.
+                    m_sIncorrectFormat = m_sIncorrectFormat.Replace("%x", m_ocmbFind.Text);
+                    m_sIncorrectFormat = m_sIncorrectFormat.Replace("%y", m_oObsr.MainDatagrid.Rows.Count.ToString());
+                    m_oObsr.MainStatusSrip.Items[0].Text = m_sIncorrectFormat;
+                    #endregion Statusbar msg
 
-                m_oObsr.MainStatusSrip.Items[3].Enabled = true;
+                    m_oObsr.MainStatusSrip.Items[3].Enabled = true;
+                });
 
                 #region Select the Oprn sequence
                 if (!e.Cancel)

@@ -239,6 +239,25 @@ namespace HistoryViewer.Tests
         }
 
         [Fact]
+        public void Find_ShowMatchingAndUndo_SetTheMainWindowOnItsThread()
+        {
+            Gui.Run(() =>
+            {
+                CFindDialog oFind = StartFind("fire");
+                int iUiThread = Thread.CurrentThread.ManagedThreadId;
+                ConcurrentBag<int> oThreads = new ConcurrentBag<int>();
+                Grid.EnabledChanged += (s, e) => oThreads.Add(Thread.CurrentThread.ManagedThreadId);
+                Obs.MainStatusSrip.Items[0].TextChanged += (s, e) => oThreads.Add(Thread.CurrentThread.ManagedThreadId);
+                oFind.m_obtnShowMatching_Click(null, EventArgs.Empty);
+                Pump(() => Idle() && oFind.Enabled);
+                oFind.m_obtnUndoSearch_Click(null, EventArgs.Empty);
+                Pump(() => Idle() && oFind.Enabled);
+                Assert.NotEmpty(oThreads);
+                Assert.All(oThreads, i => Assert.Equal(iUiThread, i));
+            });
+        }
+
+        [Fact]
         public void Find_ShowMatchingNoRow_FindToolBarUndoesIt()
         {
             Gui.Run(() =>
