@@ -27,12 +27,11 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
             string sParentNodeName = oNewParent.GetNodeName();
             IConfigurationNode defaultNode = null;
 
-            // Assumes the new parent has at least one child; GetNode(0) is dereferenced without a
-            // null check.
+            // A new parent without children has no first child: the index stays as it is.
             defaultNode = oNewParent.GetNode(0);
             //Rules flag will have rule event. but some rules flag may not have ruleevent at all or
             // Some rules flag may have ruleevent as their first child.
-            if (defaultNode.GetNodeName() != "RULE_EVENT")
+            if (defaultNode != null && defaultNode.GetNodeName() != "RULE_EVENT")
             {
                 // When the first child is not a RULE_EVENT, the move is pushed past the run of
                 // nodes sharing the first child's name. For example, with three such nodes the

@@ -43,6 +43,8 @@ namespace Dependency.Tests
             "<RELAY_RLE><DEFAULT_PROPERTIES DisplayName='Extinguishing relay' ParentNode='PANEL' />" +
             "<PropertyNames><siType default='MP_SI_FIREEXTINGUISHER' /><subType default='MP_ST_FIREEX_VDS' /><siNumber default='3' /></PropertyNames></RELAY_RLE>" +
             "<INPUT_RELAY><DEFAULT_PROPERTIES DisplayName='Input relay' ParentNode='RELAY_RLE' /><PropertyNames><port default='4' /><siNumber default='1' /></PropertyNames></INPUT_RELAY>" +
+            "<RULES><DEFAULT_PROPERTIES DisplayName='Rules' ParentNode='PANEL' /></RULES>" +
+            "<RULE_EVENT><DEFAULT_PROPERTIES DisplayName='Event rule' ParentNode='RULES' /></RULE_EVENT>" +
             "</NodeDefinitions>";
 
         private const string Configuration =
@@ -236,6 +238,19 @@ namespace Dependency.Tests
             var position = new CLSNi_EOL_Dependency(environment).AdjustInsertPosition(0, true, line, environment.NodeCreator.CreateNode("FULLEON_BASE_U"), true, System.Windows.Forms.DragDropEffects.None);
 
             Assert.Equal(line.m_oSubNodes.Count, position);
+        }
+
+        [Fact]
+        public void An_event_rule_moved_into_a_parent_without_children_keeps_its_index()
+        {
+            var (environment, network) = Open();
+            var rules = environment.NodeCreator.CreateNode("RULES");
+            Assert.True(network.PanelNode.AddNode(rules, 0));
+            var index = 0;
+
+            Assert.True(new CEventTriggeredRules(environment).OnBeforeMove(environment.NodeCreator.CreateNode("RULE_EVENT"), rules, ref index));
+
+            Assert.Equal(0, index);
         }
     }
 }
