@@ -1175,8 +1175,8 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
             m_oHelperClass.GetDisplayName(oCurrentNode, ref localDisplayOld, ref localDisplayNew, ref localDisplayTab, ref localDisplayNetworkNumber, ref localDisplayDisplayName);
             CMagicPanelSpecificHelperClass.BreakUpConnectedWith(oCurrentNode.GetPropertyValue(sConnectedWithProp), ref sLacalType, ref sLocalNumber, ref sLocalUART);
 
-            // The two messages are always added first, whatever the connection type, before any
-            // actual error is found.
+            // The two heading messages are added first, whatever the connection type; they are
+            // taken back below when no error is found.
             oErrors.Add(m_oEnv.GetResource(ResIdConstants.NoValidTS_MessageNo));
             oErrors.Add(m_oEnv.GetResource(ResIdConstants.NoConductivityMP_MessageNo));
 
@@ -1296,6 +1296,11 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                 }
                 //~
 
+            }
+            if (!haveError)
+            {
+                oErrors.Remove(m_oEnv.GetResource(ResIdConstants.NoValidTS_MessageNo));
+                oErrors.Remove(m_oEnv.GetResource(ResIdConstants.NoConductivityMP_MessageNo));
             }
             // The return value is true when an error was found, not when the values are correct.
             return haveError;

@@ -45,6 +45,7 @@ namespace Dependency.Tests
             "<INPUT_RELAY><DEFAULT_PROPERTIES DisplayName='Input relay' ParentNode='RELAY_RLE' /><PropertyNames><port default='4' /><siNumber default='1' /></PropertyNames></INPUT_RELAY>" +
             "<RULES><DEFAULT_PROPERTIES DisplayName='Rules' ParentNode='PANEL' /></RULES>" +
             "<RULE_EVENT><DEFAULT_PROPERTIES DisplayName='Event rule' ParentNode='RULES' /></RULE_EVENT>" +
+            "<RS232_PORT_TYPE><DEFAULT_PROPERTIES DisplayName='RS-232 port' ParentNode='PANEL' /><PropertyNames><connectedWith default='MP_SI_INVALID.0.0' /></PropertyNames></RS232_PORT_TYPE>" +
             "</NodeDefinitions>";
 
         private const string Configuration =
@@ -68,13 +69,13 @@ namespace Dependency.Tests
             });
         });
 
-        private static (CEnvironmentClass, CTreeNodeNetwork) Open()
+        private static (CEnvironmentClass, CTreeNodeNetwork) Open(Dictionary<string, string> texts = null)
         {
             _ = Container.Value;
             var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "dependency-" + Guid.NewGuid().ToString("N"))).FullName;
             File.WriteAllText(Path.Combine(folder, "definitions.xml"), Definitions);
             File.WriteAllText(Path.Combine(folder, "configuration.xml"), Configuration);
-            var environment = new CEnvironmentClass(null) { GetCurrentAccountVersion = AccountVersion.Version4Iteration3 };
+            var environment = new CEnvironmentClass(texts == null ? null : new Texts(texts)) { GetCurrentAccountVersion = AccountVersion.Version4Iteration3 };
             environment.NodeCreator = new CMagicPanelNodeCreator(environment);
             environment.LoadDefaultNodes(Path.Combine(folder, "definitions.xml"));
             var nodes = new List<IConfigurationNode>();
@@ -251,6 +252,21 @@ namespace Dependency.Tests
             Assert.True(new CEventTriggeredRules(environment).OnBeforeMove(environment.NodeCreator.CreateNode("RULE_EVENT"), rules, ref index));
 
             Assert.Equal(0, index);
+        }
+
+        [Fact]
+        public void An_rs232_port_with_no_connection_passes_its_check_without_messages()
+        {
+            var (environment, network) = Open(new() { ["20065"] = "connectedWith" });
+            environment.m_sResourceManagerPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources");
+            environment.AttachObject(CEnvironmentClassKeys.SiTypes, new SiTypes());
+            var port = environment.NodeCreator.CreateNode("RS232_PORT_TYPE");
+            Assert.True(network.PanelNode.AddNode(port, 0));
+            var errors = new System.Collections.ArrayList();
+
+            Assert.False(new CRS232PortsDependency(environment).CheckForCorrectValues(port, null, errors, new System.Collections.SortedList(), new System.Collections.SortedList()));
+
+            Assert.Empty(errors);
         }
     }
 }
