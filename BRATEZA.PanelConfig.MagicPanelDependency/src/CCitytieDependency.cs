@@ -66,6 +66,8 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
         public CCitytieDependency(IEnvironment Env)
             : base(Env)
         {   
+            // Static and shared by all instances; read whatever the panel parameter resource holds.
+            m_sAddress = m_oEnv.GetResource(CResourceConstants.IDS_OBJECT_ADDRESS);
             // The resource is split on ';' and its second segment is kept, which is then split on
             // ','. Item 0 is reverse polarity and item 1 is local energy. Too few segments throw,
             // and the catch falls back to defaults.
@@ -79,9 +81,6 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                 //get based on mode offline or networked
                 m_sCTIE_CFG_REVERSE_POLARITY = sPAParamValues[0];
                 m_sCTIE_CFG_LOCAL_ENERGY = sPAParamValues[1];
-                // Static and shared by all instances. The catch does not set it, so on failure it
-                // keeps any earlier value.
-                m_sAddress = m_oEnv.GetResource(CResourceConstants.IDS_OBJECT_ADDRESS);
             }
             catch (Exception) // in case of resource issue, take all the default values
             {

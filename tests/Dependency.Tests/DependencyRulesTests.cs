@@ -46,6 +46,8 @@ namespace Dependency.Tests
             "<RULES><DEFAULT_PROPERTIES DisplayName='Rules' ParentNode='PANEL' /></RULES>" +
             "<RULE_EVENT><DEFAULT_PROPERTIES DisplayName='Event rule' ParentNode='RULES' /></RULE_EVENT>" +
             "<RS232_PORT_TYPE><DEFAULT_PROPERTIES DisplayName='RS-232 port' ParentNode='PANEL' /><PropertyNames><connectedWith default='MP_SI_INVALID.0.0' /></PropertyNames></RS232_PORT_TYPE>" +
+            "<CITYTIE><DEFAULT_PROPERTIES DisplayName='City tie' ParentNode='PANEL' /><PropertyNames><cityTieNumber default='1' /></PropertyNames></CITYTIE>" +
+            "<FBF100><DEFAULT_PROPERTIES DisplayName='Fire brigade panel' ParentNode='PANEL' /><PropertyNames><address default='MP_SI_INVALID.0.0' /></PropertyNames></FBF100>" +
             "</NodeDefinitions>";
 
         private const string Configuration =
@@ -267,6 +269,24 @@ namespace Dependency.Tests
             Assert.False(new CRS232PortsDependency(environment).CheckForCorrectValues(port, null, errors, new System.Collections.SortedList(), new System.Collections.SortedList()));
 
             Assert.Empty(errors);
+        }
+
+        [Fact]
+        public void A_city_tie_finds_the_fire_brigade_panels_addressed_to_it()
+        {
+            var (environment, network) = Open(new() { ["995002"] = "cityTieNumber", ["995008"] = "address" });
+            environment.AttachObject(CEnvironmentClassKeys.SiTypes, new SiTypes());
+            var cityTie = environment.NodeCreator.CreateNode("CITYTIE");
+            cityTie.SetPropertyValue("cityTieNumber", "3");
+            Assert.True(network.PanelNode.AddNode(cityTie, 0));
+            var fbf = environment.NodeCreator.CreateNode("FBF100");
+            fbf.SetPropertyValue("address", "MP_SI_CITYTIE.3.0");
+            Assert.True(network.PanelNode.AddNode(fbf, 1));
+            var fbfs = new System.Collections.ArrayList();
+
+            new CCitytieDependency(environment).GetUsingFBFs(cityTie, null, fbfs, false, true);
+
+            Assert.Equal(new object[] { fbf }, fbfs.Cast<object>());
         }
     }
 }
