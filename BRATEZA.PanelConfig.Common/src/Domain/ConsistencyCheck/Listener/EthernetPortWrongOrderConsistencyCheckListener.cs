@@ -70,12 +70,7 @@ namespace BRATEZA.PanelConfig.Common.Domain.ConsistencyCheck.Listener
                                    }
                                    // Only Ethernet entries are ordered by InterfaceNbr, within the
                                    // places Ethernet entries hold; the other entries keep theirs.
-                                   var interfaceIndexes = Enumerable.Range(0, ethernetInterfacesNode.m_oSubNodes.Count).Where(index => ethernetInterfacesNode.m_oSubNodes[index].GetPropertyRaw(DevicePropertyName.Type) == "ETHERNET").ToArray();
-                                   var sortedInterfaces = interfaceIndexes.Select(index => ethernetInterfacesNode.m_oSubNodes[index]).OrderBy(a => a.GetPropertyValueAsInteger(DevicePropertyName.InterfaceNbr)).ToArray();
-                                   for (var position = 0; position < interfaceIndexes.Length; position++)
-                                   {
-                                       ethernetInterfacesNode.m_oSubNodes[interfaceIndexes[position]] = sortedInterfaces[position];
-                                   }
+                                   SortInTheirPlaces(ethernetInterfacesNode.m_oSubNodes, a => a.GetPropertyRaw(DevicePropertyName.Type) == "ETHERNET", a => a.GetPropertyValueAsInteger(DevicePropertyName.InterfaceNbr));
                                    // The UI is redrawn after the interface sort.
                                    ethernetInterfacesNode.RedrawUi();
                                    _environmentProvider.MarkConfigurationChangedAs(true);
@@ -101,18 +96,27 @@ namespace BRATEZA.PanelConfig.Common.Domain.ConsistencyCheck.Listener
                                    }
                                    // Only Ethernet ports are ordered by Port, within the places
                                    // Ethernet ports hold; the other children keep theirs.
-                                   var portIndexes = Enumerable.Range(0, onboardNode.m_oSubNodes.Count).Where(index => onboardNode.m_oSubNodes[index].IsDevice(DeviceNodeName.Ethernet)).ToArray();
-                                   var sortedPorts = portIndexes.Select(index => onboardNode.m_oSubNodes[index]).OrderBy(a => a.GetPropertyValueAsInteger(DevicePropertyName.Port)).ToArray();
-                                   for (var position = 0; position < portIndexes.Length; position++)
-                                   {
-                                       onboardNode.m_oSubNodes[portIndexes[position]] = sortedPorts[position];
-                                   }
+                                   SortInTheirPlaces(onboardNode.m_oSubNodes, a => a.IsDevice(DeviceNodeName.Ethernet), a => a.GetPropertyValueAsInteger(DevicePropertyName.Port));
                                    _environmentProvider.MarkConfigurationChangedAs(true);
                                }));
             }
 
 
             return result;
+        }
+
+        /// <summary>
+        /// Orders the nodes that match by their number, within the places they hold; the other
+        /// nodes keep theirs.
+        /// </summary>
+        private static void SortInTheirPlaces(List<IConfigurationNode> nodes, Func<IConfigurationNode, bool> matches, Func<IConfigurationNode, int> number)
+        {
+            var indexes = Enumerable.Range(0, nodes.Count).Where(index => matches(nodes[index])).ToArray();
+            var sorted = indexes.Select(index => nodes[index]).OrderBy(number).ToArray();
+            for (var position = 0; position < indexes.Length; position++)
+            {
+                nodes[indexes[position]] = sorted[position];
+            }
         }
     }
 }
