@@ -8,8 +8,8 @@ using BRATEZA.PanelConfig.MagicPanelDataObjects;
 namespace BRATEZA.PanelConfig.MagicPanelDependency
 {
     /// <summary>
-    /// Works out which network nodes share a network line with the physically connected node and so
-    /// need a reboot.
+    /// Works out which network nodes share a network line with the physically connected node, directly
+    /// or through other such nodes, and so need a reboot.
     /// </summary>
     public class CConfigurationTopology
     {
@@ -185,10 +185,9 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency
                                     FillRebootNodesList(oNodesInTree);
                                 }
 
-                                // Count minus one skips the most recently added reboot entry; the
-                                // list can grow while looping, so newly added nodes are also
+                                // The list can grow while looping, so newly added nodes are also
                                 // walked.
-                                for (int i = 0; i < m_oRebootList.Count - 1; i++)
+                                for (int i = 0; i < m_oRebootList.Count; i++)
                                 {
                                     CTreeNodeNetwork oTemp = (CTreeNodeNetwork)m_oRebootList[i];
                                     GetInterfaces(oTemp);

@@ -48,6 +48,9 @@ namespace Dependency.Tests
             "<RS232_PORT_TYPE><DEFAULT_PROPERTIES DisplayName='RS-232 port' ParentNode='PANEL' /><PropertyNames><connectedWith default='MP_SI_INVALID.0.0' /></PropertyNames></RS232_PORT_TYPE>" +
             "<CITYTIE><DEFAULT_PROPERTIES DisplayName='City tie' ParentNode='PANEL' /><PropertyNames><cityTieNumber default='1' /></PropertyNames></CITYTIE>" +
             "<FBF100><DEFAULT_PROPERTIES DisplayName='Fire brigade panel' ParentNode='PANEL' /><PropertyNames><address default='MP_SI_INVALID.0.0' /></PropertyNames></FBF100>" +
+            "<NODES><DEFAULT_PROPERTIES DisplayName='Nodes' /></NODES>" +
+            "<NET_INTERFACES><DEFAULT_PROPERTIES DisplayName='Net interfaces' ParentNode='NETWORK' /></NET_INTERFACES>" +
+            "<NET_INTERFACE><DEFAULT_PROPERTIES DisplayName='Net interface' ParentNode='NET_INTERFACES' /><PropertyNames><interfaceNumber default='1' /><lineNumber default='0' /></PropertyNames></NET_INTERFACE>" +
             "</NodeDefinitions>";
 
         private const string Configuration =
@@ -287,6 +290,34 @@ namespace Dependency.Tests
             new CCitytieDependency(environment).GetUsingFBFs(cityTie, null, fbfs, false, true);
 
             Assert.Equal(new object[] { fbf }, fbfs.Cast<object>());
+        }
+
+        [Fact]
+        public void A_network_node_joined_to_the_connected_node_only_through_the_last_node_found_is_rebooted_too()
+        {
+            var (environment, _) = Open(new() { ["70057"] = "interfaceNumber", ["70058"] = "lineNumber" });
+            var nodes = environment.NodeCreator.CreateNode("NODES");
+            CTreeNodeNetwork Network(string fromLine, string toLine)
+            {
+                var network = (CTreeNodeNetwork)environment.NodeCreator.CreateNode("NETWORK");
+                var interfaces = environment.NodeCreator.CreateNode("NET_INTERFACES");
+                Assert.True(network.AddNode(interfaces, 0));
+                foreach (var (number, line) in new[] { ("1", fromLine), ("2", toLine) })
+                {
+                    var netInterface = environment.NodeCreator.CreateNode("NET_INTERFACE");
+                    netInterface.SetPropertyValue("interfaceNumber", number);
+                    netInterface.SetPropertyValue("lineNumber", line);
+                    Assert.True(interfaces.AddNode(netInterface, interfaces.m_oSubNodes.Count));
+                }
+                Assert.True(nodes.AddNode(network, nodes.m_oSubNodes.Count));
+                return network;
+            }
+            // The first node shares line 3 with the last one only, which shares line 2 with the connected node.
+            var (first, connected, last) = (Network("3", "4"), Network("1", "2"), Network("2", "3"));
+
+            var rebootList = new CConfigurationTopology(environment).GetConfigurationTopology(connected);
+
+            Assert.Equal(new object[] { last, first, connected }, rebootList.Cast<object>());
         }
     }
 }
