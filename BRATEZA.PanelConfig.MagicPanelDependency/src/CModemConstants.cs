@@ -57,8 +57,7 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency {
                 return;
             }
 
-            // Both AT ISDN types share the AT2000 defaults. The 56i data is loaded but never
-            // chosen here, so that type gets the default list.
+            // Both AT ISDN types share the AT2000 defaults.
             if ((sDisplayValueModemType == "MT_AT2000ISDN") || (sDisplayValueModemType == "MT_AT3000ISDN"))
             {
                 m_oDefaultConfigVaules = m_sModemDataAT2000.Split(';');
@@ -66,6 +65,10 @@ namespace BRATEZA.PanelConfig.MagicPanelDependency {
             else if (sDisplayValueModemType == "MT_ELSA_MICROLINK")
             {
                 m_oDefaultConfigVaules = m_sModemDataElsaPro.Split(';');
+            }
+            else if (sDisplayValueModemType == "MT_ELSA_56K")
+            {
+                m_oDefaultConfigVaules = m_sModemDataElsa56i.Split(';');
             }
             else
             {

@@ -319,5 +319,17 @@ namespace Dependency.Tests
 
             Assert.Equal(new object[] { last, first, connected }, rebootList.Cast<object>());
         }
+
+        [Fact]
+        public void A_microlink_56i_modem_gets_its_own_default_settings()
+        {
+            string Settings(string modem) => string.Join(";", Enumerable.Range(1, 9).Select(i => modem + i));
+            var (environment, _) = Open(new() { ["67090"] = Settings("AT2000-"), ["67091"] = Settings("Pro-"), ["67092"] = Settings("56i-"), ["67093"] = Settings("Other-") });
+            var textBoxes = new System.Collections.ArrayList(Enumerable.Range(0, 8).Select(_ => new System.Windows.Forms.TextBox()).ToArray());
+
+            new CModemConstants(environment).SetModemConfigString("MT_ELSA_56K", textBoxes);
+
+            Assert.Equal(Enumerable.Range(1, 8).Select(i => "56i-" + i), textBoxes.Cast<System.Windows.Forms.TextBox>().Select(textBox => textBox.Text));
+        }
     }
 }
