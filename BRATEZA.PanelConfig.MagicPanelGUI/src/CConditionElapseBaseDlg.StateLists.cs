@@ -123,6 +123,8 @@ namespace BRATEZA.PanelConfig.MagicPanelGUI
 			if (m_oTreeNode.GetNodeName () == "CONDITION_ELAPSE")
 			{
 				m_bCreateConditionElapse = true;
+				// With no condition or trigger to work on, the elapse node itself is edited.
+				m_oWorkNode = m_oTreeNode;
 
 				bool bFound = false;
 				if (m_oTreeNode.m_oParent.m_oNonVisibleSubNodes != null &&

@@ -23,7 +23,7 @@ namespace PanelGui.Tests
     {
         private const string Configuration =
             "<CONFIGURATION><NETWORK><PANEL><label>Hall</label>" +
-            "<Logical_Grouping><Zone><label>Stairs</label><siNumber>4</siNumber></Zone></Logical_Grouping>" +
+            "<Logical_Grouping><Zone><label>Stairs</label><siNumber>4</siNumber><RULE_STATE><CONDITION_ELAPSE /></RULE_STATE></Zone></Logical_Grouping>" +
             "<LSN1500_MODULE><slotNumber>3</slotNumber><O500><siNumber>7</siNumber></O500><RELAY><label>Door</label></RELAY><LSNI_IN2_PORT /></LSN1500_MODULE>" +
             "<BATTERY /><FPE8000_BCM_MODULE><BATTERY /></FPE8000_BCM_MODULE>" +
             "<RULE_STATE><CONDITION_STATE><conditionSiNumber>2</conditionSiNumber></CONDITION_STATE></RULE_STATE>" +
@@ -137,6 +137,22 @@ namespace PanelGui.Tests
                 var condition = view.Environment.m_oSubNodes[0].GetNode("PANEL").GetNode("RULE_STATE").m_oSubNodes.Single();
                 Assert.Equal("CONDITION_STATE", condition.GetNodeName());
                 Assert.IsType<CAllConditionsDependency>(view.Environment.DependencyManager.GetDependencyObject(condition));
+            }
+        }
+
+        [Fact]
+        public void A_delay_condition_with_no_condition_or_trigger_to_work_on_opens_on_itself()
+        {
+            using (var view = Open())
+            {
+                var elapse = DoubleClick(view, "PANEL/Logical_Grouping/Zone/RULE_STATE/CONDITION_ELAPSE", dialog =>
+                {
+                    Assert.IsType<CConditionElapseBaseDlg>(dialog);
+                    Assert.True(dialog.FirstControl<RadioButton>("m_orad_Steady_Delay").Checked);
+                    dialog.FirstControl<Button>("m_obtn_cancel").PerformClick();
+                });
+
+                Assert.Same(elapse, view.Environment.m_oSubNodes[0].GetNode("PANEL").GetNode("Logical_Grouping").GetNode("Zone").GetNode("RULE_STATE").m_oSubNodes.Single());
             }
         }
 
