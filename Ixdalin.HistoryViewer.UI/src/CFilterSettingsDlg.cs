@@ -63,71 +63,74 @@ namespace Ixdalin.HistoryViewer.UI
 
                     if (m_oFilterSettings.IsHighlightActive)
                     {
-                        observer.MainStatusSrip.Items[0].Text = observer.GetResource(Enums.Button.APPLY_FILTER);
+                        observer.MainDatagrid.Invoke((MethodInvoker)delegate { observer.MainStatusSrip.Items[0].Text = observer.GetResource(Enums.Button.APPLY_FILTER); });
 
                         observer.FilterHighLight = m_oFilterOperation.ApplyFilterInDataSet(m_oFilterSettings);
 
                         // Branch order matters: a non-empty result with find matching wins over
                         // find highlighting; the later two branches also rewrite the first tooltip
                         // item.
-                        if (m_oFindSettings.IsMatchingActive && observer.FilterHighLight.Count > 0)
+                        observer.MainDatagrid.Invoke((MethodInvoker)delegate
                         {
-                            string m_oResource = observer.GetResource(Enums.ToolTip.APPLY_FILTER_MATCH);
-                            m_oResource = m_oResource.Replace("%x", m_oGridView.Rows.Count.ToString());
-                            m_oResource = m_oResource.Replace("%y", observer.MainDataView.Table.Rows.Count.ToString());
+                            if (m_oFindSettings.IsMatchingActive && observer.FilterHighLight.Count > 0)
+                            {
+                                string m_oResource = observer.GetResource(Enums.ToolTip.APPLY_FILTER_MATCH);
+                                m_oResource = m_oResource.Replace("%x", m_oGridView.Rows.Count.ToString());
+                                m_oResource = m_oResource.Replace("%y", observer.MainDataView.Table.Rows.Count.ToString());
 
-                            observer.MainStatusSrip.Items[1].Text = string.Format("{0} {1} ({2}).", m_oResource, observer.GetResource(Enums.StatusStrip.MATCHES), observer.FilterHighLight.Count);
-                        }
-                        else if (m_oFindSettings.IsHighlightActive && observer.FilterHighLight.Count > 0)
-                        {
-                            string m_oResource = observer.GetResource(Enums.ToolTip.APPLY_FILTER_HIGHLIGHT);
-                            m_oResource = m_oResource.Replace("%x", observer.FilterHighLight.Count.ToString());
-                            m_oResource = m_oResource.Replace("%y", observer.SearchResultKeyList.Count.ToString());
+                                observer.MainStatusSrip.Items[1].Text = string.Format("{0} {1} ({2}).", m_oResource, observer.GetResource(Enums.StatusStrip.MATCHES), observer.FilterHighLight.Count);
+                            }
+                            else if (m_oFindSettings.IsHighlightActive && observer.FilterHighLight.Count > 0)
+                            {
+                                string m_oResource = observer.GetResource(Enums.ToolTip.APPLY_FILTER_HIGHLIGHT);
+                                m_oResource = m_oResource.Replace("%x", observer.FilterHighLight.Count.ToString());
+                                m_oResource = m_oResource.Replace("%y", observer.SearchResultKeyList.Count.ToString());
 
-                            observer.MainStatusSrip.Items[1].Text = string.Format("{0} ({1}). {2}.", observer.GetResource(Enums.StatusStrip.ITEMS), observer.MainDatagrid.Rows.Count, m_oResource);
-                        }
-                        else if (m_oFindSettings.IsMatchingActive)
-                        {
-                            string m_oResource = observer.GetResource(Enums.ToolTip.APPLY_FILTER_MATCH);
-                            m_oResource = m_oResource.Replace("%x", m_oGridView.Rows.Count.ToString());
-                            m_oResource = m_oResource.Replace("%y", observer.MainDataView.Table.Rows.Count.ToString());
+                                observer.MainStatusSrip.Items[1].Text = string.Format("{0} ({1}). {2}.", observer.GetResource(Enums.StatusStrip.ITEMS), observer.MainDatagrid.Rows.Count, m_oResource);
+                            }
+                            else if (m_oFindSettings.IsMatchingActive)
+                            {
+                                string m_oResource = observer.GetResource(Enums.ToolTip.APPLY_FILTER_MATCH);
+                                m_oResource = m_oResource.Replace("%x", m_oGridView.Rows.Count.ToString());
+                                m_oResource = m_oResource.Replace("%y", observer.MainDataView.Table.Rows.Count.ToString());
 
-                            observer.MainStatusSrip.Items[1].Text = string.Format("{0} {1} ({2}).", m_oResource, observer.GetResource(Enums.StatusStrip.MATCHES), observer.FilterHighLight.Count);
+                                observer.MainStatusSrip.Items[1].Text = string.Format("{0} {1} ({2}).", m_oResource, observer.GetResource(Enums.StatusStrip.MATCHES), observer.FilterHighLight.Count);
 
-                            string m_oToolResource = observer.GetResource(Enums.ToolTip.APPLY_FILTER_FIND);
-                            m_oToolResource = m_oToolResource.Replace("%x", observer.MainDatagrid.Rows.Count.ToString());
-                            m_oToolResource = m_oToolResource.Replace("%y", observer.MainDataView.Table.Rows.Count.ToString());
-                            observer.MainCustomToolTip.Items[0].Text = m_oToolResource;
-                        }
-                        else if (m_oFindSettings.IsHighlightActive)
-                        {
-                            string m_oResource = observer.GetResource(Enums.ToolTip.APPLY_FILTER_HIGHLIGHT);
-                            m_oResource = m_oResource.Replace("%x", observer.FilterHighLight.Count.ToString());
-                            m_oResource = m_oResource.Replace("%y", observer.SearchResultKeyList.Count.ToString());
+                                string m_oToolResource = observer.GetResource(Enums.ToolTip.APPLY_FILTER_FIND);
+                                m_oToolResource = m_oToolResource.Replace("%x", observer.MainDatagrid.Rows.Count.ToString());
+                                m_oToolResource = m_oToolResource.Replace("%y", observer.MainDataView.Table.Rows.Count.ToString());
+                                observer.MainCustomToolTip.Items[0].Text = m_oToolResource;
+                            }
+                            else if (m_oFindSettings.IsHighlightActive)
+                            {
+                                string m_oResource = observer.GetResource(Enums.ToolTip.APPLY_FILTER_HIGHLIGHT);
+                                m_oResource = m_oResource.Replace("%x", observer.FilterHighLight.Count.ToString());
+                                m_oResource = m_oResource.Replace("%y", observer.SearchResultKeyList.Count.ToString());
 
-                            observer.MainStatusSrip.Items[1].Text = string.Format("{0} ({1}). {2}.", observer.GetResource(Enums.StatusStrip.ITEMS), observer.MainDatagrid.Rows.Count, m_oResource);
+                                observer.MainStatusSrip.Items[1].Text = string.Format("{0} ({1}). {2}.", observer.GetResource(Enums.StatusStrip.ITEMS), observer.MainDatagrid.Rows.Count, m_oResource);
 
-                            string m_oToolResource = observer.GetResource(Enums.ToolTip.APPLY_FILTER_FIND);
-                            m_oToolResource = m_oToolResource.Replace("%x", observer.MainDatagrid.Rows.Count.ToString());
-                            m_oToolResource = m_oToolResource.Replace("%y", observer.MainDataView.Table.Rows.Count.ToString());
-                            observer.MainCustomToolTip.Items[0].Text = m_oToolResource;
-                        }
-                        else
-                        {
-                            string m_oResource = observer.GetResource(Enums.ToolTip.APPLY_FILTER_MATHCHES);
-                            m_oResource = m_oResource.Replace("%x", m_oGridView.Rows.Count.ToString());
-                            m_oResource = m_oResource.Replace("%y", observer.FilterHighLight.Count.ToString());
-                            observer.MainStatusSrip.Items[1].Text = m_oResource;
+                                string m_oToolResource = observer.GetResource(Enums.ToolTip.APPLY_FILTER_FIND);
+                                m_oToolResource = m_oToolResource.Replace("%x", observer.MainDatagrid.Rows.Count.ToString());
+                                m_oToolResource = m_oToolResource.Replace("%y", observer.MainDataView.Table.Rows.Count.ToString());
+                                observer.MainCustomToolTip.Items[0].Text = m_oToolResource;
+                            }
+                            else
+                            {
+                                string m_oResource = observer.GetResource(Enums.ToolTip.APPLY_FILTER_MATHCHES);
+                                m_oResource = m_oResource.Replace("%x", m_oGridView.Rows.Count.ToString());
+                                m_oResource = m_oResource.Replace("%y", observer.FilterHighLight.Count.ToString());
+                                observer.MainStatusSrip.Items[1].Text = m_oResource;
 
-                            string m_oToolResource = observer.GetResource(Enums.ToolTip.APPLY_FILTER_FIND);
-                            m_oToolResource = m_oToolResource.Replace("%x", m_oGridView.Rows.Count.ToString());
-                            m_oToolResource = m_oToolResource.Replace("%y", observer.MainDataView.Table.Rows.Count.ToString());
-                            observer.MainCustomToolTip.Items[0].Text = m_oToolResource;
-                        }
+                                string m_oToolResource = observer.GetResource(Enums.ToolTip.APPLY_FILTER_FIND);
+                                m_oToolResource = m_oToolResource.Replace("%x", m_oGridView.Rows.Count.ToString());
+                                m_oToolResource = m_oToolResource.Replace("%y", observer.MainDataView.Table.Rows.Count.ToString());
+                                observer.MainCustomToolTip.Items[0].Text = m_oToolResource;
+                            }
 
-                        // Status slot 0 shows the apply text only while the filter runs and is
-                        // reset to ready afterwards.
-                        observer.MainStatusSrip.Items[0].Text = observer.GetResource(Enums.Button.READY);
+                            // Status slot 0 shows the apply text only while the filter runs and is
+                            // reset to ready afterwards.
+                            observer.MainStatusSrip.Items[0].Text = observer.GetResource(Enums.Button.READY);
+                        });
                     }
 
                     m_oBackGroundWorker.ReportProgress(55);
@@ -165,12 +168,17 @@ namespace Ixdalin.HistoryViewer.UI
                     return;
                 }
 
+                // The grid paints this view and shows the tool tip and status strip: they change on the
+                // UI thread, and this worker waits for it.
                 // Restores the saved find row filter so clearing the filter leaves the find result
                 // visible; an empty or absent FIND entry leaves the view unchanged.
-                if (m_oFindSettings.IsMatchingActive && observer.PreviousOperation.ContainsKey("FIND") && !string.IsNullOrEmpty(observer.PreviousOperation["FIND"]) && observer.ShowMatchingActive)
+                observer.MainDatagrid.Invoke((MethodInvoker)delegate
                 {
-                    observer.MainDataView.RowFilter = observer.PreviousOperation["FIND"];
-                }
+                    if (m_oFindSettings.IsMatchingActive && observer.PreviousOperation.ContainsKey("FIND") && !string.IsNullOrEmpty(observer.PreviousOperation["FIND"]) && observer.ShowMatchingActive)
+                    {
+                        observer.MainDataView.RowFilter = observer.PreviousOperation["FIND"];
+                    }
+                });
 
                 if (observer.PreviousOperation.ContainsKey("FILTER"))
                 {
@@ -179,18 +187,21 @@ namespace Ixdalin.HistoryViewer.UI
 
                 m_oBackGroundWorker.ReportProgress(20);
 
+                String m_oResource = observer.GetResource(Enums.ToolTip.CLEAR_FILTER);
                 // Only the first 12 tooltip items are blanked; item 15 is set separately in the
                 // matching branch.
-                for (int i = 0; i < 12; i++)
+                observer.MainDatagrid.Invoke((MethodInvoker)delegate
                 {
-                    observer.MainCustomToolTip.Items[i].Text = "";
-                }
+                    for (int i = 0; i < 12; i++)
+                    {
+                        observer.MainCustomToolTip.Items[i].Text = "";
+                    }
 
-                String m_oResource = observer.GetResource(Enums.ToolTip.CLEAR_FILTER);
-                m_oResource = m_oResource.Replace("%x", m_oGridView.Rows.Count.ToString());
-                m_oResource = m_oResource.Replace("%y", observer.MainDataView.Table.Rows.Count.ToString());
-                observer.MainCustomToolTip.Items[0].Text = m_oResource;
-                observer.MainCustomToolTip.Items[0].Font = new Font(FontFamily.GenericSansSerif, 8, FontStyle.Bold);
+                    m_oResource = m_oResource.Replace("%x", m_oGridView.Rows.Count.ToString());
+                    m_oResource = m_oResource.Replace("%y", observer.MainDataView.Table.Rows.Count.ToString());
+                    observer.MainCustomToolTip.Items[0].Text = m_oResource;
+                    observer.MainCustomToolTip.Items[0].Font = new Font(FontFamily.GenericSansSerif, 8, FontStyle.Bold);
+                });
                 
 
                 observer.IsApplyFilter = false;
@@ -210,29 +221,32 @@ namespace Ixdalin.HistoryViewer.UI
                 }
 
                 m_oBackGroundWorker.ReportProgress(85);
-                if (m_oFindSettings.IsMatchingActive && observer.ShowMatchingActive)
+                observer.MainDatagrid.Invoke((MethodInvoker)delegate
                 {
-                    m_oResource = observer.GetResource(Enums.ToolTip.APPLY_FILTER_MATCH);
-                    m_oResource = m_oResource.Replace("%x", m_oGridView.Rows.Count.ToString());
-                    m_oResource = m_oResource.Replace("%y", observer.MainDataView.Table.Rows.Count.ToString());
-                    observer.MainStatusSrip.Items[1].Text = m_oResource;
-                    observer.MainCustomToolTip.Items[15].Text = observer.GetResource(Enums.Other.NOTE) + " : " + observer.MainDatagrid.Rows.Count;
-                }
-                else if (m_oFindSettings.IsMatchingActive && !observer.ShowMatchingActive)
-                {
-                    observer.MainStatusSrip.Items[1].Text = string.Format("{0} ({1})", observer.GetResource(Enums.StatusStrip.ITEMS), m_oGridView.RowCount);
-                }
-                else if (m_oFindSettings.IsHighlightActive)
-                {
-                    observer.MainStatusSrip.Items[1].Text = string.Format("{0} ({1}). {2} ({3}).", observer.GetResource(Enums.StatusStrip.ITEMS), observer.MainDatagrid.Rows.Count, observer.GetResource(Enums.StatusStrip.HIGHLIGHTS), observer.SearchResultKeyList.Count);
-                }
-                else
-                {
-                    m_oResource = observer.GetResource(Enums.ToolTip.CLEAR_FILTER);
-                    m_oResource = m_oResource.Replace("%x", m_oGridView.Rows.Count.ToString());
-                    m_oResource = m_oResource.Replace("%y", observer.MainDataView.Table.Rows.Count.ToString());
-                    observer.MainStatusSrip.Items[1].Text = m_oResource;
-                }
+                    if (m_oFindSettings.IsMatchingActive && observer.ShowMatchingActive)
+                    {
+                        m_oResource = observer.GetResource(Enums.ToolTip.APPLY_FILTER_MATCH);
+                        m_oResource = m_oResource.Replace("%x", m_oGridView.Rows.Count.ToString());
+                        m_oResource = m_oResource.Replace("%y", observer.MainDataView.Table.Rows.Count.ToString());
+                        observer.MainStatusSrip.Items[1].Text = m_oResource;
+                        observer.MainCustomToolTip.Items[15].Text = observer.GetResource(Enums.Other.NOTE) + " : " + observer.MainDatagrid.Rows.Count;
+                    }
+                    else if (m_oFindSettings.IsMatchingActive && !observer.ShowMatchingActive)
+                    {
+                        observer.MainStatusSrip.Items[1].Text = string.Format("{0} ({1})", observer.GetResource(Enums.StatusStrip.ITEMS), m_oGridView.RowCount);
+                    }
+                    else if (m_oFindSettings.IsHighlightActive)
+                    {
+                        observer.MainStatusSrip.Items[1].Text = string.Format("{0} ({1}). {2} ({3}).", observer.GetResource(Enums.StatusStrip.ITEMS), observer.MainDatagrid.Rows.Count, observer.GetResource(Enums.StatusStrip.HIGHLIGHTS), observer.SearchResultKeyList.Count);
+                    }
+                    else
+                    {
+                        m_oResource = observer.GetResource(Enums.ToolTip.CLEAR_FILTER);
+                        m_oResource = m_oResource.Replace("%x", m_oGridView.Rows.Count.ToString());
+                        m_oResource = m_oResource.Replace("%y", observer.MainDataView.Table.Rows.Count.ToString());
+                        observer.MainStatusSrip.Items[1].Text = m_oResource;
+                    }
+                });
 
                 // Emptying the color sequence last means no row keeps an assigned filter color
                 // after a clear.
