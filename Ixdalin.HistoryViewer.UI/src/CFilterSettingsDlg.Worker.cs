@@ -36,11 +36,16 @@ namespace Ixdalin.HistoryViewer.UI
                     // This starts empty so that a cancel before the filter step leaves Count at 0,
                     // which sends the code into the no-match branch below.
                     List<int> lstLines = new List<int>();
-                    this.Enabled = false;
-                    m_oBackGroundWorker.ReportProgress(10);
+                    // The panel, the cursor, the status strip and the tool and menu items are the UI
+                    // thread's: they are set there, and this worker waits for it.
+                    m_oObs.MainDatagrid.Invoke((MethodInvoker)delegate
+                    {
+                        this.Enabled = false;
+                        m_oBackGroundWorker.ReportProgress(10);
                     
-                    Application.UseWaitCursor = true;
-                    m_oObs.MainStatusSrip.Items[0].Text = m_oObs.GetResource(10191);
+                        Application.UseWaitCursor = true;
+                        m_oObs.MainStatusSrip.Items[0].Text = m_oObs.GetResource(10191);
+                    });
                     // Cancellation is checked only here. A cancel requested while
                     // ApplyFilterInDataSet is running is caught by the final check at the end of
                     // this method.
@@ -56,99 +61,102 @@ namespace Ixdalin.HistoryViewer.UI
                     // "%x" becomes the visible grid row count and "%y" the total table row count,
                     // e.g. "40" of "1000". When rows were found, the matching message takes
                     // precedence over the highlight message.
-                    if (m_oFindSettings.IsMatchingActive && lstLines.Count > 0 && m_oObs.ShowMatchingActive)
-                    {                        
-                        String sMsg1 = m_oObs.GetResource(10247);
-                        sMsg1 = sMsg1.Replace("%x", m_oGridView.Rows.Count.ToString());
-                        sMsg1 = sMsg1.Replace("%y", oDataView.Table.Rows.Count.ToString());
-                        m_oObs.MainStatusSrip.Items[1].Text = string.Format("{0} {1}, {2}.", sMsg1, m_oObs.GetResource(10087), m_oObs.GetResource(10093));
-                    }
-                    else if (m_oFindSettings.IsHighlightActive && lstLines.Count > 0)
-                    {                      
-                        String sMsg = m_oObs.GetResource(10247);
-                        sMsg = sMsg.Replace("%x", m_oGridView.Rows.Count.ToString());
-                        sMsg = sMsg.Replace("%y", m_oObs.MainDataView.Table.Rows.Count.ToString());
-                        m_oObs.MainStatusSrip.Items[1].Text = string.Format("{0} {1}. {2} ({3}).",sMsg,m_oObs.GetResource(10087), m_oObs.GetResource(10070), m_oObs.SearchResultKeyList.Count);
-                    }
-                    else if (lstLines.Count <= 0)
+                    m_oObs.MainDatagrid.Invoke((MethodInvoker)delegate
                     {
-                        if (m_oFindSettings.IsMatchingActive)
-                        {
-                            String sMsg = m_oObs.GetResource(10247);
-                            sMsg = sMsg.Replace("%x", m_oGridView.Rows.Count.ToString());
-                            sMsg = sMsg.Replace("%y", oDataView.Table.Rows.Count.ToString());
-                            m_oObs.MainStatusSrip.Items[1].Text = string.Format("{0} {1}, {2}.", sMsg, m_oObs.GetResource(10087), m_oObs.GetResource(10093));
-
-                            m_oObs.MainCustomToolTip.Items[0].Text = string.Format("{0} {1}.", sMsg, m_oObs.GetResource(10087));
+                        if (m_oFindSettings.IsMatchingActive && lstLines.Count > 0 && m_oObs.ShowMatchingActive)
+                        {                        
+                            String sMsg1 = m_oObs.GetResource(10247);
+                            sMsg1 = sMsg1.Replace("%x", m_oGridView.Rows.Count.ToString());
+                            sMsg1 = sMsg1.Replace("%y", oDataView.Table.Rows.Count.ToString());
+                            m_oObs.MainStatusSrip.Items[1].Text = string.Format("{0} {1}, {2}.", sMsg1, m_oObs.GetResource(10087), m_oObs.GetResource(10093));
                         }
-                        else if (m_oFindSettings.IsHighlightActive)
-                        {
-
+                        else if (m_oFindSettings.IsHighlightActive && lstLines.Count > 0)
+                        {                      
                             String sMsg = m_oObs.GetResource(10247);
                             sMsg = sMsg.Replace("%x", m_oGridView.Rows.Count.ToString());
                             sMsg = sMsg.Replace("%y", m_oObs.MainDataView.Table.Rows.Count.ToString());
-                            m_oObs.MainStatusSrip.Items[1].Text = string.Format("{0} {1}. {2} ({3}).", sMsg, m_oObs.GetResource(10087), m_oObs.GetResource(10070), 0);
-                            m_oObs.MainCustomToolTip.Items[0].Text = string.Format("{0} {1}.", sMsg, m_oObs.GetResource(10087));
+                            m_oObs.MainStatusSrip.Items[1].Text = string.Format("{0} {1}. {2} ({3}).",sMsg,m_oObs.GetResource(10087), m_oObs.GetResource(10070), m_oObs.SearchResultKeyList.Count);
+                        }
+                        else if (lstLines.Count <= 0)
+                        {
+                            if (m_oFindSettings.IsMatchingActive)
+                            {
+                                String sMsg = m_oObs.GetResource(10247);
+                                sMsg = sMsg.Replace("%x", m_oGridView.Rows.Count.ToString());
+                                sMsg = sMsg.Replace("%y", oDataView.Table.Rows.Count.ToString());
+                                m_oObs.MainStatusSrip.Items[1].Text = string.Format("{0} {1}, {2}.", sMsg, m_oObs.GetResource(10087), m_oObs.GetResource(10093));
+
+                                m_oObs.MainCustomToolTip.Items[0].Text = string.Format("{0} {1}.", sMsg, m_oObs.GetResource(10087));
+                            }
+                            else if (m_oFindSettings.IsHighlightActive)
+                            {
+
+                                String sMsg = m_oObs.GetResource(10247);
+                                sMsg = sMsg.Replace("%x", m_oGridView.Rows.Count.ToString());
+                                sMsg = sMsg.Replace("%y", m_oObs.MainDataView.Table.Rows.Count.ToString());
+                                m_oObs.MainStatusSrip.Items[1].Text = string.Format("{0} {1}. {2} ({3}).", sMsg, m_oObs.GetResource(10087), m_oObs.GetResource(10070), 0);
+                                m_oObs.MainCustomToolTip.Items[0].Text = string.Format("{0} {1}.", sMsg, m_oObs.GetResource(10087));
+                            }
+                            else
+                            {
+                                String sMsg = m_oObs.GetResource(10247);
+                            
+                                sMsg = sMsg.Replace("%x", m_oGridView.Rows.Count.ToString());
+                                sMsg = sMsg.Replace("%y", m_oObs.MainDataView.Table.Rows.Count.ToString());
+                            
+                                m_oObs.MainStatusSrip.Items[1].Text = string.Format("{0} {1}.", sMsg, m_oObs.GetResource(10087));
+                                m_oObs.MainCustomToolTip.Items[0].Text = string.Format("{0} {1}.", sMsg, m_oObs.GetResource(10087));
+                            }
+
+                            if (m_oObs.PreviousOperation.ContainsKey("FILTER"))
+                            {
+                                m_oObs.PreviousOperation.Remove("FILTER");
+                            }
+                        
+                            m_oObs.ColorSequence.Clear();
+                            m_oFilterSettings.IsFilterActive = false;
                         }
                         else
                         {
+                       
                             String sMsg = m_oObs.GetResource(10247);
-                            
+                       
                             sMsg = sMsg.Replace("%x", m_oGridView.Rows.Count.ToString());
                             sMsg = sMsg.Replace("%y", m_oObs.MainDataView.Table.Rows.Count.ToString());
-                            
+                        
                             m_oObs.MainStatusSrip.Items[1].Text = string.Format("{0} {1}.", sMsg, m_oObs.GetResource(10087));
-                            m_oObs.MainCustomToolTip.Items[0].Text = string.Format("{0} {1}.", sMsg, m_oObs.GetResource(10087));
                         }
+                        m_oObs.MainStatusSrip.Items[0].Text = m_oObs.GetResource(10051);
 
-                        if (m_oObs.PreviousOperation.ContainsKey("FILTER"))
+                        // Remove stays enabled even when nothing matched. Toolbar items 3 and 4 and
+                        // menu entries 3 and 4 are enabled only when some lines matched.
+                        if (lstLines.Count <= 0)
                         {
-                            m_oObs.PreviousOperation.Remove("FILTER");
+                            m_obtn_Remove.Enabled = true;
+                            m_obtn_Apply.Enabled = false;
+                            m_obtn_Highlight.Enabled = false;
+                            m_oObs.MainToolStrip.Items[3].Enabled = false;
+                            m_oObs.MainToolStrip.Items[4].Enabled = false;
+                            oTSMI.DropDownItems[3].Enabled = false;
+                            oTSMI.DropDownItems[4].Enabled = false;
                         }
-                        
-                        m_oObs.ColorSequence.Clear();
-                        m_oFilterSettings.IsFilterActive = false;
-                    }
-                    else
-                    {
-                       
-                        String sMsg = m_oObs.GetResource(10247);
-                       
-                        sMsg = sMsg.Replace("%x", m_oGridView.Rows.Count.ToString());
-                        sMsg = sMsg.Replace("%y", m_oObs.MainDataView.Table.Rows.Count.ToString());
-                        
-                        m_oObs.MainStatusSrip.Items[1].Text = string.Format("{0} {1}.", sMsg, m_oObs.GetResource(10087));
-                    }
-                    m_oObs.MainStatusSrip.Items[0].Text = m_oObs.GetResource(10051);
+                        else
+                        {
+                            m_obtn_Remove.Enabled = true;
+                            m_obtn_Apply.Enabled = false;
+                            m_obtn_Highlight.Enabled = false;
+                            m_oObs.MainToolStrip.Items[3].Enabled = true;
+                            m_oObs.MainToolStrip.Items[4].Enabled = true;
+                            oTSMI.DropDownItems[3].Enabled = true;
+                            oTSMI.DropDownItems[4].Enabled = true;
+                        }
 
-                    // Remove stays enabled even when nothing matched. Toolbar items 3 and 4 and
-                    // menu entries 3 and 4 are enabled only when some lines matched.
-                    if (lstLines.Count <= 0)
-                    {
-                        m_obtn_Remove.Enabled = true;
-                        m_obtn_Apply.Enabled = false;
-                        m_obtn_Highlight.Enabled = false;
-                        m_oObs.MainToolStrip.Items[3].Enabled = false;
-                        m_oObs.MainToolStrip.Items[4].Enabled = false;
-                        oTSMI.DropDownItems[3].Enabled = false;
-                        oTSMI.DropDownItems[4].Enabled = false;
-                    }
-                    else
-                    {
-                        m_obtn_Remove.Enabled = true;
-                        m_obtn_Apply.Enabled = false;
-                        m_obtn_Highlight.Enabled = false;
-                        m_oObs.MainToolStrip.Items[3].Enabled = true;
-                        m_oObs.MainToolStrip.Items[4].Enabled = true;
-                        oTSMI.DropDownItems[3].Enabled = true;
-                        oTSMI.DropDownItems[4].Enabled = true;
-                    }
-
-                    // The flag is reset so the next RunWorkerAsync does not apply the filter
-                    // again.
-                    IsApplyFilter = false;
-                    m_oFilterSettings.FilterPrevOperation = CPreference.ApplyFilter;
-                    Application.UseWaitCursor = false;
+                        // The flag is reset so the next RunWorkerAsync does not apply the filter
+                        // again.
+                        IsApplyFilter = false;
+                        m_oFilterSettings.FilterPrevOperation = CPreference.ApplyFilter;
+                        Application.UseWaitCursor = false;
+                    });
                     
                     m_oObs.LogFile("END - Apply Filter Operation");
                     m_oBackGroundWorker.ReportProgress(100);
@@ -158,10 +166,13 @@ namespace Ixdalin.HistoryViewer.UI
                 if (IsRemoveFilter)
                 {
                     m_oObs.LogFile("START - Remove Filter Operation");
-                    this.Enabled = false;
-                    m_oBackGroundWorker.ReportProgress(10);
+                    m_oObs.MainDatagrid.Invoke((MethodInvoker)delegate
+                    {
+                        this.Enabled = false;
+                        m_oBackGroundWorker.ReportProgress(10);
                     
-                    Application.UseWaitCursor = true;                    
+                        Application.UseWaitCursor = true;                    
+                    });
                     if (!m_oBackGroundWorker.CancellationPending)
                     {                       
                         RemoveDataSet();
@@ -171,7 +182,7 @@ namespace Ixdalin.HistoryViewer.UI
                         e.Cancel = true;
                     }
                     IsRemoveFilter = false;
-                    Application.UseWaitCursor = false;
+                    m_oObs.MainDatagrid.Invoke((MethodInvoker)delegate { Application.UseWaitCursor = false; });
 
                     if (m_oObs.PreviousOperation.ContainsKey("FILTER"))
                     {
@@ -185,10 +196,13 @@ namespace Ixdalin.HistoryViewer.UI
                 if (IsHighLightFilter)
                 {
                     m_oObs.LogFile("START - Highlight Filter Operation");
-                    this.Enabled = false;
-                    m_oBackGroundWorker.ReportProgress(10);
+                    m_oObs.MainDatagrid.Invoke((MethodInvoker)delegate
+                    {
+                        this.Enabled = false;
+                        m_oBackGroundWorker.ReportProgress(10);
                     
-                    Application.UseWaitCursor = true;
+                        Application.UseWaitCursor = true;
+                    });
                     if (!m_oBackGroundWorker.CancellationPending)
                     {                        
                         HighLightFilterDataSet();
@@ -199,34 +213,37 @@ namespace Ixdalin.HistoryViewer.UI
                     }
                     // Buttons are only touched when highlighting is active. Otherwise they keep
                     // their previous state.
-                    if (m_oFilterSettings.IsHighlightActive)
+                    m_oObs.MainDatagrid.Invoke((MethodInvoker)delegate
                     {
-                        if (m_oObs.FilterHighLight.Count > 0)
+                        if (m_oFilterSettings.IsHighlightActive)
                         {
-                            m_obtn_Highlight.Enabled = false;
-                            m_obtn_Apply.Enabled = false;
-                            m_obtn_ClearHighlighting.Enabled = true;
-                            m_oObs.MainToolStrip.Items[3].Enabled = true;
-                            m_oObs.MainToolStrip.Items[4].Enabled = true;
-                            oTSMI.DropDownItems[3].Enabled = true;
-                            oTSMI.DropDownItems[4].Enabled = true;
+                            if (m_oObs.FilterHighLight.Count > 0)
+                            {
+                                m_obtn_Highlight.Enabled = false;
+                                m_obtn_Apply.Enabled = false;
+                                m_obtn_ClearHighlighting.Enabled = true;
+                                m_oObs.MainToolStrip.Items[3].Enabled = true;
+                                m_oObs.MainToolStrip.Items[4].Enabled = true;
+                                oTSMI.DropDownItems[3].Enabled = true;
+                                oTSMI.DropDownItems[4].Enabled = true;
+                            }
+                            else
+                            {
+                                m_obtn_Highlight.Enabled = false;
+                                m_obtn_Apply.Enabled = false;
+                                m_obtn_ClearHighlighting.Enabled = true;
+                                m_oObs.MainToolStrip.Items[3].Enabled = false;
+                                m_oObs.MainToolStrip.Items[4].Enabled = false;
+                                oTSMI.DropDownItems[3].Enabled = false;
+                                oTSMI.DropDownItems[4].Enabled = false;
+                            }
                         }
-                        else
-                        {
-                            m_obtn_Highlight.Enabled = false;
-                            m_obtn_Apply.Enabled = false;
-                            m_obtn_ClearHighlighting.Enabled = true;
-                            m_oObs.MainToolStrip.Items[3].Enabled = false;
-                            m_oObs.MainToolStrip.Items[4].Enabled = false;
-                            oTSMI.DropDownItems[3].Enabled = false;
-                            oTSMI.DropDownItems[4].Enabled = false;
-                        }
-                    }
-                    IsHighLightFilter = false;
+                        IsHighLightFilter = false;
                     
-                    m_oFilterSettings.FilterPrevOperation = CPreference.HighLight;
+                        m_oFilterSettings.FilterPrevOperation = CPreference.HighLight;
                     
-                    Application.UseWaitCursor = false;
+                        Application.UseWaitCursor = false;
+                    });
                     
                     m_oObs.LogFile("END - Highlight Filter Operation");
                     m_oBackGroundWorker.ReportProgress(100);
@@ -234,10 +251,13 @@ namespace Ixdalin.HistoryViewer.UI
                 if (IsClearFilter)
                 {
                     m_oObs.LogFile("START - Clear Filter Operation");
-                    this.Enabled = false;
-                    m_oBackGroundWorker.ReportProgress(10);
+                    m_oObs.MainDatagrid.Invoke((MethodInvoker)delegate
+                    {
+                        this.Enabled = false;
+                        m_oBackGroundWorker.ReportProgress(10);
                     
-                    Application.UseWaitCursor = true;
+                        Application.UseWaitCursor = true;
+                    });
                     if (!m_oBackGroundWorker.CancellationPending)
                     {
                         ClearOperationDataSet();
@@ -247,16 +267,19 @@ namespace Ixdalin.HistoryViewer.UI
                         e.Cancel = true;
                     }
                     // These resets happen whether or not the clear step was skipped by a cancel.
-                    m_obtn_Highlight.Enabled = true;
-                    m_obtn_Apply.Enabled = true;
-                    m_obtn_ClearHighlighting.Enabled = false;
-                    m_oFilterSettings.IsHighlightActive = false;
-                    m_oObs.MainToolStrip.Items[3].Enabled = false;
-                    m_oObs.MainToolStrip.Items[4].Enabled = false;
-                    oTSMI.DropDownItems[3].Enabled = false;
-                    oTSMI.DropDownItems[4].Enabled = false;
-                    IsClearFilter = false;
-                    Application.UseWaitCursor = false;
+                    m_oObs.MainDatagrid.Invoke((MethodInvoker)delegate
+                    {
+                        m_obtn_Highlight.Enabled = true;
+                        m_obtn_Apply.Enabled = true;
+                        m_obtn_ClearHighlighting.Enabled = false;
+                        m_oFilterSettings.IsHighlightActive = false;
+                        m_oObs.MainToolStrip.Items[3].Enabled = false;
+                        m_oObs.MainToolStrip.Items[4].Enabled = false;
+                        oTSMI.DropDownItems[3].Enabled = false;
+                        oTSMI.DropDownItems[4].Enabled = false;
+                        IsClearFilter = false;
+                        Application.UseWaitCursor = false;
+                    });
                     
                     m_oObs.LogFile("END - Clear Filter Operation");
                     m_oBackGroundWorker.ReportProgress(100);
@@ -266,7 +289,7 @@ namespace Ixdalin.HistoryViewer.UI
                 if (m_oBackGroundWorker.CancellationPending)
                 {
                     e.Cancel = true;
-                    m_oObs.MainStatusSrip.Items[0].Text = m_oObs.GetResource(10231);
+                    m_oObs.MainDatagrid.Invoke((MethodInvoker)delegate { m_oObs.MainStatusSrip.Items[0].Text = m_oObs.GetResource(10231); });
                 }
             }
             catch (Exception oException)
@@ -370,9 +393,10 @@ namespace Ixdalin.HistoryViewer.UI
                     if (m_oObs.FilterHighLight.Count > 0)
                     {
                         ApplyClearColorToGrid oObj = new ApplyClearColorToGrid(ApplyClearHighlight);
-                        // EndInvoke blocks until ApplyClearHighlight has finished on the grid's
-                        // thread, so the status text below is set after the colors are cleared.
-                        m_oObs.MainDatagrid.EndInvoke(m_oObs.MainDatagrid.BeginInvoke(oObj));
+                        // This handler runs on the grid's thread: Invoke runs ApplyClearHighlight at
+                        // once (waiting there on a BeginInvoke never ended), so the status text below
+                        // is set after the colors are cleared.
+                        m_oObs.MainDatagrid.Invoke(oObj);
                     }
                 }
                 m_oFilterSettings.IsFilterActive = false;

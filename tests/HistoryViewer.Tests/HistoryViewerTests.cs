@@ -316,6 +316,59 @@ namespace HistoryViewer.Tests
         }
 
         [Fact]
+        public void Filter_ApplyRemoveHighlightAndClear_SetTheMainWindowOnItsThread()
+        {
+            Gui.Run(() =>
+            {
+                Start(null, Node12);
+                CFilterSettingsDlg oFilter = (CFilterSettingsDlg)Field(m_oForm, "oFilterDlg");
+                Call(m_oForm, "ProcessButtonPress", "Filter");
+                Pump(() => oFilter.Visible);
+                ((Ixdalin.HistoryViewer.ControlLibrary.CollapsibleGroupBox)Field(oFilter, "m_oTypeSetting")).Checked = true;
+                CheckedListBox oEvents = (CheckedListBox)Field(oFilter, "m_ocklEvent");
+                oEvents.SetItemChecked(oEvents.Items.Cast<object>().Select(o => o.ToString()).ToList().IndexOf("FIRE_ALARM"), true);
+                int iUiThread = Thread.CurrentThread.ManagedThreadId;
+                ConcurrentBag<int> oThreads = new ConcurrentBag<int>();
+                oFilter.EnabledChanged += (s, e) => oThreads.Add(Thread.CurrentThread.ManagedThreadId);
+                Obs.MainStatusSrip.Items[0].TextChanged += (s, e) => oThreads.Add(Thread.CurrentThread.ManagedThreadId);
+                Obs.MainStatusSrip.Items[1].TextChanged += (s, e) => oThreads.Add(Thread.CurrentThread.ManagedThreadId);
+                foreach (EventHandler oClick in new EventHandler[] { oFilter.m_obtn_Apply_Click, oFilter.m_obtn_Remove_Click, oFilter.m_obtn_Highlight_Click, oFilter.m_obtn_ClearHighlighting_Click })
+                {
+                    oClick(null, EventArgs.Empty);
+                    Pump(() => Idle() && oFilter.Enabled);
+                }
+                Assert.Equal(8, Grid.Rows.Count);
+                Assert.NotEmpty(oThreads);
+                Assert.All(oThreads, i => Assert.Equal(iUiThread, i));
+            });
+        }
+
+        [Fact]
+        public void Filter_HighlightStoppedWhileItRuns_ClearsTheHighlighting()
+        {
+            Gui.Run(() =>
+            {
+                Start(null, Node12);
+                CFilterSettingsDlg oFilter = (CFilterSettingsDlg)Field(m_oForm, "oFilterDlg");
+                Call(m_oForm, "ProcessButtonPress", "Filter");
+                Pump(() => oFilter.Visible);
+                ((Ixdalin.HistoryViewer.ControlLibrary.CollapsibleGroupBox)Field(oFilter, "m_oTypeSetting")).Checked = true;
+                CheckedListBox oEvents = (CheckedListBox)Field(oFilter, "m_ocklEvent");
+                oEvents.SetItemChecked(oEvents.Items.Cast<object>().Select(o => o.ToString()).ToList().IndexOf("FIRE_ALARM"), true);
+                // Stop is pressed once the matching rows are painted, before the worker ends.
+                Obs.FilterBackgroundWorker.ProgressChanged += (s, e) =>
+                {
+                    if (e.ProgressPercentage == 90)
+                        ((ToolStripButton)Field(m_oForm, "m_oStopOperationToolStripButton")).PerformClick();
+                };
+                oFilter.m_obtn_Highlight_Click(null, EventArgs.Empty);
+                Pump(() => Idle() && oFilter.Enabled);
+                Assert.True(Idle());
+                Assert.All(Grid.Rows.Cast<DataGridViewRow>(), r => Assert.Equal(System.Drawing.Color.Empty, r.DefaultCellStyle.BackColor));
+            });
+        }
+
+        [Fact]
         public void Export_WritesTheShownRowsToCsv()
         {
             Gui.Run(() =>
