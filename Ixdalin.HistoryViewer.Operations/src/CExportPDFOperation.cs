@@ -157,11 +157,9 @@ namespace Ixdalin.HistoryViewer.Operations
                 }
                 else
                 {
-                    // Cancellation is checked before and after the export, and it removes any file
-                    // at the target path, including a finished PDF if the cancellation comes
-                    // during ExportToDisk.
-                    File.Delete(exportData.FilePath);
-
+                    // Cancellation is checked before and after the export. Cancelled before it,
+                    // nothing was written, so a file already at the target path stays; the check
+                    // after it removes the PDF that ExportToDisk wrote.
                     dtDisplayedInformation.Clear();
                     oData.Clear();
                     dtDisplayedInformation.Dispose();

@@ -459,6 +459,26 @@ namespace HistoryViewer.Tests
         }
 
         [Fact]
+        public void ExportPdf_CancelledBeforeTheExport_KeepsTheFileAtTheTarget()
+        {
+            Gui.Run(() =>
+            {
+                Start(null, Node12);
+                BackgroundWorker oWorker = new BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
+                Obs.ExportBackgroundWorker = oWorker;
+                string sPdf = Path.Combine(Path.GetTempPath(), "hv-" + Process.GetCurrentProcess().Id + "-existing.pdf");
+                File.WriteAllText(sPdf, "an earlier file");
+                CExportPDFWindowSettings oPdf = CExportPDFWindowSettings.GetInstance();
+                oPdf.FilePath = sPdf;
+                oPdf.SelectedColumns = Grid.Columns.Cast<DataGridViewColumn>().Select(c => c.Name).ToList();
+                oPdf.Template = new PDFTemplate { Orientation = Orientation.Horizontal };
+                oWorker.CancelAsync();
+                Assert.False(new CExportPDFOperation(Obs).Export(oPdf, oWorker));
+                Assert.Equal("an earlier file", File.ReadAllText(sPdf));
+            });
+        }
+
+        [Fact]
         public void MissingRecordField_IsReportedAndTheFileIsNotLoadedWhenRefused()
         {
             Gui.Run(() =>
