@@ -1079,11 +1079,12 @@ namespace Ixdalin.HistoryViewer.UI
             if ( e.Cancelled )
             {
                 // An empty or null name means no export was started, so there is nothing to
-                // delete.
-                if (sFileName!=null && sFileName!=string.Empty)
+                // delete. A PDF export that did not finish removed what it wrote itself: a file
+                // that was at the target before it stays.
+                if (sFileName!=null && sFileName!=string.Empty && (this.IsSuccessExport || this.sFormatType == CPreference.CSVFORMAT))
                 {
-                    // On cancel the target file is deleted. File.Delete does not throw when the
-                    // file is absent, so this also holds when the export never created it.
+                    // On cancel a CSV export's file, partial or not, or a finished PDF is deleted.
+                    // File.Delete does not throw when the file is absent.
                     File.Delete(sFileName);
                 }
 

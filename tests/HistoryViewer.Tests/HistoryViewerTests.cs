@@ -459,6 +459,34 @@ namespace HistoryViewer.Tests
         }
 
         [Fact]
+        public void ExportPdfFromTheMenu_StoppedBeforeItWrites_KeepsTheExistingFile()
+        {
+            Gui.Run(() =>
+            {
+                Start(null, Node12);
+                string sPdf = Path.Combine(Path.GetTempPath(), "hv-" + Process.GetCurrentProcess().Id + "-kept.pdf");
+                File.WriteAllText(sPdf, "an earlier file");
+                using (System.Windows.Forms.Timer oYes = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    // Answers Yes to the question whether to overwrite the file.
+                    oYes.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => f.DialogResult = DialogResult.Yes);
+                    string sMessage = ExportPdfFromTheMenu(Path.GetTempPath(), true, oDialog =>
+                    {
+                        ((Control)Field(oDialog, "m_otxtFileName")).Text = sPdf;
+                        oYes.Start();
+                        ((Button)Field(oDialog, "m_obtnOK")).PerformClick();
+                        oYes.Stop();
+                        // Stopped as Ctrl+B does: the export worker waits for this thread before it writes.
+                        Obs.ExportBackgroundWorker.CancelAsync();
+                    });
+                    Pump(() => !Obs.ExportBackgroundWorker.IsBusy);
+                    Assert.Equal("The export was not completed.", sMessage);
+                }
+                Assert.Equal("an earlier file", File.ReadAllText(sPdf));
+            });
+        }
+
+        [Fact]
         public void ExportPdf_CancelledBeforeTheExport_KeepsTheFileAtTheTarget()
         {
             Gui.Run(() =>
