@@ -88,6 +88,18 @@ namespace HistoryViewer.Tests
             }
         }
 
+        /// <summary>Opens the filter dialog from the toolbar and sets it to fire alarms.</summary>
+        private CFilterSettingsDlg OpenFilterOnFireAlarms()
+        {
+            CFilterSettingsDlg oFilter = (CFilterSettingsDlg)Field(m_oForm, "oFilterDlg");
+            Call(m_oForm, "ProcessButtonPress", "Filter");
+            Pump(() => oFilter.Visible);
+            ((Ixdalin.HistoryViewer.ControlLibrary.CollapsibleGroupBox)Field(oFilter, "m_oTypeSetting")).Checked = true;
+            CheckedListBox oEvents = (CheckedListBox)Field(oFilter, "m_ocklEvent");
+            oEvents.SetItemChecked(oEvents.Items.Cast<object>().Select(o => o.ToString()).ToList().IndexOf("FIRE_ALARM"), true);
+            return oFilter;
+        }
+
         private DataGridView Grid { get { return (DataGridView)Field(m_oForm, "m_oDataGridView"); } }
         private CObserver Obs { get { return (CObserver)Field(m_oForm, "m_oObsr"); } }
 
@@ -165,12 +177,7 @@ namespace HistoryViewer.Tests
             {
                 Start(Path.Combine(Data, "panels"), null);
                 int iAll = Grid.Rows.Count;
-                CFilterSettingsDlg oFilter = (CFilterSettingsDlg)Field(m_oForm, "oFilterDlg");
-                Call(m_oForm, "ProcessButtonPress", "Filter");
-                Pump(() => oFilter.Visible);
-                ((Ixdalin.HistoryViewer.ControlLibrary.CollapsibleGroupBox)Field(oFilter, "m_oTypeSetting")).Checked = true;
-                CheckedListBox oEvents = (CheckedListBox)Field(oFilter, "m_ocklEvent");
-                oEvents.SetItemChecked(oEvents.Items.Cast<object>().Select(o => o.ToString()).ToList().IndexOf("FIRE_ALARM"), true);
+                CFilterSettingsDlg oFilter = OpenFilterOnFireAlarms();
                 oFilter.m_obtn_Apply_Click(null, EventArgs.Empty);
                 Pump(() => Idle() && Grid.Rows.Count < iAll);
                 int iFiltered = Grid.Rows.Count;
@@ -321,12 +328,7 @@ namespace HistoryViewer.Tests
             Gui.Run(() =>
             {
                 Start(null, Node12);
-                CFilterSettingsDlg oFilter = (CFilterSettingsDlg)Field(m_oForm, "oFilterDlg");
-                Call(m_oForm, "ProcessButtonPress", "Filter");
-                Pump(() => oFilter.Visible);
-                ((Ixdalin.HistoryViewer.ControlLibrary.CollapsibleGroupBox)Field(oFilter, "m_oTypeSetting")).Checked = true;
-                CheckedListBox oEvents = (CheckedListBox)Field(oFilter, "m_ocklEvent");
-                oEvents.SetItemChecked(oEvents.Items.Cast<object>().Select(o => o.ToString()).ToList().IndexOf("FIRE_ALARM"), true);
+                CFilterSettingsDlg oFilter = OpenFilterOnFireAlarms();
                 int iUiThread = Thread.CurrentThread.ManagedThreadId;
                 ConcurrentBag<int> oThreads = new ConcurrentBag<int>();
                 oFilter.EnabledChanged += (s, e) => oThreads.Add(Thread.CurrentThread.ManagedThreadId);
@@ -349,12 +351,7 @@ namespace HistoryViewer.Tests
             Gui.Run(() =>
             {
                 Start(null, Node12);
-                CFilterSettingsDlg oFilter = (CFilterSettingsDlg)Field(m_oForm, "oFilterDlg");
-                Call(m_oForm, "ProcessButtonPress", "Filter");
-                Pump(() => oFilter.Visible);
-                ((Ixdalin.HistoryViewer.ControlLibrary.CollapsibleGroupBox)Field(oFilter, "m_oTypeSetting")).Checked = true;
-                CheckedListBox oEvents = (CheckedListBox)Field(oFilter, "m_ocklEvent");
-                oEvents.SetItemChecked(oEvents.Items.Cast<object>().Select(o => o.ToString()).ToList().IndexOf("FIRE_ALARM"), true);
+                CFilterSettingsDlg oFilter = OpenFilterOnFireAlarms();
                 // Stop is pressed once the matching rows are painted, before the worker ends.
                 Obs.FilterBackgroundWorker.ProgressChanged += (s, e) =>
                 {
